@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Repeats the button's click while it is held down.
+/// </summary>
+[RequireComponent(typeof(UIButton))]
+public class NButtonLongPress : MonoBehaviour
+{
+    public UIButtonColor button;
+    public float triggerTimeDely = 0.2f;
+
+    private bool m_isPress;
+    private float m_lastPressTime;
+
+    /// <summary>
+    /// The press flag is toggled without reading the pressed state, so one press and one release
+    /// must arrive in turn to stay in step. While the component is disabled, the toggle is skipped.
+    /// </summary>
+    private void OnPress()
+    {
+        if ( enabled )
+        {
+            if (!m_isPress)
+            {
+                m_isPress = true;
+                m_lastPressTime = Time.realtimeSinceStartup;
+            }
+            else
+            {
+                m_isPress = false;
+                m_lastPressTime = 0;
+            }
+        }
+    }
+
+    private void Update()
+    {
+        if ( m_isPress )
+        {
+            // The first repeat fires only after the delay, then once per delay; the timer is reset
+            // on each fire so the repeats stay evenly spaced.
+            if ( Time.realtimeSinceStartup - m_lastPressTime > triggerTimeDely )
+            {
+                m_lastPressTime = Time.realtimeSinceStartup;
+
+                button.SendMessage( "OnClick", SendMessageOptions.DontRequireReceiver );
+            }
+        }
+    }
+
+}

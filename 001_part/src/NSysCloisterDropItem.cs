@@ -1,0 +1,6 @@
+using UnityEngine;
+
+partial class NSysCloisterDropItem : NDataElement
+{
+
+}

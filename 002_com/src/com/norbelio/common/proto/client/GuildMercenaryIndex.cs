@@ -1,0 +1,11 @@
+namespace com.norbelio.common.proto.client{
+	public enum GuildMercenaryIndex
+	{
+		/// <summary>
+		/// GODROAD_MER is 2 and DEMONTOWER_MER is 3 by implicit counting.
+		/// </summary>
+		ALL_MER = 1,
+		GODROAD_MER,
+		DEMONTOWER_MER
+	}
+}

@@ -1,0 +1,11 @@
+namespace com.norbelio.common.proto.client{
+	public enum RankingType
+	{
+		/// <summary>
+		/// Starts at 1; the rest count up implicitly to 3.
+		/// </summary>
+		COMPETITION_RANKING = 1,
+		ALL_DEMON_TOWER,
+		SUM_REGISTER
+	}
+}

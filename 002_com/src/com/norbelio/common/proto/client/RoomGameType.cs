@@ -1,0 +1,10 @@
+namespace com.norbelio.common.proto.client{
+	public enum RoomGameType
+	{
+		/// <summary>
+		/// MPVP is 2 by implicit counting.
+		/// </summary>
+		MPVE = 1,
+		MPVP
+	}
+}

@@ -1,0 +1,12 @@
+namespace game
+{
+	public enum AccountOperate
+	{
+		/// <summary>
+		/// Implicit 0 to 2; LOGIN is the default value.
+		/// </summary>
+		LOGIN,
+		LOGOUT,
+		REGISTER
+	}
+}
