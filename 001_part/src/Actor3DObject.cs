@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// One 3D character instance; effectAssembles and effectParents are parallel per-effect arrays.

@@ -24,6 +24,9 @@ public delegate object DelegateMockPart(NRpcParams request, NRpcParams response)
 
 public delegate void DelegatePushRPC(string name, NRpcParams results);
 
+/// <summary>
+/// An error of 0 means success. The results are only parsed in that case.
+/// </summary>
 public delegate void DelegateRPC(int error, NRpcParams results);
 
 public enum EActionType

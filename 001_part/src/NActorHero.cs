@@ -3,9 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using com.norbelio.common.proto.client;
-using TinyTeam.UI;
 using UnityEngine;
-using ClassLibraryCSharp;
 
 public class NActorHero : NActor
 {

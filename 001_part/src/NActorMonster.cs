@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using TouchScript.Gestures;
 
 /// <summary>
 /// Drop entry for a defence monster: DropDict maps a key to a count, and DropTreasure spawns one

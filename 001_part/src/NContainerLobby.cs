@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ND.NShop.UI;
 using com.norbelio.common.proto.client;
 
 public class NContainerLobby : NViewContainerBase {

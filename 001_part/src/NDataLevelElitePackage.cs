@@ -1,4 +1,3 @@
-using Pathfinding.Serialization.JsonFx;
 using com.norbelio.common.proto.client;
 /// <summary>
 /// 精英关卡

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 using com.norbelio.common.proto.client;
 using System;
 using System.Collections;

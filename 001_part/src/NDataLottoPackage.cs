@@ -1,6 +1,4 @@
-using Pathfinding.Serialization.JsonFx;
 using com.norbelio.common.proto.client;
-using NodeCanvas.Variables;
 public class NDataLottoPackage : NDataPackage
 {
     public NDataLottoPackage() : base() { }

@@ -611,39 +611,6 @@ public partial class NRequest {
 	#endregion
 	#region 穿戴装备
 
-	public static void RequestEquipItem(int id,int index,InfoDelegate infodelegate)
-	{
-		RequestEquipItem(id,index,delegate(NRpcParams results) {
-			NViewContainerBase.Instance.CloseWait();
-			var response = EquipItemResponse.ParseFrom(results[0]);
-			// Result 0 means success. On success the card and stuff are replaced before the
-			// broadcasts, so listeners read the new data.
-			if(response.Result == 0) {
-				NGlobal.MActor.ReplaceOwnedCardInfo(response.OwnedCardInfo);
-				NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.OwnedStuffInfo);
-				NForestRoot.Broadcast("_updateEquip");
-				NForestRoot.Broadcast("_equitAni",index);
-                NForestRoot.Broadcast("_propertyCheckValue",response.OwnedCardInfo.ActorId);
-				infodelegate();
-			} else {
-				NDebug.LogError("RequestEquipItem result = {0}" , response.Result);
-				string str = string.Empty;
-				// Results 1 to 4 each map to their own text. Any other result leaves the string
-				// empty, and the tip still opens with it.
-				if(response.Result.Equals(1)) {
-					str = NManagerLanguage.TextByKeyAndValue(2108);
-				} else if(response.Result.Equals(2)) {
-					str = NManagerLanguage.TextByKeyAndValue(2109);
-				} else if(response.Result.Equals(3)) {
-					str = NManagerLanguage.TextByKeyAndValue(2110);
-				} else if(response.Result.Equals(4)) {
-					str = NManagerLanguage.TextByKeyAndValue(2111);
-				} 
-				NViewContainerBase.Instance.OpenTips(str);
-			}
-		});
-	}
-
 	/// <summary>
 	/// Sends a one-piece equip for several items. If either list is null, it returns before
 	/// sending, and the callback never runs.

@@ -272,39 +272,6 @@ public partial class NRequest
   }
   
   /// <summary>
-  /// 合成
-  /// </summary>
-  /// <param name="stuffId">Stuff identifier.</param>
-  /// <param name="callback">Callback.</param>
-  /// @return nothing
-  public static void ComposeItem(int stuffId, Callback callback)
-  {
-    NViewContainerBase.Instance.RunWait();
-    ComposeItemRequest.Builder wBuilder = ComposeItemRequest.CreateBuilder();
-    wBuilder.StuffId = stuffId;
-    
-    NManagerNet.Instance.SendMessage("ComposeItem",
-                                     new NetCallbackMessage(
-                                       (results)=>{
-      NViewContainerBase.Instance.CloseWait();
-      ComposeItemResponse wResponse = ComposeItemResponse.ParseFrom(results[0]);
-
-      NGlobal.MGame.playerInfo = wResponse.PlayerInfo;
-      for (int i=0; i<wResponse.OwnedStuffInfoCount;i++)
-      {
-        NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(wResponse.GetOwnedStuffInfo(i));  
-      }
-      
-      // 2103 is a language-table key whose text is shown as the success tip.
-      string str = NManagerLanguage.TextByKeyAndValue(2103);
-      NContainerLobby.Instance.OpenTips(str);
-      // Unlike callback in Mail's default argument, this callback is called without a null check.
-      callback();
-    }),
-                                     wBuilder.Build());
-  }
-  
-  /// <summary>
   /// 请求邮件
   /// </summary>
   /// <param name="callback">Callback.</param>
@@ -506,58 +473,6 @@ public partial class NRequest
   }
   
   /// <summary>
-  /// Applies a full config sync. Stuffs and cards are upserted first and deletions are applied
-  /// after, so an id that appears in both lists ends up deleted. This method is public so that
-  /// other code holding a SyncConfigResponse can apply it without a request.
-  /// </summary>
-  public static void HandleSyncConfig(SyncConfigResponse message){
-    SyncConfigResponse wMessageList = message;
-    
-    SyncStuffConfigResponse wStuffConfigResponse = wMessageList.StuffConfig;
-    
-    
-    foreach (OwnedStuff wStuffInfo in wStuffConfigResponse.OwnedStuffInfoList)
-    {
-      NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(wStuffInfo);  
-    }
-    
-    for(int i=0;i<wStuffConfigResponse.DelOwnedStuffInfoCount;i++)
-    {
-      // A throwaway OwnedStuff is built that carries only the id, because DeleteStuffInfo takes a
-      // message and needs only the id from it.
-      OwnedStuff.Builder wBuilder = OwnedStuff.CreateBuilder();
-      wBuilder.StuffId = wStuffConfigResponse.GetDelOwnedStuffInfo(i).StuffId;
-      OwnedStuff wOwnedStuff = wBuilder.Build();
-      NGlobal.MGame.StuffInfoPackage.DeleteStuffInfo(wOwnedStuff);
-    }
-    
-    
-    SyncActorConfigResponse wActorConfigResponse = wMessageList.ActorConfig;
-    
-    foreach(OwnedCardInfo wCardInfo in wActorConfigResponse.OwnedCardInfoList)
-    {
-      // Unlike the reward paths, this replace passes no second argument, and the wanted list is
-      // left alone.
-      NGlobal.MActor.CardInfoPackage.ReplaceOwnedCardInfo(wCardInfo);
-    }
-    
-    for(int i=0;i<wActorConfigResponse.DelOwnedCardInfoCount;i++)
-    {
-      // A builder is used only to carry ActorId, and the delete is keyed by that id.
-      OwnedCardInfo.Builder wBuilder = OwnedCardInfo.CreateBuilder();
-      wBuilder.ActorId = wActorConfigResponse.GetDelOwnedCardInfo(i).ActorId;
-      OwnedCardInfo wCardInfo = wBuilder.Build();
-      NGlobal.MActor.CardInfoPackage.DeleteOwnedCardInfo(wCardInfo.ActorId);
-    }
-
-    // The refresh broadcasts come only after every upsert and delete, so the panels redraw once,
-    // from the final state.
-    NForestRoot.Broadcast("_propertyCheckValue");
-    NForestRoot.Broadcast("_updatePanelValue");
-
-  }
-  
-  /// <summary>
   /// 请求竞技场排名
   /// </summary>
   /// <param name="back">Callback.</param>
@@ -625,37 +540,6 @@ public partial class NRequest
     });
     
     NManagerNet.Instance.SendMessage("OpenCompetition", wMessage);
-  }
-  
-  public static void PVPUpdateDefendTeam(string playerids, int teamid){
-    NetCallbackMessage wMessage = new NetCallbackMessage(
-      (error, results)=>{
-      // The local team is stored only when error is 0. On failure the client keeps the old team.
-      if(error==0){
-        NGlobal.MGame.SetPlayerTeam(PlayerTeamIndex.COMPETITION_DEFENCE,playerids,teamid);
-        PVPUpdateDefendTeamMessage();
-      }
-    });
-    
-    // The comma-separated ids are sent with "|" between them, while the stored copy keeps the
-    // commas. For example, "3,7,9" is sent as "3|7|9".
-    UpdatePlayerTeamBuilder builder = new UpdatePlayerTeamBuilder().
-      Add("COMPETITION_DEFENCE", playerids.Replace(",","|"), teamid);
-    NManagerNet.Instance.SendMessage("UpdatePlayerTeam", wMessage, builder.Build());
-  }
-  
-  public static void PVPUpdateAttackTeam(string playerids, int teamid){
-    NetCallbackMessage wmessage = new NetCallbackMessage(
-      (error, results)=>{
-      if(error==0){
-        NGlobal.MGame.SetPlayerTeam(PlayerTeamIndex.COMPETITION_ATTACK,playerids,teamid);
-        PVPUpdateAttackTeamMessage();
-      }
-    });
-
-    UpdatePlayerTeamBuilder builder = new UpdatePlayerTeamBuilder().
-      Add("COMPETITION_ATTACK", playerids.Replace(",","|"), teamid);
-    NManagerNet.Instance.SendMessage("UpdatePlayerTeam", wmessage, builder.Build());
   }
   
   

@@ -2,18 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using ExitGames.Client.Photon;
 using Google.ProtocolBuffers;
 using UnityEngine;
 using com.norbelio.common.proto.client;
 using com.norbelio.common.proto.server;
-using TalesChainGameExtension;
-using NetHelp;
-
-/// <summary>
-/// An error of 0 means success. The results are only parsed in that case.
-/// </summary>
-public delegate void DelegateRPC(int error, NRpcParams results);
 
 public partial class NRequest
 {
@@ -292,19 +284,6 @@ public partial class NRequest
 		}
         #endregion
         #region 爬塔
-        //同步爬塔状态
-        public static void RequestSyncDemonTower(Callback callBack)
-        {
-            NViewContainerBase.Instance.OpenWait();
-            NManagerNet.Instance.SendMessage("SyncDemonTower", delegate(NRpcParams results)
-            {
-                NViewContainerBase.Instance.CloseWait();
-                SyncDemonTowerResponse tmpResponse = SyncDemonTowerResponse.ParseFrom(results[0]);
-                NGlobal.MGame.PataPackage.SetSyncDemonTower(tmpResponse);
-                callBack();
-            }, null);
-        }
-
         //爬塔宝箱
         public static void RequestGetBoxReward(int index, Callback<DemonTowerBoxRewardResponse> callback)
         {
@@ -718,22 +697,6 @@ public partial class NRequest
 					UserGuildApplyResponse response = UserGuildApplyResponse.ParseFrom(results[0]);
 					callback(response);
 				}, request.Build());
-		}
-		#endregion
-
-		#region 退出公会
-		public static void RequestQuitGuild(Callback<PlayerInfo>callback)
-		{
-			NViewContainerBase.Instance.OpenWait();
-			NManagerNet.Instance.SendMessage("QuitGuild", delegate(NRpcParams results)
-				{
-					NViewContainerBase.StopWait();
-					QuitGuildResponse response = QuitGuildResponse.ParseFrom(results[0]);
-					callback(response.PlayerInfo);
-                    // The guild chat room is reset to 0 after the callback, so the callback still
-                    // sees the old room.
-                    SetGuildChatRoom(0L);
-				}, null);
 		}
 		#endregion
 

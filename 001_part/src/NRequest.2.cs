@@ -1,14 +1,6 @@
 using System.Collections.Generic;
-using CellEnums;
-using SkillRuleEnums;
-using BufferEnums;
-using BufferEffectEnums;
-using AttrEnums;
-using brivinoItemManager;
 using UnityEngine;
-using ArpgDC;
 using com.norbelio.common.proto.client;
-using TouchScript.Examples.Tap;
 using System.Linq;
 public partial class NRequest
 {

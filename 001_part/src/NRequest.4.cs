@@ -522,9 +522,12 @@ public partial class NRequest
 
     /// <summary>
     /// Copies the SyncConfig reply into global game state. Every field is read without a Has check,
-    /// so sub-messages that are absent give their protobuf default values.
+    /// so sub-messages that are absent give their protobuf default values. Then stuffs and cards are
+    /// upserted first and deletions are applied after, so an id that appears in both lists ends up
+    /// deleted. This method is public so that other code holding a SyncConfigResponse can apply it
+    /// without a request.
     /// </summary>
-    private static void HandleSyncConfig(SyncConfigResponse response)
+    public static void HandleSyncConfig(SyncConfigResponse response)
     {
         NGlobal.MGame.syncGold = response.SyncLottoTime.SecsToGoldFree;
         NGlobal.MGame.syncRmb = response.SyncLottoTime.SecsToRmbFreeSecs;
@@ -559,6 +562,37 @@ public partial class NRequest
         NGlobal.MGame.PataPackage.SetData(response.SyncDemonTower);
         NGlobal.MGame.PrivateKey = response.PrivateKey;
         NGlobal.MGame.ClientConfig = response.ClientConfig;
+
+        SyncStuffConfigResponse stuffConfig = response.StuffConfig;
+        foreach (OwnedStuff stuff in stuffConfig.OwnedStuffInfoList)
+        {
+            NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(stuff);
+        }
+        for (int i = 0; i < stuffConfig.DelOwnedStuffInfoCount; i++)
+        {
+            // A throwaway OwnedStuff is built that carries only the id, because DeleteStuffInfo takes a
+            // message and needs only the id from it.
+            OwnedStuff.Builder stuffBuilder = OwnedStuff.CreateBuilder();
+            stuffBuilder.StuffId = stuffConfig.GetDelOwnedStuffInfo(i).StuffId;
+            NGlobal.MGame.StuffInfoPackage.DeleteStuffInfo(stuffBuilder.Build());
+        }
+
+        SyncActorConfigResponse actorConfig = response.ActorConfig;
+        foreach (OwnedCardInfo cardInfo in actorConfig.OwnedCardInfoList)
+        {
+            // Unlike the reward paths, this replace passes no second argument, and the wanted list is
+            // left alone.
+            NGlobal.MActor.CardInfoPackage.ReplaceOwnedCardInfo(cardInfo);
+        }
+        for (int i = 0; i < actorConfig.DelOwnedCardInfoCount; i++)
+        {
+            NGlobal.MActor.CardInfoPackage.DeleteOwnedCardInfo(actorConfig.GetDelOwnedCardInfo(i).ActorId);
+        }
+
+        // The refresh broadcasts come only after every upsert and delete, so the panels redraw once,
+        // from the final state.
+        NForestRoot.Broadcast("_propertyCheckValue");
+        NForestRoot.Broadcast("_updatePanelValue");
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
-using AssemblyCSharp;
 
 public partial class NRequest
 {

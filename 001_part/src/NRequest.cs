@@ -213,7 +213,6 @@ public partial class NRequest
             }, request.Build());
     }
 
-    static string _competitionSign = String.Empty;
     /// <summary>
     /// 请求卡包
     /// </summary>

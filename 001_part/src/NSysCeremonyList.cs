@@ -1,6 +1,6 @@
 using System.Collections;
 
-partial class NSysCeremonyList : NData<NSysCeremony>
+public partial class NSysCeremonyList : NData<NSysCeremony>
 {
     
     /// <summary>

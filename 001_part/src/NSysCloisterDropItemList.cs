@@ -1,4 +1,4 @@
-partial class NSysCloisterDropItemList : NData<NSysCloisterDropItem>
+public partial class NSysCloisterDropItemList : NData<NSysCloisterDropItem>
 {
     /// <summary>
     /// 按章节和级别获取道具

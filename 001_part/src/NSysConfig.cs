@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 
-partial class NSysConfig
+public partial class NSysConfig
 {
     //字符数据
     public string GetStringValue(string key)

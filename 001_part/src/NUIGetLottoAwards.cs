@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
-using NBattle;
 using com.norbelio.common.proto.client;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using NBattle;
 using UnityEngine;
 using com.norbelio.common.proto.client;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NBattle;
 using com.norbelio.common.proto.client;
 
 public class NUIRankingUp : NViewBase

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NewBaseData;
 using com.norbelio.common.proto.client;
 
 public class NUIVideoResult : NViewBase

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using TouchScript.Gestures.TransformGestures;
-using TouchScript.Gestures;
 
 /// <summary>
 /// Drop-source table for an item: one row per entry in the item's DropIdList.

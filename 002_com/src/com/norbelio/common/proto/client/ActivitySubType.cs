@@ -1,0 +1,6 @@
+namespace com.norbelio.common.proto.client{
+	public enum ActivitySubType
+	{
+		ST_NewbieActivity
+	}
+}

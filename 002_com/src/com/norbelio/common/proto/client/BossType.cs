@@ -1,0 +1,9 @@
+namespace com.norbelio.common.proto.client{
+	public enum BossType
+	{
+		BOSS_TYPE_NORMAL,
+		NormalBoss,
+		ExtraBoss,
+		BOSS_Normal
+	}
+}

@@ -1,0 +1,5 @@
+namespace com.norbelio.common.proto.client{
+	public enum CloisterType
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace com.norbelio.common.proto.client{
+	public enum PurchaseType
+	{
+		PVP_RESHCOUNT,
+		PVP
+	}
+}

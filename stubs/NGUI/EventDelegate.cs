@@ -1,0 +1,111 @@
+// Stand-in for NGUI: EventDelegate, a callback (a delegate, or a method of a script named in a prefab) kept in event lists.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+[Serializable]
+public class EventDelegate
+{
+    public delegate void Callback();
+
+    public MonoBehaviour target;
+    public string methodName;
+    private Callback m_callback;
+
+    public EventDelegate()
+    {
+    }
+
+    public EventDelegate(Callback call)
+    {
+        m_callback = call;
+    }
+
+    public EventDelegate(MonoBehaviour target, string methodName)
+    {
+        this.target = target;
+        this.methodName = methodName;
+    }
+
+    // Runs the callback; false when there is nothing to run.
+    public bool Execute()
+    {
+        if (m_callback != null)
+        {
+            m_callback();
+            return true;
+        }
+        if (target == null || string.IsNullOrEmpty(methodName))
+        {
+            return false;
+        }
+        // Scripts name their handlers with any access, as Unity's own messages do.
+        for (Type t = target.GetType(); t != null; t = t.BaseType)
+        {
+            MethodInfo m = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            if (m != null)
+            {
+                m.Invoke(target, null);
+                return true;
+            }
+        }
+        return false;
+    }
+
+    // Runs every delegate of the list; a handler may change the list while it runs.
+    public static void Execute(List<EventDelegate> list)
+    {
+        if (list == null)
+        {
+            return;
+        }
+        foreach (EventDelegate del in list.ToArray())
+        {
+            if (del != null)
+            {
+                del.Execute();
+            }
+        }
+    }
+
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
+    {
+        return Add(list, new EventDelegate(callback));
+    }
+
+    // A delegate already in the list is not added twice.
+    public static EventDelegate Add(List<EventDelegate> list, EventDelegate del)
+    {
+        foreach (EventDelegate other in list)
+        {
+            if (other != null && other.Same(del))
+            {
+                return other;
+            }
+        }
+        list.Add(del);
+        return del;
+    }
+
+    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
+    {
+        return Set(list, new EventDelegate(callback));
+    }
+
+    public static EventDelegate Set(List<EventDelegate> list, EventDelegate del)
+    {
+        list.Clear();
+        list.Add(del);
+        return del;
+    }
+
+    private bool Same(EventDelegate other)
+    {
+        if (m_callback != null || other.m_callback != null)
+        {
+            return m_callback == other.m_callback;
+        }
+        return target == other.target && methodName == other.methodName;
+    }
+}
