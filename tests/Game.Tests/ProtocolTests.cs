@@ -1,0 +1,39 @@
+using com.norbelio.common.proto.client;
+using Google.ProtocolBuffers;
+using Xunit;
+
+public class ProtocolTests
+{
+    [Fact]
+    public void MessageBuiltWrittenAndParsedBackKeepsItsFields()
+    {
+        CommonConditionInfo condition = CommonConditionInfo.CreateBuilder()
+            .SetIsOpened(true).AddLevel(10).AddLevel(-3).AddPower(150).Build();
+        GuildInfo.Builder builder = GuildInfo.CreateBuilder();
+        builder.Id = 7;
+        builder.Name = "公会 guild";
+        builder.CharRoomId = 1L << 40;
+        builder.GuildApplyType = GuildApplyType.NOTIFY_JOIN;
+        builder.ConditionInfo = condition;
+        ByteString bytes = builder.Build().ToByteString();
+
+        GuildInfo parsed = GuildInfo.ParseFrom(bytes);
+
+        Assert.Equal(7, parsed.Id);
+        Assert.Equal("公会 guild", parsed.Name);
+        Assert.Equal(1L << 40, parsed.CharRoomId);
+        Assert.Equal(GuildApplyType.NOTIFY_JOIN, parsed.GuildApplyType);
+        Assert.False(parsed.HasNote);
+        Assert.True(parsed.ConditionInfo.IsOpened);
+        Assert.Equal(new[] { 10, -3 }, parsed.ConditionInfo.LevelList);
+        Assert.Equal(150, parsed.ConditionInfo.GetPower(0));
+    }
+
+    [Fact]
+    public void FieldsAreWrittenInTheProtobufWireFormat()
+    {
+        // field 1 varint 150 = 08 96 01; a negative int32 takes ten bytes
+        Assert.Equal(new byte[] { 0x08, 0x96, 0x01 }, Tower.CreateBuilder().SetTime(150).Build().ToByteArray());
+        Assert.Equal(11, Tower.CreateBuilder().SetTime(-1).Build().SerializedSize);
+    }
+}
