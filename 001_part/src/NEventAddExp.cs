@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.norbelio.common.proto.client;
 
 /// <summary>
 /// Spends one essence item on the current hero's card and shows the experience gain.

@@ -1,4 +1,5 @@
 using System.Collections;
+using com.norbelio.common.proto.client;
 
 /// <summary>
 /// Expedition team selection. Four slots, where 0 marks an empty slot.

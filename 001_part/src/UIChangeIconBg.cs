@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.norbelio.common.proto.client;
 public class UIChangeIconBg : NViewBase {
 	public override void OpenPanel (NIntent data)
 	{

@@ -8,6 +8,9 @@ namespace com.norbelio.common.proto.client{
 		EXTRA_ROOM_GAME_FOUR,
 		EXTRA_ROOM_OWNER_REWARD,
 		EXTRA_ROOM_GAME_THREE,
-		EXTRA_ROOM_GAME_TWO
+		EXTRA_ROOM_GAME_TWO,
+		PACK,
+		CARD_EXP,
+		STUFF
 	}
 }

@@ -6,6 +6,15 @@ namespace com.norbelio.common.proto.client{
 		/// </summary>
 		ALL_MER = 1,
 		GODROAD_MER,
-		DEMONTOWER_MER
+		DEMONTOWER_MER,
+		GME_UnionPVE,
+		DEMON_TOWER_TEAM,
+		GOD_ROADTEAM,
+		demon_tower_mercenary,
+		goblin_mercenary,
+		GuildMercenaryIndex_DemonTower,
+		GuildMercenaryIndexMainline,
+		GuildMercenaryIndexDemonTower,
+		GuildMercenaryIndexGodRoad
 	}
 }

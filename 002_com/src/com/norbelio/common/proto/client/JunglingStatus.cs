@@ -7,6 +7,10 @@ namespace com.norbelio.common.proto.client{
 		NOT_READY = 1,
 		READY,
 		JUNGLING,
-		NOT_REWARDED
+		NOT_REWARDED,
+		NONE,
+		REWARDING,
+		REWARDABLE,
+		SELECTED
 	}
 }

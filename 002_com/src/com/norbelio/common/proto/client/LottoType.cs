@@ -6,6 +6,13 @@ namespace com.norbelio.common.proto.client{
 		/// </summary>
 		LottoGold = 1,
 		LottoRMB,
-		LottoVIP
+		LottoVIP,
+		LOTTO_TYPE_ONE_RMB,
+		LOTTO_TYPE_ONE_GOLD,
+		LOTTO_TYPE_ALL_STUFF_RMB,
+		LottoType_VIP_TEN,
+		LottoType_ItemPoint,
+		LottoType_RMBHAFT,
+		Regular
 	}
 }

@@ -6,6 +6,12 @@ namespace com.norbelio.common.proto.client{
 		/// </summary>
 		COMPETITION_RANKING = 1,
 		ALL_DEMON_TOWER,
-		SUM_REGISTER
+		SUM_REGISTER,
+		rank_Arena,
+		RANKINGTYPE_LOCAL,
+		RT_ARENA,
+		RT_Pata,
+		RT_SIGNIN,
+		RankingSignIn
 	}
 }

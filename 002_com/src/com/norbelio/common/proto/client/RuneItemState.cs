@@ -6,6 +6,9 @@ namespace com.norbelio.common.proto.client{
 		/// </summary>
 		RuneItemState_Lock = 1,
 		RuneItemState_Pass,
-		RuneItemState_UnPass
+		RuneItemState_UnPass,
+		LOCKED,
+		UNLOCKED,
+		COMPLETE
 	}
 }

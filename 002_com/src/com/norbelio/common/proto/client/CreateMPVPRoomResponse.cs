@@ -1,0 +1,25 @@
+using Google.ProtocolBuffers;
+
+namespace com.norbelio.common.proto.client
+{
+    public sealed class CreateMPVPRoomResponse : GeneratedMessageLite<CreateMPVPRoomResponse, CreateMPVPRoomResponse.Builder>
+    {
+        public const int RoomIdFieldNumber = 1;
+
+        static readonly FieldTable s_fields = new FieldTable(
+            ProtoField.String(RoomIdFieldNumber));
+
+        protected override FieldTable Fields => s_fields;
+
+        public bool HasRoomId => FieldHas(RoomIdFieldNumber);
+        public string RoomId => FieldGet<string>(RoomIdFieldNumber);
+
+        public sealed class Builder : GeneratedBuilderLite<CreateMPVPRoomResponse, Builder>
+        {
+            public bool HasRoomId => FieldHas(RoomIdFieldNumber);
+            public string RoomId { get => FieldGet<string>(RoomIdFieldNumber); set => FieldSet(RoomIdFieldNumber, value); }
+            public Builder SetRoomId(string value) => FieldSet(RoomIdFieldNumber, value);
+            public Builder ClearRoomId() => FieldClear(RoomIdFieldNumber);
+        }
+    }
+}

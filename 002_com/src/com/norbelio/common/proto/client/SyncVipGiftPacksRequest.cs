@@ -1,0 +1,15 @@
+using Google.ProtocolBuffers;
+
+namespace com.norbelio.common.proto.client
+{
+    public sealed class SyncVipGiftPacksRequest : GeneratedMessageLite<SyncVipGiftPacksRequest, SyncVipGiftPacksRequest.Builder>
+    {
+        static readonly FieldTable s_fields = new FieldTable();
+
+        protected override FieldTable Fields => s_fields;
+
+        public sealed class Builder : GeneratedBuilderLite<SyncVipGiftPacksRequest, Builder>
+        {
+        }
+    }
+}
