@@ -609,13 +609,13 @@ public class NManagerNetWrap
 				// The wrapper keeps func and L and may run after this call returns, when a reply
 				// arrives. Arguments must be pushed between BeginPCall and PCall, and EndPCall
 				// restores the stack top recorded in top.
-				arg2 = (param0) =>
+				arg2 = new NetCallbackMessage((param0) =>
 				{
 					int top = func.BeginPCall();
 					LuaScriptMgr.PushObject(L, param0);
 					func.PCall(top, 1);
 					func.EndPCall(top);
-				};
+				});
 			}
 
 			// With exactly four arguments, count - 4 is 0 and the message list is empty.
@@ -697,13 +697,13 @@ public class NManagerNetWrap
 			{
 				LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 3);
 
-				arg1 = (param0) =>
+				arg1 = new NetCallbackMessage((param0) =>
 				{
 					int top = func.BeginPCall();
 					LuaScriptMgr.PushObject(L, param0);
 					func.PCall(top, 1);
 					func.EndPCall(top);
-				};
+				});
 			}
 
 			Google.ProtocolBuffers.IMessageLite[] objs4 = LuaScriptMgr.GetParamsObject<Google.ProtocolBuffers.IMessageLite>(L, 4, count - 3);
@@ -773,13 +773,13 @@ public class NManagerNetWrap
 			{
 				LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 4);
 
-				arg2 = (param0) =>
+				arg2 = new NetCallbackMessage((param0) =>
 				{
 					int top = func.BeginPCall();
 					LuaScriptMgr.PushObject(L, param0);
 					func.PCall(top, 1);
 					func.EndPCall(top);
-				};
+				});
 			}
 
 			Google.ProtocolBuffers.IMessageLite[] objs5 = LuaScriptMgr.GetParamsObject<Google.ProtocolBuffers.IMessageLite>(L, 5, count - 4);
@@ -830,13 +830,13 @@ public class NManagerNetWrap
 			{
 				LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 3);
 
-				arg1 = (param0) =>
+				arg1 = new NetCallbackMessage((param0) =>
 				{
 					int top = func.BeginPCall();
 					LuaScriptMgr.PushObject(L, param0);
 					func.PCall(top, 1);
 					func.EndPCall(top);
-				};
+				});
 			}
 
 			Google.ProtocolBuffers.IMessageLite[] objs4 = LuaScriptMgr.GetParamsObject<Google.ProtocolBuffers.IMessageLite>(L, 4, count - 3);

@@ -269,7 +269,7 @@ public partial class NRequest
     public static void LevelEnd(EBattleRes eBR, string sMD5, string sVideoData, string sStatisticData, Callback<LevelEndData> callback)
     {
         NViewContainerBase.Instance.RunWait();
-        var build = LevelEndRequest.CreateBuilder();
+        var build = com.norbelio.common.proto.client.LevelEndRequest.CreateBuilder();
         build.SetLevelId(NGlobal.MGame.SelectLevelID);
         build.SetLevelClear(eBR==EBattleRes.EBR_Win);
         // The clear count and total count are read when the request is built, so the battle state
@@ -396,7 +396,7 @@ public partial class NRequest
     public static void PracticeLevelEnd(EBattleRes eBR, string sMD5, int iBossHPRatio, int iBossHPCount,Callback<LevelEndData> callback)
     {
         NViewContainerBase.Instance.RunWait();
-        var build = PracticeLevelEndRequest.CreateBuilder();
+        var build = com.norbelio.common.proto.client.PracticeLevelEndRequest.CreateBuilder();
         build.SetSysLevelId(NGlobal.MGame.SelectLevelID);
         build.SetLevelClear(eBR==EBattleRes.EBR_Win);
         build.SetClearCount(NContainerGame.Instance.CurrentRound);

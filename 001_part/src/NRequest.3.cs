@@ -93,7 +93,7 @@ public partial class NRequest
 			NContainerLobby.Instance.ReplaceView("UISelectActor", intent);
 			return;
 		}
-		PlayerTeamRequest.Builder builder = PlayerTeamRequest.CreateBuilder();
+		com.norbelio.common.proto.client.PlayerTeamRequest.Builder builder = com.norbelio.common.proto.client.PlayerTeamRequest.CreateBuilder();
 		builder.TeamIndex = index;
 		NManagerNet.Instance.SendMessage("PlayerTeam", delegate(int error, NRpcParams results)
 		{
@@ -130,7 +130,7 @@ public partial class NRequest
 			NRequest.ShowCompetitionRequest(null, isdirect);
 			return;
 		}
-		PlayerTeamRequest.Builder builder = PlayerTeamRequest.CreateBuilder();
+		com.norbelio.common.proto.client.PlayerTeamRequest.Builder builder = com.norbelio.common.proto.client.PlayerTeamRequest.CreateBuilder();
 		builder.TeamIndex = PlayerTeamIndex.PlayerCompetition;
 		NManagerNet.Instance.SendMessage("PlayerTeam", delegate(int error, NRpcParams results)
 		{
@@ -264,7 +264,7 @@ public partial class NRequest
 
 	public static void RequestBuySkill(Callback callback)
 	{
-		BuySkillPointRequest.Builder builder = BuySkillPointRequest.CreateBuilder();
+		com.norbelio.common.proto.client.BuySkillPointRequest.Builder builder = com.norbelio.common.proto.client.BuySkillPointRequest.CreateBuilder();
 		NViewContainerBase.StartWait();
 		NGlobal.MNet.SendMessage("BuySkillPoint", delegate(NRpcParams results)
 		{
@@ -310,7 +310,7 @@ public partial class NRequest
 
 	public static void RequestBuyItem(int itemId, int count, Callback callback)
 	{
-		BuyExpConsumeItemRequest.Builder builder = BuyExpConsumeItemRequest.CreateBuilder();
+		com.norbelio.common.proto.client.BuyExpConsumeItemRequest.Builder builder = com.norbelio.common.proto.client.BuyExpConsumeItemRequest.CreateBuilder();
 		builder.ItemId = itemId;
 		builder.Count = count;
 		NViewContainerBase.StartWait();
@@ -333,7 +333,7 @@ public partial class NRequest
 	/// </summary>
 	public static void RequestSellPlayerItem(int playerItemId, int count, Callback callback)
 	{
-		SellPlayerItemRequest.Builder builder = SellPlayerItemRequest.CreateBuilder();
+		com.norbelio.common.proto.client.SellPlayerItemRequest.Builder builder = com.norbelio.common.proto.client.SellPlayerItemRequest.CreateBuilder();
 		builder.PlayerItemId = playerItemId;
 		builder.Count = count;
 		NDebug.Log("request.payerItemId : {0}, count : {1}", new object[]

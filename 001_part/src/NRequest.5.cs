@@ -73,7 +73,7 @@ public partial class NRequest
         else
         {
             //请求
-            PlayerTeamRequest.Builder builder = PlayerTeamRequest.CreateBuilder();
+            com.norbelio.common.proto.client.PlayerTeamRequest.Builder builder = com.norbelio.common.proto.client.PlayerTeamRequest.CreateBuilder();
             builder.TeamIndex = PlayerTeamIndex.PTI_PVP_DEFEND_TEAM;
             NManagerNet.Instance.SendMessage("PlayerTeam", new DelegateRPC(delegate(int error, NRpcParams results)
             {

@@ -834,7 +834,7 @@ public partial class NRequest {
     {
         var builder = UseWishingWellRequest.CreateBuilder();
 
-        builder.Type = type;
+        builder.Type = (CommonAwardType)type;
         
         NGlobal.MNet.SendMessage(ServiceDefine.UseWishingWell , (results) =>
         {

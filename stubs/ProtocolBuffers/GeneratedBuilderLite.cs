@@ -168,7 +168,7 @@ namespace Google.ProtocolBuffers
 
         protected TBuilder FieldAddRange<T>(int number, IEnumerable<T> values)
         {
-            FieldList<T>(number).Add(values);
+            FieldList<T>(number).AddRange(values);
             return ThisBuilder;
         }
     }

@@ -7,7 +7,7 @@ namespace Google.ProtocolBuffers.Collections
 {
     public interface IPopsicleList<T> : IList<T>
     {
-        void Add(IEnumerable<T> collection);
+        void AddRange(IEnumerable<T> collection);
     }
 
     // What the message runtime needs of a list without knowing its element type.
@@ -84,7 +84,7 @@ namespace Google.ProtocolBuffers.Collections
             m_items.Add(item);
         }
 
-        public void Add(IEnumerable<T> collection)
+        public void AddRange(IEnumerable<T> collection)
         {
             foreach (T item in collection)
             {

@@ -1,0 +1,9 @@
+/// <summary>
+/// RPC names of the game server's services.
+/// </summary>
+public static class ServiceDefine
+{
+    public const string RuneCheckUpResult = "RuneCheckUpResult";
+    public const string RunePutActor = "RunePutActor";
+    public const string UseWishingWell = "UseWishingWell";
+}

@@ -1,0 +1,221 @@
+// Stand-in for the game server: the RPC table and the one player it keeps in memory.
+using System;
+using System.Collections.Generic;
+using Google.ProtocolBuffers;
+using com.norbelio.common.proto.client;
+
+/// <summary>
+/// One entry per RPC that the player's state shapes (name -> handler building the response);
+/// every other RPC answers a default instance of its response type, which serializes to no bytes,
+/// so its answer is one empty item. A handler that returns null gives that default too.
+/// </summary>
+class GameServer
+{
+    // Rows of the config tables: actors of NSysActor, items of NSysItemInfo.
+    static readonly int[] ActorIds = { 1001, 1002, 1003 };
+    static readonly int[] ItemIds = { 3001, 3002 };
+
+    /// <summary>
+    /// A request being answered, and the pushes it leads to.
+    /// </summary>
+    class Rpc
+    {
+        public readonly NRpcNetwork.Frame Request;
+        public readonly List<NRpcNetwork.Frame> Pushes = new List<NRpcNetwork.Frame>();
+
+        public Rpc(NRpcNetwork.Frame request)
+        {
+            Request = request;
+        }
+
+        /// <summary>The request's (first) message.</summary>
+        public byte[] Message
+        {
+            get { return Request.Items.Count > 0 ? Request.Items[0] : new byte[0]; }
+        }
+
+        public void Push(string name, IMessageLite message)
+        {
+            NRpcNetwork.Frame push = new NRpcNetwork.Frame();
+            push.Kind = NRpcNetwork.Frame.Push;
+            push.Name = name;
+            push.Items.Add(message.ToByteArray());
+            Pushes.Add(push);
+        }
+    }
+
+    readonly int m_port;
+    readonly Dictionary<string, Func<Rpc, IMessageLite>> m_rpcs;
+
+    // The player.
+    readonly long m_userId = 10001;
+    string m_name = "player";
+    string m_icon = "";
+    string m_iconKuang = "";
+    int m_level = 10;
+    int m_gold = 50000;
+    int m_rmb = 500;
+    string m_guide = "";
+    string m_teamCardIds;
+    int m_teamId = 1;
+    readonly List<OwnedCardInfo> m_cards = new List<OwnedCardInfo>();
+    readonly List<StuffInfo> m_items = new List<StuffInfo>();
+
+    public GameServer(int port)
+    {
+        m_port = port;
+        for (int i = 0; i < ActorIds.Length; i++)
+        {
+            OwnedCardInfo.Builder card = OwnedCardInfo.CreateBuilder();
+            card.Id = i + 1;
+            card.UserId = m_userId;
+            card.ActorId = ActorIds[i];
+            card.Level = m_level;
+            card.Star = 1;
+            card.Quality = 1;
+            m_cards.Add(card.Build());
+        }
+        m_teamCardIds = string.Join("_", m_cards.ConvertAll(card => card.Id.ToString()));
+        for (int i = 0; i < ItemIds.Length; i++)
+        {
+            StuffInfo.Builder item = StuffInfo.CreateBuilder();
+            item.Id = 100 + i + 1;
+            item.ItemId = ItemIds[i];
+            item.Count = 10;
+            m_items.Add(item.Build());
+        }
+
+        m_rpcs = new Dictionary<string, Func<Rpc, IMessageLite>>
+        {
+            { "Login", rpc => Login(LoginRequest.ParseFrom(rpc.Message)) },
+            { "GuestLogin", rpc => Login(null) },
+            { "XDLogin", rpc => XDLoginResponse.CreateBuilder().SetLoginResponse(Login(null)).Build() },
+            { "CardInfoList", rpc => CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build() },
+            { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
+            { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
+            { "UpdatePlayerTeam", rpc => UpdatePlayerTeam(UpdatePlayerTeamRequest.ParseFrom(rpc.Message)) },
+            { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
+            { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
+            { "UseConsumeItem", rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message)) },
+            { "CreateMPVPRoom", rpc => CreateMPVPRoomResponse.CreateBuilder().SetRoomId(m_userId.ToString()).Build() },
+            { "MPVEEnter", rpc => Push(rpc, "#MPVEEnterResponse", MPVEEnterResponse.CreateBuilder().AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(m_userId).Build()).Build()) },
+            { "MPVPEnter", rpc => Push(rpc, "#MPVPEnterResponse", MPVPEnterResponse.CreateBuilder().AddSimplePlayerInfos(SimplePlayer()).Build()) },
+            { "EndRoomGame", rpc => Push(rpc, "#EndRoomGameResponse", EndRoomGameResponse.CreateBuilder().SetLevelClear(EndRoomGameRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
+            { "MPVPLevelEnd", rpc => Push(rpc, "#MPVPLevelEndResponse", MPVPLevelEndResponse.CreateBuilder().SetLevelClear(MPVPLevelEndRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
+        };
+    }
+
+    /// <summary>
+    /// The answers to a request: its response (same call id), then the pushes it leads to.
+    /// </summary>
+    public List<NRpcNetwork.Frame> Answer(NRpcNetwork.Frame request)
+    {
+        lock (this)
+        {
+            Rpc rpc = new Rpc(request);
+            foreach (KeyValuePair<string, string> pair in request.Common)
+            {
+                if (pair.Key == "guide")
+                {
+                    m_guide = pair.Value;
+                }
+            }
+            Func<Rpc, IMessageLite> handler;
+            IMessageLite message = m_rpcs.TryGetValue(request.Name, out handler) ? handler(rpc) : null;
+
+            NRpcNetwork.Frame response = new NRpcNetwork.Frame();
+            response.Kind = NRpcNetwork.Frame.Response;
+            response.Id = request.Id;
+            response.Name = request.Name;
+            response.Items.Add(message == null ? new byte[0] : message.ToByteArray());
+
+            List<NRpcNetwork.Frame> answers = new List<NRpcNetwork.Frame>();
+            answers.Add(response);
+            answers.AddRange(rpc.Pushes);
+            return answers;
+        }
+    }
+
+    // The request's own answer is the default; the push carries the news.
+    static IMessageLite Push(Rpc rpc, string name, IMessageLite message)
+    {
+        rpc.Push(name, message);
+        return null;
+    }
+
+    LoginResponse Login(LoginRequest request)
+    {
+        // Login by name (the server page) or by nickname (the plain login) names the player.
+        string name = request == null ? null : (request.HasName ? request.Name : request.NickName);
+        if (!string.IsNullOrEmpty(name))
+        {
+            m_name = name;
+        }
+        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        LoginResponse.Builder response = LoginResponse.CreateBuilder();
+        response.PlayerInfo = Info();
+        response.SyncHeart = SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
+        response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(10).SetCurrentTime(now).Build();
+        response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        response.Token = "token" + m_userId;
+        response.ZoneGameAddr = "127.0.0.1";
+        response.ZoneGamePort = m_port;
+        response.UserGuide = m_guide;
+        response.ServerTimeZoneSeconds = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalSeconds;
+        return response.Build();
+    }
+
+    PlayerInfo Info()
+    {
+        PlayerInfo.Builder info = PlayerInfo.CreateBuilder();
+        info.UserId = m_userId;
+        info.NickName = m_name;
+        info.NickNameCount = 1;
+        info.Icon = m_icon;
+        info.Iconkuang = m_iconKuang;
+        info.Level = m_level;
+        info.Gold = m_gold;
+        info.Rmb = m_rmb;
+        return info.Build();
+    }
+
+    SimplePlayerInfo SimplePlayer()
+    {
+        return SimplePlayerInfo.CreateBuilder().SetUserId(m_userId).SetNickName(m_name).SetLevel(m_level).SetZoneId(1).Build();
+    }
+
+    IMessageLite UpdatePlayerTeam(UpdatePlayerTeamRequest request)
+    {
+        m_teamCardIds = request.PlayerCardIds;
+        m_teamId = request.TeamId;
+        return null;
+    }
+
+    UpdateUserIconResponse UpdateUserIcon(UpdateUserIconRequest request)
+    {
+        m_icon = request.Icon;
+        m_iconKuang = request.IconKuang;
+        return UpdateUserIconResponse.CreateBuilder().SetResult(true).Build();
+    }
+
+    // Takes the used count off the item; an item the player lacks (or too few of it) fails.
+    UseConsumeItemResponse UseConsumeItem(UseConsumeItemRequest request)
+    {
+        int used = 0;
+        for (int i = 0; i < request.ConsumeItemCountsCount; i++)
+        {
+            used += request.GetConsumeItemCounts(i).Count;
+        }
+        int index = m_items.FindIndex(item => item.Id == request.PlayerItemId);
+        UseConsumeItemResponse.Builder response = UseConsumeItemResponse.CreateBuilder();
+        if (index < 0 || m_items[index].Count < used)
+        {
+            response.Result = 1;
+            return response.Build();
+        }
+        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count - used).Build();
+        response.Result = 0;
+        response.OwnedStuffInfo = m_items[index];
+        return response.Build();
+    }
+}

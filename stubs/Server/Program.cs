@@ -1,0 +1,75 @@
+// Stand-in for the game server: a plain console program on 127.0.0.1 that answers the game's RPCs
+// in the frame format of NRpcNetwork.Frame, from a small in-memory player (see GameServer.cs).
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+static class Program
+{
+    const string ConfigFile = "Config/EditorLoginConfig.txt";
+
+    /// <summary>
+    /// Usage: Server [port]. Without a port it takes the one of the first line of
+    /// Config/EditorLoginConfig.txt (name@127.0.0.1@port).
+    /// </summary>
+    static int Main(string[] args)
+    {
+        int port = args.Length > 0 ? int.Parse(args[0]) : ConfigPort();
+        TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        GameServer server = new GameServer(port);
+        Console.WriteLine("game server stand-in listening on 127.0.0.1:{0}", port);
+        while (true)
+        {
+            TcpClient client = listener.AcceptTcpClient();
+            Thread thread = new Thread(() => Serve(client, server));
+            thread.IsBackground = true;
+            thread.Start();
+        }
+    }
+
+    // One connection: each request is answered in turn, its pushes right after its response.
+    static void Serve(TcpClient client, GameServer server)
+    {
+        using (client)
+        {
+            NetworkStream stream = client.GetStream();
+            try
+            {
+                NRpcNetwork.Frame request;
+                while ((request = NRpcNetwork.Frame.Read(stream)) != null)
+                {
+                    if (request.Kind != NRpcNetwork.Frame.Request)
+                    {
+                        continue;
+                    }
+                    foreach (NRpcNetwork.Frame answer in server.Answer(request))
+                    {
+                        answer.Write(stream);
+                    }
+                }
+            }
+            catch (IOException)
+            {
+                // The game went away; its next connection starts afresh.
+            }
+        }
+    }
+
+    static int ConfigPort()
+    {
+        string dir = Directory.GetCurrentDirectory();
+        while (dir != null && !File.Exists(Path.Combine(dir, ConfigFile)))
+        {
+            dir = Path.GetDirectoryName(dir);
+        }
+        if (dir == null)
+        {
+            throw new FileNotFoundException("no port given and no " + ConfigFile + " above " + Directory.GetCurrentDirectory());
+        }
+        string first = File.ReadAllLines(Path.Combine(dir, ConfigFile))[0];
+        return int.Parse(first.Split('@')[2]);
+    }
+}
