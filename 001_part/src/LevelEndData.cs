@@ -27,4 +27,26 @@ public class LevelEndData
     public int ranking;
     public bool online;
     public float practiceBossBlood;
+    // The arena's settlement (EndGame) fills these from its own reply layout.
+    public EGameType gameType;
+    public OpenResultResponse OpenResult;
+    public int LevelID;
+    public int HardLevelID;
+    public int HeroExpAdd;
+    public int Exp;
+    public int Gold;
+    public int NiubiAdd;
+    public int NewCards;
+    public IList<int> CardLevelUpIds;
+    public IList<LevelDropItem> drops;
+    public int MVPId;
+
+    public LevelEndData()
+    {
+    }
+
+    public LevelEndData(EGameType type)
+    {
+        gameType = type;
+    }
 }

@@ -64,7 +64,10 @@ public enum EActorSide
     EAS_Attack,
     EAS_Defence,
     EAS_Neutral,
-    EAS_None
+    EAS_None,
+    // The player's side is the attacking side, drawn on the left.
+    EAS_Player = EAS_Attack,
+    EAS_Left = EAS_Attack,
 }
 
 public enum EActorState
@@ -119,8 +122,11 @@ public enum EAnimState
     EAS_Win,
     EAS_DeadHit,
     EAS_Hit2,
+    EAS_Bounce,
+    EAS_Intersect,
+    EAS_Stick,
     /// <summary>
-    /// EAS_Max is 19, the number of members before it. It stays equal to that count only while new
+    /// EAS_Max is the number of members before it. It stays equal to that count only while new
     /// states are added above it.
     /// </summary>
     EAS_Max,
@@ -329,6 +335,11 @@ public enum EControlState
     ECS_GAMEAUTO = 4,
     ECS_GAMEEND = 8,
     ECS_GAMEGUIDE = 0x10,
+    // Names the battle code sets and clears: input held by the game, pause menu, level over, all.
+    ECS_Normal = ECS_GAME,
+    ECS_Pause = ECS_GAMEUI,
+    ECS_EndLevel = ECS_GAMEEND,
+    ECS_Prohibit_All = ECS_GAME | ECS_GAMEUI | ECS_GAMEAUTO | ECS_GAMEEND | ECS_GAMEGUIDE,
 }
 
 public enum ECrossPointType
@@ -428,6 +439,8 @@ public enum EFunctionType
     IntroHelper,
     //许愿池
     WishingWell,
+    // The material dungeon (32), which VIP levels unlock.
+    StuffDungeon,
 }
 
 /// <summary>
@@ -461,6 +474,9 @@ public enum EGameType
     EGT_PVPVideo = 36,
     EGT_Cloister = 37,
     EGT_MPVP = 38,
+    // Turn rules by side make-up: one defender acts per turn (PVP), or every ready defender (PVE).
+    EGT_Wave = EGT_PVP,
+    EGT_Single = EGT_PVE,
 
 }
 
@@ -1610,6 +1626,14 @@ public enum ERuneSubType
     MagicCrit,
     MagicDefence,
     Blood,
+    // The names the rune effect code uses for the same subtypes.
+    PHY_ATK = PhysicalAttack,
+    PHY_CRIT = PhysicalCrit,
+    PHY_DEF = PhysicalDefence,
+    MAGIC_ATK = MagicAttack,
+    MAGIC_CRIT = MagicCrit,
+    MAGIC_DEF = MagicDefence,
+    HP = Blood,
 }
 
 public enum ESelectGroup
@@ -1645,7 +1669,9 @@ public enum ESizeType
     EST_2,
     EST_3,
     EST_4,
-    EST_5
+    EST_5,
+    // The size most actors have.
+    EST_Middle = EST_1,
 }
 
 public enum ESkillType
@@ -1779,6 +1805,9 @@ public enum EVipType
     /// to 14.
     /// </summary>
     End = 24,
+    // Other names for two functions: the heart purchases a day, and the raised skill-point cap.
+    Heart_Time = Heart,
+    Skill_MaxAdd = Skill_10_TO_20,
 }
 
 public delegate void EquipDelegate();

@@ -1030,7 +1030,7 @@ public class NActorHero : NActor
             }
             else
             {
-                var pBuff = new NBuffFakeObj(this, pBuffInfo, iLevel);
+                var pBuff = new NBuffFakeObj(this, pBuffInfo, iLevel, 0);
                 fValueArray[j] = pBuff.CalculateBuff();
             }
         }

@@ -486,7 +486,7 @@ public abstract class NActorMonster : NActor
         {
             for (int i = 0; i < kvPair.Value; i++)
             {
-                if (NGlobal.MDrop.DropTreasure(NConstValue.TreasureID, transform.position))
+                if (NGlobal.MDrop.DropTreasure(NConstValue.TreasureID, transform.position, true))
                 {
                     NContainerGame.Instance.isdrop = true;
                 }

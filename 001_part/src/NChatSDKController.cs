@@ -458,6 +458,22 @@ public static class NChatSDKController
         api.StopPlay();
     }
 
+    /// <summary>
+    /// Plays the kept voice message with this id. The SDK plays a message once per call and has
+    /// no repeat, so loopCount is not used.
+    /// </summary>
+    public static void PlayAudio(long msgId, int loopCount)
+    {
+        foreach (GotyeMessage msg in toLuaMsg.Keys)
+        {
+            if (msg.Id == msgId)
+            {
+                api.PlayMessage(msg);
+                return;
+            }
+        }
+    }
+
     //开始录制语音
     public static void StartRecord(long targetId, bool isRoomChat)
     {

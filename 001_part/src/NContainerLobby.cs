@@ -1049,7 +1049,7 @@ public class NContainerLobby : NViewContainerBase {
                 } else if (info.Rmb < cost) {
                     Instance.TipTopUp();
                 } else {
-                    NRequest.BuyBecomeDailyCountRequest(becomeId, finishCallBack);
+                    NRequest.BuyBecomeDailyCountRequest(becomeId, finishCallBack.Invoke);
                 }
             });
     }
@@ -1346,7 +1346,7 @@ public class NContainerLobby : NViewContainerBase {
         var model = pInstance.GetComponent<NModel>();
         yield return StartCoroutine(model.Init());
         // The run animation plays once on lobby models instead of using the mode set by the model.
-        model.m_pAnimModes[(int)eAnimStateName.ERun] = WrapMode.Once;
+        model.m_pAnimModes[(int)EAnimState.EAS_Run] = WrapMode.Once;
 
         var pAnimController = pInstance.AddComponent<NAnimationController>();
         pAnimController.m_pAnims = model.m_pAnims;

@@ -36,6 +36,9 @@ public class NDataCompetitionPackage : NDataPackage
 
 	public int CurCompetionCount { get; set; }
 
+	// The arena standings of the last CompetitionRanking answer.
+	public CompetitionRankingResponse competitionRanking;
+
 	public NSyncTimer SyncCompetitionTimer
 	{
 		get { return m_syncCompetitionTimer; }

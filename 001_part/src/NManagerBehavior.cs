@@ -364,6 +364,25 @@ public class NManagerBehavior : MonoBehaviour
     }
     // ------------------END: Pata-----------------
 
+    // ------------------BEGIN: GodRoad-----------------
+    /// <summary>
+    /// What a god-road battle recorded (its traps, its rounds), read into the end request and then
+    /// cleared for the next battle.
+    /// </summary>
+    public string TrapData = string.Empty;
+    public string RoundData = string.Empty;
+
+    public void ClearTrapData()
+    {
+        TrapData = string.Empty;
+    }
+
+    public void ClearRoundData()
+    {
+        RoundData = string.Empty;
+    }
+    // ------------------END: GodRoad-----------------
+
     private void PracticeLevel(int levelId, int count = 1)
     {
         NDebug.Log(ELogFilter.Tim, "PracticeLevel ...");

@@ -947,6 +947,17 @@ public class NManagerGame
         }
     }
 
+    // The result of the battle just fought, which the tower's end request sends.
+    public EBattleRes eBRes;
+
+    /// <summary>
+    /// Leaves the battle: its speed-up changed the global Time.timeScale, which goes back to normal.
+    /// </summary>
+    public void OutBattle()
+    {
+        Time.timeScale = 1f;
+    }
+
     public bool IsBreak {
         get {
             return m_IsBreak;

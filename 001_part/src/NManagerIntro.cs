@@ -67,15 +67,15 @@ public class NManagerIntro : MonoBehaviour
     {
         m_introBelongTypeMap.Clear();
         m_introMap.Clear();
-        m_introMap[(int)EIntroType.System] = new NIntroNormal();
+        m_introMap[(int)EIntroType.Normal] = new NIntroNormal();
         m_introMap[(int)EIntroType.Task] = new NIntroTask();
         m_introMap[(int)EIntroType.CallCard] = new NIntroCallCard();
         m_introMap[(int)EIntroType.LobbyStatus] = new NIntroLobbyStatus();
         m_introMap[(int)EIntroType.GameEnd] = new NIntroGameEnd();
         m_introMap[(int)EIntroType.GameStatus] = new NIntroGameStatus();
         m_introMap[(int)EIntroType.TurnStart] = new NIntroTurnStart();
-        m_introMap[(int)EIntroType.AgainStart] = new NIntroAgain();
-        m_introMap[(int)EIntroType.InGame] = new NIntroGame();
+        m_introMap[(int)EIntroType.Agian] = new NIntroAgain();
+        m_introMap[(int)EIntroType.GameNormal] = new NIntroGame();
         m_introMap[(int)EIntroType.GameCondition] = new NIntroGameCondition();
 
         List<int> allIntroType = new List<int>(m_introMap.Keys);

@@ -1,5 +1,4 @@
 #if UNITY_EDITOR
-	using UnityEditor;
 #endif
 using LuaInterface;
 using System;

@@ -751,7 +751,7 @@ public partial class NRequest
     RankingRequest.Builder wBuilder = RankingRequest.CreateBuilder();
     
     // The int is cast to the rank enum. The caller must pass a value that is valid for it.
-    wBuilder.RankingType = (NDataRankPackage.RankingType)rankingType;
+    wBuilder.RankingType = (com.norbelio.common.proto.client.RankingType)rankingType;
     
     NetCallbackMessage wmessage = new NetCallbackMessage(
        (results)=>{

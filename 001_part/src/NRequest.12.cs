@@ -387,7 +387,7 @@ public partial class NRequest
             EBattleRes eBR = NGlobal.MGame.eBRes;
 
             DemonTowerEndRequest.Builder request = DemonTowerEndRequest.CreateBuilder();
-            request.SetRes(eBR);
+            request.SetRes((BattleResult)eBR);
             NViewContainerBase.Instance.OpenWait();
 
             NManagerNet.Instance.SendMessage("DemonTowerEnd", delegate(NRpcParams results)
@@ -444,7 +444,7 @@ public partial class NRequest
         /*和服务器交互战斗，获得相应的结束信息*/
         NGlobal.MGame.OutBattle();
         GodRoadEndRequest.Builder request = GodRoadEndRequest.CreateBuilder();
-        request.SetRes(eRes);
+        request.SetRes((BattleResult)eRes);
         request.Data = NGlobal.MBehavior.TrapData;
         // Each recorded batch is read into the request and then cleared, so the next battle starts
         // with empty records. Clearing before the read would send nothing.
@@ -488,7 +488,7 @@ public partial class NRequest
     public static void RequestTakeBoxAward(int index, Callback callback)
     {
         NViewContainerBase.Instance.OpenWait();
-        CommenRequest.Builder request = CommenRequest.CreateBuilder();
+        com.norbelio.common.proto.server.CommenRequest.Builder request = com.norbelio.common.proto.server.CommenRequest.CreateBuilder();
         request.Id = index;
         request.Num = 0;
         NManagerNet.Instance.SendMessage("GodRoadBoxReward", delegate(NRpcParams results)

@@ -628,7 +628,7 @@ public partial class NRequest
 			builder.XiaomiId = xdId;
 			builder.LoginValue = ext;
 			builder.IsWgGuests = isGuest;
-			builder.Addr = NMPVEPackage.IP;
+			builder.Addr = NDataMPVEPackage.IP;
 			LoginItem o = NRequest.CreateLoginItem();
 			builder.LoginItem = o;
 			NManagerNet.Instance.SendMessage("Login", delegate(NRpcParams results)
@@ -654,7 +654,7 @@ public partial class NRequest
 			LoginRequest.Builder builder = LoginRequest.CreateBuilder();
 			builder.GuesterId = uuid;
 			builder.IsWgGuests = true;
-			builder.Addr = NMPVEPackage.IP;
+			builder.Addr = NDataMPVEPackage.IP;
 			LoginItem o = NRequest.CreateLoginItem();
 			builder.LoginItem = o;
 			NManagerNet.Instance.SendMessage("Login", delegate(NRpcParams results)
@@ -684,7 +684,7 @@ public partial class NRequest
 			LoginRequest.Builder builder = LoginRequest.CreateBuilder();
 			builder.Name = name;
 			builder.IsWgGuests = false;
-			builder.Addr = NMPVEPackage.IP;
+			builder.Addr = NDataMPVEPackage.IP;
 			LoginItem o = NRequest.CreateLoginItem();
 			builder.LoginItem = o;
 			NManagerNet.Instance.SendMessage("Login", delegate(NRpcParams results)

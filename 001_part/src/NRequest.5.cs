@@ -337,7 +337,7 @@ public partial class NRequest
                     data.drops = msg.DropList;
 
                     data.MVPId = msg.MvpCardId;
-                    data.playerInfo = msg.PlayerInfo;
+                    data.playerinfo = msg.PlayerInfo;
                     callback(data);
                 }
             }), builder.Build());

@@ -34,7 +34,7 @@ public partial class NRequest
 	
 			// The slot records the server's start and end times and enters EnJungling. The
 			// caller's callback runs before StarJungling is called.
-			NGlobal.MGame.JunglingPackage.SetJunglingPackageDataByID(junglingid,response.JunglingStartTime,response.JunglingEndTime,(int)NGlobal.MGame.JunglingState.EnJungling);
+			NGlobal.MGame.JunglingPackage.SetJunglingPackageDataByID(junglingid,response.JunglingStartTime,response.JunglingEndTime,(int)JunglingState.JS_Doing);
 			callback();
 			NGlobal.MBehavior.StarJungling();
 		}, builder.Build());
@@ -55,7 +55,7 @@ public partial class NRequest
 
 			// A claimed slot is reset to start and end time 0 with state Enother before the new
 			// player info and items are applied.
-			NGlobal.MGame.JunglingPackage.SetJunglingPackageDataByID(junglingid,0,0,(int)NGlobal.MGame.JunglingState.Enother);
+			NGlobal.MGame.JunglingPackage.SetJunglingPackageDataByID(junglingid,0,0,(int)JunglingState.JS_Awarded);
 			NGlobal.MGame.playerInfo = response.Res.PlayerInfo;
 			for (int i=0;i<response.Res.OwnedStuffInfoCount;i++)
 			{

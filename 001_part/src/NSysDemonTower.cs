@@ -65,7 +65,7 @@ public class NSysDemonTower : NDataElement
     /// Returns false and logs the error when a field is missing or not numeric. Fields assigned
     /// before the failure keep their new values.
     /// </summary>
-    public bool Parse(ref ElementInfo elementInfo)
+    public override bool Parse(ref ElementInfo elementInfo)
     {
         try
         {

@@ -40,6 +40,8 @@ public class NUIIpHost : MonoBehaviour {
     private void Start() {
         ipInput.value = "192.168.90.13";
         portInput.value = "10000";
+        InitServerConfig();
+        UpdateUI();
     }
 
     /// <summary>

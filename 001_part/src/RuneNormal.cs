@@ -370,7 +370,7 @@ public class NDataProductPackage : NDataPackage {
 		{
 			// Takes the first activity of type 27; an empty result array throws
 			// IndexOutOfRangeException.
-			int[] monthcardActivityIds = NGlobal.SysActivityList.ActivityIdsByType(27);
+			List<int> monthcardActivityIds = NGlobal.SysActivityList.ActivityIdsByType(27);
 			int monthcardActivityId = monthcardActivityIds[0];
 			NSysActivityList monthcardActivity = NGlobal.SysActivityList.GetItemByIndex(monthcardActivityId);
 			return monthcardActivity.AwardCountByIndex(0);
@@ -381,7 +381,7 @@ public class NDataProductPackage : NDataPackage {
 		get
 		{
 			// Takes the first activity of type 41 and reads its award at index 0.
-			int[] liftcardActivityIds = NGlobal.SysActivityList.ActivityIdsByType(41);
+			List<int> liftcardActivityIds = NGlobal.SysActivityList.ActivityIdsByType(41);
 			int liftcardActivityId = liftcardActivityIds[0];
 			NSysActivityList liftcardActivity = NGlobal.SysActivityList.GetItemByIndex(liftcardActivityId);
 			return liftcardActivity.AwardCountByIndex(0);
@@ -601,6 +601,13 @@ public class NDataRmbChangeGoldPackage : NDataPackage
 	{
 		get{ return m_add_buyGoldData;}
 		set{ m_add_buyGoldData = value;}
+	}
+
+	// The price of the purchase being sent, set before the request goes out.
+	private float m_costPrice;
+	public void SetCostPrice(float price)
+	{
+		m_costPrice = price;
 	}
 	
 }

@@ -175,7 +175,7 @@ public class UILobbyMap : NViewBase
     /// </summary>
     public void OpenSignInPanel()
     {
-        NRequest.RequestSyncRankingAwards(com.norbelio.common.proto.client.RankingType.RankingSignIn,
+        NRequest.RequestSyncRankingAwards((int)com.norbelio.common.proto.client.RankingType.RankingSignIn,
             () => {
 
                 NContainerLobby.Instance.ReplaceView("UISignIn");

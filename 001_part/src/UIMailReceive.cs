@@ -70,13 +70,13 @@ public class UIMailReceive:NViewBase
                 {
                     // If several hero attachments exist, the last one's id is the one sent with
                     // the claim.
-                    if (singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemType.Equals(CommonAwardType.TeamMember))
+                    if (singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemType.Equals((int)CommonAwardType.TeamMember))
                     {
                         _actorId = singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemId;
                     }
 
                     NRewardItemData buildAward = new NRewardItemData();
-                    buildAward.AwardType = singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemType;
+                    buildAward.AwardType = (CommonAwardType)singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemType;
                     buildAward.AwardCount = singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemCount;
                     buildAward.AwardId = singleMailData.m_mailAttachment.GetMailAttachmentItem(i).ItemId;
                     Award.Add(buildAward);

@@ -1,4 +1,4 @@
-// Stand-in for NGUI: UIPanel, the container that draws its widgets; it keeps alpha and depth.
+// Stand-in for NGUI: UIPanel, the container that draws its widgets; it keeps alpha, depth and clip offset.
 using UnityEngine;
 
 public class UIPanel : UIRect
@@ -6,6 +6,8 @@ public class UIPanel : UIRect
     [SerializeField]
     private float m_alpha = 1f;
     public int depth;
+    // How far the clipped area is shifted; a scroll moves it against the panel's position.
+    public Vector2 clipOffset { get; set; }
 
     public override float alpha
     {

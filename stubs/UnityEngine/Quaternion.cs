@@ -42,6 +42,10 @@ namespace UnityEngine
                 }
                 return new Vector3(Mathf.Repeat(ex, 360f), Mathf.Repeat(ey, 360f), Mathf.Repeat(ez, 360f));
             }
+            set
+            {
+                this = Euler(value);
+            }
         }
 
         public static Quaternion Euler(float x, float y, float z)

@@ -9,6 +9,8 @@ namespace game{
 		kToolBarMidLeft = 3,
 		kToolBarMidRight = 4,
 		kToolBarBottomLeft = 5,
-		kToolBarBottomRight = 6
+		kToolBarBottomRight = 6,
+		// Named by the login's ShowToolBar call; numbered after the six places.
+		PAUSE = 7
 	}
 }

@@ -11,6 +11,9 @@ namespace com.norbelio.common.proto.client
         public const int VideoDataFieldNumber = 5;
         public const int StatisticDataFieldNumber = 6;
         public const int UserDataFieldNumber = 7;
+        public const int ValueFieldNumber = 8;
+        public const int StarFieldNumber = 9;
+        public const int ImmediateFieldNumber = 10;
 
         static readonly FieldTable s_fields = new FieldTable(
             ProtoField.Int32(LevelIdFieldNumber),
@@ -19,7 +22,10 @@ namespace com.norbelio.common.proto.client
             ProtoField.Int32(TotalCountFieldNumber),
             ProtoField.String(VideoDataFieldNumber),
             ProtoField.String(StatisticDataFieldNumber),
-            ProtoField.String(UserDataFieldNumber));
+            ProtoField.String(UserDataFieldNumber),
+            ProtoField.Int32(ValueFieldNumber),
+            ProtoField.Int32(StarFieldNumber),
+            ProtoField.Bool(ImmediateFieldNumber));
 
         protected override FieldTable Fields => s_fields;
 
@@ -37,6 +43,12 @@ namespace com.norbelio.common.proto.client
         public string StatisticData => FieldGet<string>(StatisticDataFieldNumber);
         public bool HasUserData => FieldHas(UserDataFieldNumber);
         public string UserData => FieldGet<string>(UserDataFieldNumber);
+        public bool HasValue => FieldHas(ValueFieldNumber);
+        public int Value => FieldGet<int>(ValueFieldNumber);
+        public bool HasStar => FieldHas(StarFieldNumber);
+        public int Star => FieldGet<int>(StarFieldNumber);
+        public bool HasImmediate => FieldHas(ImmediateFieldNumber);
+        public bool Immediate => FieldGet<bool>(ImmediateFieldNumber);
 
         public sealed class Builder : GeneratedBuilderLite<LevelEndRequest, Builder>
         {
@@ -74,6 +86,21 @@ namespace com.norbelio.common.proto.client
             public string UserData { get => FieldGet<string>(UserDataFieldNumber); set => FieldSet(UserDataFieldNumber, value); }
             public Builder SetUserData(string value) => FieldSet(UserDataFieldNumber, value);
             public Builder ClearUserData() => FieldClear(UserDataFieldNumber);
+
+            public bool HasValue => FieldHas(ValueFieldNumber);
+            public int Value { get => FieldGet<int>(ValueFieldNumber); set => FieldSet(ValueFieldNumber, value); }
+            public Builder SetValue(int value) => FieldSet(ValueFieldNumber, value);
+            public Builder ClearValue() => FieldClear(ValueFieldNumber);
+
+            public bool HasStar => FieldHas(StarFieldNumber);
+            public int Star { get => FieldGet<int>(StarFieldNumber); set => FieldSet(StarFieldNumber, value); }
+            public Builder SetStar(int value) => FieldSet(StarFieldNumber, value);
+            public Builder ClearStar() => FieldClear(StarFieldNumber);
+
+            public bool HasImmediate => FieldHas(ImmediateFieldNumber);
+            public bool Immediate { get => FieldGet<bool>(ImmediateFieldNumber); set => FieldSet(ImmediateFieldNumber, value); }
+            public Builder SetImmediate(bool value) => FieldSet(ImmediateFieldNumber, value);
+            public Builder ClearImmediate() => FieldClear(ImmediateFieldNumber);
         }
     }
 }

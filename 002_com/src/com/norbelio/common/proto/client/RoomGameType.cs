@@ -5,6 +5,9 @@ namespace com.norbelio.common.proto.client{
 		/// MPVP is 2 by implicit counting.
 		/// </summary>
 		MPVE = 1,
-		MPVP
+		MPVP,
+		// The names the room states use.
+		RGT_MPVE = MPVE,
+		RGT_Mpvp = MPVP
 	}
 }

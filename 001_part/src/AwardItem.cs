@@ -1,0 +1,20 @@
+using UnityEngine;
+using com.norbelio.common.proto.client;
+
+/// <summary>
+/// One award shown as its currency icon and count, as in prices, mail attachments and chests.
+/// </summary>
+public class AwardItem : MonoBehaviour
+{
+    public UISprite m_icon;
+    public UILabel m_count;
+
+    /// <summary>
+    /// withX writes the count as "x5", the way a received amount is shown; a price is plain.
+    /// </summary>
+    public void SetAward(CommonAwardType awardType, int count, bool withX = false)
+    {
+        m_icon.spriteName = NGlobal.MGame.SetAwardIcon(awardType);
+        m_count.text = withX ? string.Format("x{0}", count) : count.ToString();
+    }
+}

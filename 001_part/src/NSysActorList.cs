@@ -1,0 +1,9 @@
+using System;
+
+public class NSysActorList : NData<NSysActor>
+{
+    public NSysActor GetItemByIndex(int iID)
+    {
+        return this[iID];
+    }
+}

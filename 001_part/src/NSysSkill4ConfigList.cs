@@ -1,0 +1,5 @@
+using System;
+
+public class NSysSkill4ConfigList : NData<NSysSkill4Config>
+{
+}

@@ -1,0 +1,7 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+public class NSysStaticMail : NData<NSysStaticMailList>
+{
+}

@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using com.norbelio.common.proto.client;
+
+/// <summary>
+/// Level map of the lobby: the levels of the selected level type, opened on the level the intent
+/// names ("PreLevelId", "PreLevelType").
+/// </summary>
+public class UILevelMap : NViewBase
+{
+    private bool m_bCanMove = true;
+
+    /// <summary>
+    /// False while the map is being rebuilt, so tab changes wait for it.
+    /// </summary>
+    public bool CanMove
+    {
+        get { return m_bCanMove; }
+    }
+
+    public override void OpenPanel(NIntent panelData)
+    {
+        base.OpenPanel(panelData);
+        if (panelData != null && panelData.HaveKey("PreLevelType"))
+        {
+            LevelType eType = panelData.Value<LevelType>("PreLevelType");
+            if (eType != LevelType.None)
+            {
+                NGlobal.MGame.SelectLevelType = eType;
+            }
+        }
+        if (panelData != null && panelData.HaveKey("PreLevelId"))
+        {
+            int iLevelID = panelData.Value<int>("PreLevelId");
+            if (iLevelID > 0)
+            {
+                NGlobal.MGame.SelectLevelID = iLevelID;
+            }
+        }
+        InitLevelMap();
+    }
+
+    /// <summary>
+    /// Builds the map of the selected level type: its levels go to the leaves under "_levelMap".
+    /// </summary>
+    public void InitLevelMap()
+    {
+        m_bCanMove = false;
+        List<NMapInfo> pMapList = NGlobal.MapInfoList.GetMapListByType((int)NGlobal.MGame.SelectLevelType);
+        Push("_levelMap", pMapList);
+        m_bCanMove = true;
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The common UI sounds that NManagerSoundEffect keeps by type.
+/// </summary>
+public enum UsuallySound
+{
+    OpenPanel,
+}
