@@ -362,6 +362,12 @@ public class NGlobal : MonoBehaviour
             MNetCache.Init();
         }
 
+        // Lua, with every wrapped class bound into it
+        if (LuaScriptMgr.Instance == null)
+        {
+            LuaBinder.Bind(new LuaScriptMgr().lua.L);
+        }
+
         //随机数
         if (CustomRandom == null)
             CustomRandom = new NCustomRandom();

@@ -324,7 +324,11 @@ return wrap, newclass, setmetatable({}, { __mode = 'v' }), newclass('object'), i
                 m_lua.GetField(table, ".set");
                 foreach (LuaField field in fields)
                 {
-                    SetFunction(table + 1, field.name, field.getter);
+                    // A null getter or setter leaves the field write-only or read-only.
+                    if (field.getter != null)
+                    {
+                        SetFunction(table + 1, field.name, field.getter);
+                    }
                     if (field.setter != null)
                     {
                         SetFunction(table + 2, field.name, field.setter);
