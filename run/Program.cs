@@ -26,6 +26,14 @@ public static class GameStart
     /// </summary>
     public static void Start()
     {
+        Start(ServerAddress());
+    }
+
+    /// <summary>
+    /// The same, with the game's servers at ip:port.
+    /// </summary>
+    public static void Start(string address)
+    {
         HeadlessPlayer.Scenes["SMain"] = new[] { typeof(NGlobal), typeof(NManagerSoundEffect) };
         HeadlessPlayer.Scenes["SUpdate"] = new[] { typeof(NUpdateResource), typeof(NContainerLogin) };
         HeadlessPlayer.Scenes["SLogin"] = new[] { typeof(NContainerLogin) };
@@ -34,7 +42,7 @@ public static class GameStart
         HeadlessPlayer.Scenes["SLobby"] = new[] { typeof(NContainerLobby) };
         HeadlessPlayer.Scenes["SGame"] = new[] { typeof(NContainerGame) };
         HeadlessPlayer.Scenes["Level"] = HeadlessPlayer.Scenes["SGame"];
-        PointServersAt(ServerAddress());
+        PointServersAt(address);
         Application.LoadLevel("SMain");
     }
 

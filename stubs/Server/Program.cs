@@ -6,7 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
-static class Program
+public static class Program
 {
     const string ConfigFile = "Config/EditorLoginConfig.txt";
 
@@ -17,17 +17,34 @@ static class Program
     static int Main(string[] args)
     {
         int port = args.Length > 0 ? int.Parse(args[0]) : ConfigPort();
+        Listen(port);
+        Console.WriteLine("game server stand-in listening on 127.0.0.1:{0}", port);
+        Thread.Sleep(Timeout.Infinite);
+        return 0;
+    }
+
+    /// <summary>
+    /// Starts serving on 127.0.0.1 at the port (0: any free one) on a background thread; the
+    /// listener tells the port.
+    /// </summary>
+    public static TcpListener Listen(int port)
+    {
         TcpListener listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
-        GameServer server = new GameServer(port);
-        Console.WriteLine("game server stand-in listening on 127.0.0.1:{0}", port);
-        while (true)
+        GameServer server = new GameServer(((IPEndPoint)listener.LocalEndpoint).Port);
+        Thread accept = new Thread(() =>
         {
-            TcpClient client = listener.AcceptTcpClient();
-            Thread thread = new Thread(() => Serve(client, server));
-            thread.IsBackground = true;
-            thread.Start();
-        }
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                Thread thread = new Thread(() => Serve(client, server));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        });
+        accept.IsBackground = true;
+        accept.Start();
+        return listener;
     }
 
     // One connection: each request is answered in turn, its pushes right after its response.
