@@ -1,9 +1,11 @@
 // Stand-in for the game server: a plain console program on 127.0.0.1 that answers the game's RPCs
-// in the frame format of NRpcNetwork.Frame, from a small in-memory player (see GameServer.cs).
+// in the frame format of NRpcNetwork.Frame, from a small in-memory player (see GameServer.cs), and
+// the game's HTTP calls on the same port (see HttpServices.cs).
 using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 public static class Program
@@ -31,13 +33,14 @@ public static class Program
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
-        GameServer server = new GameServer(((IPEndPoint)listener.LocalEndpoint).Port);
+        int bound = ((IPEndPoint)listener.LocalEndpoint).Port;
+        GameServer server = new GameServer(bound);
         Thread accept = new Thread(() =>
         {
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
-                Thread thread = new Thread(() => Serve(client, server));
+                Thread thread = new Thread(() => Serve(client, server, bound));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -47,14 +50,26 @@ public static class Program
         return listener;
     }
 
-    // One connection: each request is answered in turn, its pushes right after its response.
-    static void Serve(TcpClient client, GameServer server)
+    // One connection: an HTTP request (it starts with "GET ", where a frame starts with its length)
+    // is answered alone; otherwise each frame is answered in turn, its pushes right after its response.
+    static void Serve(TcpClient client, GameServer server, int port)
     {
         using (client)
         {
             NetworkStream stream = client.GetStream();
             try
             {
+                byte[] head = new byte[4];
+                int peeked;
+                while ((peeked = client.Client.Receive(head, SocketFlags.Peek)) > 0 && peeked < 4)
+                {
+                    Thread.Sleep(1);
+                }
+                if (Encoding.ASCII.GetString(head) == "GET ")
+                {
+                    HttpServices.Answer(stream, port);
+                    return;
+                }
                 NRpcNetwork.Frame request;
                 while ((request = NRpcNetwork.Frame.Read(stream)) != null)
                 {
@@ -68,7 +83,7 @@ public static class Program
                     }
                 }
             }
-            catch (IOException)
+            catch (Exception e) when (e is IOException || e is SocketException)
             {
                 // The game went away; its next connection starts afresh.
             }
