@@ -55,7 +55,8 @@ class GameServer
     int m_level = 10;
     int m_gold = 50000;
     int m_rmb = 500;
-    string m_guide = "";
+    // The guide steps done: 50, the opening battle, so that a login goes to the lobby.
+    string m_guide = "50,";
     string m_teamCardIds;
     int m_teamId = 1;
     readonly List<OwnedCardInfo> m_cards = new List<OwnedCardInfo>();
@@ -90,6 +91,7 @@ class GameServer
             { "Login", rpc => Login(LoginRequest.ParseFrom(rpc.Message)) },
             { "GuestLogin", rpc => Login(null) },
             { "XDLogin", rpc => XDLoginResponse.CreateBuilder().SetLoginResponse(Login(null)).Build() },
+            { "CommonUserData", rpc => CommonUserData() },
             { "CardInfoList", rpc => CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build() },
             { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
             { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
@@ -162,6 +164,19 @@ class GameServer
         response.ZoneGamePort = m_port;
         response.UserGuide = m_guide;
         response.ServerTimeZoneSeconds = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalSeconds;
+        return response.Build();
+    }
+
+    // What the lobby needs after login: the player's cards and items, and the lotto's daily draws
+    // (the game reads the first award).
+    CommonUserDataResponse CommonUserData()
+    {
+        SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
+        lotto.AddLottoAwards(LottoAwards.CreateBuilder().SetLottoType(LottoType.LottoGold).SetDailyCount(1).Build());
+        CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
+        response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
+        response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
         return response.Build();
     }
 
