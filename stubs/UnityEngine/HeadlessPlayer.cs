@@ -17,7 +17,8 @@ namespace UnityEngine
             public int m_frame;
         }
 
-        // Scene name -> the component types of the scene's root object, added in this order.
+        // Scene name -> the component types of the scene's root object, added in this order (to the
+        // copy of the prefab Scenes/<name>, when there is one, those it lacks).
         public static Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
 
         public static bool IsQuitting { get; internal set; }
@@ -434,10 +435,16 @@ namespace UnityEngine
                 }
             }
             LoadedScene = name;
-            GameObject root = new GameObject(name);
+            // A root whose scripts read serialized fields is the prefab Scenes/<name>, when there is one.
+            GameObject prefab = Resources.Load<GameObject>("Scenes/" + name);
+            GameObject root = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject();
+            root.name = name;
             foreach (Type t in types)
             {
-                root.AddComponent(t);
+                if (root.GetComponent(t) == null)
+                {
+                    root.AddComponent(t);
+                }
             }
         }
 
