@@ -43,6 +43,8 @@ public static class GameStart
         HeadlessPlayer.Scenes["SGame"] = new[] { typeof(NContainerGame) };
         HeadlessPlayer.Scenes["Level"] = HeadlessPlayer.Scenes["SGame"];
         PointServersAt(address);
+        // NGUI's labels take the text of their key from the game's language table.
+        UILabel.TextByKey = key => NManagerLanguage.TextByKeyAndValue(key);
         Application.LoadLevel("SMain");
     }
 
@@ -59,6 +61,8 @@ public static class GameStart
     {
         string http = "http://" + address;
         NGameConfig.HostAndPort = address;
+        // The lobby server, as the server page (NUIIpHost) keeps it.
+        NPersistence.HostAndPort = address;
         NGameConfig.BundleServerPath = http;
         NGameConfig.kNoticeUrl = http + "/notice";
         NGameConfig.MyIpUrl = http + "/myip";
