@@ -56,6 +56,9 @@ public class NContainerLogin : NViewContainerBase
         }
         if (IsLogin)
         {
+            // Each visit of the login scene starts a new session: fresh data packages, net cache and
+            // connections (NManagerBehavior.GameInit, which nothing else calls).
+            NGlobal.MBehavior.GameInit();
             ReplaceView("UILoginNotice");
         }
     }
