@@ -28,12 +28,16 @@ public class NManagerPlatform : MonoBehaviour
     }
 
     /// <summary>
-    /// Created lazily and always as the Android backend.
+    /// Created lazily: the editor backend in the editor, the Android one otherwise.
     /// </summary>
     static NPlatform PlatformImpl{
         get {
             if (_platformImpl == null) {
+#if UNITY_EDITOR
+                _platformImpl = new NEditorPlatform();
+#else
                 _platformImpl = new NAndroidPlatform();
+#endif
                 _platformImpl.Init();
             }
             return _platformImpl;
