@@ -19,13 +19,17 @@ namespace com.norbelio.common.proto.client{
 		JPUSH_NO_MUSIC = 65536,
 		JPUSH_NO_LINE = 131072,
 		JPUSH_NO_CONTROL = 262144,
-		ShowLineTip = 524288,
-		JpushBackGroundMusic = 1048576,
-		JpushSound = 2097152,
-		SOUNDEFFECT = 4194304,
-		PUSH_TYPE_PVP_COMPETITION = 8388608,
-		PUSH_TYPE_MERCENARY = 16777216,
-		PUSH_TYPE_PVE = 33554432,
+		/// <summary>
+		/// The player's settings (NManagerGame.AllSetValue) default to bits 0 to 19 on, less the
+		/// three PUSH_TYPE ones: these take the free bits below 2^20.
+		/// </summary>
+		ShowLineTip = 2,
+		JpushBackGroundMusic = 8,
+		JpushSound = 512,
+		SOUNDEFFECT = 1024,
+		PUSH_TYPE_PVP_COMPETITION = 2048,
+		PUSH_TYPE_MERCENARY = 4096,
+		PUSH_TYPE_PVE = 8192,
 		PUSH_MUSIC = 67108864,
 		PUSH_YINXIAO = 134217728,
 		GROUP1 = 268435456,
