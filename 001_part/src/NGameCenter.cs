@@ -88,11 +88,14 @@ public class NManagerGameCenter : MonoBehaviour
 	{
 		get
 		{
-			// Created on first use. The shown code always picks NAndroidGameCenter, whatever the
-			// platform.
+			// Created on first use: the editor one in the editor, the Android one otherwise.
 			if( m_gameCenterImpl == null )
 			{
+#if UNITY_EDITOR
+				m_gameCenterImpl = new NEditorGameCenter();
+#else
 				m_gameCenterImpl = new NAndroidGameCenter();
+#endif
 			}
 			return m_gameCenterImpl;
 		}

@@ -29,7 +29,11 @@ public class NManagerPush : MonoBehaviour
         {
             if (m_pushImpl == null)
             {
+#if UNITY_EDITOR
+                m_pushImpl = new NEditorPush();
+#else
                 m_pushImpl = new NAnySDKPush();
+#endif
             }
             return m_pushImpl;
         }

@@ -117,11 +117,15 @@ public class NManagerThirdLogin : MonoBehaviour
     {
         get
         {
-            // Android SDK calls are always used, on any platform, once the first call creates the
-            // implementation.
+            // The first call creates the implementation: the editor one in the editor, the Android
+            // SDK calls otherwise.
             if (m_ThirdLoginImpl == null)
             {
+#if UNITY_EDITOR
+                m_ThirdLoginImpl = new NEditorThirdLogin();
+#else
                 m_ThirdLoginImpl = new NAndroidThirdLogin();
+#endif
             }
             return m_ThirdLoginImpl;
         }
