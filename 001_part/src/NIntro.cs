@@ -227,6 +227,9 @@ public abstract class NIntro
                 }
             }
         }
+        // Begun while no chain is finished, so that each chain's marker is added once, when it
+        // finishes (built later, it would already hold the chain that AddEmptyIntroList adds).
+        InitCompleteBuffer();
         if ( m_pageMap == null )
         {
             m_pageMap = new Dictionary<string, EPageType>();
