@@ -582,6 +582,7 @@ public class NContainerLobby : NViewContainerBase {
         NGlobal.MGame.junglingEndTime.Clear();
         NForestRoot.Broadcast("_junglingPoint", hasReward);
         m_loadFinish = true;
+        NGlobal.MIntro.TriggerIntro();
         
     }
 
