@@ -14,12 +14,7 @@ public class StartTests
     public void GameLogsInAsGuestAndOpensTheLobbyWithTheServersPlayer()
     {
         StartGame("127.0.0.1:" + s_serverPort.Value);
-
-        // The player reads the notice, logs in through the channel, picks guest, enters the game.
-        Click("UILoginNotice/Sure");
-        Click("UILoginUI/Login");
-        Click("UILoginChannel/Guest");
-        Click("UILoginGame/Login");
+        LogInAsGuest();
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
 
         Assert.Equal("SLobby", Application.loadedLevelName);
@@ -50,7 +45,16 @@ public class StartTests
         Assert.Equal("SUpdate", Application.loadedLevelName);
     }
 
-    static void StartGame(string address)
+    // The player reads the notice, logs in through the channel, picks guest, enters the game.
+    internal static void LogInAsGuest()
+    {
+        Click("UILoginNotice/Sure");
+        Click("UILoginUI/Login");
+        Click("UILoginChannel/Guest");
+        Click("UILoginGame/Login");
+    }
+
+    internal static void StartGame(string address)
     {
         HeadlessPlayer.Reset();
         GameStart.Start(address);
@@ -61,20 +65,20 @@ public class StartTests
         }
     }
 
-    static bool Active(string path)
+    internal static bool Active(string path)
     {
         GameObject go = GameObject.Find(path);
         return go != null && go.activeInHierarchy;
     }
 
-    static void Click(string button)
+    internal static void Click(string button)
     {
         RunUntil(() => Active(button));
         GameObject.Find(button).SendMessage("OnClick");
     }
 
     // Runs frames until done, waiting a little on the network in between.
-    static void RunUntil(Func<bool> done)
+    internal static void RunUntil(Func<bool> done)
     {
         for (int i = 0; i < 600 && !done(); i++)
         {
