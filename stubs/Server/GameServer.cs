@@ -120,13 +120,21 @@ class GameServer
                     m_guide = pair.Value;
                 }
             }
-            Func<Rpc, IMessageLite> handler;
-            IMessageLite message = m_rpcs.TryGetValue(request.Name, out handler) ? handler(rpc) : null;
-
             NRpcNetwork.Frame response = new NRpcNetwork.Frame();
             response.Kind = NRpcNetwork.Frame.Response;
             response.Id = request.Id;
             response.Name = request.Name;
+            Func<Rpc, IMessageLite> handler;
+            IMessageLite message = null;
+            try
+            {
+                message = m_rpcs.TryGetValue(request.Name, out handler) ? handler(rpc) : null;
+            }
+            catch (InvalidProtocolBufferException)
+            {
+                // A request the server cannot read is refused; the connection stays.
+                response.Error = (int)RpcErrorCode.INVALID_PROTOCOL;
+            }
             response.Items.Add(message == null ? new byte[0] : message.ToByteArray());
 
             List<NRpcNetwork.Frame> answers = new List<NRpcNetwork.Frame>();

@@ -34,12 +34,19 @@ public static class Program
         GameServer server = new GameServer(((IPEndPoint)listener.LocalEndpoint).Port);
         Thread accept = new Thread(() =>
         {
-            while (true)
+            try
             {
-                TcpClient client = listener.AcceptTcpClient();
-                Thread thread = new Thread(() => Serve(client, server));
-                thread.IsBackground = true;
-                thread.Start();
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    Thread thread = new Thread(() => Serve(client, server));
+                    thread.IsBackground = true;
+                    thread.Start();
+                }
+            }
+            catch (SocketException)
+            {
+                // The listener was stopped.
             }
         });
         accept.IsBackground = true;

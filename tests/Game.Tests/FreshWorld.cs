@@ -1,0 +1,46 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+
+/// <summary>
+/// One test's world: the engine's objects cleared, a server stand-in of its own, and the game
+/// started as the program starts it, pointed at that server as the server page points it
+/// (NPersistence.HostAndPort, then NManagerNet.Init).
+/// </summary>
+static class FreshWorld
+{
+    public static TcpListener Start()
+    {
+        HeadlessPlayer.Reset();
+        TcpListener server = Program.Listen(0);
+        string address = "127.0.0.1:" + Port(server);
+        NPersistence.HostAndPort = address;
+        GameStart.Start(address);
+        // SMain wakes NGlobal, which opens the update scene and its views' container.
+        HeadlessPlayer.RunFrame();
+        RunUntil(() => NViewContainerBase.Instance != null);
+        // NGlobal keeps the managers of an earlier world; its net manager takes the new address.
+        NGlobal.MNet.Init();
+        return server;
+    }
+
+    public static int Port(TcpListener server)
+    {
+        return ((IPEndPoint)server.LocalEndpoint).Port;
+    }
+
+    /// <summary>
+    /// Runs frames until done holds, for at most two seconds of waiting on the network.
+    /// </summary>
+    public static bool RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            HeadlessPlayer.RunFrame();
+            Thread.Sleep(5);
+        }
+        return done();
+    }
+}
