@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class ConfigTableTests
+{
+    [Fact]
+    public void EachTableIsLoadedFromItsFileAndARowByIdHasItsFileValues()
+    {
+        FreshWorld.Start();
+        int progress = 0;
+        // As NUpdateResource loads them once the resources are up to date.
+        NLoadResource.ClearCache();
+        NLoadResource.LoadAsync(delegate(int value) { progress = value; });
+        Assert.True(FreshWorld.RunUntil(() => progress == 100));
+
+        List<string> empty = new List<string>();
+        foreach (FieldInfo field in typeof(NGlobal).GetFields(BindingFlags.Public | BindingFlags.Static))
+        {
+            object table = field.GetValue(null);
+            PropertyInfo rows = table == null ? null : table.GetType().GetProperty("ElementList");
+            if (rows != null && ((System.Collections.ICollection)rows.GetValue(table)).Count == 0)
+            {
+                empty.Add(field.Name);
+            }
+        }
+        Assert.Empty(empty);
+
+        // Text/NSysActorInfos: 10002,archer,1,2,900,95,1,15,30,10,110,1.2,2.5,0.8,Never miss.,...,60023
+        NSysActor archer = NGlobal.SysActorList[10002];
+        Assert.Equal("archer", archer.ElementName);
+        Assert.Equal(900, archer.DefaultBlood);
+        Assert.Equal(1.2f, archer.StrGrowth);
+        Assert.Equal("Never miss.", archer.Slogan);
+        Assert.Equal(60023, archer.Skill1);
+    }
+}
