@@ -13,7 +13,9 @@ class GameServer
 {
     // Rows of the config tables: actors of NSysActor, items of NSysItemInfo.
     static readonly int[] ActorIds = { 1001, 1002, 1003 };
-    static readonly int[] ItemIds = { 3001, 3002 };
+    static readonly int[] ItemIds = { 80001, 82001 };
+    // Their Type column, which the bag sorts them into tabs by.
+    static readonly int[] ItemTypes = { 1, 5 };
 
     /// <summary>
     /// A request being answered, and the pushes it leads to.
@@ -81,6 +83,7 @@ class GameServer
             StuffInfo.Builder item = StuffInfo.CreateBuilder();
             item.Id = 100 + i + 1;
             item.ItemId = ItemIds[i];
+            item.Type = ItemTypes[i];
             item.Count = 10;
             m_items.Add(item.Build());
         }

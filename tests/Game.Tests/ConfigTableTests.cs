@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Threading;
-using UnityEngine;
 using Xunit;
 
 public class ConfigTableTests
@@ -11,11 +9,7 @@ public class ConfigTableTests
     public void EachTableIsLoadedFromItsFileAndARowByIdHasItsFileValues()
     {
         FreshWorld.Start();
-        int progress = 0;
-        // As NUpdateResource loads them once the resources are up to date.
-        NLoadResource.ClearCache();
-        NLoadResource.LoadAsync(delegate(int value) { progress = value; });
-        Assert.True(FreshWorld.RunUntil(() => progress == 100));
+        FreshWorld.LoadTables();
 
         List<string> empty = new List<string>();
         foreach (FieldInfo field in typeof(NGlobal).GetFields(BindingFlags.Public | BindingFlags.Static))

@@ -26,6 +26,20 @@ static class FreshWorld
         return server;
     }
 
+    /// <summary>
+    /// The config tables, loaded as NUpdateResource loads them once the resources are up to date.
+    /// </summary>
+    public static void LoadTables()
+    {
+        int progress = 0;
+        NLoadResource.ClearCache();
+        NLoadResource.LoadAsync(delegate(int value) { progress = value; });
+        if (!RunUntil(() => progress == 100))
+        {
+            throw new TimeoutException("the tables did not load");
+        }
+    }
+
     public static int Port(TcpListener server)
     {
         return ((IPEndPoint)server.LocalEndpoint).Port;

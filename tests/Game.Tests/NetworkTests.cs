@@ -29,7 +29,7 @@ public class NetworkTests
         Assert.Null(cards);
         Assert.Null(pushed);
         Assert.True(FreshWorld.RunUntil(() => cards != null && pushed != null));
-        Assert.Equal(new[] { 1001, 1002, 1003 }, cards.OwnedCardInfoList.Select(card => card.ActorId));
+        Assert.Equal(new[] { 1, 2, 3 }, cards.OwnedCardInfoList.Select(card => card.Id));
         Assert.Equal(10001, pushed.GetRoomGameMember(0).UserId);
         server.Stop();
     }

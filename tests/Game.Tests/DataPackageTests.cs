@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Net.Sockets;
+using com.norbelio.common.proto.client;
+using Xunit;
+
+public class DataPackageTests
+{
+    [Fact]
+    public void PackageKeepsWhatItsRequestBringsAndAnswersFromIt()
+    {
+        TcpListener server = FreshWorld.Start();
+        FreshWorld.LoadTables();
+        // The managers again, as each start makes them, and the player's packages, as each login.
+        NGlobal.InitManager();
+        NGlobal.MBehavior.GameInit();
+
+        NDataStuffPackage stuff = NGlobal.MGame.StuffInfoPackage;
+        bool complete = false;
+        Assert.Null(stuff.GetData(delegate { complete = true; }));
+        Assert.True(FreshWorld.RunUntil(() => complete));
+
+        List<StuffInfo> kept = (List<StuffInfo>)stuff.GetData();
+        Assert.Equal(new[] { 80001, 82001 }, kept.ConvertAll(item => item.ItemId));
+        Assert.Equal(10, stuff.ItemCount(82001));
+        Assert.Equal(0, stuff.ItemCount(80003));
+        Assert.Equal("Exp Potion", stuff.GetItemName(82001));
+        Assert.Same(kept[1], stuff.GetStuffInfo(kept[1].Id));
+        server.Stop();
+    }
+}
