@@ -40,6 +40,24 @@ static class FreshWorld
         }
     }
 
+    /// <summary>
+    /// A player session as each login starts it, with its items from the server, and the lobby
+    /// scene open.
+    /// </summary>
+    public static NContainerLobby OpenLobbyWithItems()
+    {
+        LoadTables();
+        NGlobal.MBehavior.GameInit();
+        bool items = false;
+        NGlobal.MGame.StuffInfoPackage.GetData(delegate { items = true; });
+        NGlobal.MScene.OpenScene("SLobby");
+        if (!RunUntil(() => items && NContainerLobby.Instance != null))
+        {
+            throw new TimeoutException("no items or no lobby");
+        }
+        return NContainerLobby.Instance;
+    }
+
     public static int Port(TcpListener server)
     {
         return ((IPEndPoint)server.LocalEndpoint).Port;
