@@ -62,12 +62,23 @@ public class LuaScriptMgr
         return lua.Call(oldTop, args);
     }
 
-    // Calls obj:name(args...) as Lua sees obj; empty when obj is null or has no such member.
+    // Calls obj:name(args...) as Lua sees obj; empty when obj is null or has no such member. A
+    // Lua-run object of the game (a view or widget) keeps its functions in the Lua table that its
+    // m_luaClass names, not in its class table: there the call is luaClass.name(obj, args...).
     public object[] CallOjectLuaFunction(object obj, string name, params object[] args)
     {
         if (obj == null)
         {
             return new object[0];
+        }
+        System.Reflection.FieldInfo luaClass = obj.GetType().GetField("m_luaClass");
+        string table = luaClass == null ? null : luaClass.GetValue(obj) as string;
+        if (!string.IsNullOrEmpty(table))
+        {
+            object[] all = new object[args.Length + 1];
+            all[0] = obj;
+            args.CopyTo(all, 1);
+            return CallLuaFunction(table + "." + name, all) ?? new object[0];
         }
         return lua.CallMethod(obj, name, args);
     }
