@@ -18,9 +18,10 @@ static class FreshWorld
         string address = "127.0.0.1:" + Port(server);
         NPersistence.HostAndPort = address;
         GameStart.Start(address);
-        // SMain wakes NGlobal, which opens the update scene and its views' container.
+        // SMain wakes NGlobal, which opens the update scene; the start has settled when the update
+        // has led to the login scene, or has stopped on an error it shows.
         HeadlessPlayer.RunFrame();
-        RunUntil(() => NViewContainerBase.Instance != null);
+        RunUntil(Settled, 2000);
         // NGlobal keeps the managers of an earlier world; its net manager takes the new address.
         NGlobal.MNet.Init();
         return server;
@@ -63,12 +64,20 @@ static class FreshWorld
         return ((IPEndPoint)server.LocalEndpoint).Port;
     }
 
-    /// <summary>
-    /// Runs frames until done holds, for at most two seconds of waiting on the network.
-    /// </summary>
-    public static bool RunUntil(Func<bool> done)
+    static bool Settled()
     {
-        for (int i = 0; i < 400 && !done(); i++)
+        NViewContainerBase container = NViewContainerBase.Instance;
+        return container != null && (Application.loadedLevelName == "SLogin"
+            || container.GetComponentsInChildren<NUIMessageBox>(true)[0].Active);
+    }
+
+    /// <summary>
+    /// Runs frames until done holds, at most that many, sleeping a few ms between them for the
+    /// network.
+    /// </summary>
+    public static bool RunUntil(Func<bool> done, int frames = 400)
+    {
+        for (int i = 0; i < frames && !done(); i++)
         {
             HeadlessPlayer.RunFrame();
             Thread.Sleep(5);

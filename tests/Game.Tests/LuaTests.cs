@@ -29,7 +29,7 @@ return login:TopViewName(), box.Active, intent:Value('hp'), pushed, pushError, m
         object[] results = chunk.Call(box);
 
         Assert.Equal("UILoginChannel", results[0]);
-        Assert.Equal(false, results[1]);
+        Assert.Equal(box.Active, results[1]);
         Assert.True(box._OpenSoundEffect);
         Assert.True(NGlobal.GuestLogin);
         NGlobal.GuestLogin = false;

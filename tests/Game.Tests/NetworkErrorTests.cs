@@ -21,6 +21,7 @@ public class NetworkErrorTests
         NUIMessageBox box = NViewContainerBase.Instance.GetComponentsInChildren<NUIMessageBox>(true)[0];
         Assert.True(box.Active);
         Assert.Equal("2001", box.titleLabel.TextKey);
+        Assert.Equal(NExtension.CNFormat("online_error_neterror"), box.contentLabel.text);
         server.Stop();
     }
 }
