@@ -1,5 +1,6 @@
-using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Net.Sockets;
 using System.Reflection;
 using Xunit;
 
@@ -8,7 +9,7 @@ public class ConfigTableTests
     [Fact]
     public void EachTableIsLoadedFromItsFileAndARowByIdHasItsFileValues()
     {
-        FreshWorld.Start();
+        TcpListener server = FreshWorld.Start();
         FreshWorld.LoadTables();
 
         List<string> empty = new List<string>();
@@ -16,7 +17,7 @@ public class ConfigTableTests
         {
             object table = field.GetValue(null);
             PropertyInfo rows = table == null ? null : table.GetType().GetProperty("ElementList");
-            if (rows != null && ((System.Collections.ICollection)rows.GetValue(table)).Count == 0)
+            if (rows != null && ((ICollection)rows.GetValue(table)).Count == 0)
             {
                 empty.Add(field.Name);
             }
@@ -30,5 +31,6 @@ public class ConfigTableTests
         Assert.Equal(1.2f, archer.StrGrowth);
         Assert.Equal("Never miss.", archer.Slogan);
         Assert.Equal(60023, archer.Skill1);
+        server.Stop();
     }
 }
