@@ -13,7 +13,9 @@ class GameServer
 {
     // Rows of the config tables: actors of NSysActor, items of NSysItemInfo.
     static readonly int[] ActorIds = { 1001, 1002, 1003 };
-    static readonly int[] ItemIds = { 3001, 3002 };
+    static readonly int[] ItemIds = { 80001, 82001 };
+    // Their Type column, which the bag sorts them into tabs by.
+    static readonly int[] ItemTypes = { 1, 5 };
 
     /// <summary>
     /// A request being answered, and the pushes it leads to.
@@ -82,6 +84,7 @@ class GameServer
             StuffInfo.Builder item = StuffInfo.CreateBuilder();
             item.Id = 100 + i + 1;
             item.ItemId = ItemIds[i];
+            item.Type = ItemTypes[i];
             item.Count = 10;
             m_items.Add(item.Build());
         }
@@ -122,13 +125,21 @@ class GameServer
                     m_guide = pair.Value;
                 }
             }
-            Func<Rpc, IMessageLite> handler;
-            IMessageLite message = m_rpcs.TryGetValue(request.Name, out handler) ? handler(rpc) : null;
-
             NRpcNetwork.Frame response = new NRpcNetwork.Frame();
             response.Kind = NRpcNetwork.Frame.Response;
             response.Id = request.Id;
             response.Name = request.Name;
+            Func<Rpc, IMessageLite> handler;
+            IMessageLite message = null;
+            try
+            {
+                message = m_rpcs.TryGetValue(request.Name, out handler) ? handler(rpc) : null;
+            }
+            catch (InvalidProtocolBufferException)
+            {
+                // A request the server cannot read is refused; the connection stays.
+                response.Error = (int)RpcErrorCode.INVALID_PROTOCOL;
+            }
             response.Items.Add(message == null ? new byte[0] : message.ToByteArray());
 
             List<NRpcNetwork.Frame> answers = new List<NRpcNetwork.Frame>();
