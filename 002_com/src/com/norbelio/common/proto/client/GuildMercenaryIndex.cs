@@ -7,14 +7,16 @@ namespace com.norbelio.common.proto.client{
 		ALL_MER = 1,
 		GODROAD_MER,
 		DEMONTOWER_MER,
-		GME_UnionPVE,
-		DEMON_TOWER_TEAM,
-		GOD_ROADTEAM,
-		demon_tower_mercenary,
-		goblin_mercenary,
-		GuildMercenaryIndex_DemonTower,
 		GuildMercenaryIndexMainline,
-		GuildMercenaryIndexDemonTower,
-		GuildMercenaryIndexGodRoad
+		// The names the hire and list requests use: each fills the god road or the demon tower
+		// mercenary list.
+		GME_UnionPVE = GODROAD_MER,
+		GOD_ROADTEAM = GODROAD_MER,
+		goblin_mercenary = GODROAD_MER,
+		GuildMercenaryIndexGodRoad = GODROAD_MER,
+		DEMON_TOWER_TEAM = DEMONTOWER_MER,
+		demon_tower_mercenary = DEMONTOWER_MER,
+		GuildMercenaryIndex_DemonTower = DEMONTOWER_MER,
+		GuildMercenaryIndexDemonTower = DEMONTOWER_MER
 	}
 }

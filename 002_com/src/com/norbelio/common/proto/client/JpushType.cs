@@ -26,12 +26,17 @@ namespace com.norbelio.common.proto.client{
 		ShowLineTip = 2,
 		JpushBackGroundMusic = 8,
 		JpushSound = 512,
-		SOUNDEFFECT = 1024,
 		PUSH_TYPE_PVP_COMPETITION = 2048,
 		PUSH_TYPE_MERCENARY = 4096,
 		PUSH_TYPE_PVE = 8192,
-		PUSH_MUSIC = 67108864,
-		PUSH_YINXIAO = 134217728,
+		/// <summary>
+		/// The two sound switches under their other names: the settings buttons (NStateButton, from
+		/// PUSH_MUSIC to PUSH_YINXIAO) store them and the lobby switches them as JpushBackGroundMusic
+		/// and JpushSound; the sound players read the sound effects as SOUNDEFFECT.
+		/// </summary>
+		PUSH_MUSIC = JpushBackGroundMusic,
+		PUSH_YINXIAO = JpushSound,
+		SOUNDEFFECT = JpushSound,
 		GROUP1 = 268435456,
 		LEQI = 536870912,
 		JPUSH_MOBA = 1073741824

@@ -6,6 +6,6 @@ namespace com.norbelio.common.proto.client{
 		/// JS_Awarded is NONE, the idle state an actor returns to once the reward is taken.
 		/// </summary>
 		JS_Doing = 3,
-		JS_Awarded = 5
+		JS_Awarded = (int)JunglingStatus.NONE
 	}
 }

@@ -8,9 +8,11 @@ namespace com.norbelio.common.proto.client{
 		READY,
 		JUNGLING,
 		NOT_REWARDED,
-		NONE,
-		REWARDING,
-		REWARDABLE,
-		SELECTED
+		// The actor states of NDataJunglingPackage, which stores the server's status under them:
+		// 1 free, 2 selected, 3 out (rewarding), 4 reward to take.
+		NONE = NOT_READY,
+		SELECTED = READY,
+		REWARDING = JUNGLING,
+		REWARDABLE = NOT_REWARDED
 	}
 }

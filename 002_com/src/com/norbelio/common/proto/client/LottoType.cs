@@ -7,12 +7,14 @@ namespace com.norbelio.common.proto.client{
 		LottoGold = 1,
 		LottoRMB,
 		LottoVIP,
-		LOTTO_TYPE_ONE_RMB,
-		LOTTO_TYPE_ONE_GOLD,
-		LOTTO_TYPE_ALL_STUFF_RMB,
-		LottoType_VIP_TEN,
-		LottoType_ItemPoint,
-		LottoType_RMBHAFT,
-		Regular
+		// The pools' other names: gold (free draws, paid in gold), rmb (the Regular page), VIP (paid in
+		// diamonds, no free draw).
+		LOTTO_TYPE_ONE_GOLD = LottoGold,
+		LottoType_ItemPoint = LottoGold,
+		LOTTO_TYPE_ONE_RMB = LottoRMB,
+		LottoType_RMBHAFT = LottoRMB,
+		Regular = LottoRMB,
+		LOTTO_TYPE_ALL_STUFF_RMB = LottoVIP,
+		LottoType_VIP_TEN = LottoVIP
 	}
 }

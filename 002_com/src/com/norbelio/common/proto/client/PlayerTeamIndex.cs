@@ -27,40 +27,51 @@ namespace com.norbelio.common.proto.client{
 		PlayerTeam_Auto_Jungling_4,
 		NL_PlayerTwo,
 		NL_PlayerThree,
-		NL_GodRoad,
-		NL_DemoRoad,
-		NL_Cloister,
-		PTI_Cloister,
-		TIN_PlayerTeamIndex_GodPVE_My,
-		COMPETITION,
-		PTI_DemonTower,
-		PTI_GodRoad,
 		MERCENARY,
-		ADVENTURE,
-		GODROAD,
-		Dungeon,
-		Become,
-		PlayerCompetition,
-		PTI_PVP_DEFEND_TEAM,
-		PTI_PVP_ATTACK_TEAM,
-		PTI_GOD_ROAD,
-		PTI_CompetitionHistory,
-		PTI_Competition,
-		RandomMPVE_PT,
-		PLAYER_TEAM_CLOISTER,
-		PlayerTeamIndex_DemonTower,
-		PlayerTeamIndexAltarDefender,
-		PlayerTeamIndexGodRoads,
-		PlayerTeamIndexCloister,
-		PlayerTeamIndexOptionalRoadsDefender,
-		PlayerTeamIndexOptionalRoadsAttacker,
-		PlayerTeamIndexMultiplayerGame,
-		PlayerTeamIndexLevelback,
 		PlayerTeamIndexOptionalRoads,
 		PlayerTeamIndexPataDefender,
-		PlayerTeamIndexSoulBondDefender,
-		PlayerTeamIndexNewcomerDefender,
-		PlayerTeamIndexAbyssalCaveDefender,
-		PlayerTeamIndexTempleDefender
+		PlayerTeamIndexTempleDefender,
+		// The other names of the teams, each told by the start request it feeds (UISelectActor)
+		// or by the team it is stored and read back under.
+		// Ordinary levels: LevelStart reads the Dungeon team.
+		Dungeon = PlayerTeam_Pve,
+		PlayerTeamIndexLevelback = PlayerTeam_Pve,
+		// Multiplayer rooms.
+		RandomMPVE_PT = PlayerTeam_Mpve,
+		PlayerTeamIndexMultiplayerGame = PlayerTeam_Mpve,
+		// Arena attack: the ready-competition and open-competition requests fetch it.
+		PTI_PVP_ATTACK_TEAM = PlayerTeam_Pvp_Attack,
+		PTI_Competition = PlayerTeam_Pvp_Attack,
+		PlayerCompetition = PlayerTeam_Pvp_Attack,
+		ADVENTURE = PlayerTeam_Pvp_Attack,
+		PlayerTeamIndexOptionalRoadsAttacker = PlayerTeam_Pvp_Attack,
+		// Arena defence: the history view and the defence panel show it.
+		PTI_PVP_DEFEND_TEAM = PlayerTeam_Pvp_Defend,
+		PTI_CompetitionHistory = PlayerTeam_Pvp_Defend,
+		COMPETITION = PlayerTeam_Pvp_Defend,
+		PlayerTeamIndexOptionalRoadsDefender = PlayerTeam_Pvp_Defend,
+		// Become levels: BecomeStart reads the Become team.
+		Become = PlayerTeam_Become,
+		PlayerTeamIndexSoulBondDefender = PlayerTeam_Become,
+		// The two ends of the practice teams, the range UISelectActor starts practice levels for.
+		PlayerTeamIndexNewcomerDefender = PlayerTeam_Practice_Physic,
+		PlayerTeamIndexAbyssalCaveDefender = PlayerTeam_Practice_Exp,
+		// Demon tower.
+		NL_DemoRoad = PlayerTeam_DEMON_TOWER,
+		PTI_DemonTower = PlayerTeam_DEMON_TOWER,
+		PlayerTeamIndex_DemonTower = PlayerTeam_DEMON_TOWER,
+		PlayerTeamIndexAltarDefender = PlayerTeam_DEMON_TOWER,
+		// God road.
+		NL_GodRoad = PlayerTeam_GodRoad,
+		TIN_PlayerTeamIndex_GodPVE_My = PlayerTeam_GodRoad,
+		PTI_GodRoad = PlayerTeam_GodRoad,
+		GODROAD = PlayerTeam_GodRoad,
+		PTI_GOD_ROAD = PlayerTeam_GodRoad,
+		PlayerTeamIndexGodRoads = PlayerTeam_GodRoad,
+		// Cloister.
+		NL_Cloister = PlayerTeam_Cloister,
+		PTI_Cloister = PlayerTeam_Cloister,
+		PLAYER_TEAM_CLOISTER = PlayerTeam_Cloister,
+		PlayerTeamIndexCloister = PlayerTeam_Cloister
 	}
 }

@@ -7,11 +7,13 @@ namespace com.norbelio.common.proto.client{
 		COMPETITION_RANKING = 1,
 		ALL_DEMON_TOWER,
 		SUM_REGISTER,
-		rank_Arena,
-		RANKINGTYPE_LOCAL,
-		RT_ARENA,
-		RT_Pata,
-		RT_SIGNIN,
-		RankingSignIn
+		// The names the ranking requests use for the arena, the tower (pata) and the sign-in lists,
+		// numbered as NCtxGame.ERankingType and the ranking award table.
+		rank_Arena = COMPETITION_RANKING,
+		RANKINGTYPE_LOCAL = COMPETITION_RANKING,
+		RT_ARENA = COMPETITION_RANKING,
+		RT_Pata = ALL_DEMON_TOWER,
+		RT_SIGNIN = SUM_REGISTER,
+		RankingSignIn = SUM_REGISTER
 	}
 }

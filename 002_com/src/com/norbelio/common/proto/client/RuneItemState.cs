@@ -7,8 +7,9 @@ namespace com.norbelio.common.proto.client{
 		RuneItemState_Lock = 1,
 		RuneItemState_Pass,
 		RuneItemState_UnPass,
-		LOCKED,
-		UNLOCKED,
-		COMPLETE
+		// The cloister rows' names (NDataCloisterPackage): completing a row opens the next locked one.
+		LOCKED = RuneItemState_Lock,
+		UNLOCKED = RuneItemState_UnPass,
+		COMPLETE = RuneItemState_Pass
 	}
 }
