@@ -17,8 +17,11 @@ namespace com.norbelio.common.proto.client{
 		AC_TREASURE_HUNT,
 		AC_GUILD_BOSS,
 		AC_TOWER,
-		LEVEL,
-		EXCHANGE_GOLD,
+		// The behaviours NManagerBehavior reports for the two AC_ activities they move: the player's
+		// level (AC_LEVEL counts it) and the tower's highest layer (AC_TOWER counts it). The members
+		// after each keep their numbers (the activity table's types).
+		LEVEL = AC_LEVEL,
+		EXCHANGE_GOLD = 17,
 		EXCHANGE_DIAMON,
 		RMB_CONSUME,
 		BUY_ST,
@@ -42,8 +45,8 @@ namespace com.norbelio.common.proto.client{
 		PROTO_CLOISTER,
 		PARTT_JUNGLING,
 		PATA,
-		PATA_MAXLAYER,
-		PROTO_TASK_MAP_MONEY,
+		PATA_MAXLAYER = AC_TOWER,
+		PROTO_TASK_MAP_MONEY = 42,
 		PROTO_TASK_MAP_EXP
 	}
 }

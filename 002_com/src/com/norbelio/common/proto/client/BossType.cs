@@ -2,8 +2,9 @@ namespace com.norbelio.common.proto.client{
 	public enum BossType
 	{
 		BOSS_TYPE_NORMAL,
-		NormalBoss,
 		ExtraBoss,
-		BOSS_Normal
+		// The other names of the normal boss (the map table writes both NormalBoss and BOSS_TYPE_NORMAL).
+		NormalBoss = BOSS_TYPE_NORMAL,
+		BOSS_Normal = BOSS_TYPE_NORMAL
 	}
 }

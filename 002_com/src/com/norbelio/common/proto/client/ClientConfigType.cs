@@ -6,6 +6,7 @@ namespace com.norbelio.common.proto.client{
 		CLIENT_TYPE_REDPACK,
 		ClientConfigType_ShowCharge,
 		ECCT_AppleVerifyReceipt,
-		ClientConfigType_LockVipFunction
+		// Both pick tip 80524 instead of the VIP level tip 524 when a VIP function is locked.
+		ClientConfigType_LockVipFunction = REFORM_VIP
 	}
 }
