@@ -17,7 +17,8 @@ public class ConfigTableTests
         {
             object table = field.GetValue(null);
             PropertyInfo rows = table == null ? null : table.GetType().GetProperty("ElementList");
-            if (rows != null && ((ICollection)rows.GetValue(table)).Count == 0)
+            // The bundle list is the download index the server sent (empty: nothing to download).
+            if (rows != null && ((ICollection)rows.GetValue(table)).Count == 0 && field.Name != "BundleInfoList")
             {
                 empty.Add(field.Name);
             }
