@@ -16,7 +16,7 @@ public class NUILoading : NViewBase
     float m_fElapsedTime;
 
     bool islobby = false;
-    int loadingtype = (int)NLoading.LoadingType.Normal;
+    int loadingtype = (int)EnumLoadingType.normal;
     bool isLoading = false;
 
     public override void OpenPanel(NIntent panelData)
@@ -26,7 +26,7 @@ public class NUILoading : NViewBase
         loadingtype = panelData.Value<int>("LoadingType");
         islobby = panelData.Value<bool>("LoadingLobby");
 
-        if (loadingtype != (int)NLoading.LoadingType.Normal)
+        if (loadingtype != (int)EnumLoadingType.normal)
         {
             m_pSlider.value = 0.65f;
         }
@@ -42,7 +42,7 @@ public class NUILoading : NViewBase
         NIntent nextData = NGlobal.MScene.CurrentSceneData<NIntent>("SLoading", "sceneNextData");
         // Only normal loading picks a new tip and picture. Other types reuse the ones chosen by
         // the previous normal load.
-        if (loadingtype == (int)NLoading.LoadingType.Normal)
+        if (loadingtype == (int)EnumLoadingType.normal)
         {
             NManagerGame.LoadingTips = NManagerGame.GetLoadingTips();
             NManagerGame.LoadingPic = NManagerGame.GetLoadingPic();
@@ -78,7 +78,7 @@ public class NUILoading : NViewBase
             }
         }
 
-        if (loadingtype == (int)NLoading.LoadingType.Normal && nextData != null)
+        if (loadingtype == (int)EnumLoadingType.normal && nextData != null)
         {
             NGlobal.MScene.OpenScene(nextData);
 
@@ -92,7 +92,7 @@ public class NUILoading : NViewBase
 
     void Update()
     {
-        if (loadingtype != (int)NLoading.LoadingType.Normal)
+        if (loadingtype != (int)EnumLoadingType.normal)
         {
             UpdateResource();
         }
