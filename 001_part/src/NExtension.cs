@@ -90,9 +90,13 @@ public static class NExtension
         return -dir;
     }
 
+    /// <summary>
+    /// The sign of a float sum, 0 within the rounding of NEquals (0.65 + 0.15 + 0.2 is not 1 in
+    /// floats).
+    /// </summary>
     public static int Sgn(float value)
     {
-        return value > 0f ? 1 : (value < 0f ? -1 : 0);
+        return value.NEquals(0f) ? 0 : (value > 0f ? 1 : -1);
     }
 
     public static bool NEquals(this float value, float other)
