@@ -12,6 +12,10 @@ public class NRing : NActionObj
         base.Init(iFSkillID, pFrom, pTo, pActors, vDir, pInfo);
         NRingInfo pRingInfo = pInfo as NRingInfo;
 
+        InitActionInfo(pRingInfo.ActionIDs, pRingInfo.NewActionIDs);
+        InitEffect(pRingInfo.Effect);
+        InitAudio(pRingInfo.Audio);
+
         OnBorn();
         OnLive();
         m_bActionStart = true;
