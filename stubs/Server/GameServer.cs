@@ -11,8 +11,17 @@ using com.norbelio.common.proto.client;
 /// </summary>
 class GameServer
 {
-    // Rows of the config tables: actors of NSysActor, items of NSysItemInfo.
-    static readonly int[] ActorIds = { 1001, 1002, 1003 };
+    // Rows of the config tables: actors of NSysActor (heroes of NHeroInfo), items of NSysItemInfo.
+    static readonly int[] ActorIds = { 10001, 10002, 10003 };
+    // The figures the server works out for each card of ActorIds (health and attack as the
+    // actor's NSysActor row; speed in field units a second): health, physical attack, magic
+    // attack, physical defence, magic defence, speed.
+    static readonly float[][] ActorFigures =
+    {
+        new float[] { 1200, 80, 0, 30, 10, 12 },
+        new float[] { 900, 95, 0, 15, 10, 14 },
+        new float[] { 800, 0, 110, 10, 20, 13 },
+    };
     static readonly int[] ItemIds = { 3001, 3002 };
 
     /// <summary>
@@ -73,9 +82,17 @@ class GameServer
             card.Level = m_level;
             card.Star = 1;
             card.Quality = 1;
+            float[] figures = ActorFigures[i];
+            card.Blood = figures[0];
+            card.PhysicalAttack = figures[1];
+            card.MagicAttack = figures[2];
+            card.PhysicalDefence = figures[3];
+            card.MagicDefence = figures[4];
+            card.Speed = figures[5];
             m_cards.Add(card.Build());
         }
-        m_teamCardIds = string.Join("_", m_cards.ConvertAll(card => card.Id.ToString()));
+        // The game splits a team's card ids on ';'.
+        m_teamCardIds = string.Join(";", m_cards.ConvertAll(card => card.Id.ToString()));
         for (int i = 0; i < ItemIds.Length; i++)
         {
             StuffInfo.Builder item = StuffInfo.CreateBuilder();
@@ -94,6 +111,8 @@ class GameServer
             { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
             { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
             { "UpdatePlayerTeam", rpc => UpdatePlayerTeam(UpdatePlayerTeamRequest.ParseFrom(rpc.Message)) },
+            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart()).Build() },
+            { "LevelEnd", rpc => LevelEnd(LevelEndRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
             { "UseConsumeItem", rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message)) },
@@ -162,6 +181,38 @@ class GameServer
         response.ZoneGamePort = m_port;
         response.UserGuide = m_guide;
         response.ServerTimeZoneSeconds = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalSeconds;
+        return response.Build();
+    }
+
+    static SyncHeart Heart()
+    {
+        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        return SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
+    }
+
+    // The cards of the team in its order; ids the player does not own are left out.
+    List<OwnedCardInfo> TeamCards()
+    {
+        List<OwnedCardInfo> team = new List<OwnedCardInfo>();
+        foreach (string id in m_teamCardIds.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            OwnedCardInfo card = m_cards.Find(owned => owned.Id.ToString() == id);
+            if (card != null)
+            {
+                team.Add(card);
+            }
+        }
+        return team;
+    }
+
+    // The result the game reports is taken as it is and echoed back.
+    LevelEndResponse LevelEnd(LevelEndRequest request)
+    {
+        LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder();
+        response.Result = request.LevelClear;
+        response.PlayerInfo = Info();
+        response.SyncHeart = Heart();
+        response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
         return response.Build();
     }
 
