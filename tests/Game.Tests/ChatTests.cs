@@ -18,7 +18,7 @@ public class ChatTests
         NGlobal.MBehavior.GameInit();
         bool loggedIn = false;
         NRequest.Login("tester", delegate { loggedIn = true; });
-        Assert.True(FreshWorld.RunUntil(() => loggedIn));
+        FreshWorld.RunUntil(() => loggedIn);
 
         // What the common user data does (the player's VIP state, then the chat when the server
         // opens it), then the lobby's login to the chat.
@@ -36,18 +36,18 @@ public class ChatTests
         other.AddListener(otherListener);
         other.Login("20002", "");
         other.EnterRoom(new GotyeRoom(WorldRoom));
-        Assert.True(FreshWorld.RunUntil(() => NChatSDKController.IsInRoom(WorldRoom)));
+        FreshWorld.RunUntil(() => NChatSDKController.IsInRoom(WorldRoom));
 
         NChatSDKController.CreateAndSendTextMsg("hello", true, WorldRoom, null);
         GotyeMessage hi = GotyeMessage.CreateTextMessage(new GotyeRoom(WorldRoom), "hi");
         hi.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a|frame_a|0|||other|0|0"));
         other.SendMessage(hi);
         List<GotyeMessage> received = ((Recorder)(object)otherListener).Received;
-        Assert.True(FreshWorld.RunUntil(() =>
+        FreshWorld.RunUntil(() =>
         {
             other.MainLoop();
             return received.Count > 0 && NChatSDKController.GetAllNewMsgInOneRoom(1).Count == 2;
-        }));
+        });
 
         Assert.Equal("hello", received[0].Text);
         Assert.StartsWith("10001|10|tester|", Encoding.UTF8.GetString(received[0].ExtraData));

@@ -17,7 +17,7 @@ public class DataPackageTests
         NDataStuffPackage stuff = NGlobal.MGame.StuffInfoPackage;
         bool complete = false;
         Assert.Null(stuff.GetData(delegate { complete = true; }));
-        Assert.True(FreshWorld.RunUntil(() => complete));
+        FreshWorld.RunUntil(() => complete);
 
         List<StuffInfo> kept = (List<StuffInfo>)stuff.GetData();
         Assert.Equal(new[] { 80001, 82001 }, kept.ConvertAll(item => item.ItemId));

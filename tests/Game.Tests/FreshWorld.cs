@@ -3,28 +3,40 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
 /// One test's world: the engine's objects cleared, a server stand-in of its own, and the game
-/// started as the program starts it, pointed at that server as the server page points it
-/// (NPersistence.HostAndPort, then NManagerNet.Init).
+/// started as the program starts it, pointed at that server as the server page points it; then
+/// what a test reaches through the game's own code: the tables, the lobby, the login as a player
+/// clicks through it.
 /// </summary>
 static class FreshWorld
 {
     public static TcpListener Start()
     {
-        HeadlessPlayer.Reset();
         TcpListener server = Program.Listen(0);
-        string address = "127.0.0.1:" + Port(server);
-        NPersistence.HostAndPort = address;
+        Start("127.0.0.1:" + Port(server));
+        return server;
+    }
+
+    /// <summary>
+    /// The game started at that address: again at a server that keeps the player of an earlier
+    /// start, or at one that is not there.
+    /// </summary>
+    public static void Start(string address)
+    {
+        HeadlessPlayer.Reset();
         GameStart.Start(address);
+        // NGlobal keeps the managers of an earlier world; the network takes the new address, as
+        // the server page has it do.
+        if (NManagerNet.Instance != null)
+        {
+            NManagerNet.Instance.Init();
+        }
         // SMain wakes NGlobal, which opens the update scene; the start has settled when the update
         // has led to the login scene, or has stopped on an error it shows.
-        HeadlessPlayer.RunFrame();
-        RunUntil(Settled, 2000);
-        // NGlobal keeps the managers of an earlier world; its net manager takes the new address.
-        NGlobal.MNet.Init();
-        return server;
+        RunUntil(Settled);
     }
 
     /// <summary>
@@ -35,10 +47,7 @@ static class FreshWorld
         int progress = 0;
         NLoadResource.ClearCache();
         NLoadResource.LoadAsync(delegate(int value) { progress = value; });
-        if (!RunUntil(() => progress == 100))
-        {
-            throw new TimeoutException("the tables did not load");
-        }
+        RunUntil(() => progress == 100);
     }
 
     /// <summary>
@@ -52,11 +61,31 @@ static class FreshWorld
         bool items = false;
         NGlobal.MGame.StuffInfoPackage.GetData(delegate { items = true; });
         NGlobal.MScene.OpenScene("SLobby");
-        if (!RunUntil(() => items && NContainerLobby.Instance != null))
-        {
-            throw new TimeoutException("no items or no lobby");
-        }
+        RunUntil(() => items && NContainerLobby.Instance != null);
         return NContainerLobby.Instance;
+    }
+
+    /// <summary>
+    /// The player reads the notice, logs in through the channel, picks guest, enters the game.
+    /// </summary>
+    public static void LogInAsGuest()
+    {
+        Click("UILoginNotice/Sure");
+        Click("UILoginUI/Login");
+        Click("UILoginChannel/Guest");
+        Click("UILoginGame/Login");
+    }
+
+    public static void Click(string button)
+    {
+        RunUntil(() => Active(button));
+        GameObject.Find(button).SendMessage("OnClick");
+    }
+
+    public static bool Active(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
     }
 
     public static int Port(TcpListener server)
@@ -72,16 +101,15 @@ static class FreshWorld
     }
 
     /// <summary>
-    /// Runs frames until done holds, at most that many, sleeping a few ms between them for the
-    /// network.
+    /// Runs frames until done holds, at most 600, sleeping a few ms between them for the network.
     /// </summary>
-    public static bool RunUntil(Func<bool> done, int frames = 400)
+    public static void RunUntil(Func<bool> done)
     {
-        for (int i = 0; i < frames && !done(); i++)
+        for (int i = 0; i < 600 && !done(); i++)
         {
             HeadlessPlayer.RunFrame();
             Thread.Sleep(5);
         }
-        return done();
+        Assert.True(done(), "not reached by frame " + Time.frameCount + " in " + Application.loadedLevelName);
     }
 }

@@ -1,7 +1,6 @@
-using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
-using static StartTests;
 
 public class IntroTests
 {
@@ -10,56 +9,51 @@ public class IntroTests
     [Fact]
     public void LobbyIntroRunsFromItsFirstStepToItsEndAndTheServerKeepsTheGuide()
     {
-        string server = NewServer();
-        StartGame(server);
-        LogInAsGuest();
+        // The server's player has only played the opening battle (guide "50,").
+        TcpListener server = FreshWorld.Start();
+        FreshWorld.LogInAsGuest();
 
         // 1001: the hand on the menu's home button, with its text; a click on the button ends it.
-        RunUntil(() => Active("UIGuide/Force/Hand"));
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGuide/Force/Hand"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(700001), GuideText());
-        Assert.False(Active("UIGuide/Force/Mask"));
-        Click(GuidedButton);
+        Assert.False(FreshWorld.Active("UIGuide/Force/Mask"));
+        FreshWorld.Click(GuidedButton);
 
         // 1002: its text over the mask, with no hand; a click on the mask ends it, and the chain.
-        RunUntil(() => NGlobal.MIntro.IsCompleted(1001) && Active("UIGuide/Force/Mask"));
-        Assert.False(Active("UIGuide/Force/Hand"));
+        FreshWorld.RunUntil(() => NGlobal.MIntro.IsCompleted(1001) && FreshWorld.Active("UIGuide/Force/Mask"));
+        Assert.False(FreshWorld.Active("UIGuide/Force/Hand"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(700002), GuideText());
-        Click("UIGuide/Force/Mask");
+        FreshWorld.Click("UIGuide/Force/Mask");
         Assert.True(NGlobal.MIntro.IsCompleted(1002));
-        Assert.False(Active("UIGuide"));
+        Assert.False(FreshWorld.Active("UIGuide"));
 
         // A new login replays the guide the server kept: the opening battle and the lobby intro
         // are done, so the lobby opens and shows no guide.
-        StartGame(server);
-        LogInAsGuest();
-        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
+        FreshWorld.LogInAsGuest();
+        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
         RunFrames(10);
         Assert.Equal("1002,,50,,", NGlobal.MIntro.Compress());
-        Assert.False(Active("UIGuide"));
+        Assert.False(FreshWorld.Active("UIGuide"));
+        server.Stop();
     }
 
     [Fact]
     public void AChainLeftHalfwayIsNotSavedAndStartsAgainAtTheNextLogin()
     {
-        string server = NewServer();
-        StartGame(server);
-        LogInAsGuest();
-        RunUntil(() => Active("UIGuide/Force/Hand"));
-        Click(GuidedButton);
-        RunUntil(() => Active("UIGuide/Force/Mask"));
+        TcpListener server = FreshWorld.Start();
+        FreshWorld.LogInAsGuest();
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGuide/Force/Hand"));
+        FreshWorld.Click(GuidedButton);
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGuide/Force/Mask"));
 
-        StartGame(server);
-        LogInAsGuest();
-        RunUntil(() => Active("UIGuide/Force/Hand"));
+        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
+        FreshWorld.LogInAsGuest();
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGuide/Force/Hand"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(700001), GuideText());
         Assert.False(NGlobal.MIntro.IsCompleted(1001));
         Assert.Equal("50,,", NGlobal.MIntro.Compress());
-    }
-
-    // A server stand-in of its own, whose player has only played the opening battle (guide "50,").
-    static string NewServer()
-    {
-        return "127.0.0.1:" + ((IPEndPoint)Program.Listen(0).LocalEndpoint).Port;
+        server.Stop();
     }
 
     static string GuideText()

@@ -9,7 +9,7 @@ public class LoginContainerTests
     {
         TcpListener server = FreshWorld.Start();
         NGlobal.MScene.OpenLoginScene();
-        Assert.True(FreshWorld.RunUntil(() => Application.loadedLevelName == "SLogin" && NContainerLogin.Instance.TopViewName() == "UILoginNotice"));
+        FreshWorld.RunUntil(() => Application.loadedLevelName == "SLogin" && NContainerLogin.Instance.TopViewName() == "UILoginNotice");
 
         NContainerLogin login = NContainerLogin.Instance;
         NUILoginBG background = login.GetComponentsInChildren<NUILoginBG>(true)[0];

@@ -15,7 +15,7 @@ public class NetworkErrorTests
             error = code;
         }, UpdateUserIconRequest.CreateBuilder().SetIconKuang("\0").Build());
 
-        Assert.True(FreshWorld.RunUntil(() => error != 0));
+        FreshWorld.RunUntil(() => error != 0);
         Assert.Equal((int)RpcErrorCode.INVALID_PROTOCOL, error);
         // NNetErrorImpl showed it in the container's message box, titled as an error.
         NUIMessageBox box = NViewContainerBase.Instance.GetComponentsInChildren<NUIMessageBox>(true)[0];

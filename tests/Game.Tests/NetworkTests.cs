@@ -28,7 +28,7 @@ public class NetworkTests
         Thread.Sleep(200);
         Assert.Null(cards);
         Assert.Null(pushed);
-        Assert.True(FreshWorld.RunUntil(() => cards != null && pushed != null));
+        FreshWorld.RunUntil(() => cards != null && pushed != null);
         Assert.Equal(new[] { 1, 2, 3 }, cards.OwnedCardInfoList.Select(card => card.Id));
         Assert.Equal(10001, pushed.GetRoomGameMember(0).UserId);
         server.Stop();

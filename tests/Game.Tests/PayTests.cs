@@ -11,7 +11,7 @@ public class PayTests
         NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
         bool loggedIn = false;
         NRequest.Login("buyer", delegate { loggedIn = true; });
-        Assert.True(FreshWorld.RunUntil(() => loggedIn));
+        FreshWorld.RunUntil(() => loggedIn);
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
 
         // A product row of the VIP shop, drawn as its table cell draws it, then its buy button.
