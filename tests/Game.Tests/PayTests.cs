@@ -8,6 +8,9 @@ public class PayTests
     public void PurchaseThroughTheChannelAnswersUnpaidAndGrantsNothing()
     {
         TcpListener server = FreshWorld.Start();
+        // The player reads the notice: the login view that opens clears the guest mark of an
+        // earlier login, and the player logs in with an account (a guest is asked to bind one).
+        FreshWorld.Click("UILoginNotice/Sure");
         NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
         bool loggedIn = false;
         NRequest.Login("buyer", delegate { loggedIn = true; });
