@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -101,14 +102,16 @@ static class FreshWorld
     }
 
     /// <summary>
-    /// Runs frames until done holds, at most 600, sleeping a few ms between them for the network.
+    /// Runs frames until done holds, for five seconds at most, sleeping a millisecond between
+    /// them for the network: most waits are the game's own frames.
     /// </summary>
     public static void RunUntil(Func<bool> done)
     {
-        for (int i = 0; i < 600 && !done(); i++)
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done() && clock.ElapsedMilliseconds < 5000)
         {
             HeadlessPlayer.RunFrame();
-            Thread.Sleep(5);
+            Thread.Sleep(1);
         }
         Assert.True(done(), "not reached by frame " + Time.frameCount + " in " + Application.loadedLevelName);
     }
