@@ -18,7 +18,7 @@ public class LoginContainerTests
         Assert.True(background.bgEffect[0].activeSelf);
         Assert.False(background.loadProgress.gameObject.activeSelf);
         Assert.True(login.GetComponentsInChildren<NUILoginNotice>(true)[0].Active);
-        Assert.Equal(0, login.GetComponentsInChildren<NUILoginUI>(true).Length);
+        Assert.Empty(login.GetComponentsInChildren<NUILoginUI>(true));
         server.Stop();
     }
 }

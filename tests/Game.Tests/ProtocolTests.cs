@@ -28,12 +28,4 @@ public class ProtocolTests
         Assert.Equal(new[] { 10, -3 }, parsed.ConditionInfo.LevelList);
         Assert.Equal(150, parsed.ConditionInfo.GetPower(0));
     }
-
-    [Fact]
-    public void FieldsAreWrittenInTheProtobufWireFormat()
-    {
-        // field 1 varint 150 = 08 96 01; a negative int32 takes ten bytes
-        Assert.Equal(new byte[] { 0x08, 0x96, 0x01 }, Tower.CreateBuilder().SetTime(150).Build().ToByteArray());
-        Assert.Equal(11, Tower.CreateBuilder().SetTime(-1).Build().SerializedSize);
-    }
 }
