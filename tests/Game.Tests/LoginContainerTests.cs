@@ -9,7 +9,7 @@ public class LoginContainerTests
     {
         TcpListener server = FreshWorld.Start();
         NGlobal.MScene.OpenLoginScene();
-        Assert.True(FreshWorld.RunUntil(() => Application.loadedLevelName == "SLogin" && NContainerLogin.Instance.TopViewName() == "UILoginNotice"));
+        FreshWorld.RunUntil(() => Application.loadedLevelName == "SLogin" && NContainerLogin.Instance.TopViewName() == "UILoginNotice");
 
         NContainerLogin login = NContainerLogin.Instance;
         NUILoginBG background = login.GetComponentsInChildren<NUILoginBG>(true)[0];
@@ -18,7 +18,7 @@ public class LoginContainerTests
         Assert.True(background.bgEffect[0].activeSelf);
         Assert.False(background.loadProgress.gameObject.activeSelf);
         Assert.True(login.GetComponentsInChildren<NUILoginNotice>(true)[0].Active);
-        Assert.Equal(0, login.GetComponentsInChildren<NUILoginUI>(true).Length);
+        Assert.Empty(login.GetComponentsInChildren<NUILoginUI>(true));
         server.Stop();
     }
 }

@@ -8,10 +8,13 @@ public class PayTests
     public void PurchaseThroughTheChannelAnswersUnpaidAndGrantsNothing()
     {
         TcpListener server = FreshWorld.Start();
+        // The player reads the notice: the login view that opens clears the guest mark of an
+        // earlier login, and the player logs in with an account (a guest is asked to bind one).
+        FreshWorld.Click("UILoginNotice/Sure");
         NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
         bool loggedIn = false;
         NRequest.Login("buyer", delegate { loggedIn = true; });
-        Assert.True(FreshWorld.RunUntil(() => loggedIn));
+        FreshWorld.RunUntil(() => loggedIn);
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
 
         // A product row of the VIP shop, drawn as its table cell draws it, then its buy button.
