@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
@@ -12,7 +11,7 @@ using Xunit;
 /// as the game starts one: the start, the tables as the update scene loads them, the login, the
 /// player's cards and team from the server stand-in, then LevelStart and the battle scene.
 /// </summary>
-public class BattleTests
+public class BattleTests : IDisposable
 {
     private const int LevelId = 110101;
     private const int Goblin = 20001;
@@ -21,8 +20,13 @@ public class BattleTests
     private const int Orc = 20002;
     private const int KnightWhirl = 50011;
 
-    // One server for the battles: the player it keeps is the same for each.
-    private static readonly int s_port = ((IPEndPoint)Program.Listen(0).LocalEndpoint).Port;
+    // The server stand-in of the battle under test.
+    private static TcpListener s_server;
+
+    public void Dispose()
+    {
+        s_server.Stop();
+    }
 
     [Fact]
     public void LevelPlaysToAWinInAutoModeAndTheResultGoesToTheServer()
@@ -130,21 +134,10 @@ public class BattleTests
     /// </summary>
     private static void StartLevel(bool bAuto)
     {
-        HeadlessPlayer.Reset();
-        // The server stand-in serves no pages (server list, own address): they are asked of a
-        // closed port, so they fail at once rather than time out.
-        GameStart.Start("127.0.0.1:" + ClosedPort());
-        RunUntil(() => NGlobal.Instance != null, 100, false);
-        // As the server page does: the lobby connection goes to the server entered.
-        NPersistence.HostAndPort = "127.0.0.1:" + s_port;
-        NManagerNet.Instance.Init();
+        s_server = FreshWorld.Start();
+        FreshWorld.LoadTables();
 
         bool bDone = false;
-        NLoadResource.ClearCache();
-        NLoadResource.LoadAsync(iProgress => bDone = iProgress == 100);
-        RunUntil(() => bDone, 1000, false);
-
-        bDone = false;
         NGlobal.MBehavior.GameInit();
         NRequest.RequestUserLogin("player", () => bDone = true);
         RunUntil(() => bDone, 3000, true);
@@ -245,14 +238,5 @@ public class BattleTests
             }
         }
         Assert.True(bDone(), "still waiting after " + iFrames + " frames");
-    }
-
-    private static int ClosedPort()
-    {
-        TcpListener pListener = new TcpListener(IPAddress.Loopback, 0);
-        pListener.Start();
-        int iPort = ((IPEndPoint)pListener.LocalEndpoint).Port;
-        pListener.Stop();
-        return iPort;
     }
 }
