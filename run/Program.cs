@@ -13,9 +13,15 @@ public static class GameStart
     {
         int frames = args.Length > 0 ? int.Parse(args[0]) : int.MaxValue;
         Start();
+        string scene = null;
         for (int i = 0; i < frames && !HeadlessPlayer.IsQuitting; i++)
         {
             HeadlessPlayer.RunFrame();
+            if (Application.loadedLevelName != scene)
+            {
+                scene = Application.loadedLevelName;
+                Console.WriteLine("scene " + scene);
+            }
             // The player runs 30 frames a second; the network answers in real time.
             Thread.Sleep(1000 / 30);
         }
