@@ -248,7 +248,7 @@ public class NDataCardPackage : NDataPackage
         for (int i = 0; i < wanted.Count; i++)
         {
             WantedCardInfo.Builder builder = wanted[i].ToBuilder();
-            builder.HaveStone = GhostStoneCountByActorId(builder.ActorId);
+            builder.HaveStone = NGlobal.MGame.GetStoneByActorID(builder.ActorId);
             builder.StoneValue = builder.GhostStone > 0 ? (float)builder.HaveStone / builder.GhostStone : 0f;
             wanted[i] = builder.Build();
         }
@@ -535,28 +535,27 @@ public class NDataCardPackage : NDataPackage
     #region Stars, stones and summons
 
     /// <summary>
-    /// How many soul stones of the hero the player owns.
+    /// How many soul stones of the hero are needed (NEventStone shows held/needed): for an owned
+    /// card, to go up a star; for a wanted hero, to summon it; 0 when neither.
     /// </summary>
     public int GhostStoneCountByActorId(int actorId)
     {
-        int stoneId = NGlobal.SysItemInfoList.GetActorStoneItemID(actorId);
-        return stoneId != 0 ? NGlobal.MGame.StuffInfoPackage.ItemCount(stoneId) : 0;
-    }
-
-    /// <summary>
-    /// True when the stones are enough: for an owned card, to go up a star; for a wanted hero,
-    /// to summon it.
-    /// </summary>
-    public bool StoneIsEnoughByActorId(int actorId)
-    {
-        int stones = GhostStoneCountByActorId(actorId);
         OwnedCardInfo card = GetOwnedCardInfo(actorId);
         if (card != null)
         {
-            return stones >= NManagerGame.StarUpStone(card.Star);
+            return NManagerGame.StarUpStone(card.Star);
         }
         WantedCardInfo wanted = GetWantedCardInfo(actorId);
-        return wanted != null && wanted.GhostStone > 0 && stones >= wanted.GhostStone;
+        return wanted != null ? wanted.GhostStone : 0;
+    }
+
+    /// <summary>
+    /// True when the stones held are enough for what GhostStoneCountByActorId needs.
+    /// </summary>
+    public bool StoneIsEnoughByActorId(int actorId)
+    {
+        int need = GhostStoneCountByActorId(actorId);
+        return need > 0 && NGlobal.MGame.GetStoneByActorID(actorId) >= need;
     }
 
     public bool CardCanStarUp(int actorId)
