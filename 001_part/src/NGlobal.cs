@@ -366,6 +366,9 @@ public class NGlobal : MonoBehaviour
         if (LuaScriptMgr.Instance == null)
         {
             LuaBinder.Bind(new LuaScriptMgr().lua.L);
+            // The game's global Lua functions, which the C# calls by name (Open... panels,
+            // values from the config tables).
+            LuaScriptMgr.Instance.DoFile(NConstValue.LuaMainPath, true);
         }
 
         //随机数

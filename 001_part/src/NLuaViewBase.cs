@@ -27,8 +27,16 @@ public class NLuaViewBase : NViewBase
         get { return NLuaWidgetBase.InstanceIDs(LuaScripts); }
     }
 
+    /// <summary>
+    /// The view's Lua class is the module Game.Panel.&lt;m_luaClass&gt;, loaded before the class is
+    /// first called, as UILobbyMap loads its own.
+    /// </summary>
     protected override void Awake()
     {
+        if (!string.IsNullOrEmpty(m_luaClass))
+        {
+            LuaScriptMgr.Instance.LoadLuaClass(string.Format("{0}.Panel.{1}", NConstValue.LuaPath, m_luaClass));
+        }
         base.Awake();
         CallLua("Awake");
     }

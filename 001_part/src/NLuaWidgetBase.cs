@@ -48,7 +48,9 @@ public class NLuaWidgetBase : MonoBehaviour
     }
 
     /// <summary>
-    /// Calls luaClass.function(self, args...); nothing without a Lua class or a Lua state.
+    /// Calls luaClass.function(self, args...); nothing without a Lua class or a Lua state, or when
+    /// the class has no such function (a class defines only the calls it answers, as a script
+    /// defines only the Unity messages it takes).
     /// </summary>
     internal static object[] CallLua(object self, string luaClass, string function, params object[] args)
     {
@@ -56,10 +58,22 @@ public class NLuaWidgetBase : MonoBehaviour
         {
             return null;
         }
+        LuaFunction call = LuaScriptMgr.Instance.GetLuaFunction(luaClass + "." + function);
+        if (call == null)
+        {
+            return null;
+        }
         object[] all = new object[args.Length + 1];
         all[0] = self;
         args.CopyTo(all, 1);
-        return LuaScriptMgr.Instance.CallLuaFunction(luaClass + "." + function, all);
+        try
+        {
+            return call.Call(all);
+        }
+        finally
+        {
+            call.Dispose();
+        }
     }
 
     internal static int[] InstanceIDs(NLuaWidgetBase[] scripts)

@@ -3,7 +3,8 @@ using com.norbelio.common.proto.client;
 /// <summary>
 /// The game's answer to a failed request: the wait screen goes, and the player is told. A timeout
 /// or a lost connection is offered again (ReworkSendMessage); any other error is only shown and
-/// left to the request's own callback.
+/// left to the request's own callback. The server's own refusals (too little gold...) are positive
+/// codes, each the key of its text.
 /// </summary>
 public class NNetErrorImpl : IHandleNetError
 {
@@ -26,7 +27,7 @@ public class NNetErrorImpl : IHandleNetError
             });
             return true;
         }
-        container.CreateError(text, EMessageType.EMT_ONEBTN);
+        container.CreateError(error > 0 ? NManagerLanguage.TextByKeyAndValue(error) : text, EMessageType.EMT_ONEBTN);
         return false;
     }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Menu view with a single action that returns to the home page.
+/// Menu view: returns to the home page, or opens the screen a menu button names.
 /// </summary>
 public class UILobbyMenu : NViewBase
 {
@@ -11,5 +11,10 @@ public class UILobbyMenu : NViewBase
     public void OnClickHomePage()
     {
         NContainerLobby.Instance.ReturnHomePage();
+    }
+    // The menu's other buttons each name the screen they open.
+    public void OnClickMenu(string viewName)
+    {
+        NContainerLobby.Instance.ReplaceView(viewName);
     }
 }

@@ -48,6 +48,16 @@ public class LuaScriptMgr
         lua.Require(module);
     }
 
+    // A global Lua function ("a.b.f" reaches into tables); null when there is none.
+    public LuaFunction GetLuaFunction(string name)
+    {
+        int oldTop = lua.m_lua.GetTop();
+        lua.PushGlobal(name);
+        LuaFunction function = lua.m_lua.Type(-1) == KType.Function ? new LuaFunction(lua.L, -1) : null;
+        lua.m_lua.SetTop(oldTop);
+        return function;
+    }
+
     // Calls a global Lua function ("a.b.f" reaches into tables); null when there is none.
     public object[] CallLuaFunction(string name, params object[] args)
     {

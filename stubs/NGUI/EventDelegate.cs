@@ -11,6 +11,10 @@ public class EventDelegate
 
     public MonoBehaviour target;
     public string methodName;
+    // The value a button passes to its method (NGUI's parameter), such as a view's name; the
+    // method's other parameters take their defaults.
+    [SerializeField]
+    private string m_argument;
     private Callback m_callback;
 
     public EventDelegate()
@@ -28,6 +32,13 @@ public class EventDelegate
         this.methodName = methodName;
     }
 
+    public EventDelegate(MonoBehaviour target, string methodName, string argument)
+    {
+        this.target = target;
+        this.methodName = methodName;
+        m_argument = argument;
+    }
+
     // Runs the callback; false when there is nothing to run.
     public bool Execute()
     {
@@ -43,14 +54,42 @@ public class EventDelegate
         // Scripts name their handlers with any access, as Unity's own messages do.
         for (Type t = target.GetType(); t != null; t = t.BaseType)
         {
-            MethodInfo m = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-            if (m != null)
+            foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
-                m.Invoke(target, null);
-                return true;
+                object[] args = m.Name == methodName ? Arguments(m.GetParameters()) : null;
+                if (args != null)
+                {
+                    m.Invoke(target, args);
+                    return true;
+                }
             }
         }
         return false;
+    }
+
+    // The call's arguments for a method of these parameters, or null when it doesn't take them.
+    private object[] Arguments(ParameterInfo[] ps)
+    {
+        int given = m_argument == null ? 0 : 1;
+        if (ps.Length < given || (ps.Length > given && !ps[given].IsOptional))
+        {
+            return null;
+        }
+        object[] args = new object[ps.Length];
+        for (int i = 0; i < ps.Length; i++)
+        {
+            args[i] = i < given ? Convert(m_argument, ps[i].ParameterType) : ps[i].DefaultValue;
+        }
+        return args;
+    }
+
+    private static object Convert(string value, Type type)
+    {
+        if (type.IsEnum)
+        {
+            return Enum.Parse(type, value);
+        }
+        return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     // Runs every delegate of the list; a handler may change the list while it runs.
@@ -106,6 +145,6 @@ public class EventDelegate
         {
             return m_callback == other.m_callback;
         }
-        return target == other.target && methodName == other.methodName;
+        return target == other.target && methodName == other.methodName && m_argument == other.m_argument;
     }
 }

@@ -7,9 +7,12 @@ using com.norbelio.common.proto.client;
 /// <summary>
 /// One entry per RPC that the player's state shapes (name -> handler building the response);
 /// every other RPC answers a default instance of its response type, which serializes to no bytes,
-/// so its answer is one empty item. A handler that returns null gives that default too.
+/// so its answer is one empty item. A handler that returns null gives that default too. A handler
+/// that refuses the request throws Refused with the code the client shows (a text key).
+/// Each part of the game keeps its handlers in its own file (GameServer.Cards.cs...), which adds
+/// them to the table in its Add...Rpcs.
 /// </summary>
-class GameServer
+partial class GameServer
 {
     // Rows of the config tables: actors of NSysActor (heroes of NHeroInfo), items of NSysItemInfo.
     static readonly int[] ActorIds = { 10001, 10002, 10003 };
@@ -52,6 +55,19 @@ class GameServer
             push.Name = name;
             push.Items.Add(message.ToByteArray());
             Pushes.Add(push);
+        }
+    }
+
+    /// <summary>
+    /// A request the player can't afford or doesn't hold: its answer carries the code as error.
+    /// </summary>
+    class Refused : Exception
+    {
+        public readonly int Code;
+
+        public Refused(int code) : base("refused " + code)
+        {
+            Code = code;
         }
     }
 
@@ -127,7 +143,22 @@ class GameServer
             { "EndRoomGame", rpc => Push(rpc, "#EndRoomGameResponse", EndRoomGameResponse.CreateBuilder().SetLevelClear(EndRoomGameRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
             { "MPVPLevelEnd", rpc => Push(rpc, "#MPVPLevelEndResponse", MPVPLevelEndResponse.CreateBuilder().SetLevelClear(MPVPLevelEndRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
         };
+        AddPlayerRpcs();
+        AddCardRpcs();
+        AddItemRpcs();
+        AddEventRpcs();
+        AddLevelRpcs();
+        AddModeRpcs();
+        AddGuildRpcs();
     }
+
+    partial void AddPlayerRpcs();
+    partial void AddCardRpcs();
+    partial void AddItemRpcs();
+    partial void AddEventRpcs();
+    partial void AddLevelRpcs();
+    partial void AddModeRpcs();
+    partial void AddGuildRpcs();
 
     /// <summary>
     /// The answers to a request: its response (same call id), then the pushes it leads to.
@@ -158,6 +189,11 @@ class GameServer
             {
                 // A request the server cannot read is refused; the connection stays.
                 response.Error = (int)RpcErrorCode.INVALID_PROTOCOL;
+            }
+            catch (Refused refused)
+            {
+                response.Error = refused.Code;
+                rpc.Pushes.Clear();
             }
             response.Items.Add(message == null ? new byte[0] : message.ToByteArray());
 
