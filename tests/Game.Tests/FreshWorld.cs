@@ -67,6 +67,17 @@ static class FreshWorld
     }
 
     /// <summary>
+    /// From the start to the lobby as a player gets there: the guest login, then the lobby loaded.
+    /// </summary>
+    public static TcpListener Lobby()
+    {
+        TcpListener server = Start();
+        LogInAsGuest();
+        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        return server;
+    }
+
+    /// <summary>
     /// The player reads the notice, logs in through the channel, picks guest, enters the game.
     /// </summary>
     public static void LogInAsGuest()

@@ -8,9 +8,7 @@ public class StartTests
     [Fact]
     public void GameLogsInAsGuestAndOpensTheLobbyWithTheServersPlayer()
     {
-        TcpListener server = FreshWorld.Start();
-        FreshWorld.LogInAsGuest();
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        TcpListener server = FreshWorld.Lobby();
 
         Assert.Equal("SLobby", Application.loadedLevelName);
         Assert.Equal("PHomePage", NContainerLobby.Instance.TopViewName());
