@@ -1,12 +1,24 @@
+using System.Collections.Generic;
 using com.norbelio.common.proto.client;
 
 /// <summary>
 /// Arena panel. It opens on the competition data that OpenCompetition sends and shows the
-/// competitors of its first tab.
+/// player's ranking and the competitors of its first tab and the fights left; the second tab is the defence team and the
+/// fights fought. A challenge signs up for the duel with a competitor and asks for the attack team;
+/// once that team is saved the duel starts.
 /// </summary>
 public class UIPVPPanel : NViewBase
 {
     private int m_iTabIndex = 0;
+    private IList<Competitor> m_pCompetitors = new List<Competitor>();
+    private Competitor m_pCompetitor;
+
+    protected override void Awake()
+    {
+        base.Awake();
+        TreeRoot.AddListener("_competitors", (key, data) => m_pCompetitors = data as IList<Competitor>);
+        TreeRoot.AddListener("_pvpAttackTeam", (key, data) => StartDuel());
+    }
 
     public override void OpenPanel(NIntent panelData)
     {
@@ -18,6 +30,8 @@ public class UIPVPPanel : NViewBase
             if (pResponse != null)
             {
                 Push("_competitors", pResponse.CompetitorsList);
+                Push("_pictureNum", pResponse.Ranking);
+                Push("_compititionContent1", pResponse.CompetitionedNum);
             }
         }
     }
@@ -28,5 +42,33 @@ public class UIPVPPanel : NViewBase
     public int TabIndex()
     {
         return m_iTabIndex;
+    }
+
+    /// <summary>
+    /// The defence tab loads the defence team and the fights fought.
+    /// </summary>
+    public void OnClickTab(int index)
+    {
+        m_iTabIndex = index;
+        if (index == 1)
+        {
+            NRequest.OpenCompetitionHistoryListRequest();
+        }
+    }
+
+    public void OnChallenge(int index)
+    {
+        m_pCompetitor = m_pCompetitors[index];
+        NGlobal.MGame.SelectLevelType = LevelType.Competition;
+        NRequest.CompetitionReadyRequest(m_pCompetitor);
+    }
+
+    private void StartDuel()
+    {
+        if (m_pCompetitor != null)
+        {
+            NRequest.CompetitionStartRequest(m_pCompetitor);
+            m_pCompetitor = null;
+        }
     }
 }
