@@ -11,17 +11,24 @@ partial class GameServer
     const long RivalId = 20001;
     // Text keys of the refusals.
     const int NotEnoughDiamonds = 2013;
-    const int CloisterLocked = 7110;
-    const int JunglingOut = 7120;
-    const int JunglingNotBack = 7121;
-    const int ArenaNoRival = 7130;
-    const int GodRoadNoReset = 7102;
-    const int GodRoadNoBox = 7103;
+    const int TowerNoBox = 7601;
+    const int TowerNoSkip = 7602;
+    const int GodRoadNoReset = 7603;
+    const int GodRoadNoBox = 7604;
+    const int CloisterLocked = 7605;
+    const int JunglingOut = 7606;
+    const int JunglingNotBack = 7607;
+    const int ArenaNoRival = 7608;
+    const int ArenaNoAward = 7609;
+    const int MpvpNoRoom = 7610;
 
     // The demon tower: the layer to climb (1 for a player who has cleared none) and the best
     // layer cleared.
     int m_towerLayer = 1;
     int m_towerPoint;
+    // The layers whose box the player has taken; a box gives the gold of its layer's award
+    // (NSysDemonTower: 100 for layer 1, 200 for layer 2).
+    readonly List<int> m_towerBoxes = new List<int>();
     // The god road: the gold of each stage's box, the stage reached (from 1), whether the box of
     // the stage cleared last is taken, and the resets left today.
     static readonly int[] GodRoadGold = { 100, 200, 300 };
@@ -51,6 +58,18 @@ partial class GameServer
     Competitor m_arenaRival;
     string m_arenaSign = string.Empty;
     int m_arenaFights;
+    // The arena's ranking awards (NSysRankingAward, ranking type 1): id, best and worst ranking,
+    // diamonds; and the ones taken.
+    static readonly int[][] ArenaAwards = { new[] { 1, 1, 1, 100 }, new[] { 2, 2, 10, 50 } };
+    readonly List<int> m_arenaAwardsTaken = new List<int>();
+    // The online arena's room: the one the player made (its number is the player's id), which
+    // the stand-in's player enters at once, or the stand-in's own (its number is its player's id),
+    // which the player may enter; the cards each side has picked.
+    const long MpvpRivalId = RivalId + 30;
+    string m_mpvpRoom;
+    bool m_mpvpOwner;
+    readonly List<OwnedCardInfo> m_mpvpPlayerCards = new List<OwnedCardInfo>();
+    readonly List<OwnedCardInfo> m_mpvpRivalCards = new List<OwnedCardInfo>();
 
     partial void AddModeRpcs()
     {
@@ -98,6 +117,9 @@ partial class GameServer
         m_rpcs["DemonTowerStart"] = rpc => DemonTowerStartResponse.CreateBuilder()
             .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
         m_rpcs["DemonTowerEnd"] = rpc => DemonTowerEnd(DemonTowerEndRequest.ParseFrom(rpc.Message));
+        m_rpcs["DemonTowerBoxReward"] = rpc => DemonTowerBoxReward(DemonTowerBoxRewardRequest.ParseFrom(rpc.Message).Layer);
+        // The tower never goes back a layer here, so there is never a layer below the best to skip to.
+        m_rpcs["DemonTowerSkipLayer"] = rpc => { throw new Refused(TowerNoSkip); };
         m_rpcs["GodRoad"] = rpc => GodRoad(GodRoadRequest.ParseFrom(rpc.Message).Isreset);
         m_rpcs["GodRoadStart"] = rpc => GodRoadStartResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(TeamCards()).Build();
         m_rpcs["GodRoadEnd"] = rpc => GodRoadEnd(GodRoadEndRequest.ParseFrom(rpc.Message));
@@ -113,6 +135,24 @@ partial class GameServer
         m_rpcs["ReadyCompetition"] = rpc => { m_arenaRival = ReadyCompetitionRequest.ParseFrom(rpc.Message).Competitor; return null; };
         m_rpcs["StartCompetition"] = rpc => StartCompetition(StartCompetitionRequest.ParseFrom(rpc.Message));
         m_rpcs["EndGame"] = rpc => EndGame(EndGameRequest.ParseFrom(rpc.Message));
+        // The arena's ranking awards here; the other rankings' awards stay with the handler before.
+        Func<Rpc, IMessageLite> otherAwards;
+        m_rpcs.TryGetValue("RewardRankingAward", out otherAwards);
+        m_rpcs["RewardRankingAward"] = rpc =>
+        {
+            RewardRankingAwardRequest request = RewardRankingAwardRequest.ParseFrom(rpc.Message);
+            if (request.RankingType == RankingType.RT_ARENA)
+            {
+                return ArenaAward(request.RankingAwardId);
+            }
+            return otherAwards != null ? otherAwards(rpc) : null;
+        };
+        m_rpcs["CreateMPVPRoom"] = rpc => CreateMPVPRoom(rpc);
+        m_rpcs["EnterMPVPRoom"] = rpc => EnterMPVPRoom(rpc, EnterMPVPRoomRequest.ParseFrom(rpc.Message).RoomId);
+        m_rpcs["SyncMPVPCards"] = rpc => SyncMPVPCards();
+        m_rpcs["StartMPVPSelectActor"] = rpc => null;
+        m_rpcs["ExitMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
+        m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         m_rpcs["ResetCloisterMessage"] = rpc => ResetCloister(ResetCloisterMessageRequest.ParseFrom(rpc.Message).Layer);
     }
 
@@ -135,6 +175,17 @@ partial class GameServer
             m_towerLayer++;
         }
         return DemonTowerEndResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetPlayerInfo(Info()).SetRes(Tower()).Build();
+    }
+
+    DemonTowerBoxRewardResponse DemonTowerBoxReward(int layer)
+    {
+        if (layer < 1 || layer > m_towerPoint || m_towerBoxes.Contains(layer))
+        {
+            throw new Refused(TowerNoBox);
+        }
+        m_towerBoxes.Add(layer);
+        m_gold += 100 * layer;
+        return DemonTowerBoxRewardResponse.CreateBuilder().SetRes(Tower()).Build();
     }
 
     // The player met at the road's stage: a level 10 player who fields as many of the heroes the
@@ -302,7 +353,15 @@ partial class GameServer
         OpenCompetitionResponse.Builder response = OpenCompetitionResponse.CreateBuilder();
         response.Ranking = m_arenaRank;
         response.CompetitionedNum = m_arenaFights;
-        response.SyncRankingAwardResponse = SyncRankingAwardResponse.DefaultInstance;
+        SyncRankingAwardResponse.Builder awards = SyncRankingAwardResponse.CreateBuilder();
+        foreach (int[] award in ArenaAwards)
+        {
+            if (ArenaAwardReached(award) && !m_arenaAwardsTaken.Contains(award[0]))
+            {
+                awards.AddRankingAwardId(award[0]);
+            }
+        }
+        response.SyncRankingAwardResponse = awards.Build();
         response.AddRangeCompetitors(m_arenaRivals);
         return response.Build();
     }
@@ -344,5 +403,67 @@ partial class GameServer
         m_arenaRival = null;
         m_arenaSign = string.Empty;
         return EndGameResponse.CreateBuilder().SetIsLevelWin(request.IsWin).SetPlayerInfo(Info()).Build();
+    }
+
+    bool ArenaAwardReached(int[] award)
+    {
+        return m_arenaRank >= award[1] && m_arenaRank <= award[2];
+    }
+
+    RewardRankingAwardResponse ArenaAward(int id)
+    {
+        int[] award = Array.Find(ArenaAwards, a => a[0] == id);
+        if (award == null || !ArenaAwardReached(award) || m_arenaAwardsTaken.Contains(id))
+        {
+            throw new Refused(ArenaNoAward);
+        }
+        m_arenaAwardsTaken.Add(id);
+        m_rmb += award[3];
+        return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    SimplePlayerInfo MpvpRival()
+    {
+        return SimplePlayerInfo.CreateBuilder().SetUserId(MpvpRivalId).SetNickName("Duelist").SetLevel(10).SetZoneId(1).Build();
+    }
+
+    CreateMPVPRoomResponse CreateMPVPRoom(Rpc rpc)
+    {
+        m_mpvpRoom = m_userId.ToString();
+        m_mpvpOwner = true;
+        m_mpvpPlayerCards.Clear();
+        m_mpvpRivalCards.Clear();
+        rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
+        return CreateMPVPRoomResponse.CreateBuilder().SetRoomId(m_mpvpRoom).Build();
+    }
+
+    // The stand-in's room: its owner starts the picking as soon as the player is in.
+    EnterMPVPRoomResponse EnterMPVPRoom(Rpc rpc, string room)
+    {
+        if (room != MpvpRivalId.ToString())
+        {
+            throw new Refused(MpvpNoRoom);
+        }
+        m_mpvpRoom = room;
+        m_mpvpOwner = false;
+        m_mpvpPlayerCards.Clear();
+        m_mpvpRivalCards.Clear();
+        // The client reads nothing of a room's pushes but their name.
+        rpc.Push("#StartMPVPSelectActorResponse", EnterMPVPRoomResponse.DefaultInstance);
+        return EnterMPVPRoomResponse.DefaultInstance;
+    }
+
+    SyncMPVPCardsResponse SyncMPVPCards()
+    {
+        if (m_mpvpRoom == null)
+        {
+            throw new Refused(MpvpNoRoom);
+        }
+        SyncMPVPCardsResponse.Builder response = SyncMPVPCardsResponse.CreateBuilder();
+        response.RoomOwnerInfo = m_mpvpOwner ? SimplePlayer() : MpvpRival();
+        response.RoomGuestInfo = m_mpvpOwner ? MpvpRival() : SimplePlayer();
+        response.AddRangeRoomOwnerCards(m_mpvpOwner ? m_mpvpPlayerCards : m_mpvpRivalCards);
+        response.AddRangeRoomGuestCards(m_mpvpOwner ? m_mpvpRivalCards : m_mpvpPlayerCards);
+        return response.Build();
     }
 }
