@@ -60,6 +60,13 @@ public class NRmbChangeGoldBuyData : NTableData
         m_tableView.UpdateDrawCell();
     }
 
+    // The buy button: gold for diamonds, at the price of the day's next purchase.
+    public void OnClickBuy()
+    {
+        List<NBuyGoldData> bought = NGlobal.MGame.rmbChangeGoldPackage.List_buyGoldData;
+        NRequest.RmbChangeGoldRequest(false, NGlobal.MGame.SysPurchaseCost(2, bought == null ? 1 : bought.Count + 1), 1);
+    }
+
     public override int CellCount()
     {
         return m_mDatas.Count;

@@ -39,4 +39,14 @@ public class UIComposePanel : NViewBase {
 
     }
 
+    // The compose button: the pieces become the item they compose.
+    public void OnClickCompose()
+    {
+        NRequest.ComposeItem(TreeRoot.Value<int>("_composeToId"), delegate
+        {
+            NForestRoot.Broadcast("_stuffUpdate");
+            NContainerLobby.Instance.BackView();
+        });
+    }
+
 }

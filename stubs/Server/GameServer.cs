@@ -233,12 +233,12 @@ partial class GameServer
         return response.Build();
     }
 
-    // What the lobby needs after login: the player's cards and items, and the lotto's daily draws
-    // (the game reads the first award).
+    // What the lobby needs after login: the player's cards and items, and the lotto's pools (the
+    // game reads the first award's daily draws).
     CommonUserDataResponse CommonUserData()
     {
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
-        lotto.AddLottoAwards(LottoAwards.CreateBuilder().SetLottoType(LottoType.LottoGold).SetDailyCount(1).Build());
+        lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// One award of a lotto draw in its slot of the awards screen, pushed under its key
+/// ("_lottoAwardData_N"): an item shows in the slot; a new hero opens its screen. The screen reveals
+/// the next award once this one is shown (NManagerGame.IsBreak cleared), for a hero when its
+/// screen closes.
+/// </summary>
+public class NEventLottoAward : NTreeLeaf
+{
+    public NUIWidgetStuff m_stuff;
+
+    protected override void TreeData(string eventKey, object data)
+    {
+        LottoAwardsListData award = (LottoAwardsListData)data;
+        if (award._type == 1)
+        {
+            NContainerLobby.Instance.ShowGetCard(award._itemId);
+            return;
+        }
+        m_stuff.SetItemId(award._itemId, award._count);
+        NGlobal.MGame.IsBreak = false;
+    }
+}

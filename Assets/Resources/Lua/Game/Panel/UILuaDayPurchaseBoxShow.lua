@@ -1,0 +1,2 @@
+-- The day's purchase box (a Lua view); the C# makes no call of its own into it.
+UILuaDayPurchaseBoxShow = {}

@@ -1,0 +1,277 @@
+// Stand-in for the game server: the items' RPCs — compose, sell, the shop, gold for diamonds, VIP
+// gift packs, the lotto and the wishing well.
+using System;
+using System.Collections.Generic;
+using com.norbelio.common.proto.client;
+
+partial class GameServer
+{
+    // Text keys of EN.bytes, sent as the code of a refused request.
+    const int NoGold = 2016;
+    const int NoDiamonds = 2013;
+    const int NoPieces = 460;
+    const int NoItem = 2104;
+    const int NoWish = 2105;
+
+    // Items of NSysItemInfos the server hands out: item -> Type column, SoldGold.
+    static readonly Dictionary<int, int[]> ItemRows = new Dictionary<int, int[]>
+    {
+        { 80001, new[] { 1, 50 } },
+        { 80002, new[] { 1, 50 } },
+        { 81012, new[] { 4, 5 } },
+        { 82001, new[] { 5, 20 } },
+        { 82002, new[] { 5, 100 } },
+        { 84001, new[] { 5, 10 } },
+    };
+    // The gold items (ConsumeType ECT_Gold) that the shop sells off.
+    static readonly int[] GoldItemIds = { 82002 };
+    // Compose: the item made -> the pieces it takes and how many.
+    static readonly Dictionary<int, int[]> Recipes = new Dictionary<int, int[]> { { 80002, new[] { 81012, 2 } } };
+    // The shop pool (NSysShopPool ids) of each page: pool id -> price; the page's currency.
+    static readonly Dictionary<int, int[]> ShopPrices = new Dictionary<int, int[]>
+    {
+        { 1, new[] { 1, 200, 2, 100000 } },
+        { 5, new[] { 1, 30 } },
+    };
+    static readonly Dictionary<int, int> ShopPoolItems = new Dictionary<int, int> { { 1, 82001 }, { 2, 80001 } };
+    // Diamonds for gold: the price and the gold it gives.
+    const int GoldPrice = 50;
+    const int GoldPerBuy = 5000;
+    // VIP gift packs (NSysVip): the diamonds of level 1's pack.
+    const int GiftPackPrice = 50;
+    // The wishing well of gold (NSysWishingWell type 2): the price and gold of each wish of a day.
+    static readonly int[] WishCosts = { 0, 10, 20 };
+    static readonly int[] WishGold = { 1000, 1500, 2000 };
+
+    readonly HashSet<int> m_shopBought = new HashSet<int>();
+    readonly Dictionary<int, int> m_wishes = new Dictionary<int, int>();
+    string m_giftPacks = "00";
+    int m_nextItemId = 200;
+
+    partial void AddItemRpcs()
+    {
+        // Pieces to compose, gold items to sell and a shop ticket, beside the base's items.
+        AddItem(81012, 4);
+        AddItem(82002, 3);
+        AddItem(84001, 1);
+        m_rpcs["ComposeItem"] = rpc => ComposeItem(ComposeItemRequest.ParseFrom(rpc.Message));
+        m_rpcs["SellGoldItem"] = rpc => SellGoldItem();
+        m_rpcs["SellPlayerItem"] = rpc => SellPlayerItem(SellPlayerItemRequest.ParseFrom(rpc.Message));
+        m_rpcs["BuyExpConsumeItem"] = rpc => BuyExpConsumeItem(BuyExpConsumeItemRequest.ParseFrom(rpc.Message));
+        m_rpcs["ShowShopItems"] = rpc => ShowShopItems(ShowShopItemsRequest.ParseFrom(rpc.Message));
+        m_rpcs["BuyShopItem"] = rpc => BuyShopItem(BuyShopItemRequest.ParseFrom(rpc.Message));
+        m_rpcs["BuyGold"] = rpc => BuyGold();
+        m_rpcs["SyncVipGiftPacks"] = rpc => SyncVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
+        m_rpcs["BuyVipGiftPacks"] = rpc => BuyVipGiftPacks(BuyVipGiftPacksRequest.ParseFrom(rpc.Message));
+        m_rpcs["Lotto"] = rpc => Lotto(LottoRequest.ParseFrom(rpc.Message));
+        m_rpcs["GetWishingWellInfo"] = rpc => GetWishingWellInfoResponse.CreateBuilder().AddRangeWishingWellInfo(Wishes()).Build();
+        m_rpcs["UseWishingWell"] = rpc => UseWishingWell(UseWishingWellRequest.ParseFrom(rpc.Message));
+    }
+
+    // The lotto's pools as CommonUserData sends them: gold (its free draw an hour away) and
+    // diamonds, each with the price of one draw and of ten.
+    List<LottoAwards> LottoPools()
+    {
+        return new List<LottoAwards>
+        {
+            LottoAwards.CreateBuilder().SetLottoType(LottoType.LottoGold).SetItemId(82001).SetDailyCount(1).SetMaxFreeCount(5).SetSinglePrice(1000).SetTenPrice(9000).Build(),
+            LottoAwards.CreateBuilder().SetLottoType(LottoType.LottoRMB).SetItemId(82001).SetSinglePrice(100).SetTenPrice(900).Build(),
+        };
+    }
+
+    // Adds count of the item to the player's stack of it (a new stack when none); the stack.
+    StuffInfo AddItem(int itemId, int count)
+    {
+        int index = m_items.FindIndex(item => item.ItemId == itemId);
+        if (index < 0)
+        {
+            m_items.Add(StuffInfo.CreateBuilder().SetId(++m_nextItemId).SetItemId(itemId).SetType(ItemRows[itemId][0]).SetCount(count).Build());
+            return m_items[m_items.Count - 1];
+        }
+        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
+        return m_items[index];
+    }
+
+    ComposeItemResponse ComposeItem(ComposeItemRequest request)
+    {
+        int[] recipe;
+        StuffInfo pieces = Recipes.TryGetValue(request.ItemId, out recipe) ? m_items.Find(item => item.ItemId == recipe[0]) : null;
+        if (pieces == null || pieces.Count < recipe[1])
+        {
+            throw new Refused(NoPieces);
+        }
+        ComposeItemResponse.Builder response = ComposeItemResponse.CreateBuilder();
+        response.AddOwnedStuffInfo(AddItem(recipe[0], -recipe[1]));
+        response.AddOwnedStuffInfo(AddItem(request.ItemId, 1));
+        response.PlayerInfo = Info();
+        return response.Build();
+    }
+
+    // Sells every gold item the player holds.
+    SellGoldItemResponse SellGoldItem()
+    {
+        SellGoldItemResponse.Builder response = SellGoldItemResponse.CreateBuilder();
+        foreach (int itemId in GoldItemIds)
+        {
+            StuffInfo stack = m_items.Find(item => item.ItemId == itemId);
+            if (stack != null && stack.Count > 0)
+            {
+                m_gold += stack.Count * ItemRows[itemId][1];
+                response.AddOwnedStuffInfo(AddItem(itemId, -stack.Count));
+            }
+        }
+        response.PlayerInfo = Info();
+        return response.Build();
+    }
+
+    SellPlayerItemResponse SellPlayerItem(SellPlayerItemRequest request)
+    {
+        StuffInfo stack = m_items.Find(item => item.Id == request.PlayerItemId);
+        if (stack == null || stack.Count < request.Count)
+        {
+            throw new Refused(NoItem);
+        }
+        m_gold += request.Count * ItemRows[stack.ItemId][1];
+        StuffInfo left = AddItem(stack.ItemId, -request.Count);
+        return SellPlayerItemResponse.CreateBuilder().SetOwnedStuffInfo(left).SetPlayerInfo(Info()).Build();
+    }
+
+    // Exp potions for gold, at five times what they sell for.
+    BuyExpConsumeItemResponse BuyExpConsumeItem(BuyExpConsumeItemRequest request)
+    {
+        int cost = request.Count * ItemRows[request.ItemId][1] * 5;
+        Pay(cost, 0);
+        StuffInfo stack = AddItem(request.ItemId, request.Count);
+        return BuyExpConsumeItemResponse.CreateBuilder().SetStuffInfo(stack).SetPlayerInfo(Info()).Build();
+    }
+
+    ShowShopItemsResponse ShowShopItems(ShowShopItemsRequest request)
+    {
+        ShowShopItemsResponse.Builder response = ShowShopItemsResponse.CreateBuilder();
+        int[] prices;
+        if (ShopPrices.TryGetValue(request.PageType, out prices))
+        {
+            CommonAwardType currency = request.PageType == (int)ShopPageType.VIP_SHOP ? CommonAwardType.CAT_MONEY : CommonAwardType.CAT_GOLD;
+            for (int i = 0; i < prices.Length; i += 2)
+            {
+                ShopItems.Builder item = ShopItems.CreateBuilder().SetSysShopId(prices[i]).SetItemId(prices[i]);
+                item.SetType((int)currency).SetSold(prices[i + 1]).SetIsBuy(m_shopBought.Contains(request.PageType * 100 + prices[i]));
+                response.AddShopItems(item.Build());
+            }
+        }
+        response.BuyToFreshNum = 1;
+        response.BuyToFreshCost = 20;
+        return response.Build();
+    }
+
+    // Buys an offer of the page once; the price is the page's currency.
+    BuyShopItemResponse BuyShopItem(BuyShopItemRequest request)
+    {
+        int[] prices = ShopPrices[request.PageType];
+        int offer = Array.IndexOf(prices, request.SysShopId);
+        if (offer < 0 || offer % 2 != 0 || m_shopBought.Contains(request.PageType * 100 + request.SysShopId))
+        {
+            throw new Refused(NoItem);
+        }
+        bool diamonds = request.PageType == (int)ShopPageType.VIP_SHOP;
+        Pay(diamonds ? 0 : prices[offer + 1], diamonds ? prices[offer + 1] : 0);
+        m_shopBought.Add(request.PageType * 100 + request.SysShopId);
+        CommonRewardRes.Builder reward = CommonRewardRes.CreateBuilder();
+        reward.AddOwnedStuffInfo(AddItem(ShopPoolItems[request.SysShopId], 1));
+        reward.PlayerInfo = Info();
+        return BuyShopItemResponse.CreateBuilder().SetBuyShopItem(reward).Build();
+    }
+
+    BuyGoldResponse BuyGold()
+    {
+        Pay(0, GoldPrice);
+        m_gold += GoldPerBuy;
+        BuyGoldResponse.Builder response = BuyGoldResponse.CreateBuilder();
+        response.AddBuyGold(com.norbelio.common.proto.server.BuyGold.CreateBuilder().SetGetGold(GoldPerBuy).SetComboNum(1).Build());
+        response.PlayerInfo = Info();
+        response.SyncBuyGold = SyncBuyGold.DefaultInstance;
+        return response.Build();
+    }
+
+    // One digit per VIP level from 1: 1 once its pack is bought.
+    BuyVipGiftPacksResponse BuyVipGiftPacks(BuyVipGiftPacksRequest request)
+    {
+        int index = request.VipRank - 1;
+        if (index < 0 || index >= m_giftPacks.Length || m_giftPacks[index] == '1')
+        {
+            throw new Refused(NoItem);
+        }
+        Pay(0, GiftPackPrice);
+        m_gold += 1000;
+        AddItem(82001, 5);
+        m_giftPacks = m_giftPacks.Substring(0, index) + "1" + m_giftPacks.Substring(index + 1);
+        return BuyVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
+    }
+
+    // A draw gives exp potions and swords in turn, one a draw; gold draws cost gold, the others
+    // diamonds, the free ones nothing.
+    LottoResponse Lotto(LottoRequest request)
+    {
+        LottoRPCType type = request.LottoRPCType;
+        bool ten = type == LottoRPCType.LottoGoldTen || type == LottoRPCType.LottoRMBTen || type == LottoRPCType.LottoVIPTen;
+        bool free = type == LottoRPCType.LottoGoldFree || type == LottoRPCType.LottoRMBFree || type == LottoRPCType.rpcType_FreeRmb;
+        LottoAwards pool = LottoPools()[type <= LottoRPCType.LottoGoldTen ? 0 : 1];
+        int price = free ? 0 : (ten ? pool.TenPrice : pool.SinglePrice);
+        Pay(pool.LottoType == LottoType.LottoGold ? price : 0, pool.LottoType == LottoType.LottoGold ? 0 : price);
+        LottoResponse.Builder response = LottoResponse.CreateBuilder();
+        for (int i = 0; i < (ten ? 10 : 1); i++)
+        {
+            int itemId = i % 2 == 0 ? 82001 : 80001;
+            response.AddLottoStuff(LevelDropItem.CreateBuilder().SetItemId(itemId).SetCount(1).Build());
+            AddItem(itemId, 1);
+        }
+        response.AddRangeStuffInfo(m_items.FindAll(item => item.ItemId == 82001 || item.ItemId == 80001));
+        response.PlayerInfo = Info();
+        response.SecsToGoldFree = 3600;
+        response.SecsToRmbFreeSecs = 3600;
+        return response.Build();
+    }
+
+    List<WishingWellInfo> Wishes()
+    {
+        List<WishingWellInfo> wishes = new List<WishingWellInfo>();
+        foreach (KeyValuePair<int, int> wish in m_wishes)
+        {
+            wishes.Add(WishingWellInfo.CreateBuilder().SetType(wish.Key).SetCount(wish.Value).Build());
+        }
+        return wishes;
+    }
+
+    // The day's next wish of gold: its price in diamonds, its gold.
+    UseWishingWellResponse UseWishingWell(UseWishingWellRequest request)
+    {
+        int made;
+        m_wishes.TryGetValue((int)request.Type, out made);
+        if (request.Type != CommonAwardType.CAT_GOLD || made >= WishCosts.Length)
+        {
+            throw new Refused(NoWish);
+        }
+        Pay(0, WishCosts[made]);
+        m_gold += WishGold[made];
+        m_wishes[(int)request.Type] = made + 1;
+        UseWishingWellResponse.Builder response = UseWishingWellResponse.CreateBuilder();
+        response.AddReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.CAT_GOLD).SetStuffItemCount(WishGold[made]).Build());
+        response.PlayerInfo = Info();
+        return response.Build();
+    }
+
+    // Takes the gold and diamonds, or refuses when the player has too few.
+    void Pay(int gold, int diamonds)
+    {
+        if (m_gold < gold)
+        {
+            throw new Refused(NoGold);
+        }
+        if (m_rmb < diamonds)
+        {
+            throw new Refused(NoDiamonds);
+        }
+        m_gold -= gold;
+        m_rmb -= diamonds;
+    }
+}
