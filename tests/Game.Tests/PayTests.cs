@@ -17,10 +17,13 @@ public class PayTests
         FreshWorld.RunUntil(() => loggedIn);
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
 
-        // A product row of the VIP shop, drawn as its table cell draws it, then its buy button.
-        NVipBuyItem item = BuyItem(lobby.transform);
-        item.SetVipBuyItem("diamond_60");
-        item.Buy();
+        // The VIP panel as the lobby map's recharge button opens it, its products listed, then the
+        // first one's buy button.
+        FreshWorld.Click("UILobbyMap/OpenRecharge");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaVIPPanel/Products/Row0/Item1"));
+        Assert.Equal("60 Diamonds", GameObject.Find("UILuaVIPPanel/Products/Row0/Item0/Name").GetComponent<UILabel>().text);
+        Assert.Equal("Monthly Card", GameObject.Find("UILuaVIPPanel/Products/Row0/Item1/Name").GetComponent<UILabel>().text);
+        FreshWorld.Click("UILuaVIPPanel/Products/Row0/Item0/Buy");
         HeadlessPlayer.RunFrame();
 
         NUITips tips = lobby.GetComponentsInChildren<NUITips>(true)[0];
@@ -31,31 +34,5 @@ public class PayTests
         Assert.Equal(diamonds, NGlobal.MGame.playerInfo.Rmb);
         Assert.False(lobby.Waitting());
         server.Stop();
-    }
-
-    static NVipBuyItem BuyItem(Transform parent)
-    {
-        GameObject go = new GameObject("BuyItem");
-        go.transform.parent = parent;
-        NVipBuyItem item = go.AddComponent<NVipBuyItem>();
-        item.cornerObj = new GameObject("Corner");
-        item.m_spriteCorner = item.cornerObj.AddComponent<UISprite>();
-        item.m_texture = Part<UITexture>(go);
-        item.m_spriteDiamondIcon = Part<UISprite>(go);
-        item.m_labelName = Part<UILabel>(go);
-        item.m_labelDesc = Part<UILabel>(go);
-        item.m_labelButton = Part<UILabel>(go);
-        item.m_buyButton = Part<UIButton>(go);
-        item.m_descBg = Part<UISprite>(go);
-        item.m_spriteProductCardName = Part<UISprite>(go);
-        item.m_spriteProductPrice = Part<UISprite>(go);
-        return item;
-    }
-
-    static T Part<T>(GameObject parent) where T : Component
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.transform.parent = parent.transform;
-        return go.AddComponent<T>();
     }
 }
