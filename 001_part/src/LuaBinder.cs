@@ -11,6 +11,7 @@ public static class LuaBinder
     {
         ActivityItemInfoWrap.Register(L);
         ActorRuneInfoWrap.Register(L);
+        ArrayListWrap.Register(L);
         ChatPlayerInfoWrap.Register(L);
         CurrencyExchangeInfoWrap.Register(L);
         CurrencyOnceExchangeInfoWrap.Register(L);
@@ -195,6 +196,7 @@ public static class LuaBinder
         SArrayAllActivityDataWrap.Register(L);
         SVipAwardWrap.Register(L);
         UIDragScrollViewWrap.Register(L);
+        UIInputWrap.Register(L);
         UITextureWrap.Register(L);
     }
 }
