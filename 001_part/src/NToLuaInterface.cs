@@ -421,9 +421,12 @@ public class NToLuaInterface
         NRequest.RequestQuitGuild(delegate(PlayerInfo info) { Call(callback, info); });
     }
 
+    /// <summary>
+    /// The guild and its members, the members as an ArrayList like the other lists Lua is given.
+    /// </summary>
     public static void RequestGuildPage(LuaFunction callback)
     {
-        NRequest.RequestGuildPage(delegate(ShowGuildPageResponse response) { Call(callback, response); });
+        NRequest.RequestGuildPage(delegate(ShowGuildPageResponse response) { Call(callback, response.GuildInfo, new ArrayList().CopyFromEnumerator(response.GuildMemberList.GetEnumerator())); });
     }
 
     public static void RequestGetBeDonate(LuaFunction callback)
