@@ -289,6 +289,7 @@ partial class GameServer
         info.Level = m_level;
         info.Gold = m_gold;
         info.Rmb = m_rmb;
+        GuildOf(info);
         return info.Build();
     }
 
