@@ -1,0 +1,65 @@
+-- The guild: the global function the C# calls (the lobby map's guild button), and what the guild's
+-- screens share.
+
+-- The page of the player's guild, or the guilds he may join or found.
+function OpenGuildPanel()
+    if NGlobal.MGame.playerInfo.GuildId > 0 then
+        NContainerLobby.Instance:ReplaceView("UILuaMainGuildMember", nil)
+    else
+        NContainerLobby.Instance:ReplaceView("UIGuildList", nil)
+    end
+end
+
+-- The data of the guild's tables: the list (an ArrayList) pushed to the table, a row each.
+GuildTable = {}
+local lists = {}
+
+function GuildTable.InitData(self, list)
+    lists[self.InstanceID] = list
+    self.TableView:TableChange()
+end
+
+function GuildTable.CellCount(self)
+    return lists[self.InstanceID].Count
+end
+
+function GuildTable.CellData(self, index)
+    return lists[self.InstanceID]:get_Item(index)
+end
+
+-- What a row's buttons act on: the row's data, kept under the ids of its buttons (LuaScripts).
+local rows = {}
+
+function GuildRow(cell, data)
+    for _, button in ipairs(cell.LuaScripts) do
+        rows[button.InstanceID] = data
+    end
+end
+
+function GuildRowData(button)
+    return rows[button.InstanceID]
+end
+
+-- Buttons that open a guild screen, or a window over the screen.
+function GuildScreen(name)
+    return { Event = function(self) NContainerLobby.Instance:ReplaceView(name, nil) end }
+end
+
+function GuildWindow(name)
+    return { Event = function(self) NContainerLobby.Instance:OverLayerView(name, nil) end }
+end
+
+GuildBack = {}
+
+function GuildBack.Event(self)
+    NContainerLobby.Instance:BackView()
+end
+
+-- The text the player typed in an input ("View/Input").
+function GuildInput(path)
+    return NLuaToUnity.FindGameObjectAsComponent(path, "UIInput").value
+end
+
+function GuildRoleText(role)
+    return NManagerLanguage.TextByKeyAndValue("guild_role_" .. role)
+end
