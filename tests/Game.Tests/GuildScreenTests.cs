@@ -1,0 +1,166 @@
+using System.Net.Sockets;
+using com.norbelio.common.proto.client;
+using UnityEngine;
+using Xunit;
+
+public class GuildScreenTests
+{
+    [Fact]
+    public void GuildListOpensFromTheLobby()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenGuildPanel");
+        Assert.Equal("Night Wolves", Shown("UIGuildList/Table/Row0/Name"));
+        Assert.Equal("1", Shown("UIGuildList/Table/Row0/Count"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void FoundedGuildShowsItsMembersAndLog()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        Assert.Equal("Red Foxes", Shown("UILuaMainGuildMember/Name"));
+        Assert.Equal("We hunt at night.", Shown("UILuaMainGuildMember/Note"));
+        Assert.Equal("player", Shown("UILuaMainGuildMember/Table/Row0/Name"));
+        Assert.Equal("Leader", Shown("UILuaMainGuildMember/Table/Row0/Role"));
+        Assert.Equal("Red Foxes", NGlobal.MGame.playerInfo.GuildName);
+        FreshWorld.Click("UILuaMainGuildMember/Log");
+        Assert.Equal("player joined the guild.", Shown("UILuaGuildLog/Table/Row0/Text"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void AcceptedApplicantIsMadeAnElder()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        AcceptApplicant();
+        FreshWorld.Click("UILuaMainGuildMember/Manager");
+        FreshWorld.Click("UILuaGuildManager/Members");
+        Assert.Equal("Cid", Shown("UILuaMemberManager/Table/Row1/Name"));
+        FreshWorld.Click("UILuaMemberManager/Table/Row1/Elder");
+        FreshWorld.RunUntil(() => Text("UILuaMemberManager/Table/Row1/Role") == "Elder");
+        // Back on the guild page, which asks the server again.
+        FreshWorld.Click("UILuaMemberManager/Back");
+        FreshWorld.Click("UILuaGuildManager/Back");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaMainGuildMember/Table/Row1/Role")
+            && Text("UILuaMainGuildMember/Table/Row1/Role") == "Elder");
+        server.Stop();
+    }
+
+    [Fact]
+    public void DonationGivesTheDonorHearts()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        AcceptApplicant();
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        int heart = NGlobal.MGame.syncHeart.Heart;
+        FreshWorld.Click("UILuaMainGuildMember/Table/Row1/Donate");
+        Assert.Equal("Thank you for your donation! You got 10 hearts.", Shown("UIDonateGetHealth/Text"));
+        Assert.Equal(gold - 1000, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(heart + 10, NGlobal.MGame.syncHeart.Heart);
+        server.Stop();
+    }
+
+    [Fact]
+    public void CardSentAsMercenaryIsOfferedToTheGuild()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        FreshWorld.Click("UILuaMainGuildMember/Mercenary");
+        FreshWorld.Click("UIGuildMercenary/Send");
+        string name = Shown("UIMercenarySelectActor/Table/Row0/Name");
+        FreshWorld.Click("UIMercenarySelectActor/Table/Row0/Send");
+        Assert.Equal(name, Shown("UIGuildMercenary/Table/Row0/Name"));
+        // The guild's mercenaries, as the god road asks for them, hold the card.
+        ShowGuildMercenaryResponse answer = null;
+        NRequest.RequestShowGuildMercenary(GuildMercenaryIndex.GODROAD_MER, delegate(ShowGuildMercenaryResponse response) { answer = response; });
+        FreshWorld.RunUntil(() => answer != null);
+        OwnedCardInfo card = NGlobal.MGame.CardInfoPackage.GetOwnedCardInfoById(answer.GetMercenaryInfo(0).OwnedCardInfo.Id);
+        Assert.Equal(name, NGlobal.SysActorList[card.ActorId].Name);
+        server.Stop();
+    }
+
+    [Fact]
+    public void MemberMailIsSent()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        FreshWorld.Click("UILuaMainGuildMember/Manager");
+        FreshWorld.Click("UILuaGuildManager/Mail");
+        Type("UIGuildMemberMail/Title", "Hunt");
+        Type("UIGuildMemberMail/Content", "Tonight at the old mill.");
+        FreshWorld.Click("UIGuildMemberMail/Send");
+        Assert.Equal("Your mail went to every member. You can send the next one in 24 hours.", Shown("UIGuildMemberMail/Tip"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void QuitGuildLeadsBackToTheList()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        Shown("UILuaMainGuildMember/Name");
+        FreshWorld.Click("UILuaMainGuildMember/Quit");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGuildList"));
+        Assert.Equal(0, NGlobal.MGame.playerInfo.GuildId);
+        Assert.Equal("Night Wolves", Shown("UIGuildList/Table/Row0/Name"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void ApplyingToAGuildThatTakesAllJoinsIt()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenGuildPanel");
+        FreshWorld.Click("UIGuildList/Table/Row0/Apply");
+        Assert.Equal("Night Wolves", Shown("UILuaMainGuildMember/Name"));
+        Assert.Equal("player", Shown("UILuaMainGuildMember/Table/Row1/Name"));
+        Assert.Equal("Member", Shown("UILuaMainGuildMember/Table/Row1/Role"));
+        Assert.Equal(2, NGlobal.MGame.playerInfo.GuildId);
+        server.Stop();
+    }
+
+    // From the lobby, the guild list, the player founds "Red Foxes"; his guild page opens.
+    static void CreateGuild()
+    {
+        FreshWorld.Click("UILobbyMap/OpenGuildPanel");
+        FreshWorld.Click("UIGuildList/Create");
+        Type("UILuaCreateGuild/Name", "Red Foxes");
+        Type("UILuaCreateGuild/Note", "We hunt at night.");
+        FreshWorld.Click("UILuaCreateGuild/Create");
+    }
+
+    // From the guild page, the one who applies is taken in; back on the guild page.
+    static void AcceptApplicant()
+    {
+        FreshWorld.Click("UILuaMainGuildMember/Manager");
+        FreshWorld.Click("UILuaGuildManager/Apply");
+        Assert.Equal("Cid", Shown("UILuaApplyGuid/Table/Row0/Name"));
+        FreshWorld.Click("UILuaApplyGuid/Table/Row0/Accept");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UILuaApplyGuid/Table/Row0"));
+        FreshWorld.Click("UILuaApplyGuid/Back");
+        FreshWorld.Click("UILuaGuildManager/Back");
+        Assert.Equal("Cid", Shown("UILuaMainGuildMember/Table/Row1/Name"));
+    }
+
+    static string Text(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
+    }
+
+    // The text of a label, once the screen shows one there.
+    static string Shown(string path)
+    {
+        FreshWorld.RunUntil(() => FreshWorld.Active(path) && Text(path) != "");
+        return Text(path);
+    }
+
+    static void Type(string path, string text)
+    {
+        FreshWorld.RunUntil(() => FreshWorld.Active(path));
+        GameObject.Find(path).GetComponent<UIInput>().value = text;
+    }
+}
