@@ -218,13 +218,14 @@ partial class GameServer
         if (!string.IsNullOrEmpty(name))
         {
             m_name = name;
+            m_nickNameCount = 1;
         }
         int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         LoginResponse.Builder response = LoginResponse.CreateBuilder();
         response.PlayerInfo = Info();
-        response.SyncHeart = SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
+        response.SyncHeart = Heart();
         response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(10).SetCurrentTime(now).Build();
-        response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        response.SyncCouragePoint = Courage();
         response.Token = "token" + m_userId;
         response.ZoneGameAddr = "127.0.0.1";
         response.ZoneGamePort = m_port;
@@ -244,12 +245,6 @@ partial class GameServer
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
         response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
         return response.Build();
-    }
-
-    static SyncHeart Heart()
-    {
-        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        return SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
     }
 
     // The cards of the team in its order; ids the player does not own are left out.
@@ -274,7 +269,7 @@ partial class GameServer
         response.Result = request.LevelClear;
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
-        response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        response.SyncCouragePoint = Courage();
         return response.Build();
     }
 
@@ -283,7 +278,7 @@ partial class GameServer
         PlayerInfo.Builder info = PlayerInfo.CreateBuilder();
         info.UserId = m_userId;
         info.NickName = m_name;
-        info.NickNameCount = 1;
+        info.NickNameCount = m_nickNameCount;
         info.Icon = m_icon;
         info.Iconkuang = m_iconKuang;
         info.Level = m_level;

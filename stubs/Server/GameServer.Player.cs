@@ -1,0 +1,114 @@
+// Stand-in for the game server: the player's own RPCs (hearts, courage, a level's daily plays, the
+// name), paid in diamonds at the prices of the purchase table.
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using com.norbelio.common.proto.client;
+
+partial class GameServer
+{
+    // The purchase types of SysPurchaseConfig that these RPCs pay.
+    const int HeartPurchase = 1;
+    const int LevelPlayPurchase = 3;
+    const int CouragePurchase = 8;
+    // A rename after the first name costs what NContainerLobby.OnChangePlayerName asks for.
+    const int RenameCost = 100;
+    const int MaxHeart = 100;
+    const int CourageDailyCount = 5;
+    // The code of the refusal: the text "not enough diamonds".
+    const int NoDiamonds = 2013;
+
+    static NSysPurchaseList s_purchases;
+
+    // A new player has no name of its own until it gives one (at login or through UpdateNickName).
+    int m_nickNameCount;
+    int m_heart = MaxHeart;
+    int m_heartBuys;
+    int m_courageBuys;
+    // Level id -> plays bought today.
+    readonly Dictionary<int, int> m_levelPlayBuys = new Dictionary<int, int>();
+
+    partial void AddPlayerRpcs()
+    {
+        m_rpcs["BuyHeart"] = rpc => BuyHeart();
+        m_rpcs["BuyCouragePoint"] = rpc => BuyCouragePoint();
+        m_rpcs["BuyLevelPlayNum"] = rpc => BuyLevelPlayNum(BuyLevelPlayNumRequest.ParseFrom(rpc.Message));
+        m_rpcs["UpdateNickName"] = rpc => UpdateNickName(UpdateNickNameRequest.ParseFrom(rpc.Message));
+    }
+
+    SyncHeart Heart()
+    {
+        int now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        return SyncHeart.CreateBuilder().SetHeart(m_heart).SetMaxHeart(MaxHeart).SetDailyCurrentCount(m_heartBuys).SetCurrentTime(now).Build();
+    }
+
+    SyncCouragePoint Courage()
+    {
+        return SyncCouragePoint.CreateBuilder().SetDailyCount(CourageDailyCount).SetDailyCurrentCount(m_courageBuys).Build();
+    }
+
+    // Takes the price of the count-th purchase of the type, as the purchase table has it.
+    void Pay(int type, int count)
+    {
+        if (s_purchases == null)
+        {
+            NSysPurchaseList purchases = new NSysPurchaseList();
+            purchases.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/SysPurchaseConfig.bytes")));
+            s_purchases = purchases;
+        }
+        int cost = s_purchases.GetPurchase(type, count);
+        if (m_rmb < cost)
+        {
+            throw new Refused(NoDiamonds);
+        }
+        m_rmb -= cost;
+    }
+
+    // A purchase fills a bar of hearts on top of those held.
+    BuyHeartResponse BuyHeart()
+    {
+        Pay(HeartPurchase, m_heartBuys);
+        m_heartBuys++;
+        m_heart += MaxHeart;
+        return BuyHeartResponse.CreateBuilder().SetSyncHeart(Heart()).SetPlayerInfo(Info()).Build();
+    }
+
+    BuyCouragePointResponse BuyCouragePoint()
+    {
+        Pay(CouragePurchase, m_courageBuys);
+        m_courageBuys++;
+        return BuyCouragePointResponse.CreateBuilder().SetSyncCouragePoint(Courage()).SetPlayerInfo(Info()).Build();
+    }
+
+    // The level's plays of today start again.
+    BuyLevelPlayNumResponse BuyLevelPlayNum(BuyLevelPlayNumRequest request)
+    {
+        int bought;
+        m_levelPlayBuys.TryGetValue(request.LevelId, out bought);
+        Pay(LevelPlayPurchase, bought);
+        m_levelPlayBuys[request.LevelId] = bought + 1;
+        LevelData level = LevelData.CreateBuilder().SetLevelId(request.LevelId).SetDailyCount(0).SetDailyBuyCount(bought + 1).Build();
+        return BuyLevelPlayNumResponse.CreateBuilder().SetMapData(level).SetPlayerInfo(Info()).Build();
+    }
+
+    // The first name is free; an empty one is refused through the answer's error code.
+    UpdateNickNameResponse UpdateNickName(UpdateNickNameRequest request)
+    {
+        UpdateNickNameResponse.Builder response = UpdateNickNameResponse.CreateBuilder();
+        if (string.IsNullOrEmpty(request.NickName))
+        {
+            return response.SetErrorCode(UpdateNickNameErrorCode.UpdateNickName_IS_EMPTY).Build();
+        }
+        if (m_nickNameCount > 0)
+        {
+            if (m_rmb < RenameCost)
+            {
+                throw new Refused(NoDiamonds);
+            }
+            m_rmb -= RenameCost;
+        }
+        m_name = request.NickName;
+        m_nickNameCount++;
+        return response.SetErrorCode(UpdateNickNameErrorCode.UpdateNickName_Success).SetNickName(m_name).SetPlayerINfo(Info()).Build();
+    }
+}
