@@ -15,6 +15,12 @@ public class EventDelegate
     // method's other parameters take their defaults.
     [SerializeField]
     private string m_argument;
+    // A second value, read from a member of an object at each call (NGUI's parameter bound to a
+    // property), such as the text of an input.
+    [SerializeField]
+    private MonoBehaviour m_source;
+    [SerializeField]
+    private string m_sourceMember;
     private Callback m_callback;
 
     public EventDelegate()
@@ -37,6 +43,13 @@ public class EventDelegate
         this.target = target;
         this.methodName = methodName;
         m_argument = argument;
+    }
+
+    public EventDelegate(MonoBehaviour target, string methodName, string argument, MonoBehaviour source, string sourceMember)
+        : this(target, methodName, argument)
+    {
+        m_source = source;
+        m_sourceMember = sourceMember;
     }
 
     // Runs the callback; false when there is nothing to run.
@@ -70,7 +83,7 @@ public class EventDelegate
     // The call's arguments for a method of these parameters, or null when it doesn't take them.
     private object[] Arguments(ParameterInfo[] ps)
     {
-        int given = m_argument == null ? 0 : 1;
+        int given = m_argument == null ? 0 : m_source == null ? 1 : 2;
         if (ps.Length < given || (ps.Length > given && !ps[given].IsOptional))
         {
             return null;
@@ -78,9 +91,16 @@ public class EventDelegate
         object[] args = new object[ps.Length];
         for (int i = 0; i < ps.Length; i++)
         {
-            args[i] = i < given ? Convert(m_argument, ps[i].ParameterType) : ps[i].DefaultValue;
+            args[i] = i == 0 && given > 0 ? Convert(m_argument, ps[i].ParameterType) : i == 1 && given > 1 ? SourceValue() : ps[i].DefaultValue;
         }
         return args;
+    }
+
+    private object SourceValue()
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        PropertyInfo p = m_source.GetType().GetProperty(m_sourceMember, Members);
+        return p != null ? p.GetValue(m_source) : m_source.GetType().GetField(m_sourceMember, Members).GetValue(m_source);
     }
 
     private static object Convert(string value, Type type)
@@ -145,6 +165,7 @@ public class EventDelegate
         {
             return m_callback == other.m_callback;
         }
-        return target == other.target && methodName == other.methodName && m_argument == other.m_argument;
+        return target == other.target && methodName == other.methodName && m_argument == other.m_argument &&
+            m_source == other.m_source && m_sourceMember == other.m_sourceMember;
     }
 }

@@ -78,7 +78,8 @@ static class FreshWorld
     }
 
     /// <summary>
-    /// The player reads the notice, logs in through the channel, picks guest, enters the game.
+    /// The player reads the notice, logs in through the channel, picks guest, enters the game; a
+    /// new player first types its name ("player").
     /// </summary>
     public static void LogInAsGuest()
     {
@@ -86,6 +87,12 @@ static class FreshWorld
         Click("UILoginUI/Login");
         Click("UILoginChannel/Guest");
         Click("UILoginGame/Login");
+        RunUntil(() => Active("UIInputName") || Application.loadedLevelName != "SLogin");
+        if (Active("UIInputName"))
+        {
+            GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = "player";
+            Click("UIInputName/Confirm");
+        }
     }
 
     public static void Click(string button)
