@@ -24,6 +24,7 @@ public class LuaScriptMgr
         lua = new LuaState();
         // require finds modules where DoFile does.
         lua.SetPackagePath(Path.Combine(LuaRoot, "?.lua"));
+        SystemTypes.Register(lua.L);
     }
 
     private static string LuaRoot
