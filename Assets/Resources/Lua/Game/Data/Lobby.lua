@@ -1,0 +1,60 @@
+-- The Lua parts of the lobby's base views and of the player's screens that C# does not run.
+
+-- The player bar's figures (UILobbyPlayer/Bar, a NLuaLeafWidgetBase of the bar's tree; its first
+-- object is the bar). The view pushes them when it opens; they are pushed again whenever the
+-- player's data changes, and the hearts, which the view pushes as nil, are worked out here.
+LobbyPlayerBar = {}
+
+function LobbyPlayerBar.Awake(self)
+    local bar = self.GameObjects[1]
+    local function icon()
+        local head = NLuaToUnity.FindGameObjectAsComponent("Head", "PlayerHeadIcon", bar)
+        head:SetPlayerHeadIcon(self:Value("_playerIcon"), self:Value("_playerIconKuang"), 0)
+    end
+    local function heart(key, value)
+        if value == nil then
+            local heart = NGlobal.MGame.syncHeart
+            self:Push("_playerHeart", heart.Heart .. "/" .. heart.MaxHeart)
+        end
+    end
+    self:RegisterEvent("_playerIconKuang", icon)
+    self:RegisterEvent("_playerHeart", heart)
+    self:RegisterEvent("_updateHeart", heart)
+    self:RegisterEvent("_playerInfoUpdate", function()
+        local info = NGlobal.MGame.playerInfo
+        self:Push("_playerName", info.NickName)
+        self:Push("_playerLevel", info.Level)
+        self:Push("_playerGold", info.Gold)
+        self:Push("_playerRmb", info.Rmb)
+        self:Push("_playerIcon", info.Icon)
+        self:Push("_playerIconKuang", info.Iconkuang)
+    end)
+end
+
+-- Buttons run by Lua (NLuaEventButton: a click calls Event of the table its m_luaClass names).
+local function opener(view)
+    return { Event = function(self) NContainerLobby.Instance:OverLayerView(view, nil) end }
+end
+
+LobbyOpen = {
+    UIPlayerInfoPanel = opener("UIPlayerInfoPanel"),
+    UILuaChangeIcon = opener("UILuaChangeIcon"),
+    UIChangeIconBg = opener("UIChangeIconBg"),
+    UIServerList = opener("UIServerList"),
+    UIWorldTime = opener("UIWorldTime"),
+    UIIntroHelper = opener("UIIntroHelper"),
+    UIPreviousFunction = opener("UIPreviousFunction"),
+}
+
+-- Closes the view it sits on.
+LobbyBack = {}
+
+function LobbyBack.Event(self)
+    NContainerLobby.Instance:BackView()
+end
+
+LobbyBuyCourage = {}
+
+function LobbyBuyCourage.Event(self)
+    NContainerLobby.Instance:OnBuyCouragePoint()
+end
