@@ -1,0 +1,2 @@
+-- The lobby's little helper: its tip is a text of the prefab.
+UIIntroHelper = {}
