@@ -1,32 +1,26 @@
 using System.Net.Sockets;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
 public class LuaViewTests
 {
-    // The Lua side of the lobby's description tip, as its module defines it: a table named by the
-    // view's m_luaClass, whose functions take the view first.
-    const string TipsModule = @"
-UILuaCommonDescTips = {}
-function UILuaCommonDescTips.OnOpen(self, intent)
-    self:Push('_desc', intent:Value('desc'))
-end
-";
-
     [Fact]
-    public void LobbyCallsReachTheLuaCodeOfTheView()
+    public void DescriptionTipShowsWhatItIsOpenedOnAndClosesAgain()
     {
-        TcpListener server = FreshWorld.Start();
-        NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
-        ((LuaFunction)LuaScriptMgr.Instance.CallLuaFunction("load", TipsModule)[0]).Call();
-
+        TcpListener server = FreshWorld.Lobby();
+        // As a reward's icon opens it when pressed: an item (type 3) by its id.
         NIntent intent = new NIntent();
-        intent.Push("desc", "a tip");
-        lobby.OpenCommonDescTips(intent);
+        intent.Push("type", 3);
+        intent.Push("id", 82001);
+        NContainerLobby.Instance.OpenCommonDescTips(intent);
+        HeadlessPlayer.RunFrame();
 
-        NLuaViewBase tips = lobby.GetComponentsInChildren<NLuaViewBase>(true)[0];
-        Assert.Equal("a tip", tips.Value("_desc"));
+        Assert.Equal("UILuaCommonDescTips", NContainerLobby.Instance.TopViewName());
+        Assert.Equal("Exp Potion", GameObject.Find("UILuaCommonDescTips/Name").GetComponent<UILabel>().text);
+        Assert.Equal("Gives experience.", GameObject.Find("UILuaCommonDescTips/Desc").GetComponent<UILabel>().text);
+        NContainerLobby.Instance.CloseCommonDescTips();
+        Assert.False(FreshWorld.Active("UILuaCommonDescTips"));
+        Assert.Equal("PHomePage", NContainerLobby.Instance.TopViewName());
         server.Stop();
     }
 }
