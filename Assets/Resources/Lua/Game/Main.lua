@@ -3,3 +3,4 @@
 -- here.
 require "Game.Data.Items"
 require "Game.Data.Guild"
+require "Game.Data.Lobby"
