@@ -234,18 +234,14 @@ partial class GameServer
     DonateResponse Donate(DonateRequest request)
     {
         MemberIndex(request.UserId);
-        if (m_gold < DonateGold)
-        {
-            throw new Refused(2016);
-        }
-        m_gold -= DonateGold;
+        Pay(DonateGold, 0);
         int donated;
         m_beDonated.TryGetValue(request.UserId, out donated);
         m_beDonated[request.UserId] = donated + DonateGold;
-        SyncHeart heart = Heart();
+        m_heart += DonateHeart;
         DonateResponse.Builder response = DonateResponse.CreateBuilder();
         response.PlayerInfo = Info();
-        response.SyncHeart = heart.ToBuilder().SetHeart(heart.Heart + DonateHeart).Build();
+        response.SyncHeart = Heart();
         return response.Build();
     }
 

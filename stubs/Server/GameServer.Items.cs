@@ -7,8 +7,6 @@ using com.norbelio.common.proto.client;
 partial class GameServer
 {
     // Text keys of EN.bytes, sent as the code of a refused request.
-    const int NoGold = 2016;
-    const int NoDiamonds = 2013;
     const int NoPieces = 460;
     const int NoItem = 2104;
     const int NoWish = 2105;
@@ -258,20 +256,5 @@ partial class GameServer
         response.AddReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.CAT_GOLD).SetStuffItemCount(WishGold[made]).Build());
         response.PlayerInfo = Info();
         return response.Build();
-    }
-
-    // Takes the gold and diamonds, or refuses when the player has too few.
-    void Pay(int gold, int diamonds)
-    {
-        if (m_gold < gold)
-        {
-            throw new Refused(NoGold);
-        }
-        if (m_rmb < diamonds)
-        {
-            throw new Refused(NoDiamonds);
-        }
-        m_gold -= gold;
-        m_rmb -= diamonds;
     }
 }

@@ -15,8 +15,6 @@ partial class GameServer
     const int RenameCost = 100;
     const int MaxHeart = 100;
     const int CourageDailyCount = 5;
-    // The code of the refusal: the text "not enough diamonds".
-    const int NoDiamonds = 2013;
 
     static NSysPurchaseList s_purchases;
 
@@ -48,7 +46,7 @@ partial class GameServer
     }
 
     // Takes the price of the count-th purchase of the type, as the purchase table has it.
-    void Pay(int type, int count)
+    void PayPurchase(int type, int count)
     {
         if (s_purchases == null)
         {
@@ -56,18 +54,13 @@ partial class GameServer
             purchases.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/SysPurchaseConfig.bytes")));
             s_purchases = purchases;
         }
-        int cost = s_purchases.GetPurchase(type, count);
-        if (m_rmb < cost)
-        {
-            throw new Refused(NoDiamonds);
-        }
-        m_rmb -= cost;
+        Pay(0, s_purchases.GetPurchase(type, count));
     }
 
     // A purchase fills a bar of hearts on top of those held.
     BuyHeartResponse BuyHeart()
     {
-        Pay(HeartPurchase, m_heartBuys);
+        PayPurchase(HeartPurchase, m_heartBuys);
         m_heartBuys++;
         m_heart += MaxHeart;
         return BuyHeartResponse.CreateBuilder().SetSyncHeart(Heart()).SetPlayerInfo(Info()).Build();
@@ -75,7 +68,7 @@ partial class GameServer
 
     BuyCouragePointResponse BuyCouragePoint()
     {
-        Pay(CouragePurchase, m_courageBuys);
+        PayPurchase(CouragePurchase, m_courageBuys);
         m_courageBuys++;
         return BuyCouragePointResponse.CreateBuilder().SetSyncCouragePoint(Courage()).SetPlayerInfo(Info()).Build();
     }
@@ -85,7 +78,7 @@ partial class GameServer
     {
         int bought;
         m_levelPlayBuys.TryGetValue(request.LevelId, out bought);
-        Pay(LevelPlayPurchase, bought);
+        PayPurchase(LevelPlayPurchase, bought);
         m_levelPlayBuys[request.LevelId] = bought + 1;
         LevelData level = LevelData.CreateBuilder().SetLevelId(request.LevelId).SetDailyCount(0).SetDailyBuyCount(bought + 1).Build();
         return BuyLevelPlayNumResponse.CreateBuilder().SetMapData(level).SetPlayerInfo(Info()).Build();
@@ -101,11 +94,7 @@ partial class GameServer
         }
         if (m_nickNameCount > 0)
         {
-            if (m_rmb < RenameCost)
-            {
-                throw new Refused(NoDiamonds);
-            }
-            m_rmb -= RenameCost;
+            Pay(0, RenameCost);
         }
         m_name = request.NickName;
         m_nickNameCount++;

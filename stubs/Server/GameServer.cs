@@ -71,6 +71,10 @@ partial class GameServer
         }
     }
 
+    // The codes of the refusals: the texts "not enough gold" and "not enough diamonds".
+    const int NoGold = 2016;
+    const int NoDiamonds = 2013;
+
     readonly int m_port;
     readonly Dictionary<string, Func<Rpc, IMessageLite>> m_rpcs;
 
@@ -326,5 +330,20 @@ partial class GameServer
         response.Result = 0;
         response.OwnedStuffInfo = m_items[index];
         return response.Build();
+    }
+
+    // Takes the gold and diamonds, or refuses when the player has too few.
+    void Pay(int gold, int diamonds)
+    {
+        if (m_gold < gold)
+        {
+            throw new Refused(NoGold);
+        }
+        if (m_rmb < diamonds)
+        {
+            throw new Refused(NoDiamonds);
+        }
+        m_gold -= gold;
+        m_rmb -= diamonds;
     }
 }
