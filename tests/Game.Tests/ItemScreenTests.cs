@@ -28,17 +28,11 @@ public class ItemScreenTests
         return GameObject.Find("UIGetLottoAwards/" + slot + "/Stuff").GetComponent<NUIWidgetStuff>().Id;
     }
 
-    // The menu's handler for the consumables, as its button calls it.
-    static void OpenConsumables()
-    {
-        GameObject.Find("UILobbyMenu").GetComponent<UILobbyMenu>().OnClickMenu("UIConsumePackage");
-    }
-
     [Fact]
     public void AConsumableIsUsedFromItsScreen()
     {
         TcpListener server = FreshWorld.Lobby();
-        OpenConsumables();
+        FreshWorld.Click("UILobbyMenu/ConsumePackage");
         // The consumables' tab opens on its first item, the shop ticket.
         FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Shop Ticket");
 
@@ -53,7 +47,7 @@ public class ItemScreenTests
     public void TwoPiecesComposeIntoOneItem()
     {
         TcpListener server = FreshWorld.Lobby();
-        OpenConsumables();
+        FreshWorld.Click("UILobbyMenu/ConsumePackage");
         FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Shop Ticket");
         // The pieces' tab, on its first item.
         FreshWorld.Click("UIConsumePackage/Tabs/Tab3");
@@ -119,8 +113,7 @@ public class ItemScreenTests
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
-        // As the player bar's gold button opens it.
-        NContainerLobby.Instance.OverLayerView("UIRMBChangeGold");
+        FreshWorld.Click("UILobbyPlayer/OnBuyGold_Btn");
         FreshWorld.Click("UIRMBChangeGold/Buy");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIRMBChangeGold/Table/Row0"));
         Assert.Equal(gold + 5000, NGlobal.MGame.playerInfo.Gold);
