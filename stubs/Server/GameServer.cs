@@ -71,6 +71,10 @@ partial class GameServer
         }
     }
 
+    // The codes of the refusals: the texts "not enough gold" and "not enough diamonds".
+    const int NoGold = 2016;
+    const int NoDiamonds = 2013;
+
     readonly int m_port;
     readonly Dictionary<string, Func<Rpc, IMessageLite>> m_rpcs;
 
@@ -218,13 +222,14 @@ partial class GameServer
         if (!string.IsNullOrEmpty(name))
         {
             m_name = name;
+            m_nickNameCount = 1;
         }
         int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         LoginResponse.Builder response = LoginResponse.CreateBuilder();
         response.PlayerInfo = Info();
-        response.SyncHeart = SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
+        response.SyncHeart = Heart();
         response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(10).SetCurrentTime(now).Build();
-        response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        response.SyncCouragePoint = Courage();
         response.Token = "token" + m_userId;
         response.ZoneGameAddr = "127.0.0.1";
         response.ZoneGamePort = m_port;
@@ -233,23 +238,17 @@ partial class GameServer
         return response.Build();
     }
 
-    // What the lobby needs after login: the player's cards and items, and the lotto's daily draws
-    // (the game reads the first award).
+    // What the lobby needs after login: the player's cards and items, and the lotto's pools (the
+    // game reads the first award's daily draws).
     CommonUserDataResponse CommonUserData()
     {
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
-        lotto.AddLottoAwards(LottoAwards.CreateBuilder().SetLottoType(LottoType.LottoGold).SetDailyCount(1).Build());
+        lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
         response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
         return response.Build();
-    }
-
-    static SyncHeart Heart()
-    {
-        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        return SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
     }
 
     // The cards of the team in its order; ids the player does not own are left out.
@@ -274,7 +273,7 @@ partial class GameServer
         response.Result = request.LevelClear;
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
-        response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        response.SyncCouragePoint = Courage();
         return response.Build();
     }
 
@@ -283,12 +282,13 @@ partial class GameServer
         PlayerInfo.Builder info = PlayerInfo.CreateBuilder();
         info.UserId = m_userId;
         info.NickName = m_name;
-        info.NickNameCount = 1;
+        info.NickNameCount = m_nickNameCount;
         info.Icon = m_icon;
         info.Iconkuang = m_iconKuang;
         info.Level = m_level;
         info.Gold = m_gold;
         info.Rmb = m_rmb;
+        GuildOf(info);
         return info.Build();
     }
 
@@ -330,5 +330,20 @@ partial class GameServer
         response.Result = 0;
         response.OwnedStuffInfo = m_items[index];
         return response.Build();
+    }
+
+    // Takes the gold and diamonds, or refuses when the player has too few.
+    void Pay(int gold, int diamonds)
+    {
+        if (m_gold < gold)
+        {
+            throw new Refused(NoGold);
+        }
+        if (m_rmb < diamonds)
+        {
+            throw new Refused(NoDiamonds);
+        }
+        m_gold -= gold;
+        m_rmb -= diamonds;
     }
 }

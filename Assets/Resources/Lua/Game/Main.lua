@@ -2,3 +2,6 @@
 -- the Lua state starts). Each part of the game keeps its own in a module of Game.Data, required
 -- here.
 require "Game.Data.Modes"
+require "Game.Data.Items"
+require "Game.Data.Guild"
+require "Game.Data.Lobby"
