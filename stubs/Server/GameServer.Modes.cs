@@ -10,7 +10,6 @@ partial class GameServer
     // The other players the modes put against the player.
     const long RivalId = 20001;
     // Text keys of the refusals.
-    const int NotEnoughDiamonds = 2013;
     const int TowerNoBox = 7601;
     const int TowerNoSkip = 7602;
     const int GodRoadNoReset = 7603;
@@ -284,11 +283,7 @@ partial class GameServer
     // A reset row may be fought again, for its next drop.
     ResetCloisterMessageResponse ResetCloister(int rank)
     {
-        if (m_rmb < CloisterResetCost)
-        {
-            throw new Refused(NotEnoughDiamonds);
-        }
-        m_rmb -= CloisterResetCost;
+        Pay(0, CloisterResetCost);
         CloisterItemMessage item = m_cloister[rank - 1];
         m_cloister[rank - 1] = item.ToBuilder().SetState(RuneItemState.UNLOCKED).SetResetTime(item.ResetTime + 1).Build();
         return ResetCloisterMessageResponse.CreateBuilder().SetItem(m_cloister[rank - 1]).Build();
@@ -333,7 +328,7 @@ partial class GameServer
     // the first grade) and is free again, as the client marks it.
     RewardJunglingAwardResponse RewardJunglingAward()
     {
-        if (m_junglingStatus != JunglingStatus.JUNGLING || Now() <= m_junglingEnd)
+        if (m_junglingStatus != JunglingStatus.JUNGLING || Now() < m_junglingEnd)
         {
             throw new Refused(JunglingNotBack);
         }

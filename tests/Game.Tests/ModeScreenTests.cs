@@ -50,6 +50,106 @@ public class ModeScreenTests : IDisposable
         Assert.False(NGlobal.MGame.godRoadCacheData.GetReward);
     }
 
+    [Fact]
+    public void CloisterFightBeatsTheFirstGuardianForItsDropAndOpensTheNextRank()
+    {
+        Open("UILobbyMap/OpenCloisterPanel", "UILuaCloister");
+        Assert.Equal("Guardian 1", Label("UILuaCloister/Rank1/Player"));
+        Assert.Equal(Text("cloister_open"), Label("UILuaCloister/Rank1/State"));
+        Assert.Equal(Text("cloister_locked"), Label("UILuaCloister/Rank2/State"));
+        Open("UILuaCloister/Rank1", "UILuaCloisterInfo");
+        Assert.Equal("1", Label("UILuaCloisterInfo/Heroes"));
+
+        FreshWorld.Click("UILuaCloisterInfo/Fight");
+        PlayTeam(PlayerTeamIndex.PTI_Cloister, (ids, team) => NRequest.CloisterStart(ids, team, PlayerTeamIndex.PTI_Cloister), "UILuaCommonReward");
+
+        // The drop of rank 1 is shown over the cloister; the player's gold is the fight's answer's
+        // once it is seen.
+        Assert.Equal(50000, NGlobal.MGame.playerInfo.Gold);
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => Top("UILuaCloister"));
+        HeadlessPlayer.RunFrame();
+        Assert.Equal(50200, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(Text("cloister_complete"), Label("UILuaCloister/Rank1/State"));
+        Assert.Equal(Text("cloister_open"), Label("UILuaCloister/Rank2/State"));
+    }
+
+    [Fact]
+    public void CloisterResetOfARankTakesItsDiamondsAtTheServer()
+    {
+        Open("UILobbyMap/OpenCloisterPanel", "UILuaCloister");
+        Open("UILuaCloister/Rank1", "UILuaCloisterInfo");
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+
+        FreshWorld.Click("UILuaCloisterInfo/Reset");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Rmb == diamonds - 50);
+
+        Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
+        Assert.Equal(Text("cloister_open"), Label("UILuaCloisterInfo/State"));
+        // The server took them: the next answer that carries the player says so.
+        bool synced = false;
+        NGlobal.MGame.CloisterPackage.LoadData(() => synced = true);
+        FreshWorld.RunUntil(() => synced);
+        Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
+    }
+
+    [Fact]
+    public void JunglingTeamGoesOutAndBringsItsGoldBack()
+    {
+        Open("UILobbyMap/OpenAutoJungling", "UILuaAutoJungling");
+        Assert.Equal(Text("jungling_ready"), Label("UILuaAutoJungling/State"));
+        Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
+        Assert.Equal("Knight", Label("UIJunglingSelectActor/Hero1/Name"));
+        Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
+        FreshWorld.Click("UIJunglingSelectActor/Hero1");
+        Assert.Equal(Text("jungling_hero_out"), Label("UIJunglingSelectActor/Hero1/In"));
+        FreshWorld.Click("UIJunglingSelectActor/Hero1");
+        Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
+        FreshWorld.Click("UIJunglingSelectActor/Confirm");
+
+        FreshWorld.Click("UILuaAutoJungling/Start");
+        FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_out"));
+        // The stand-in's jungling takes a second.
+        Thread.Sleep(1100);
+        FreshWorld.Click("UILuaAutoJungling/Reward");
+        FreshWorld.RunUntil(() => Top("UILuaCommonReward"));
+
+        Assert.Equal(50100, NGlobal.MGame.playerInfo.Gold);
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_free"));
+    }
+
+    [Fact]
+    public void OnlineArenaWantsFourBlueHeroes()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        Assert.True(NGlobal.MGame.IsOnline);
+
+        FreshWorld.Click("UIOnLine/Pvp");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UITips/Text"));
+
+        Assert.Equal(Text("online_pvp_4lan"), Label("UITips/Text"));
+    }
+
+    /// <summary>
+    /// The online arena's room as the panel's button makes it (a player with four blue heroes
+    /// reaches it): the stand-in's player enters it and the owner starts the picking.
+    /// </summary>
+    [Fact]
+    public void OnlineArenaRoomIsMadeTheStandInEntersAndThePickingStarts()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        Open("UIOnLine/PvpPanel/Create", "UILuaOnLinePVP");
+        FreshWorld.RunUntil(() => Label("UILuaOnLinePVP/Guest") != "");
+        Assert.Equal("10001", Label("UILuaOnLinePVP/Room"));
+        Assert.Equal(NGlobal.MGame.playerInfo.NickName, Label("UILuaOnLinePVP/Owner"));
+        Assert.Equal("Duelist", Label("UILuaOnLinePVP/Guest"));
+
+        Open("UILuaOnLinePVP/Start", "UILuaSelectActorPVP");
+        Assert.True(NGlobal.MGame.MPVPPackage.IsRoomOwner);
+        Assert.True(NGlobal.MGame.MPVPPackage.CanStart());
+    }
+
     /// <summary>
     /// The mode's fight button has fetched the team and asked for the team screen (issue 25's
     /// UISelectActor); its start button sends the team as it stands, as start does here. The
@@ -89,6 +189,11 @@ public class ModeScreenTests : IDisposable
     {
         Transform found = NContainerGame.Instance != null ? NContainerGame.Instance.transform.Find(view) : null;
         return found != null && found.gameObject.activeSelf;
+    }
+
+    private static string Text(string key)
+    {
+        return NManagerLanguage.TextByKeyAndValue(key);
     }
 
     private static string Label(string path)
