@@ -245,7 +245,10 @@ partial class GameServer
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
-        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).Build();
+        response.TaskInfos = TaskStates();
+        response.IsOpenChat = true;
+        response.ChatRoomInfo = ChatRoom();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
         response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
         return response.Build();

@@ -1,0 +1,282 @@
+// Stand-in for the game server: sign-in, mail, tasks, rankings, star boxes, events and operation
+// activities, from the few of each that the server keeps for its player.
+using System.Collections.Generic;
+using Google.ProtocolBuffers;
+using com.norbelio.common.proto.client;
+
+partial class GameServer
+{
+    // The sign-in awards of the ranking award table (NSysRankingAward, ranking type 3): their ids,
+    // the sign-ins each needs, and their gold and diamonds.
+    static readonly int[][] SignInAwards = { new[] { 4, 3, 300, 0 }, new[] { 5, 7, 0, 20 } };
+    // The tasks of the activity table that the player has (NSysActivity): id, count, state
+    // (1 complete, 2 taken) and the gold of its award.
+    static readonly int[][] Tasks = { new[] { 90011, 3, 1, 200 }, new[] { 90012, 1, 0, 100 } };
+    // The player's events (of NSysEvent): id, event id, type, the player's progress (PlayerEvent's
+    // Target), the progress that takes the reward, and the gold and diamonds of the reward.
+    static readonly int[][] Events =
+    {
+        new[] { 1, 95001, 1, 1, 1, 100, 5 }, new[] { 2, 95002, 7, 0, 1, 1000, 0 },
+        new[] { 3, 95003, 2, 1, 1, 200, 0 }, new[] { 4, 95004, 2, 1, 2, 300, 0 },
+    };
+    // The gold and diamonds of a chapter's three star boxes (NSysChapterStarAward).
+    static readonly int[][] StarBoxAwards = { new[] { 100, 0 }, new[] { 0, 10 }, new[] { 0, 20 } };
+    // The world chat room of every player.
+    const long WorldChatRoom = 1;
+
+    int m_signDays;
+    bool m_signedToday;
+    int m_signAll;
+    readonly List<int> m_signAwardsTaken = new List<int>();
+    List<MailInfo> m_mails;
+    readonly Dictionary<int, ActivityState> m_tasks = new Dictionary<int, ActivityState>();
+    readonly Dictionary<int, PlayerEvent> m_events = new Dictionary<int, PlayerEvent>();
+    readonly List<ChapterStarAwardData> m_starBoxes = new List<ChapterStarAwardData>();
+    bool m_operRewardTaken;
+
+    partial void AddEventRpcs()
+    {
+        // A welcome with 100 gold and two of the first item, and an older news without attachment.
+        MailAttachmentItem item = MailAttachmentItem.CreateBuilder().SetItemType((int)CommonAwardType.CommonAwardType_Item).SetItemId(ItemIds[0]).SetItemCount(2).Build();
+        m_mails = new List<MailInfo>
+        {
+            Mail(1, "Welcome", "Welcome to the game! Here is a gift to start with.", MailAttachment.CreateBuilder().SetCurrency("2,100;").AddMailAttachmentItem(item).Build(), 0),
+            Mail(2, "News", "The arena opens at level 12.", null, 86400),
+        };
+        foreach (int[] task in Tasks)
+        {
+            m_tasks[task[0]] = ActivityState.CreateBuilder().SetSysActivityId(task[0]).SetCount(task[1]).SetState(task[2]).Build();
+        }
+        foreach (int[] e in Events)
+        {
+            m_events[e[0]] = PlayerEvent.CreateBuilder().SetId(e[0]).SetEventId(e[1]).SetType(e[2]).SetTarget(e[3]).SetIsVisible(true).Build();
+        }
+        m_rpcs["SyncRankingAward"] = rpc => SyncRankingAward(SyncRankingAwardRequest.ParseFrom(rpc.Message));
+        m_rpcs["RewardRankingAward"] = rpc => RewardRankingAward(RewardRankingAwardRequest.ParseFrom(rpc.Message));
+        m_rpcs["GetMonthRegisterReward"] = rpc => Sign(GetMonthRegisterRewardRequest.ParseFrom(rpc.Message).SysMonthRegisterId);
+        m_rpcs["ShowMail"] = rpc => ShowMailResponse.CreateBuilder().AddRangeMailInfo(m_mails).Build();
+        m_rpcs["ReadMail"] = rpc => ReadMail(ReadMailRequest.ParseFrom(rpc.Message).Id);
+        m_rpcs["LookMail"] = rpc => ReadMail(LookMailRequest.ParseFrom(rpc.Message).Id);
+        m_rpcs["AcceptMail"] = rpc => AcceptMail(AcceptMailRequest.ParseFrom(rpc.Message));
+        m_rpcs["ActivityGetReward"] = rpc => TaskReward(ActivityGetRewardRequest.ParseFrom(rpc.Message).SysActivityId);
+        m_rpcs["Ranking"] = rpc => Ranking();
+        m_rpcs["GetChapterStarAward"] = rpc => StarBox(GetChapterStarAwardRequest.ParseFrom(rpc.Message));
+        m_rpcs["SyncEvent"] = rpc => SyncEventResponse.CreateBuilder().SetPurchaseGetHero(PurchaseGetHero()).Build();
+        m_rpcs["GetPlayerEvent"] = rpc => GetPlayerEventResponse.CreateBuilder().AddRangePlayerEvent(m_events.Values).Build();
+        m_rpcs["GetPlayerEventReward"] = rpc => EventReward(GetPlayerEventRewardRequest.ParseFrom(rpc.Message).Id);
+        m_rpcs["SyncOperActivity"] = rpc => SyncOperActivityResponse.CreateBuilder().AddOperActivityInfo(OperActivity()).Build();
+        m_rpcs["GetOperActivityRewards"] = rpc => OperActivityReward(GetOperActivityRewardsRequest.ParseFrom(rpc.Message).Id);
+    }
+
+    // A mail sent age seconds ago.
+    static MailInfo Mail(int id, string title, string content, MailAttachment attachment, int age)
+    {
+        MailInfo.Builder mail = MailInfo.CreateBuilder().SetMailId(id).SetId(id).SetTitle(title).SetSenderName("System").SetContent(content);
+        mail.CreateTimeSecond = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - age;
+        if (attachment != null)
+        {
+            mail.MailAttachment = attachment;
+        }
+        return mail.Build();
+    }
+
+    // What the lobby learns of the sign-in at login: days signed this month, today, and in all.
+    SyncRegisterDays RegisterDays()
+    {
+        return SyncRegisterDays.CreateBuilder().SetRegisterDays(m_signDays).SetTodayRegisterNum(m_signedToday ? 1 : 0).SetRegisterCount(m_signAll).Build();
+    }
+
+    SyncUserRewardsResponse TaskStates()
+    {
+        return SyncUserRewardsResponse.CreateBuilder().AddRangeActivityStates(m_tasks.Values).Build();
+    }
+
+    GetChatRoomInfoResponse ChatRoom()
+    {
+        return GetChatRoomInfoResponse.CreateBuilder().SetUsername(m_userId.ToString()).SetWorldRoomId(WorldChatRoom).Build();
+    }
+
+    // Gives gold and diamonds, and the items given to their stacks (the changed stacks are added
+    // to changed).
+    void Give(int gold, int rmb, int itemId, int count, List<StuffInfo> changed)
+    {
+        m_gold += gold;
+        m_rmb += rmb;
+        if (count > 0)
+        {
+            int index = m_items.FindIndex(item => item.ItemId == itemId);
+            m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
+            changed.Add(m_items[index]);
+        }
+    }
+
+    // The sign-in awards reached and not yet taken.
+    SyncRankingAwardResponse SyncRankingAward(SyncRankingAwardRequest request)
+    {
+        SyncRankingAwardResponse.Builder response = SyncRankingAwardResponse.CreateBuilder();
+        foreach (int[] award in SignInAwards)
+        {
+            if (request.RankingType == RankingType.RT_SIGNIN && m_signAll >= award[1] && !m_signAwardsTaken.Contains(award[0]))
+            {
+                response.AddRankingAwardId(award[0]);
+            }
+        }
+        return response.Build();
+    }
+
+    RewardRankingAwardResponse RewardRankingAward(RewardRankingAwardRequest request)
+    {
+        int[] award = System.Array.Find(SignInAwards, a => a[0] == request.RankingAwardId);
+        if (award == null || m_signAll < award[1] || m_signAwardsTaken.Contains(award[0]))
+        {
+            throw new Refused(203);
+        }
+        m_signAwardsTaken.Add(award[0]);
+        Give(award[2], award[3], 0, 0, null);
+        return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    // Today's day of the month register table (day n is row n, n * 50 gold), once a day.
+    GetMonthRegisterRewardResponse Sign(int registerId)
+    {
+        GetMonthRegisterRewardResponse.Builder response = GetMonthRegisterRewardResponse.CreateBuilder();
+        if (m_signedToday)
+        {
+            return response.SetRegisterErrorCode(RegisterErrorCode.HAVE_GET_REGISTER_BEFORE).Build();
+        }
+        if (registerId != m_signDays + 1)
+        {
+            return response.SetRegisterErrorCode(RegisterErrorCode.REGISTER_CONFIGURATION_ERROR).Build();
+        }
+        m_signedToday = true;
+        m_signDays++;
+        m_signAll++;
+        Give(50 * registerId, 0, 0, 0, null);
+        return response.SetRegisterErrorCode(RegisterErrorCode.NONE_REGISTER_ERROR).SetPlayerInfo(Info()).Build();
+    }
+
+    IMessageLite ReadMail(int id)
+    {
+        int index = m_mails.FindIndex(mail => mail.Id == id);
+        if (index >= 0)
+        {
+            m_mails[index] = m_mails[index].ToBuilder().SetIsRead(1).Build();
+        }
+        return null;
+    }
+
+    // The attachments of the mails: "type,count;" currencies and items; a mail taken is read and
+    // carries nothing more.
+    AcceptMailResponse AcceptMail(AcceptMailRequest request)
+    {
+        List<StuffInfo> changed = new List<StuffInfo>();
+        foreach (int id in request.IdList)
+        {
+            int index = m_mails.FindIndex(mail => mail.Id == id);
+            if (index < 0 || !m_mails[index].HasMailAttachment)
+            {
+                throw new Refused(203);
+            }
+            MailAttachment attachment = m_mails[index].MailAttachment;
+            foreach (string currency in attachment.Currency.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] pair = currency.Split(',');
+                int amount = int.Parse(pair[1]);
+                CommonAwardType type = (CommonAwardType)int.Parse(pair[0]);
+                Give(type == CommonAwardType.COMMONAWARD_TYPE_GOLD ? amount : 0, type == CommonAwardType.COMMON_AWARD_TYPE_DIAMOND ? amount : 0, 0, 0, null);
+            }
+            foreach (MailAttachmentItem item in attachment.MailAttachmentItemList)
+            {
+                Give(0, 0, item.ItemId, item.ItemCount, changed);
+            }
+            m_mails[index] = m_mails[index].ToBuilder().SetIsRead(1).ClearMailAttachment().Build();
+        }
+        return AcceptMailResponse.CreateBuilder().SetPlayerInfo(Info()).AddRangeOwnedStuffInfo(changed).Build();
+    }
+
+    // A complete task's gold, once; any other task (unknown, in progress, taken) is refused.
+    ActivityGetRewardResponse TaskReward(int id)
+    {
+        ActivityGetRewardResponse.Builder response = ActivityGetRewardResponse.CreateBuilder();
+        ActivityState state;
+        if (!m_tasks.TryGetValue(id, out state) || state.State != 1)
+        {
+            response.Result = ActivityErrorCode.NO_SATISFIED_CONDITION;
+            response.ActivityState = state ?? ActivityState.CreateBuilder().SetSysActivityId(id).Build();
+            return response.Build();
+        }
+        m_tasks[id] = state.ToBuilder().SetState(2).Build();
+        Give(System.Array.Find(Tasks, t => t[0] == id)[3], 0, 0, 0, null);
+        response.Result = ActivityErrorCode.SUCCESS_AC;
+        response.PlayerInfo = Info();
+        response.ActivityState = m_tasks[id];
+        return response.Build();
+    }
+
+    // The player among two others, by ranking.
+    RankingResponse Ranking()
+    {
+        Competitor me = Competitor.CreateBuilder().SetUserId(m_userId).SetUserName(m_name).SetUserLevel(m_level).SetRanking(2).SetIcon(m_icon).SetIconKuang(m_iconKuang).Build();
+        return RankingResponse.CreateBuilder()
+            .AddCompetitors(Competitor.CreateBuilder().SetUserId(20001).SetUserName("Aldric").SetUserLevel(30).SetRanking(1).Build())
+            .AddCompetitors(me)
+            .AddCompetitors(Competitor.CreateBuilder().SetUserId(20003).SetUserName("Brenna").SetUserLevel(8).SetRanking(3).Build())
+            .SetUserCompetitor(me).Build();
+    }
+
+    // A chapter's star box, once; a box taken before is refused with the boxes taken.
+    GetChapterStarAwardResponse StarBox(GetChapterStarAwardRequest request)
+    {
+        GetChapterStarAwardResponse.Builder response = GetChapterStarAwardResponse.CreateBuilder();
+        if (m_starBoxes.Exists(box => box.Chapter == request.Chapter && box.EliteOrCommon == (int)request.LevelType && box.StarAwardType == (int)request.Type))
+        {
+            return response.SetResult(false).SetSyncData(SyncChapterStarAwardData.CreateBuilder().AddRangeDatas(m_starBoxes)).Build();
+        }
+        m_starBoxes.Add(ChapterStarAwardData.CreateBuilder().SetChapter(request.Chapter).SetEliteOrCommon((int)request.LevelType).SetStarAwardType((int)request.Type).Build());
+        int[] award = StarBoxAwards[(int)request.Type - 1];
+        Give(award[0], award[1], 0, 0, null);
+        return response.SetResult(true).SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    // An event reached and not taken gives its reward and is taken; any other is refused.
+    GetPlayerEventRewardResponse EventReward(int id)
+    {
+        GetPlayerEventRewardResponse.Builder response = GetPlayerEventRewardResponse.CreateBuilder();
+        PlayerEvent e;
+        int[] row = System.Array.Find(Events, r => r[0] == id);
+        if (!m_events.TryGetValue(id, out e) || e.IsAccept || e.Target < row[4])
+        {
+            return response.SetResult(ActivityErrorCode.NO_SATISFIED_CONDITION).Build();
+        }
+        m_events[id] = e.ToBuilder().SetIsAccept(true).Build();
+        Give(row[5], row[6], 0, 0, null);
+        return response.SetResult(ActivityErrorCode.SUCCESS_AC).SetPlayerEvent(m_events[id]).Build();
+    }
+
+    // The add-up purchase that gives a hero: a day's purchases of 100 diamonds give the first.
+    static SyncEventContinueDay PurchaseGetHero()
+    {
+        SyncEventContinueDay0 item = SyncEventContinueDay0.CreateBuilder().SetId(1).SetDayIndex(1).SetTodayPurchaseValue(100)
+            .AddGetReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.TeamMember).SetStuffItemId(ActorIds[2]).SetStuffItemCount(1).Build()).Build();
+        return SyncEventContinueDay.CreateBuilder().SetCaption("Top up, get a hero").SetTitle("Add-up purchase").AddItems(item).Build();
+    }
+
+    // One operation activity: reach level 1, for 50 diamonds.
+    OperActivityInfo OperActivity()
+    {
+        OperActivityItem item = OperActivityItem.CreateBuilder().SetId(1).SetActivityType((int)ActivityType.AC_LEVEL).SetTargetCount(1).SetCurrentCount(1).SetIsGotReward(m_operRewardTaken)
+            .AddReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.COMMON_AWARD_TYPE_DIAMOND).SetStuffItemCount(50).Build()).Build();
+        return OperActivityInfo.CreateBuilder().SetId(1).SetCaption("Welcome").SetTitle("Log in").AddActivityItem(item).Build();
+    }
+
+    GetOperActivityRewardsResponse OperActivityReward(int itemId)
+    {
+        if (itemId != 1 || m_operRewardTaken)
+        {
+            throw new Refused(203);
+        }
+        m_operRewardTaken = true;
+        Give(0, 50, 0, 0, null);
+        return GetOperActivityRewardsResponse.CreateBuilder().SetData(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+}
