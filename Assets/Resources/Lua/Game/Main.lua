@@ -4,3 +4,4 @@
 require "Game.Data.Items"
 require "Game.Data.Guild"
 require "Game.Data.Lobby"
+require "Game.Data.Events"
