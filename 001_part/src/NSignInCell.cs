@@ -11,15 +11,33 @@ public class NSignInCell : MonoBehaviour
     public GameObject m_signedObject;
     public GameObject m_todayObject;
 
+    private int m_registerId;
+
     /// <summary>
     /// registerId is the day's NSysMonthRegister id.
     /// </summary>
     public void Event(int registerId)
     {
+        m_registerId = registerId;
         NSysMonthRegister register = NGlobal.SysMonthRgister[registerId];
         m_reward.Event(register.AwardList[0]);
         m_dayLabel.text = register.AwardDay.ToString();
         m_signedObject.SetActive(register.AwardDay <= NGlobal.MGame.SignInPackage.SignInDays);
         m_todayObject.SetActive(register.AwardDay == NGlobal.MGame.SignInPackage.TodayDay);
+    }
+
+    /// <summary>
+    /// Signs the day; once the server gave its reward the day counts as signed today.
+    /// </summary>
+    public void OnClick()
+    {
+        NRequest.SendSignMessage(m_registerId, delegate
+        {
+            NDataSignInPackage package = NGlobal.MGame.SignInPackage;
+            package.SignInDays = NGlobal.SysMonthRgister[m_registerId].AwardDay;
+            package.SignTimes++;
+            package.SignInAll++;
+            Event(m_registerId);
+        });
     }
 }
