@@ -48,7 +48,7 @@ public class NDataMailPackage : NDataPackage
             data.m_title = mail.Title;
             data.m_senderName = mail.SenderName;
             data.m_content = mail.Content;
-            data.m_mailAttachment = mail.HasMailAttachment ? mail.MailAttachment : null;
+            data.m_mailAttachment = mail.MailAttachment;
             data.m_createTimeSecond = mail.CreateTimeSecond;
             data.m_isRead = mail.IsRead;
             list.Add(data);
@@ -88,7 +88,7 @@ public class NDataMailPackage : NDataPackage
             if (mail != null)
             {
                 mail.m_isRead = 1;
-                mail.m_mailAttachment = null;
+                mail.m_mailAttachment = MailAttachment.DefaultInstance;
             }
         }
         sync_isNewMail = Mails.Exists(m => m.m_isRead == 0);
