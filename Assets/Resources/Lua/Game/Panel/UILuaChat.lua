@@ -1,0 +1,32 @@
+-- The lobby's chat (made by the lobby when chat is open, then closed with CloseChatUI): Open shows
+-- the world room, Close hides it, Send sends the text typed (the tree's "_chatInput") to the
+-- world room. "_chatMsg" is the last message that reached the room, "_worldMsgs" all of them.
+UILuaChat = {}
+
+function UILuaChat.Awake(self)
+    NDataChatPackage.view = self
+    local buttons = self.GameObjects
+    NLuaToUnity.AddUiButtonClickEventHandler(buttons[1], function() UILuaChat.OpenChatUI(self) end)
+    NLuaToUnity.AddUiButtonClickEventHandler(buttons[2], function() UILuaChat.CloseChatUI(self) end)
+    NLuaToUnity.AddUiButtonClickEventHandler(buttons[3], function() UILuaChat.Send(self) end)
+end
+
+function UILuaChat.OpenChatUI(self)
+    self:Push("_chatShow", true)
+end
+
+function UILuaChat.CloseChatUI(self)
+    self:Push("_chatShow", false)
+end
+
+function UILuaChat.Send(self)
+    local text = self:Value("_chatInput")
+    if text ~= nil and text ~= "" then
+        NChatSDKController.CreateAndSendTextMsg(text, true, NChatSDKController.WorldRoomId, nil)
+    end
+end
+
+function UILuaChat.ShowMsg(self, msg)
+    self:Push("_chatMsg", msg)
+    self:Push("_worldMsgs", NChatSDKController.GetAllNewMsgInOneRoom(1))
+end
