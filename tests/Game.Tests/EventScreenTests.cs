@@ -1,0 +1,232 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using gotye;
+using UnityEngine;
+using com.norbelio.common.proto.client;
+using Xunit;
+
+public class EventScreenTests
+{
+    [Fact]
+    public void TodayIsSignedForItsRewardOnceADay()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenSignInPanel");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISignIn/Table"));
+        NSignInTableData days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
+        FreshWorld.RunUntil(() => days.CellByToday() != null);
+        int gold = NGlobal.MGame.playerInfo.Gold;
+
+        // Day 1 of the month's table gives 50 gold.
+        GameObject today = days.CellByToday();
+        today.SendMessage("OnClick");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 50);
+        Assert.True(today.GetComponent<NSignInCell>().m_signedObject.activeSelf);
+        Assert.Equal(1, NGlobal.MGame.SignInPackage.SignInDays);
+
+        days.CellByToday().SendMessage("OnClick");
+        FreshWorld.RunUntil(() => Tip() == "You have already signed in today.");
+        Assert.Equal(gold + 50, NGlobal.MGame.playerInfo.Gold);
+        server.Stop();
+    }
+
+    [Fact]
+    public void MailIsReadAndItsAttachmentTaken()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        NContainerLobby lobby = NContainerLobby.Instance;
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        int items = NGlobal.MGame.StuffInfoPackage.ItemCount(80001);
+
+        // The newest mail comes first: the welcome, with 100 gold and two 80001.
+        FreshWorld.Click("UILobbyMap/OpenUIMail");
+        FreshWorld.Click("UILuaMail/Table/Mail0");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMailReceive/Get"));
+        UIMailReceive mail = lobby.GetComponentsInChildren<UIMailReceive>(false)[0];
+        UILabel currency = mail.GetComponentsInChildren<AwardItem>(true)[0].m_count;
+        FreshWorld.RunUntil(() => currency.text == "x100");
+        Assert.Equal("Welcome to the game! Here is a gift to start with.", mail.m_conentLabel.text);
+        Assert.Equal("2", mail.GetComponentsInChildren<NUIWidgetStuff>(true)[0].m_pCount.text);
+        FreshWorld.Click("UIMailReceive/Get");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
+        Assert.Equal(items + 2, NGlobal.MGame.StuffInfoPackage.ItemCount(80001));
+        Assert.Equal("Reward received.", Tip());
+
+        // The mailbox asked again: the server keeps the mail read, with nothing more to take.
+        FreshWorld.Click("UILobbyMap/OpenUIMail");
+        FreshWorld.RunUntil(() => NGlobal.MGame.MailPackage.MailDataById(1).m_mailAttachment.MailAttachmentItemCount == 0);
+        Assert.Equal(1, NGlobal.MGame.MailPackage.MailDataById(1).m_isRead);
+        server.Stop();
+    }
+
+    [Fact]
+    public void CompleteTaskGivesItsReward()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        int gold = NGlobal.MGame.playerInfo.Gold;
+
+        // The complete task comes first: three victories, for 200 gold.
+        FreshWorld.Click("UILobbyMenu/Mession");
+        FreshWorld.Click("UIMession/Table/Task0");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 200);
+        Assert.True(NGlobal.MTask.TaskIsGetAward(90011));
+        NMessionTableData tasks = NContainerLobby.Instance.GetComponentsInChildren<NMessionTableData>(false)[0];
+        Assert.Equal((object)90012, tasks.CellData(0));
+        Assert.Equal(1, tasks.CellCount());
+
+        // The server keeps it taken: asked again, it refuses.
+        bool? taken = null;
+        NRequest.RequestActivityGetAward(90011, delegate(bool success, PlayerInfo info) { taken = success; });
+        FreshWorld.RunUntil(() => taken == false);
+        server.Stop();
+    }
+
+    [Fact]
+    public void RankingListsItsPlayers()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenUIRankingList");
+        List<string> names = new List<string>();
+        foreach (Competitor player in (ArrayList)Shown("UILuaRankingList", "_rankList"))
+        {
+            names.Add(player.Ranking + " " + player.UserName);
+        }
+        Assert.Equal(new[] { "1 Aldric", "2 " + NGlobal.MGame.playerInfo.NickName, "3 Brenna" }, names);
+        Assert.Equal(2, ((Competitor)Shown("UILuaRankingList", "_myRank")).Ranking);
+        server.Stop();
+    }
+
+    // The level map's star box button (issue 25's map) opens the boxes through this container call,
+    // with the chapter and level type the map pushed to it.
+    [Fact]
+    public void ChapterStarBoxOpens()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        NIntent chapter = new NIntent();
+        chapter.Push("_chapter", 1);
+        chapter.Push("_pveType", (int)LevelType.Normal1);
+        NContainerLobby.Instance.OverLayerView("UIStarBoxPanel", chapter);
+
+        // Chapter 1's boxes need 2, 4 and 6 stars: each shows the chapter's stars against its need,
+        // and the first can be taken once the stars reach 2.
+        int stars = NGlobal.MGame.LevelInfoPackage.LevelCompleteStarCount(1);
+        NStarAwardCell[] boxes = NContainerLobby.Instance.GetComponentsInChildren<NStarAwardCell>(false);
+        Assert.Equal(new[] { 2, 4, 6 }.Select(need => System.Math.Min(stars, need) + "/" + need), boxes.Select(box => box.m_starCountLabel.text));
+        Assert.Equal(stars >= 2, boxes[0].m_getAwardBtn.isEnabled);
+        Assert.Equal(stars >= 2 ? "Take" : "Not enough stars", boxes[0].m_btnLabel.text);
+        Assert.Equal("100", boxes[0].m_awardItem.m_count.text);
+        server.Stop();
+    }
+
+    [Fact]
+    public void ActivityRewardIsTaken()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        // The first tab is the welcome gift's.
+        FreshWorld.Click("UILobbyMap/OpenMainActivityPanel");
+        FreshWorld.Click("UIAllActivityPanel/Tabs/Tab0");
+        FreshWorld.Click("UIAllActivityPanel/Pages/Page1/Button");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIAllActivityPanel/Pages/Page1/Got"));
+        Assert.False(FreshWorld.Active("UIAllActivityPanel/Pages/Page1/Button"));
+        Assert.True(NGlobal.MGame.ActivityPackage.GetPlayerEventListByType(1)[0].IsAccept);
+
+        // The server keeps it taken: asked again, it refuses.
+        NRequest.GetEventRewardsRequest(1, delegate { });
+        FreshWorld.RunUntil(() => Tip() == "This event's reward cannot be taken.");
+        server.Stop();
+    }
+
+    [Fact]
+    public void FirstPurchaseScreensOpen()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenFirstPurchasesPanel");
+        ArrayList first = (ArrayList)Shown("UIFirstPurchases", "_firstPurchase");
+        Assert.Equal(95002, ((PlayerEvent)first[0]).EventId);
+
+        FreshWorld.Click("UILobbyMap/OpenFirstEightDaySendAwards");
+        ArrayList days = (ArrayList)Shown("UIFirstEnterEightDays", "_eightDays");
+        Assert.Equal(new[] { 95003, 95004 }, new[] { ((PlayerEvent)days[0]).EventId, ((PlayerEvent)days[1]).EventId });
+
+        FreshWorld.Click("UILobbyMap/OpenAddUpPurchasesGetHeroPanel");
+        SyncEventContinueDay addUp = (SyncEventContinueDay)Shown("UIAddUpPutchaseGetHero", "_addUpPurchase");
+        Assert.Equal(10003, addUp.GetItems(0).GetGetReward(0).StuffItemId);
+        server.Stop();
+    }
+
+    [Fact]
+    public void ChatMessageReachesTheRoomAndAnotherMembersShows()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        // Another player in the world room the server gave.
+        GotyeAPI other = new GotyeAPI();
+        ChatListener listener = DispatchProxy.Create<ChatListener, Recorder>();
+        List<GotyeMessage> received = ((Recorder)(object)listener).Received;
+        other.AddListener(listener);
+        other.Login("20002", "");
+        other.EnterRoom(new GotyeRoom(1));
+
+        // The player opens the chat, types and sends; the room's members get it, and the player's
+        // chat shows it once the chat service took it.
+        FreshWorld.Click("UILuaChat/Open");
+        NLuaViewBase chat = View("UILuaChat");
+        GameObject.Find("UILuaChat/Panel/Input").GetComponent<UIInput>().value = "hello";
+        FreshWorld.Click("UILuaChat/Panel/Send");
+        FreshWorld.RunUntil(() =>
+        {
+            other.MainLoop();
+            return received.Count > 0 && chat.Value("_chatMsg") is GotyeMsgToLua msg && msg.Text == "hello";
+        });
+        Assert.Equal("hello", received[0].Text);
+        Assert.StartsWith("10001|10|", Encoding.UTF8.GetString(received[0].ExtraData));
+
+        GotyeMessage hi = GotyeMessage.CreateTextMessage(new GotyeRoom(1), "hi");
+        hi.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a|frame_a|0|||other|0|0"));
+        other.SendMessage(hi);
+        FreshWorld.RunUntil(() => chat.Value("_chatMsg") is GotyeMsgToLua msg && msg.Text == "hi");
+        Assert.Equal("other", ((GotyeMsgToLua)chat.Value("_chatMsg")).SenderInfo.NickName);
+        other.Logout();
+        server.Stop();
+    }
+
+    // The open Lua view of that name.
+    static NLuaViewBase View(string name)
+    {
+        GameObject view = GameObject.Find(name);
+        return view != null ? view.GetComponent<NLuaViewBase>() : null;
+    }
+
+    // The value that the open Lua view of that name shows under the key, once it is there.
+    static object Shown(string view, string key)
+    {
+        FreshWorld.RunUntil(() => View(view) != null && View(view).Value(key) != null);
+        return View(view).Value(key);
+    }
+
+    // The text of the lobby's tip.
+    static string Tip()
+    {
+        return NContainerLobby.Instance.GetComponentsInChildren<NUITips>(true)[0].m_adaptive.m_label.text;
+    }
+
+    // The chat client of the other player: it keeps the messages that reach it.
+    public class Recorder : DispatchProxy
+    {
+        public readonly List<GotyeMessage> Received = new List<GotyeMessage>();
+
+        protected override object Invoke(MethodInfo method, object[] args)
+        {
+            if (method.Name == "onReceiveMessage")
+            {
+                Received.Add((GotyeMessage)args[0]);
+            }
+            return null;
+        }
+    }
+}
