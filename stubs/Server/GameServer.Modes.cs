@@ -152,6 +152,8 @@ partial class GameServer
         m_rpcs["StartMPVPSelectActor"] = rpc => null;
         m_rpcs["ExitMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
+        // The co-op rooms open to the player: the stand-in's player's, waiting for a partner.
+        m_rpcs["RoomGameList"] = rpc => RoomGameListResponse.CreateBuilder().AddRoomGameInfo(RoomGameInfo.DefaultInstance).Build();
         m_rpcs["ResetCloisterMessage"] = rpc => ResetCloister(ResetCloisterMessageRequest.ParseFrom(rpc.Message).Layer);
     }
 

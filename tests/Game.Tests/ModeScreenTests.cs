@@ -150,6 +150,17 @@ public class ModeScreenTests : IDisposable
         Assert.True(NGlobal.MGame.MPVPPackage.CanStart());
     }
 
+    [Fact]
+    public void OnlineTeamPanelListsTheOpenRooms()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        Open("UIOnLine/TeamPanel/Enter", "UIOnLineSelectRoom");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIOnLineSelectRoom/Content/Grid/SelectRoomItem100"));
+
+        Assert.False(FreshWorld.Active("UIOnLineSelectRoom/Tip"));
+        Open("UIOnLineSelectRoom/Close", "UIOnLine");
+    }
+
     /// <summary>
     /// The mode's fight button has fetched the team and asked for the team screen (issue 25's
     /// UISelectActor); its start button sends the team as it stands, as start does here. The
