@@ -69,6 +69,10 @@ partial class GameServer
     bool m_mpvpOwner;
     readonly List<OwnedCardInfo> m_mpvpPlayerCards = new List<OwnedCardInfo>();
     readonly List<OwnedCardInfo> m_mpvpRivalCards = new List<OwnedCardInfo>();
+    // The co-op room the player made: the stand-in's player comes in at once and is in the game
+    // with the player; its heroes stay out of the owner's team, which plays the room's level.
+    const long MpveMateId = RivalId + 40;
+    string m_mpveRoom;
 
     partial void AddModeRpcs()
     {
@@ -154,6 +158,16 @@ partial class GameServer
         m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         // The co-op rooms open to the player: the stand-in's player's, waiting for a partner.
         m_rpcs["RoomGameList"] = rpc => RoomGameListResponse.CreateBuilder().AddRoomGameInfo(RoomGameInfo.DefaultInstance).Build();
+        m_rpcs["CreateRoom"] = rpc => CreateRoom(rpc);
+        m_rpcs["StartRoomGame"] = rpc => StartRoomGameResponse.CreateBuilder().SetStartRoomGamePush(RoomStart()).Build();
+        m_rpcs["MPVELevelStart"] = rpc => MPVELevelStartResponse.CreateBuilder()
+            .SetLevelStartResponse(LevelStartResponse.DefaultInstance).SetSyncHeart(Heart()).Build();
+        m_rpcs["MPVEEnter"] = rpc => Push(rpc, "#MPVEEnterResponse", MPVEEnterResponse.CreateBuilder()
+            .AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(m_userId).Build())
+            .AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(MpveMateId).Build()).Build());
+        m_rpcs["GamePush"] = rpc => GamePush(rpc, GamePushRequest.ParseFrom(rpc.Message));
+        m_rpcs["MPVELevelEnd"] = rpc => MPVELevelEnd(MPVELevelEndRequest.ParseFrom(rpc.Message));
+        m_rpcs["DismissRoom"] = rpc => { m_mpveRoom = null; return DismissRoomResponse.DefaultInstance; };
         m_rpcs["ResetCloisterMessage"] = rpc => ResetCloister(ResetCloisterMessageRequest.ParseFrom(rpc.Message).Layer);
     }
 
@@ -462,5 +476,61 @@ partial class GameServer
         response.AddRangeRoomOwnerCards(m_mpvpOwner ? m_mpvpPlayerCards : m_mpvpRivalCards);
         response.AddRangeRoomGuestCards(m_mpvpOwner ? m_mpvpRivalCards : m_mpvpPlayerCards);
         return response.Build();
+    }
+
+    RoomUserInfo RoomUser(long userId, IEnumerable<OwnedCardInfo> cards)
+    {
+        return RoomUserInfo.CreateBuilder().SetUserId(userId).AddRangeOwnedCardInfo(cards).Build();
+    }
+
+    // The owner first (the client takes the first user as the owner, and its cards as the game's).
+    IEnumerable<RoomUserInfo> RoomUsers()
+    {
+        yield return RoomUser(m_userId, TeamCards());
+        yield return RoomUser(MpveMateId, new[] { m_cards[0].ToBuilder().SetUserId(MpveMateId).Build() });
+    }
+
+    CreateRoomResponse CreateRoom(Rpc rpc)
+    {
+        m_mpveRoom = "room" + m_userId;
+        rpc.Push("#RoomUserInfoPush", RoomUserInfoPush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build());
+        return CreateRoomResponse.CreateBuilder().SetRoomId(m_mpveRoom).SetRoomUserInfo(RoomUser(m_userId, TeamCards())).Build();
+    }
+
+    // The start is told to the owner by its answer; the room's push goes to the others.
+    StartRoomGamePush RoomStart()
+    {
+        return StartRoomGamePush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build();
+    }
+
+    // The stand-in's player is ready when the owner is: its prepare answers the owner's.
+    IMessageLite GamePush(Rpc rpc, GamePushRequest request)
+    {
+        const int DataPrepare = 1;
+        if ((int)request.Data.DataType == DataPrepare)
+        {
+            // The owner's "zone_id" with the stand-in's id (NUtils.ParseStringValue).
+            string[] player = NUtils.ParseStringValue(request.Data.Data);
+            player[player.Length - 1] = MpveMateId.ToString();
+            GameData mate = request.Data.ToBuilder().SetData(NUtils.FormatStringValue(player)).Build();
+            rpc.Push("#GameData", mate);
+        }
+        return null;
+    }
+
+    // A won co-op level gives the owner the level's gold.
+    MPVELevelEndResponse MPVELevelEnd(MPVELevelEndRequest request)
+    {
+        LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder();
+        end.Result = request.LevelClear;
+        if (request.LevelClear)
+        {
+            m_gold += 100;
+            end.GoldAdd = 100;
+        }
+        end.PlayerInfo = Info();
+        end.SyncHeart = Heart();
+        end.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        return MPVELevelEndResponse.CreateBuilder().SetLevelEndResponse(end).Build();
     }
 }

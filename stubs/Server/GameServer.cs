@@ -141,8 +141,6 @@ partial class GameServer
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
             { "UseConsumeItem", rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message)) },
-            { "CreateMPVPRoom", rpc => CreateMPVPRoomResponse.CreateBuilder().SetRoomId(m_userId.ToString()).Build() },
-            { "MPVEEnter", rpc => Push(rpc, "#MPVEEnterResponse", MPVEEnterResponse.CreateBuilder().AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(m_userId).Build()).Build()) },
             { "MPVPEnter", rpc => Push(rpc, "#MPVPEnterResponse", MPVPEnterResponse.CreateBuilder().AddSimplePlayerInfos(SimplePlayer()).Build()) },
             { "EndRoomGame", rpc => Push(rpc, "#EndRoomGameResponse", EndRoomGameResponse.CreateBuilder().SetLevelClear(EndRoomGameRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
             { "MPVPLevelEnd", rpc => Push(rpc, "#MPVPLevelEndResponse", MPVPLevelEndResponse.CreateBuilder().SetLevelClear(MPVPLevelEndRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
