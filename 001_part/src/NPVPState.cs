@@ -39,15 +39,12 @@ public class NPVPState : NBattleFieldState
         }
         bool bWin = eBR == EBattleRes.EBR_Win;
         string sMD5 = CreateMD5(eBR, NGlobal.MBattleField.SumTurnCount.ToString());
-        NRequest.CompetitionEndRequest(bWin, sMD5, NGlobal.MBattleField.AttackInfos, NGlobal.MBattleField.DefenceInfos,
-            CompetitionVideo.DefaultInstance, (LevelEndData pData) =>
+        // The arena's own settlement: its result carries both teams and the ranking the result
+        // screen shows, won or lost.
+        NRequest.EndCompetition(bWin, sMD5, CompetitionVideo.DefaultInstance, NGlobal.MBattleField.AttackInfos,
+            NGlobal.MBattleField.DefenceInfos, (LevelEndData pData) =>
             {
                 ExitLevel(pData);
             });
-        // The server answers a lost duel with no result to show.
-        if (!bWin)
-        {
-            ExitLevel(null);
-        }
     }
 }

@@ -100,7 +100,9 @@ partial class GameServer
             m_cloister.Add(item.Build());
         }
         m_junglingCardIds = m_teamCardIds;
-        // Rivals ranked 8 to 10: the one ranked r fields the player's first 11 - r heroes.
+        // Rivals ranked 8 to 10: the one ranked r fields the player's last 11 - r heroes, with half
+        // their health (the one ranked 10 the mage alone, whom the player's team beats within the
+        // arena's time).
         for (int rank = 8; rank <= 10; rank++)
         {
             Competitor.Builder rival = Competitor.CreateBuilder();
@@ -108,7 +110,7 @@ partial class GameServer
             rival.UserName = "Rival " + rank;
             rival.UserLevel = 10;
             rival.Ranking = rank;
-            for (int i = 0; i < 11 - rank; i++)
+            for (int i = m_cards.Count - (11 - rank); i < m_cards.Count; i++)
             {
                 OwnedCardInfo card = m_cards[i];
                 rival.AddCompetitorActors(CompetitorActor.CreateBuilder().SetPlayerActorId(card.Id).SetActorId(card.ActorId)
@@ -137,7 +139,7 @@ partial class GameServer
         m_rpcs["OpenCompetition"] = rpc => OpenCompetition();
         m_rpcs["ReadyCompetition"] = rpc => { m_arenaRival = ReadyCompetitionRequest.ParseFrom(rpc.Message).Competitor; return null; };
         m_rpcs["StartCompetition"] = rpc => StartCompetition(StartCompetitionRequest.ParseFrom(rpc.Message));
-        m_rpcs["EndGame"] = rpc => EndGame(EndGameRequest.ParseFrom(rpc.Message));
+        m_rpcs["EndCompetition"] = rpc => EndCompetition(EndCompetitionRequest.ParseFrom(rpc.Message));
         // The arena's ranking awards here; the other rankings' awards stay with the handler before.
         Func<Rpc, IMessageLite> otherAwards;
         m_rpcs.TryGetValue("RewardRankingAward", out otherAwards);
@@ -377,7 +379,8 @@ partial class GameServer
         return response.Build();
     }
 
-    // The duel signed up for: the rival's heroes (the ones it shows), against the player's team.
+    // The duel signed up for: the rival's heroes (the ones it shows, at half health), against the
+    // player's team.
     StartCompetitionResponse StartCompetition(StartCompetitionRequest request)
     {
         if (m_arenaRival == null || m_arenaRival.UserId != request.CompetitorUserId)
@@ -390,21 +393,21 @@ partial class GameServer
         foreach (CompetitorActor actor in m_arenaRival.CompetitorActorsList)
         {
             OwnedCardInfo card = m_cards.Find(owned => owned.Id == actor.PlayerActorId);
-            response.AddOwnedCardInfos(card.ToBuilder().SetUserId(m_arenaRival.UserId).Build());
+            response.AddOwnedCardInfos(card.ToBuilder().SetUserId(m_arenaRival.UserId).SetBlood(card.Blood / 2).Build());
         }
         response.AddRangeOwnedCardInfo(TeamCards());
         return response.Build();
     }
 
     // A won duel against a better ranked rival swaps the two rankings.
-    EndGameResponse EndGame(EndGameRequest request)
+    EndCompetitionResponse EndCompetition(EndCompetitionRequest request)
     {
         if (request.CompetitionSign != m_arenaSign || m_arenaRival == null)
         {
             throw new Refused(ArenaNoRival);
         }
         m_arenaFights++;
-        if (request.IsWin && m_arenaRival.Ranking < m_arenaRank)
+        if (request.Result && m_arenaRival.Ranking < m_arenaRank)
         {
             int index = m_arenaRivals.FindIndex(rival => rival.UserId == m_arenaRival.UserId);
             int rank = m_arenaRival.Ranking;
@@ -413,7 +416,7 @@ partial class GameServer
         }
         m_arenaRival = null;
         m_arenaSign = string.Empty;
-        return EndGameResponse.CreateBuilder().SetIsLevelWin(request.IsWin).SetPlayerInfo(Info()).Build();
+        return EndCompetitionResponse.CreateBuilder().SetCompetitionedNum(m_arenaFights).SetRanking(m_arenaRank).SetPlayerInfo(Info()).Build();
     }
 
     bool ArenaAwardReached(int[] award)
