@@ -25,9 +25,11 @@ partial class GameServer
         new float[] { 900, 95, 0, 15, 10, 14 },
         new float[] { 800, 0, 110, 10, 20, 13 },
     };
-    static readonly int[] ItemIds = { 80001, 82001 };
+    // After the first two, the card screens' stock: the rest of a hero's equipment, the knight's
+    // soul stones and a rune of the first rune line.
+    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002 };
     // Their Type column, which the bag sorts them into tabs by.
-    static readonly int[] ItemTypes = { 1, 5 };
+    static readonly int[] ItemTypes = { 1, 5, 1, 1, 1, 1, 1, 3, 7 };
 
     /// <summary>
     /// A request being answered, and the pushes it leads to.
@@ -100,7 +102,8 @@ partial class GameServer
             card.ActorId = ActorIds[i];
             card.Level = m_level;
             card.Star = 1;
-            card.Quality = 1;
+            card.Quality = (int)ECardQuality.White;
+            card.Exp = LevelExp(m_level);
             float[] figures = ActorFigures[i];
             card.Blood = figures[0];
             card.PhysicalAttack = figures[1];
@@ -128,7 +131,6 @@ partial class GameServer
             { "GuestLogin", rpc => Login(null) },
             { "XDLogin", rpc => XDLoginResponse.CreateBuilder().SetLoginResponse(Login(null)).Build() },
             { "CommonUserData", rpc => CommonUserData() },
-            { "CardInfoList", rpc => CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build() },
             { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
             { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
             { "UpdatePlayerTeam", rpc => UpdatePlayerTeam(UpdatePlayerTeamRequest.ParseFrom(rpc.Message)) },
@@ -223,7 +225,7 @@ partial class GameServer
         LoginResponse.Builder response = LoginResponse.CreateBuilder();
         response.PlayerInfo = Info();
         response.SyncHeart = SyncHeart.CreateBuilder().SetHeart(100).SetMaxHeart(100).SetCurrentTime(now).Build();
-        response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(10).SetCurrentTime(now).Build();
+        response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(m_skillPoints).SetCurrentTime(now).Build();
         response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
         response.Token = "token" + m_userId;
         response.ZoneGameAddr = "127.0.0.1";
@@ -242,7 +244,9 @@ partial class GameServer
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
-        response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
+        response.CardInfos = CardInfoList();
+        response.SyncPlayerRuneMsg = RuneSync();
+        response.TalentInfo = TalentSync();
         return response.Build();
     }
 
@@ -327,6 +331,7 @@ partial class GameServer
             return response.Build();
         }
         m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count - used).Build();
+        response.AddRangeOwnedCardInfo(FeedCards(request, m_items[index].ItemId));
         response.Result = 0;
         response.OwnedStuffInfo = m_items[index];
         return response.Build();

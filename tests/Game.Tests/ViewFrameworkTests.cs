@@ -27,14 +27,14 @@ public class ViewFrameworkTests
         Assert.True(View(login, "UILoginBG").Active);
 
         // The lobby's bag: its opening push reaches the leaf that fills its table, which draws
-        // one row holding the only item of tab 0 (80001, ten of it).
+        // the equipment of tab 0 five to a row, the first 80001 (ten of it), then 80002.
         NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
         lobby.ReplaceView("UIStuffPackage");
         HeadlessPlayer.RunFrame();
         NStuffTableCell row = View(lobby, "UIStuffPackage").GetComponentsInChildren<NStuffTableCell>(false)[0];
         Assert.Equal(80001, row.m_stuffs[0].Id);
         Assert.Equal("10", row.m_stuffs[0].m_pCount.text);
-        Assert.False(row.m_stuffs[1].gameObject.activeSelf);
+        Assert.Equal(80002, row.m_stuffs[1].Id);
 
         // A broadcast reaches the open bag's tree, whose leaf draws the table again.
         NDataStuffPackage stuff = NGlobal.MGame.StuffInfoPackage;
