@@ -655,11 +655,8 @@ public class NContainerLobby : NViewContainerBase {
         bool r = false;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var result = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "SkillTabIsOpen");
-            if (result.Length == 1) {
-                r = Convert.ToBoolean(result[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            r = view.SkillTabIsOpen();
         }
         return r;
     }
@@ -668,11 +665,8 @@ public class NContainerLobby : NViewContainerBase {
         int result = -1;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var value = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "TabOpenIndex");
-            if (value.Length == 1) {
-                result = Convert.ToInt32(value[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            result = view.TabOpenIndex();
         }
         return result;
     }
@@ -681,11 +675,8 @@ public class NContainerLobby : NViewContainerBase {
         bool r = false;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var result = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "CardCanAddSkillSlot", skillType);
-            if (result.Length == 1) {
-                r = Convert.ToBoolean(result[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            r = view.CardCanAddSkillSlot(skillType);
         }
         return r;
     }
@@ -713,11 +704,8 @@ public class NContainerLobby : NViewContainerBase {
         bool r = false;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var result = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "EquipTabIsOpen");
-            if (result.Length == 1) {
-                r = Convert.ToBoolean(result[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            r = view.EquipTabIsOpen();
         }
         return r;
     }
@@ -726,11 +714,8 @@ public class NContainerLobby : NViewContainerBase {
         bool r = false;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var result = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "CardCanQualityUp");
-            if (result.Length == 1) {
-                r = Convert.ToBoolean(result[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            r = view.CardCanQualityUp();
         }
         return r;
     }
@@ -739,11 +724,8 @@ public class NContainerLobby : NViewContainerBase {
         bool r = false;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var result = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "CardCanStarUp");
-            if (result.Length == 1) {
-                r = Convert.ToBoolean(result[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            r = view.CardCanStarUp();
         }
         return r;
     }
@@ -752,11 +734,8 @@ public class NContainerLobby : NViewContainerBase {
         bool r = false;
         string topname = this.TopViewName();
         if (topname.Equals("UICardInfo")) {
-            NLuaViewBase view = ViewByName("UICardInfo") as NLuaViewBase;
-            var result = LuaScriptMgr.Instance.CallOjectLuaFunction(view, "CardCanEquip");
-            if (result.Length == 1) {
-                r = Convert.ToBoolean(result[0]);
-            }
+            UICardInfo view = ViewByName("UICardInfo") as UICardInfo;
+            r = view.CardCanEquip();
         }
         return r;
     }

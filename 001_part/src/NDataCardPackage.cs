@@ -295,7 +295,8 @@ public class NDataCardPackage : NDataPackage
     }
 
     /// <summary>
-    /// The experience a card needs to leave the level, 0 past the end of the table.
+    /// The experience (counted from the start) at which a card reaches the level, as the result
+    /// screen reads it; 0 past the end of the table.
     /// </summary>
     private static int LevelExp(int level)
     {
@@ -309,32 +310,31 @@ public class NDataCardPackage : NDataPackage
     }
 
     /// <summary>
-    /// True when the card takes no more experience: at the highest level, with that level full.
+    /// True when the card takes no more experience: at the highest level, one short of the next.
     /// </summary>
     public bool CardIsMaxExp(OwnedCardInfo card)
     {
-        return CardIsMaxLevel(card) && card.Exp >= LevelExp(card.Level);
+        return CardIsMaxLevel(card) && card.Exp >= LevelExp(card.Level + 1) - 1;
     }
 
     /// <summary>
     /// The card with the experience added: it goes up each level the experience fills, and at
-    /// the highest level the experience stops at that level's full mark.
+    /// the highest level the experience stops one short of the next level.
     /// </summary>
     public OwnedCardInfo CardAddExp(OwnedCardInfo card, int addExp)
     {
         int maxLevel = CardMaxLevel();
         int level = card.Level;
         int exp = card.Exp + addExp;
-        int need = LevelExp(level);
+        int need = LevelExp(level + 1);
         while (level < maxLevel && need > 0 && exp >= need)
         {
-            exp -= need;
             level++;
-            need = LevelExp(level);
+            need = LevelExp(level + 1);
         }
-        if (level >= maxLevel)
+        if (level >= maxLevel && need > 0)
         {
-            exp = Mathf.Min(exp, need);
+            exp = Mathf.Min(exp, need - 1);
         }
         OwnedCardInfo.Builder builder = card.ToBuilder();
         builder.Level = level;
@@ -543,7 +543,7 @@ public class NDataCardPackage : NDataPackage
         OwnedCardInfo card = GetOwnedCardInfo(actorId);
         if (card != null)
         {
-            return NManagerGame.StarUpStone(card.Star);
+            return NManagerGame.StarUpStone(card.Star + 1);
         }
         WantedCardInfo wanted = GetWantedCardInfo(actorId);
         return wanted != null ? wanted.GhostStone : 0;
@@ -562,7 +562,7 @@ public class NDataCardPackage : NDataPackage
     {
         OwnedCardInfo card = GetOwnedCardInfo(actorId);
         return card != null && StoneIsEnoughByActorId(actorId)
-            && NGlobal.MGame.playerInfo.Gold >= NManagerGame.StarUpGold(card.Star);
+            && NGlobal.MGame.playerInfo.Gold >= NManagerGame.StarUpGold(card.Star + 1);
     }
 
     /// <summary>

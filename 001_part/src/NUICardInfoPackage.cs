@@ -130,7 +130,9 @@ public class NUICardInfoPackage : NUIWidgetToggle{
 				equips[i].equipText.text = equipDataInfo.tipText[i];
 				equips[i].equipText.color = equipDataInfo.textColor[i];
 				equips[i].equipSign.spriteName = equipDataInfo.signText[i];
-				equips[i].SetData(uiCardInfo.OwnedCardInfo.ActorId,i);
+				// Slots are numbered (SEQ) 1 to 6; the equipment view shows the slot's state.
+				equips[i].SetData(uiCardInfo.OwnedCardInfo.ActorId,i + 1);
+				equips[i].type = equipDataInfo.equipType[i];
 				if(equipDataInfo.equipType[i].Equals(EquipType.EquipType_4))
 				{
 					isCanOnePieceEquip = true;

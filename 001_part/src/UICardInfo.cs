@@ -182,4 +182,27 @@ public partial class UICardInfo : NViewBase
     {
         return CardInfoPackage.groups[0].activeSelf;
     }
+
+    // What the lobby's guide asks of the open card (NContainerLobby.Card...).
+    public int TabOpenIndex()
+    {
+        return Array.FindIndex(CardInfoPackage.groups, group => group.activeSelf);
+    }
+    public bool CardCanAddSkillSlot(int skillType)
+    {
+        return NGlobal.MGame.CardInfoPackage.SkillUnlock(OwnedCardInfo.ActorId, (ESkillType)skillType)
+            && NGlobal.MGame.CardInfoPackage.CardCanAddSkill(OwnedCardInfo.ActorId);
+    }
+    public bool CardCanStarUp()
+    {
+        return NGlobal.MGame.CardInfoPackage.CardCanStarUp(OwnedCardInfo.ActorId);
+    }
+    public bool CardCanQualityUp()
+    {
+        return NGlobal.MGame.CardInfoPackage.CardCanQualityUp(OwnedCardInfo.ActorId);
+    }
+    public bool CardCanEquip()
+    {
+        return NGlobal.MGame.CardInfoPackage.CheckCardEquipItemPoint(OwnedCardInfo);
+    }
 }

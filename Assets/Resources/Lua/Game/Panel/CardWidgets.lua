@@ -1,0 +1,51 @@
+-- The Lua widgets of the card screens that are C# views (their widgets name these classes).
+
+-- The skill tab of the card info (UICardInfo): when the view pushes "_skillInit" it shows each
+-- skill's level, or that it is still locked, and the player's skill points. A skill's button
+-- raises it one level at the server, and the tab shows the card as it comes back.
+CardSkills = {}
+
+-- ESkillType by the letter of the skill's row.
+local SkillTypes = { F = 0, J = 1, A = 2, P = 3 }
+-- The tab shown last, and its card.
+local skills, actorId
+
+function CardSkills.Awake(self)
+    self:RegisterEvent("_skillInit", function()
+        skills = self
+        actorId = self:Value("CardInfoData").ActorId
+        CardSkills.Show()
+    end)
+end
+
+function CardSkills.Show()
+    local cards = NGlobal.MGame.CardInfoPackage
+    local card = cards:GetOwnedCardInfo(actorId)
+    for letter, skillType in pairs(SkillTypes) do
+        local text = NManagerLanguage.TextByKeyAndValue("skill_locked")
+        if cards:SkillUnlock(actorId, skillType) then
+            text = "LV." .. cards:SkillLevelByType(card, skillType)
+        end
+        skills:Push("_skillLevel" .. letter, text)
+    end
+    skills:Push("_skillPoint", NGlobal.MGame.syncSkill.SkillPoint)
+end
+
+for letter, skillType in pairs(SkillTypes) do
+    CardSkills["Up" .. letter] = {
+        Event = function(self)
+            local cards = NGlobal.MGame.CardInfoPackage
+            local card = cards:GetOwnedCardInfo(actorId)
+            NToLuaInterface.RequestSkillUp(card.Id, cards:SkillLevelIndexByType(skillType), 1, CardSkills.Show)
+        end,
+    }
+end
+
+-- Closes its view when the view pushes "_closeView" (the equipment view, once the item is on).
+CardViewClose = {}
+
+function CardViewClose.Awake(self)
+    self:RegisterEvent("_closeView", function()
+        NContainerLobby.Instance:BackView()
+    end)
+end
