@@ -57,6 +57,15 @@ public class NUICardInfoPackage : NUIWidgetToggle{
 		SetQualityUpBtnState();
 	}
 	
+	/// <summary>
+	/// The card as it comes back (ShowStarUp); with none (the equipment broadcast), the hero's card
+	/// as the package holds it now.
+	/// </summary>
+	public override void UpdateData(object data)
+	{
+		QualityUpUpdateData(data ?? NGlobal.MGame.CardInfoPackage.GetOwnedCardInfo(uiCardInfo.OwnedCardInfo.ActorId));
+	}
+	
 	protected override void TabChanged(int iCurrentTab)
 	{
 		base.TabChanged(iCurrentTab);

@@ -61,6 +61,39 @@ public class CardScreenTests
         server.Stop();
     }
 
+    [Fact]
+    public void ItemOfASlotIsEquippedAtTheServer()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(0);
+        Assert.Equal("Can equip", Shown("UICardInfo/Equip/Slot1/Text"));
+        FreshWorld.Click("UICardInfo/Equip/Slot1");
+        Assert.Equal("sword", Shown("UIEquipment/Name"));
+        FreshWorld.Click("UIEquipment/Equip");
+        // The view closes once the item is on, and the card shows the slot worn.
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIEquipment"));
+        Assert.Equal("Equipped", Label("UICardInfo/Equip/Slot1/Text"));
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(80001));
+        AssertServerCard(10001, card => card.EquipedItemSeq == "1");
+        server.Stop();
+    }
+
+    [Fact]
+    public void QualityUpTakesTheWornEquipmentAndRaisesTheCard()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(0);
+        // Every slot's item is held: the button equips them all, then raises the quality.
+        Assert.Equal("Equip All", Shown("UICardInfo/Equip/QualityUp/Label"));
+        FreshWorld.Click("UICardInfo/Equip/QualityUp");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Equip/QualityUp/Label") == "Quality Up");
+        FreshWorld.Click("UICardInfo/Equip/QualityUp");
+        Assert.Equal("Green", Shown("UIQualityUp/Quality"));
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(80006));
+        AssertServerCard(10001, card => card.Quality == 20 && card.EquipedItemSeq == "");
+        server.Stop();
+    }
+
     // From the lobby's menu, the card package, and the card of that row's info.
     static void OpenCard(int row)
     {
