@@ -94,6 +94,68 @@ public class CardScreenTests
         server.Stop();
     }
 
+    [Fact]
+    public void SkillGoesUpALevelForAPointAndGold()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(0);
+        FreshWorld.Click("UICardInfo/Tabs/Skill");
+        // A White card has its A skill open, the others locked.
+        Assert.Equal("LV.0", Shown("UICardInfo/Skill/A"));
+        Assert.Equal("Locked", Label("UICardInfo/Skill/F"));
+        FreshWorld.Click("UICardInfo/Skill/A/Up");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Skill/A") == "LV.1");
+        Assert.Equal("9", Label("UICardInfo/Skill/Points"));
+        Assert.Equal(49900, NGlobal.MGame.playerInfo.Gold);
+        AssertServerCard(10001, card => card.Skill1Level == 1);
+        server.Stop();
+    }
+
+    [Fact]
+    public void RuneGoesIntoASlotAndTheServerKeepsIt()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        // The knight, the first hero with a rune to put: its slot 1 of line 10 takes the rune.
+        FreshWorld.Click("UILobbyMap/OpenRunePanel");
+        Assert.Equal("Knight", Shown("UILuaMainRune/Hero"));
+        Assert.Equal("A rune can go in.", Shown("UILuaMainRune/Slot10_1"));
+        FreshWorld.Click("UILuaMainRune/Slot10_1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaRunePut/Runes/Row0/Item0"));
+        FreshWorld.Click("UILuaRunePut/Put");
+        FreshWorld.RunUntil(() => Label("UILuaMainRune/Slot10_1") == "Strength Rune rank 1");
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
+
+        LogInAgain(server);
+        Assert.Equal(83002, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).ItemId);
+        server.Stop();
+    }
+
+    [Fact]
+    public void TalentPointIsAddedForGoldAndTheServerKeepsIt()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        // The menu's talent button (the lobby's part adds it) opens the screen as the menu does.
+        NContainerLobby.Instance.GetComponentsInChildren<UILobbyMenu>(true)[0].OnClickMenu("UILuaTalent");
+        Assert.Equal("Attack LV.1 Q1", Shown("UILuaTalent/A1"));
+        FreshWorld.Click("UILuaTalent/A1");
+        FreshWorld.Click("UILuaTalentAddPointInfo/AddPoint");
+        Assert.Equal("Attack LV.2 Q1", Shown("UILuaTalentUp/Talent"));
+        Assert.Equal("Attack LV.2 Q1", Label("UILuaTalent/A1"));
+        Assert.Equal(49900, NGlobal.MGame.playerInfo.Gold);
+
+        LogInAgain(server);
+        Assert.Equal(2, NGlobal.MGame.TalentPackage.GetPlayerTalentInfoBySysTalentID(1).Rank);
+        server.Stop();
+    }
+
+    // A new start at the same server and its login: the player's packages as the server fills them.
+    static void LogInAgain(TcpListener server)
+    {
+        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
+        FreshWorld.LogInAsGuest();
+        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+    }
+
     // From the lobby's menu, the card package, and the card of that row's info.
     static void OpenCard(int row)
     {

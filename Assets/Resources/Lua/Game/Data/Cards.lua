@@ -55,5 +55,5 @@ function OpenUnGainHeroInfoPanel(actorId)
 end
 
 function OpenMainRunePanel()
-    NContainerLobby.Instance:ReplaceView("UILuaMainRune")
+    NContainerLobby.Instance:ReplaceView("UILuaMainRune", nil)
 end

@@ -1,8 +1,9 @@
 -- The Lua widgets of the card screens that are C# views (their widgets name these classes).
 
--- The skill tab of the card info (UICardInfo): when the view pushes "_skillInit" it shows each
--- skill's level, or that it is still locked, and the player's skill points. A skill's button
--- raises it one level at the server, and the tab shows the card as it comes back.
+-- The skill tab of the card info (UICardInfo), which keeps the card the view shows: when the view
+-- pushes "_skillInit" (for each card it shows) it shows each skill's level, or that it is still
+-- locked, and the player's skill points. A skill's button raises it one level at the server, and
+-- the tab shows the card as it comes back.
 CardSkills = {}
 
 -- ESkillType by the letter of the skill's row.
@@ -40,6 +41,29 @@ for letter, skillType in pairs(SkillTypes) do
         end,
     }
 end
+
+-- The card info's Detail: the card's figures.
+CardSkills.Detail = {
+    Event = function(self)
+        local intent = NIntent.Create()
+        intent:Push("_cardId", actorId)
+        NContainerLobby.Instance:OverLayerView("UICardDetail", intent)
+    end,
+}
+
+-- The experience view's Buy: more potions.
+CardBuyExp = {
+    Event = function(self)
+        NContainerLobby.Instance:OverLayerView("UIBuyExp", nil)
+    end,
+}
+
+-- A C# view's Back: the view below.
+CardViewBack = {
+    Event = function(self)
+        NContainerLobby.Instance:BackView()
+    end,
+}
 
 -- Closes its view when the view pushes "_closeView" (the equipment view, once the item is on).
 CardViewClose = {}

@@ -1,0 +1,13 @@
+-- What a locked talent asks (the talent screen opens it with its "talentId"): the team level.
+require "Game.Panel.UILuaTalent"
+
+UILuaTalentConditionInfo = {}
+
+function UILuaTalentConditionInfo.Awake(self)
+    CardBackButton(self)
+end
+
+function UILuaTalentConditionInfo.OpenPanel(self, intent)
+    local talent = UILuaTalent.SysTalent(intent:Value("talentId"))
+    self:Push("_condition", NManagerLanguage.TextByKeyAndValue("talent_condition", talent.TeamLevel))
+end
