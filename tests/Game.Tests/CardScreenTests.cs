@@ -12,9 +12,12 @@ public class CardScreenTests
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMenu/CardPackage");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UICardPackage/Table/Card2"));
+        // The three cards, then the rogue, whose soul stones the player has yet to gather.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UICardPackage/Table/Card3"));
         Assert.Equal("Knight", Label("UICardPackage/Table/Card0/Hero/Name"));
         Assert.Equal("Mage", Label("UICardPackage/Table/Card2/Hero/Name"));
+        Assert.Equal("Rogue", Label("UICardPackage/Table/Card3/Hero/Name"));
+        Assert.Equal("0/10", Label("UICardPackage/Table/Card3/Stone"));
 
         OpenCard(0);
         Assert.Equal("LV.10", Label("UICardInfo/Level"));
