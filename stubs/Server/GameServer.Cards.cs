@@ -2,7 +2,6 @@
 // summons, runes and talents) and what the player's cards, runes and talents are.
 using System;
 using System.Collections.Generic;
-using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -34,6 +33,7 @@ partial class GameServer
     const int BoughtSkillPoints = 10;
     const int SkillPointsPrice = 50;
 
+    // The player's skill points, which the login tells.
     int m_skillPoints = 10;
     // The runes in the cards' slots, by hero, slot quality and slot number.
     readonly Dictionary<Tuple<int, int, int>, RuneStuffInfo> m_runes = new Dictionary<Tuple<int, int, int>, RuneStuffInfo>();
