@@ -137,8 +137,7 @@ public class CardScreenTests
     public void TalentPointIsAddedForGoldAndTheServerKeepsIt()
     {
         TcpListener server = FreshWorld.Lobby();
-        // The menu's talent button (the lobby's part adds it) opens the screen as the menu does.
-        NContainerLobby.Instance.GetComponentsInChildren<UILobbyMenu>(true)[0].OnClickMenu("UILuaTalent");
+        FreshWorld.Click("UILobbyMenu/Talent");
         Assert.Equal("Attack LV.1 Q1", Shown("UILuaTalent/A1"));
         FreshWorld.Click("UILuaTalent/A1");
         FreshWorld.Click("UILuaTalentAddPointInfo/AddPoint");
