@@ -7,6 +7,8 @@ using com.norbelio.common.proto.client;
 /// </summary>
 public class UILevelMap : NViewBase
 {
+    public NUIWidgetLevelMap widgetLevelMap;
+
     private bool m_bCanMove = true;
 
     /// <summary>
@@ -36,7 +38,8 @@ public class UILevelMap : NViewBase
                 NGlobal.MGame.SelectLevelID = iLevelID;
             }
         }
-        InitLevelMap();
+        // The tab of the type builds the map; with no type chosen yet the map is the ordinary one.
+        widgetLevelMap.CurrentType = NGlobal.MGame.SelectLevelType == LevelType.ELITE ? LevelType.ELITE : LevelType.ORDINARY;
     }
 
     /// <summary>

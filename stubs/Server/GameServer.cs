@@ -108,6 +108,8 @@ partial class GameServer
             card.PhysicalDefence = figures[3];
             card.MagicDefence = figures[4];
             card.Speed = figures[5];
+            // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).
+            for (int mode = 0; mode < 3; mode++) card.AddOwnedCardInfoHpMp(OwnedCardInfoHpMp.CreateBuilder().SetHp(1).Build());
             m_cards.Add(card.Build());
         }
         // The game splits a team's card ids on ';'.
@@ -243,6 +245,8 @@ partial class GameServer
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
         response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
+        response.LevelInfos = Levels(LevelType.ORDINARY);
+        response.SyncCeremony = Ceremonies();
         return response.Build();
     }
 
@@ -272,6 +276,7 @@ partial class GameServer
     {
         LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder();
         response.Result = request.LevelClear;
+        LevelRewards(request.LevelId, request.LevelClear, response);
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
         response.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
