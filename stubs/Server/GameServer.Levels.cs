@@ -56,6 +56,13 @@ partial class GameServer
         return response.Build();
     }
 
+    // Every trial is open today, with three tries each.
+    static PracticeParameter Practice()
+    {
+        return PracticeParameter.CreateBuilder().SetPhysicOpen(true).SetPhysicMaxCount(3).SetMagicOpen(true).SetMagicMaxCount(3)
+            .SetGoldOpen(true).SetGoldMaxCount(3).SetExpOpen(true).SetExpMaxCount(3).Build();
+    }
+
     SyncCeremony Ceremonies()
     {
         return SyncCeremony.CreateBuilder().AddRangeCeremonyStates(m_ceremonies.Values).Build();

@@ -242,7 +242,7 @@ partial class GameServer
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
         lotto.AddLottoAwards(LottoAwards.CreateBuilder().SetLottoType(LottoType.LottoGold).SetDailyCount(1).Build());
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
-        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).Build();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetPracticeParameter(Practice()).Build();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
         response.CardInfos = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards).Build();
         response.LevelInfos = Levels(LevelType.ORDINARY);

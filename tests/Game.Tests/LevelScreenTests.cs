@@ -88,6 +88,60 @@ public class LevelScreenTests : IDisposable
         Assert.Equal(potions + 1, NGlobal.MGame.StuffInfoPackage.ItemCount(80001));
     }
 
+    [Fact]
+    public void AnEliteLevelStartsFromTheMapsEliteTab()
+    {
+        m_server = FreshWorld.Lobby();
+
+        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        FreshWorld.Click("UILevelMap/Tabs/Elite");
+        FreshWorld.Click("UILevelMap/Levels/Level0");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILevelInfo") && Label("UILevelInfo/Count") == "3/3");
+        Assert.Equal("Goblin Warren", Label("UILevelInfo/Name"));
+        FreshWorld.Click("UILevelInfo/Start");
+        FreshWorld.Click("UISelectActor/Go");
+        StartBattle();
+
+        Assert.Equal(LevelType.ELITE, NGlobal.MGame.SelectLevelType);
+        Assert.Equal(120101, NGlobal.MBattleField.LevelSceneData.levelid);
+    }
+
+    [Fact]
+    public void ATrialLevelStartsFromTheTrialsThroughItsDifficulties()
+    {
+        m_server = FreshWorld.Lobby();
+
+        FreshWorld.Click("UILobbyMap/OpenTrial");
+        FreshWorld.Click("UITrial/Physic");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIDifficultySelect/Levels/Level0") && Label("UIDifficultySelect/Levels/Level0/Name") == "Trial of Strength");
+        FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+        FreshWorld.Click("UILevelInfo/Start");
+        FreshWorld.Click("UISelectActor/Go");
+        StartBattle();
+
+        Assert.Equal(LevelType.Trial, NGlobal.MGame.SelectLevelType);
+        Assert.Equal(EGameType.EGT_Practice, NGlobal.MBattleField.LevelSceneData.gameType);
+        Assert.Equal(160101, NGlobal.MBattleField.LevelSceneData.levelid);
+    }
+
+    [Fact]
+    public void ABecomeLevelStartsFromTheBecomeMapThroughItsDifficulties()
+    {
+        m_server = FreshWorld.Lobby();
+
+        FreshWorld.Click("UILobbyMap/OpenBecome");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIBecomeLevel/Becomes/Become0") && Label("UIBecomeLevel/Becomes/Become0/Count") == "3/3");
+        FreshWorld.Click("UIBecomeLevel/Becomes/Become0");
+        FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+        FreshWorld.Click("UILevelInfo/Start");
+        FreshWorld.Click("UISelectActor/Go");
+        StartBattle();
+
+        Assert.Equal(EGameType.EGT_BeCome, NGlobal.MBattleField.LevelSceneData.gameType);
+        Assert.Equal(150101, NGlobal.MBattleField.LevelSceneData.levelid);
+        Assert.Equal(2, NGlobal.MGame.SelectBecomeID);
+    }
+
     /// <summary>
     /// From the lobby's map through the level's info and the team into the battle of the level.
     /// </summary>
