@@ -142,6 +142,56 @@ public class LevelScreenTests : IDisposable
         Assert.Equal(2, NGlobal.MGame.SelectBecomeID);
     }
 
+    [Fact]
+    public void TheTeamIsChangedAndTheServerKeepsIt()
+    {
+        m_server = FreshWorld.Lobby();
+        OpenLevelInfo(110201);
+        FreshWorld.Click("UILevelInfo/Start");
+        // The team's heroes stand in their slots once their models are made.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point1")
+            && GameObject.Find("UISelectActor/Point1").GetComponent<NEventHeroPlay>().actorid == 10002);
+
+        // Two of three heroes taken off: the team is short (tip 363) and does not go.
+        FreshWorld.Click("UISelectActor/Slot0");
+        FreshWorld.Click("UISelectActor/Slot1");
+        FreshWorld.Click("UISelectActor/Go");
+        Assert.Equal("Your team needs 3 heroes.", Label("UITips/Text"));
+        // Put back the other way round, the team goes.
+        FreshWorld.Click("UISelectActor/Cards/Table/Row0/Card1");
+        FreshWorld.Click("UISelectActor/Cards/Table/Row0/Card0");
+        FreshWorld.Click("UISelectActor/Go");
+        StartBattle();
+
+        // The battle's team is the one the server answers from the team it kept.
+        Assert.Equal(new[] { 10002, 10001, 10003 }, NGlobal.MBattleField.AttackIDs);
+        Assert.Equal("2;1;3;", NGlobal.MGame.GetPlayerTeam(PlayerTeamIndex.Dungeon).PlayerCardIds);
+    }
+
+    /// <summary>
+    /// The lobby has no button of its own for the celebration (the game's activities open it), so
+    /// the test opens it as they do.
+    /// </summary>
+    [Fact]
+    public void TheCeremonysRewardIsTakenOnceItsGoalIsReached()
+    {
+        m_server = FreshWorld.Lobby();
+        NContainerLobby.Instance.ReplaceView("UICeremony");
+
+        FreshWorld.Click("UICeremony/Reward/Take");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UICeremony/Reward/Take"));
+        Assert.True(FreshWorld.Active("UICeremony/Reward/Taken"));
+        Assert.True(NGlobal.MGame.CeremonyPackage.GetCeremonyAward(1));
+
+        // The end reward's goal is not reached: the server refuses it.
+        FreshWorld.Click("UICeremony/EndReward");
+        FreshWorld.Click("UICeremonyEndReward/Reward/Take");
+        NUIMessageBox box = NViewContainerBase.Instance.GetComponentsInChildren<NUIMessageBox>(true)[0];
+        FreshWorld.RunUntil(() => box.Active);
+        Assert.Equal("The reward's goal is not reached yet.", box.contentLabel.text);
+        Assert.False(NGlobal.MGame.CeremonyPackage.GetCeremonyAward(2));
+    }
+
     /// <summary>
     /// From the lobby's map through the level's info and the team into the battle of the level.
     /// </summary>
