@@ -39,6 +39,7 @@ partial class GameServer
         m_rpcs["BuyBecomePlayNum"] = rpc => BuyBecomePlayNum(BuyBecomePlayNumRequest.ParseFrom(rpc.Message).BecomeId);
         m_rpcs["PracticeLevelStart"] = rpc => PracticeLevelStartResponse.CreateBuilder()
             .SetLevelStartResponse(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
+        m_rpcs["PracticeLevelEnd"] = rpc => PracticeLevelEnd(PracticeLevelEndRequest.ParseFrom(rpc.Message));
         m_rpcs["CeremonyGetReward"] = rpc => CeremonyGetReward(CeremonyGetRewardRequest.ParseFrom(rpc.Message).SysCeremonyId);
     }
 
@@ -145,6 +146,15 @@ partial class GameServer
         BecomeDailyCount count = BecomeCount(request.SysBecomeID);
         m_becomeCounts[count.BecomeId] = count.ToBuilder().SetBecomeDailyCount_(count.BecomeDailyCount_ + 1).Build();
         return BecomeEndResponse.CreateBuilder().SetLevelEndResponse(end).SetBecomeDailyCount(m_becomeCounts[count.BecomeId]).Build();
+    }
+
+    PracticeLevelEndResponse PracticeLevelEnd(PracticeLevelEndRequest request)
+    {
+        LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder().SetResult(request.LevelClear);
+        LevelRewards(request.SysLevelId, request.LevelClear, end);
+        end.PlayerInfo = Info();
+        end.SyncHeart = Heart();
+        return PracticeLevelEndResponse.CreateBuilder().SetLevelEndResponse(end).Build();
     }
 
     // One more try of a become today, for diamonds.

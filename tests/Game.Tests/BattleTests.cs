@@ -29,26 +29,9 @@ public class BattleTests : IDisposable
     }
 
     [Fact]
-    public void LevelPlaysToAWinInAutoModeAndTheResultGoesToTheServer()
-    {
-        StartLevel(true);
-
-        RunUntil(() => ViewOpen("UIWin") || ViewOpen("UILose"), 30000, false);
-        LevelEndData pData = AwaitLevelEnd();
-
-        Assert.True(ViewOpen("UIWin"));
-        Assert.False(ViewOpen("UILose"));
-        Assert.Equal(2, NContainerGame.Instance.GamePhase);
-        Assert.Empty(NGlobal.MPhase.ActorGroup.DefenceList);
-        Assert.True(NGlobal.MPhase.AttackLive);
-        // The server stand-in answers the result the game sent.
-        Assert.True(pData.result);
-    }
-
-    [Fact]
     public void AShotDealsItsSkillsDamageAndAMonsterAtNoHealthLeavesTheField()
     {
-        StartLevel(false);
+        StartLevel();
         NActorHero pKnight = (NActorHero)NGlobal.MPhase.ActiveActor;
         NActor pGoblin = Nearest(pKnight);
         Assert.Equal(Goblin, pGoblin.ActorInfo.ID);
@@ -78,7 +61,7 @@ public class BattleTests : IDisposable
     [Fact]
     public void TheLevelIsLostWhenTheTeamHasNoHealthLeftAndTheLossGoesToTheServer()
     {
-        StartLevel(false);
+        StartLevel();
         NActor pGoblin = NGlobal.MPhase.ActorGroup.DefenceList.First(pActor => pActor.ActorInfo.ID == Goblin);
         float fTeamHP = NGlobal.MPhase.CurAttackHP;
 
@@ -104,7 +87,7 @@ public class BattleTests : IDisposable
     [Fact]
     public void ARingStrikesTheEnemiesInsideItWhenTheTurnEndsAndThenGoes()
     {
-        StartLevel(false);
+        StartLevel();
         NActorHero pKnight = (NActorHero)NGlobal.MPhase.ActiveActor;
         NActor[] pGoblins = NGlobal.MPhase.ActorGroup.DefenceList.Where(pActor => pActor.ActorInfo.ID == Goblin)
             .OrderBy(pActor => pActor.transform.position.x).ToArray();
@@ -130,9 +113,9 @@ public class BattleTests : IDisposable
     }
 
     /// <summary>
-    /// A fresh world up to the first turn of the player's hero: auto attack on or off.
+    /// A fresh world up to the first turn of the player's hero.
     /// </summary>
-    private static void StartLevel(bool bAuto)
+    private static void StartLevel()
     {
         s_server = FreshWorld.Start();
         FreshWorld.LoadTables();
@@ -152,17 +135,13 @@ public class BattleTests : IDisposable
         RunUntil(() => bDone, 3000, true);
 
         NGlobal.MGame.SelectLevelID = LevelId;
-        NGlobal.MGame.AutoAttack = bAuto;
         PlayerTeamResponse pTeam = NGlobal.MGame.GetPlayerTeam(PlayerTeamIndex.Dungeon);
         NRequest.LevelStart(pTeam.PlayerCardIds, pTeam.TeamId);
         RunUntil(() => NContainerGame.Instance != null, 3000, true);
         RunUntil(() => NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack, 3000, false);
 
         Assert.Equal(new[] { 10001, 10002, 10003 }, NGlobal.MBattleField.AttackIDs);
-        if (!bAuto)
-        {
-            RunUntil(() => NGlobal.MPhase.ActiveActor.CurState == EActorState.EAS_Idle, 300, false);
-        }
+        RunUntil(() => NGlobal.MPhase.ActiveActor.CurState == EActorState.EAS_Idle, 300, false);
     }
 
     /// <summary>

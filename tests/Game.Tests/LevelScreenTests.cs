@@ -25,13 +25,7 @@ public class LevelScreenTests : IDisposable
         m_server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
 
-        FreshWorld.Click("UILobbyMap/OpenLevelMap");
-        FreshWorld.Click("UILevelMap/Levels/Level2");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UILevelInfo"));
-        Assert.Equal(110201, NGlobal.MGame.SelectLevelID);
-        FreshWorld.Click("UILevelInfo/Start");
-        FreshWorld.Click("UISelectActor/Go");
-        StartBattle();
+        StartLevel(110201);
         FreshWorld.Click("UIPlayerControl/Auto");
         FinishBattle("UIWin");
         FreshWorld.Click("UIAnylizeData/Back2Lobby");
@@ -46,6 +40,9 @@ public class LevelScreenTests : IDisposable
         // The player holds what the server gave: the gold, and the level's three stars.
         Assert.Equal(gold + 100, NGlobal.MGame.playerInfo.Gold);
         Assert.Equal(3, NGlobal.MGame.LevelDataByLevelId(110201).Star);
+        // Closed, the panel leads back to the map.
+        FreshWorld.Click("UIProfit/Close");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILevelMap/Levels/Level2"));
     }
 
     [Fact]
