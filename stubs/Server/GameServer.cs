@@ -115,6 +115,8 @@ partial class GameServer
             card.PhysicalDefence = figures[3];
             card.MagicDefence = figures[4];
             card.Speed = figures[5];
+            // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).
+            for (int mode = 0; mode < 3; mode++) card.AddOwnedCardInfoHpMp(OwnedCardInfoHpMp.CreateBuilder().SetHp(1).Build());
             m_cards.Add(card.Build());
         }
         // The game splits a team's card ids on ';'.
@@ -247,7 +249,7 @@ partial class GameServer
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
-        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).Build();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice()).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;
         response.ChatRoomInfo = ChatRoom();
@@ -255,6 +257,8 @@ partial class GameServer
         response.CardInfos = CardInfoList();
         response.SyncPlayerRuneMsg = RuneSync();
         response.TalentInfo = TalentSync();
+        response.LevelInfos = Levels(LevelType.ORDINARY);
+        response.SyncCeremony = Ceremonies();
         return response.Build();
     }
 
@@ -278,6 +282,7 @@ partial class GameServer
     {
         LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder();
         response.Result = request.LevelClear;
+        LevelRewards(request.LevelId, request.LevelClear, response);
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
         response.SyncCouragePoint = Courage();

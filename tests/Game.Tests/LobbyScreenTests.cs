@@ -135,10 +135,10 @@ public class LobbyScreenTests
         Assert.Equal(System.DateTime.UtcNow.ToString("yyyy-MM-dd"), Text("UIWorldTime/Time").Substring(0, 10));
         FreshWorld.Click("UIWorldTime/Close");
 
-        // The arena waits for level 110102 to be cleared.
+        // The player has cleared chapter 1, so every function of the table is open.
         FreshWorld.Click("UILobbyMap/PreviousFunction");
         HeadlessPlayer.RunFrame();
-        Assert.Equal(NManagerLanguage.TextByKeyAndValue("function_name_8"), Text("UIPreviousFunction/Name"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue("function_all_open"), Text("UIPreviousFunction/Name"));
         FreshWorld.Click("UIPreviousFunction/Close");
 
         FreshWorld.Click("UILobbyMap/IntroHelper");
