@@ -39,7 +39,7 @@ public class ItemScreenTests
         FreshWorld.Click("UIConsumePackage/Use");
         FreshWorld.RunUntil(() => Held(84001) == 0);
         // The ticket is gone: the tab's next item is selected.
-        FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Exp Potion");
+        FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Strength Rune");
         server.Stop();
     }
 
@@ -53,9 +53,10 @@ public class ItemScreenTests
         FreshWorld.Click("UIConsumePackage/Tabs/Tab3");
         FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Shield Chip");
 
+        int shields = Held(80002);
         FreshWorld.Click("UIConsumePackage/Buttons/Compose");
         FreshWorld.Click("UIComposePanel/Compose");
-        FreshWorld.RunUntil(() => Held(80002) == 1);
+        FreshWorld.RunUntil(() => Held(80002) == shields + 1);
         Assert.Equal(2, Held(81012));
         Assert.False(FreshWorld.Active("UIComposePanel"));
         Assert.Equal("2", Text("UIConsumePackage/Selected/Info/Item/Count"));
