@@ -76,13 +76,6 @@ partial class GameServer
 
     partial void AddModeRpcs()
     {
-        // Each card keeps the health and cooldown it has left in the modes that carry them over
-        // from fight to fight: [0] the demon tower, [1] the god road. A fresh card is at full
-        // health with no cooldown.
-        for (int i = 0; i < m_cards.Count; i++)
-        {
-            m_cards[i] = m_cards[i].ToBuilder().AddOwnedCardInfoHpMp(Fresh()).AddOwnedCardInfoHpMp(Fresh()).Build();
-        }
         // Three rows: the first open, the others locked until the one before is beaten; the row
         // of rank r fields r heroes. ResetTime counts the times the row has been fought for (the
         // drop table's level).
@@ -90,10 +83,11 @@ partial class GameServer
         {
             CloisterItemMessage.Builder item = CloisterItemMessage.CreateBuilder();
             item.PlayerInfo = PlayerInfo.CreateBuilder().SetUserId(RivalId + rank).SetNickName("Guardian " + rank).SetLevel(10).Build();
+            // A guardian's cards are the player's heroes (their [2] is the health a cloister
+            // guardian has left).
             for (int i = 0; i < rank && i < m_cards.Count; i++)
             {
-                // [2]: the health a cloister guardian has left.
-                item.AddOwnedCardInfos(m_cards[i].ToBuilder().SetUserId(RivalId + rank).AddOwnedCardInfoHpMp(Fresh()).Build());
+                item.AddOwnedCardInfos(m_cards[i].ToBuilder().SetUserId(RivalId + rank).Build());
             }
             item.State = rank == 1 ? RuneItemState.UNLOCKED : RuneItemState.LOCKED;
             item.ResetTime = 1;
@@ -171,11 +165,6 @@ partial class GameServer
         m_rpcs["MPVELevelEnd"] = rpc => MPVELevelEnd(MPVELevelEndRequest.ParseFrom(rpc.Message));
         m_rpcs["DismissRoom"] = rpc => { m_mpveRoom = null; return DismissRoomResponse.DefaultInstance; };
         m_rpcs["ResetCloisterMessage"] = rpc => ResetCloister(ResetCloisterMessageRequest.ParseFrom(rpc.Message).Layer);
-    }
-
-    static OwnedCardInfoHpMp Fresh()
-    {
-        return OwnedCardInfoHpMp.CreateBuilder().SetHp(1).SetMp(0).Build();
     }
 
     SyncDemonTowerResponse Tower()

@@ -8,8 +8,8 @@ using Xunit;
 
 /// <summary>
 /// The lobby's modes, each from its map button: the demon tower, the god road, the cloister, the
-/// jungling, the arena and the online rooms. A fight is played by the battle's auto attack, and
-/// its statistics lead back to the lobby.
+/// jungling, the arena and the online rooms. A fight goes through the team screen, is played by
+/// the battle's auto attack, and its statistics lead back to the lobby.
 /// </summary>
 public class ModeScreenTests : IDisposable
 {
@@ -28,7 +28,7 @@ public class ModeScreenTests : IDisposable
         Assert.Equal(110101, NGlobal.SysDemonTowerList.GetLevelIdByLayer(NGlobal.MGame.PataPackage.curLayer));
 
         FreshWorld.Click("UILuaPata/Fight");
-        PlayTeam(PlayerTeamIndex.PTI_DemonTower, (ids, team) => NRequest.DemonTowerStart(ids, team), "UILuaPata");
+        PlayTeam("UILuaPata");
 
         Assert.Equal("1", Label("UILuaPata/History"));
         Assert.Equal(2, NGlobal.MGame.PataPackage.curLayer);
@@ -43,7 +43,7 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("100", Label("UILuaGodRoad/Gold"));
 
         FreshWorld.Click("UILuaGodRoad/Fight");
-        PlayTeam(PlayerTeamIndex.PTI_GodRoad, (ids, team) => NRequest.GodRoadStart(ids, team, PlayerTeamIndex.PTI_GodRoad), "UILuaGodRoad");
+        PlayTeam("UILuaGodRoad");
 
         Assert.Equal("2", Label("UILuaGodRoad/Stage"));
         Assert.Equal("Challenger 2", Label("UILuaGodRoad/Player"));
@@ -61,7 +61,7 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("1", Label("UILuaCloisterInfo/Heroes"));
 
         FreshWorld.Click("UILuaCloisterInfo/Fight");
-        PlayTeam(PlayerTeamIndex.PTI_Cloister, (ids, team) => NRequest.CloisterStart(ids, team, PlayerTeamIndex.PTI_Cloister), "UILuaCommonReward");
+        PlayTeam("UILuaCommonReward");
 
         // The drop of rank 1 is shown over the cloister; the player's gold is the fight's answer's
         // once it is seen.
@@ -120,6 +120,70 @@ public class ModeScreenTests : IDisposable
     }
 
     [Fact]
+    public void ArenaListsItsRivalsSetsItsTeamsAndAWonDuelTakesTheRivalsRanking()
+    {
+        Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
+        Assert.Equal("11", Label("UIPVPPanel/Ranking"));
+        Assert.Equal("Rival 8", Label("UIPVPPanel/Competitors/Rival0/Name"));
+        Assert.Equal("10", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
+        Assert.Equal("5", Label("UIPVPPanel/Content/Count/Num"));
+
+        // The defence team: its tab shows it, its reform goes through the team screen.
+        FreshWorld.Click("UIPVPPanel/Tab1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIPVPPanel/Defence/Hero2"));
+        Open("UIPVPPanel/Defence/Reform", "UISelectActor");
+        FreshWorld.Click("UISelectActor/Go");
+        FreshWorld.RunUntil(() => Top("UIPVPPanel"));
+
+        // The attack team for the duel with the rival ranked 10, then the duel.
+        FreshWorld.Click("UIPVPPanel/Tab0");
+        FreshWorld.Click("UIPVPPanel/Competitors/Rival2");
+        PlayTeam("UIProfit");
+
+        // The profit panel leads back to the arena, as the server ranks the player now.
+        FreshWorld.Click("UIProfit/Close");
+        FreshWorld.RunUntil(() => Top("UIPVPPanel"));
+        HeadlessPlayer.RunFrame();
+        Assert.Equal("10", Label("UIPVPPanel/Ranking"));
+        Assert.Equal("11", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
+        Assert.Equal("4", Label("UIPVPPanel/Content/Count/Num"));
+    }
+
+    /// <summary>
+    /// A co-op room made on the become map: its level's info starts the team as the room's owner
+    /// (in the online mode the info asks the co-op team, RequestPlayerTeam(2, true)), the team of
+    /// two makes the room, the stand-in's player comes in, the owner starts and the room's level
+    /// is played; the result leads back to the online menu.
+    /// </summary>
+    [Fact]
+    public void CoOpRoomIsMadeTheStandInComesInAndItsLevelIsPlayed()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        FreshWorld.Click("UIOnLine/Team");
+        FreshWorld.Click("UIOnLine/TeamPanel/Create");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIBecomeLevel/Becomes/Become0"));
+        FreshWorld.Click("UIBecomeLevel/Becomes/Become0");
+        FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+        FreshWorld.RunUntil(() => Top("UILevelInfo"));
+        NToLuaInterface.RequestPlayerTeam(2, true);
+        // The co-op team takes two heroes: the third, once its model stands in its slot, goes off.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point2")
+            && GameObject.Find("UISelectActor/Point2").GetComponent<NEventHeroPlay>().actorid == 10003);
+        FreshWorld.Click("UISelectActor/Slot2");
+        FreshWorld.Click("UISelectActor/Go");
+
+        FreshWorld.RunUntil(() => Top("UIOnLineTeam") && Label("UIOnLineTeam/Members") == "2");
+        NGlobal.MGame.AutoAttack = true;
+        FreshWorld.Click("UIOnLineTeam/Start");
+        RunUntil(() => Shown("UIAnylizeData"));
+        Assert.Equal(EGameType.EGT_MPVE, NGlobal.MBattleField.LevelSceneData.gameType);
+        WinAndGoBack("UIProfit");
+
+        FreshWorld.Click("UIProfit/Close");
+        FreshWorld.RunUntil(() => Top("UIOnLine"));
+    }
+
+    [Fact]
     public void OnlineArenaWantsFourBlueHeroes()
     {
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
@@ -162,17 +226,23 @@ public class ModeScreenTests : IDisposable
     }
 
     /// <summary>
-    /// The mode's fight button has fetched the team and asked for the team screen (issue 25's
-    /// UISelectActor); its start button sends the team as it stands, as start does here. The
-    /// battle then plays in auto attack to its end, and the statistics' button goes back to the
-    /// lobby, where the mode's view opens again.
+    /// The mode's fight button has opened the team screen with the mode's team; its Go sends the
+    /// team as it stands, and the battle plays in auto attack.
     /// </summary>
-    private static void PlayTeam(PlayerTeamIndex index, Action<string, int> start, string view)
+    private static void PlayTeam(string view)
     {
-        PlayerTeamResponse team = null;
-        FreshWorld.RunUntil(() => (team = NGlobal.MGame.GetPlayerTeam(index)) != null);
+        FreshWorld.RunUntil(() => Top("UISelectActor"));
         NGlobal.MGame.AutoAttack = true;
-        start(team.PlayerCardIds, team.TeamId);
+        FreshWorld.Click("UISelectActor/Go");
+        WinAndGoBack(view);
+    }
+
+    /// <summary>
+    /// The battle is won, and the statistics' button goes back to the lobby, where the view the
+    /// mode's return opens is on top.
+    /// </summary>
+    private static void WinAndGoBack(string view)
+    {
         RunUntil(() => Shown("UIAnylizeData"));
         Assert.True(Shown("UIWin"));
         NContainerGame.Instance.transform.Find("UIAnylizeData").SendMessage("Back2Lobby");
