@@ -1,5 +1,5 @@
-// Stand-in for the game server: the modes' RPCs (demon tower, god road, cloister, jungling,
-// practice, arena and the online rooms).
+// Stand-in for the game server: the modes' RPCs (demon tower, god road, cloister, jungling, arena
+// and the online rooms).
 using System;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
@@ -63,16 +63,13 @@ partial class GameServer
     readonly List<int> m_arenaAwardsTaken = new List<int>();
     // The online arena's room: the one the player made (its number is the player's id), which
     // the stand-in's player enters at once, or the stand-in's own (its number is its player's id),
-    // which the player may enter; the cards each side has picked.
+    // which the player may enter. No hero is picked yet in either.
     const long MpvpRivalId = RivalId + 30;
     string m_mpvpRoom;
     bool m_mpvpOwner;
-    readonly List<OwnedCardInfo> m_mpvpPlayerCards = new List<OwnedCardInfo>();
-    readonly List<OwnedCardInfo> m_mpvpRivalCards = new List<OwnedCardInfo>();
-    // The co-op room the player made: the stand-in's player comes in at once and is in the game
+    // The co-op room the player makes: the stand-in's player comes in at once and is in the game
     // with the player; its heroes stay out of the owner's team, which plays the room's level.
     const long MpveMateId = RivalId + 40;
-    string m_mpveRoom;
 
     partial void AddModeRpcs()
     {
@@ -149,7 +146,6 @@ partial class GameServer
         m_rpcs["CreateMPVPRoom"] = rpc => CreateMPVPRoom(rpc);
         m_rpcs["EnterMPVPRoom"] = rpc => EnterMPVPRoom(rpc, EnterMPVPRoomRequest.ParseFrom(rpc.Message).RoomId);
         m_rpcs["SyncMPVPCards"] = rpc => SyncMPVPCards();
-        m_rpcs["StartMPVPSelectActor"] = rpc => null;
         m_rpcs["ExitMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         // The co-op rooms open to the player: the stand-in's player's, waiting for a partner.
@@ -163,7 +159,6 @@ partial class GameServer
             .AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(MpveMateId).Build()).Build());
         m_rpcs["GamePush"] = rpc => GamePush(rpc, GamePushRequest.ParseFrom(rpc.Message));
         m_rpcs["MPVELevelEnd"] = rpc => MPVELevelEnd(MPVELevelEndRequest.ParseFrom(rpc.Message));
-        m_rpcs["DismissRoom"] = rpc => { m_mpveRoom = null; return DismissRoomResponse.DefaultInstance; };
         m_rpcs["ResetCloisterMessage"] = rpc => ResetCloister(ResetCloisterMessageRequest.ParseFrom(rpc.Message).Layer);
     }
 
@@ -434,13 +429,12 @@ partial class GameServer
     {
         m_mpvpRoom = m_userId.ToString();
         m_mpvpOwner = true;
-        m_mpvpPlayerCards.Clear();
-        m_mpvpRivalCards.Clear();
         rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
         return CreateMPVPRoomResponse.CreateBuilder().SetRoomId(m_mpvpRoom).Build();
     }
 
-    // The stand-in's room: its owner starts the picking as soon as the player is in.
+    // The stand-in's room: the player's entry is told to the room, and its owner starts the picking
+    // as soon as the player is in.
     EnterMPVPRoomResponse EnterMPVPRoom(Rpc rpc, string room)
     {
         if (room != MpvpRivalId.ToString())
@@ -449,9 +443,8 @@ partial class GameServer
         }
         m_mpvpRoom = room;
         m_mpvpOwner = false;
-        m_mpvpPlayerCards.Clear();
-        m_mpvpRivalCards.Clear();
         // The client reads nothing of a room's pushes but their name.
+        rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
         rpc.Push("#StartMPVPSelectActorResponse", EnterMPVPRoomResponse.DefaultInstance);
         return EnterMPVPRoomResponse.DefaultInstance;
     }
@@ -465,8 +458,6 @@ partial class GameServer
         SyncMPVPCardsResponse.Builder response = SyncMPVPCardsResponse.CreateBuilder();
         response.RoomOwnerInfo = m_mpvpOwner ? SimplePlayer() : MpvpRival();
         response.RoomGuestInfo = m_mpvpOwner ? MpvpRival() : SimplePlayer();
-        response.AddRangeRoomOwnerCards(m_mpvpOwner ? m_mpvpPlayerCards : m_mpvpRivalCards);
-        response.AddRangeRoomGuestCards(m_mpvpOwner ? m_mpvpRivalCards : m_mpvpPlayerCards);
         return response.Build();
     }
 
@@ -484,9 +475,8 @@ partial class GameServer
 
     CreateRoomResponse CreateRoom(Rpc rpc)
     {
-        m_mpveRoom = "room" + m_userId;
         rpc.Push("#RoomUserInfoPush", RoomUserInfoPush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build());
-        return CreateRoomResponse.CreateBuilder().SetRoomId(m_mpveRoom).SetRoomUserInfo(RoomUser(m_userId, TeamCards())).Build();
+        return CreateRoomResponse.CreateBuilder().SetRoomId("room" + m_userId).SetRoomUserInfo(RoomUser(m_userId, TeamCards())).Build();
     }
 
     // The start is told to the owner by its answer; the room's push goes to the others.

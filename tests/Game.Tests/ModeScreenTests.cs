@@ -215,6 +215,20 @@ public class ModeScreenTests : IDisposable
     }
 
     [Fact]
+    public void OnlineArenaRoomOfTheStandInIsEnteredByItsNumber()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        FreshWorld.Click("UIOnLine/PvpPanel/Enter");
+        GameObject.Find("UIOnLine/Input/Number").GetComponent<UIInput>().value = "20031";
+        Open("UIOnLine/Input/Ok", "UILuaSelectActorPVP");
+        FreshWorld.RunUntil(() => NGlobal.MGame.MPVPPackage.GetPlayerInfo(MPVPTitle.Owner) != null);
+
+        Assert.False(NGlobal.MGame.MPVPPackage.IsRoomOwner);
+        Assert.Equal("20031", NGlobal.MGame.MPVPPackage.RoomId);
+        Assert.Equal("Duelist", NGlobal.MGame.MPVPPackage.GetPlayerInfo(MPVPTitle.Owner).NickName);
+    }
+
+    [Fact]
     public void OnlineTeamPanelListsTheOpenRooms()
     {
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
