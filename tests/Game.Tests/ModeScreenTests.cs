@@ -32,6 +32,16 @@ public class ModeScreenTests : IDisposable
 
         Assert.Equal("1", Label("UILuaPata/History"));
         Assert.Equal(2, NGlobal.MGame.PataPackage.curLayer);
+
+        // The box of the layer cleared, once.
+        Open("UILuaPata/Awards", "UIDemonTowerRankAwards");
+        Assert.Equal("1", Label("UIDemonTowerRankAwards/Layer"));
+        Assert.Equal("100", Label("UIDemonTowerRankAwards/Gold"));
+        FreshWorld.Click("UIDemonTowerRankAwards/Take");
+        FreshWorld.RunUntil(() => Label("UIDemonTowerRankAwards/Taken") == Text("demonTower_box_taken"));
+        FreshWorld.Click("UIDemonTowerRankAwards/Take");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7601), Label("UIMessageBox/Content"));
     }
 
     [Fact]
@@ -48,6 +58,21 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("2", Label("UILuaGodRoad/Stage"));
         Assert.Equal("Challenger 2", Label("UILuaGodRoad/Player"));
         Assert.False(NGlobal.MGame.godRoadCacheData.GetReward);
+    }
+
+    [Fact]
+    public void GodRoadResetGoesBackToTheFirstStageOnceADay()
+    {
+        Open("UILobbyMap/OpenGodRoad", "UILuaGodRoad");
+        Assert.Equal("1", Label("UILuaGodRoad/Resets"));
+
+        FreshWorld.Click("UILuaGodRoad/Reset");
+        FreshWorld.RunUntil(() => Label("UILuaGodRoad/Resets") == "0");
+        Assert.Equal("1", Label("UILuaGodRoad/Stage"));
+        FreshWorld.Click("UILuaGodRoad/Reset");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7603), Label("UIMessageBox/Content"));
     }
 
     [Fact]
@@ -147,6 +172,12 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("10", Label("UIPVPPanel/Ranking"));
         Assert.Equal("11", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
         Assert.Equal("4", Label("UIPVPPanel/Content/Count/Num"));
+
+        // The ranking reached brings its award (NSysRankingAward: 50 diamonds for ranks 2 to 10).
+        Open("UIPVPPanel/Awards", "UICompetitionRankAwards");
+        Assert.Equal("50", Label("UICompetitionRankAwards/Diamonds"));
+        FreshWorld.Click("UICompetitionRankAwards/Take");
+        FreshWorld.RunUntil(() => Label("UICompetitionRankAwards/Taken") == Text("competition_award_taken"));
     }
 
     /// <summary>

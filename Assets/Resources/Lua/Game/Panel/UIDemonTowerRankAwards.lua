@@ -8,8 +8,10 @@ function UIDemonTowerRankAwards.OpenPanel(self, intent)
     view = self
     local layer = NGlobal.MGame.PataPackage.demonPoint
     self:Push("_towerBoxLayer", layer)
+    -- No layer cleared yet: no box. The layer's first award is its gold, "type:id:count".
     local awards = NGlobal.SysDemonTowerList:GetDemonTowerAwards(layer)
-    self:Push("_towerBoxGold", awards.Count > 0 and awards:get_Item(0).AwardCount or 0)
+    local gold = awards ~= nil and awards.Count > 0 and string.match(awards:get_Item(0), ":(%d+)$") or "0"
+    self:Push("_towerBoxGold", gold)
 end
 
 function UIDemonTowerRankAwards.Take.Event(button)
