@@ -3,9 +3,9 @@ using com.norbelio.common.proto.client;
 
 /// <summary>
 /// Arena panel. It opens on the competition data that OpenCompetition sends and shows the
-/// player's ranking and the competitors of its first tab and the fights left; the second tab is the defence team and the
-/// fights fought. A challenge signs up for the duel with a competitor and asks for the attack team;
-/// once that team is saved the duel starts.
+/// player's ranking, the competitors of its first tab and the fights left; the second tab loads
+/// the defence team (with the fights fought, which the game keeps). A challenge signs up for the
+/// duel with a competitor and asks for the attack team; once that team is saved the duel starts.
 /// </summary>
 public class UIPVPPanel : NViewBase
 {

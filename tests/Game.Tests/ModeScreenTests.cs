@@ -58,6 +58,13 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("2", Label("UILuaGodRoad/Stage"));
         Assert.Equal("Challenger 2", Label("UILuaGodRoad/Player"));
         Assert.False(NGlobal.MGame.godRoadCacheData.GetReward);
+
+        // The box of the stage won: its gold is the player's once the reward is seen.
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        Open("UILuaGodRoad/Box", "UILuaCommonReward");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
+        Assert.True(NGlobal.MGame.godRoadCacheData.GetReward);
     }
 
     [Fact]
