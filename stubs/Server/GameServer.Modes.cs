@@ -1,0 +1,518 @@
+// Stand-in for the game server: the modes' RPCs (demon tower, god road, cloister, jungling, arena
+// and the online rooms).
+using System;
+using System.Collections.Generic;
+using Google.ProtocolBuffers;
+using com.norbelio.common.proto.client;
+
+partial class GameServer
+{
+    // The other players the modes put against the player.
+    const long RivalId = 20001;
+    // Text keys of the refusals.
+    const int TowerNoBox = 7601;
+    const int TowerNoSkip = 7602;
+    const int GodRoadNoReset = 7603;
+    const int GodRoadNoBox = 7604;
+    const int CloisterLocked = 7605;
+    const int JunglingOut = 7606;
+    const int JunglingNotBack = 7607;
+    const int ArenaNoRival = 7608;
+    const int ArenaNoAward = 7609;
+    const int MpvpNoRoom = 7610;
+
+    // The demon tower: the layer to climb (1 for a player who has cleared none) and the best
+    // layer cleared.
+    int m_towerLayer = 1;
+    int m_towerPoint;
+    // The layers whose box the player has taken; a box gives the gold of its layer's award
+    // (NSysDemonTower: 100 for layer 1, 200 for layer 2).
+    readonly List<int> m_towerBoxes = new List<int>();
+    // The god road: the gold of each stage's box, the stage reached (from 1), whether the box of
+    // the stage cleared last is taken, and the resets left today.
+    static readonly int[] GodRoadGold = { 100, 200, 300 };
+    int m_godRoadStage = 1;
+    bool m_godRoadBoxTaken = true;
+    int m_godRoadResets = 1;
+    // The cloister: its rows by rank (from 1), each a player to beat, and the player's cards that
+    // have fought there (frozen until the next day). A reset of a row costs diamonds, as the
+    // client's config cloisterResetCostRmb says.
+    const int CloisterResetCost = 50;
+    readonly List<CloisterItemMessage> m_cloister = new List<CloisterItemMessage>();
+    readonly List<int> m_cloisterFrozen = new List<int>();
+    // The jungling (NSysAutoJunglingConfig's JunglingID 1): its team (PlayerTeam_Auto_Jungling_1,
+    // at first the player's team), when it went out and comes back, and its status. The stand-in's
+    // jungling takes a second, so that its reward is there to take within a test.
+    const int JunglingId = 1;
+    const int JunglingTeamId = 21;
+    const int JunglingSeconds = 1;
+    string m_junglingCardIds;
+    int m_junglingStart;
+    int m_junglingEnd;
+    JunglingStatus m_junglingStatus = JunglingStatus.READY;
+    // The arena: the player's ranking, the players ranked just above it (the ones the player may
+    // challenge), the duel signed up for and the sign of the one started, the fights today.
+    int m_arenaRank = 11;
+    readonly List<Competitor> m_arenaRivals = new List<Competitor>();
+    Competitor m_arenaRival;
+    string m_arenaSign = string.Empty;
+    int m_arenaFights;
+    // The arena's ranking awards (NSysRankingAward, ranking type 1): id, best and worst ranking,
+    // diamonds; and the ones taken.
+    static readonly int[][] ArenaAwards = { new[] { 1, 1, 1, 100 }, new[] { 2, 2, 10, 50 } };
+    readonly List<int> m_arenaAwardsTaken = new List<int>();
+    // The online arena's room: the one the player made (its number is the player's id), which
+    // the stand-in's player enters at once, or the stand-in's own (its number is its player's id),
+    // which the player may enter. No hero is picked yet in either.
+    const long MpvpRivalId = RivalId + 30;
+    string m_mpvpRoom;
+    bool m_mpvpOwner;
+    // The co-op room the player makes: the stand-in's player comes in at once and is in the game
+    // with the player; its heroes stay out of the owner's team, which plays the room's level.
+    const long MpveMateId = RivalId + 40;
+
+    partial void AddModeRpcs()
+    {
+        // Three rows: the first open, the others locked until the one before is beaten; the row
+        // of rank r fields r heroes. ResetTime counts the times the row has been fought for (the
+        // drop table's level).
+        for (int rank = 1; rank <= 3; rank++)
+        {
+            CloisterItemMessage.Builder item = CloisterItemMessage.CreateBuilder();
+            item.PlayerInfo = PlayerInfo.CreateBuilder().SetUserId(RivalId + rank).SetNickName("Guardian " + rank).SetLevel(10).Build();
+            // A guardian's cards are the player's heroes (their [2] is the health a cloister
+            // guardian has left).
+            for (int i = 0; i < rank && i < m_cards.Count; i++)
+            {
+                item.AddOwnedCardInfos(m_cards[i].ToBuilder().SetUserId(RivalId + rank).Build());
+            }
+            item.State = rank == 1 ? RuneItemState.UNLOCKED : RuneItemState.LOCKED;
+            item.ResetTime = 1;
+            m_cloister.Add(item.Build());
+        }
+        m_junglingCardIds = m_teamCardIds;
+        // Rivals ranked 8 to 10: the one ranked r fields the player's last 11 - r heroes, with half
+        // their health (the one ranked 10 the mage alone, whom the player's team beats within the
+        // arena's time).
+        for (int rank = 8; rank <= 10; rank++)
+        {
+            Competitor.Builder rival = Competitor.CreateBuilder();
+            rival.UserId = RivalId + 10 + rank;
+            rival.UserName = "Rival " + rank;
+            rival.UserLevel = 10;
+            rival.Ranking = rank;
+            for (int i = m_cards.Count - (11 - rank); i < m_cards.Count; i++)
+            {
+                OwnedCardInfo card = m_cards[i];
+                rival.AddCompetitorActors(CompetitorActor.CreateBuilder().SetPlayerActorId(card.Id).SetActorId(card.ActorId)
+                    .SetQuality(card.Quality).SetStar(card.Star).SetLevel(card.Level).Build());
+            }
+            m_arenaRivals.Add(rival.Build());
+        }
+        m_rpcs["SyncDemonTower"] = rpc => Tower();
+        m_rpcs["DemonTowerStart"] = rpc => DemonTowerStartResponse.CreateBuilder()
+            .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
+        m_rpcs["DemonTowerEnd"] = rpc => DemonTowerEnd(DemonTowerEndRequest.ParseFrom(rpc.Message));
+        m_rpcs["DemonTowerBoxReward"] = rpc => DemonTowerBoxReward(DemonTowerBoxRewardRequest.ParseFrom(rpc.Message).Layer);
+        // The tower never goes back a layer here, so there is never a layer below the best to skip to.
+        m_rpcs["DemonTowerSkipLayer"] = rpc => { throw new Refused(TowerNoSkip); };
+        m_rpcs["GodRoad"] = rpc => GodRoad(GodRoadRequest.ParseFrom(rpc.Message).Isreset);
+        m_rpcs["GodRoadStart"] = rpc => GodRoadStartResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(TeamCards()).Build();
+        m_rpcs["GodRoadEnd"] = rpc => GodRoadEnd(GodRoadEndRequest.ParseFrom(rpc.Message));
+        m_rpcs["GodRoadBoxReward"] = rpc => GodRoadBoxReward();
+        m_rpcs["SyncCloister"] = rpc => SyncCloisterResponse.CreateBuilder().AddRangeItems(m_cloister).AddRangeFreezePlayerCardIds(m_cloisterFrozen).Build();
+        m_rpcs["CloisterStart"] = rpc => CloisterStart(CloisterStartRequest.ParseFrom(rpc.Message).Ranking);
+        m_rpcs["CloisterClear"] = rpc => CloisterClear(CloisterClearRequest.ParseFrom(rpc.Message));
+        m_rpcs["SyncJunglingPlayerTeam"] = rpc => SyncJunglingPlayerTeamResponse.CreateBuilder().AddJunglingTeamResponse(Jungling()).Build();
+        m_rpcs["UpdatePlayerTeamList"] = rpc => UpdatePlayerTeamList(UpdatePlayerTeamListRequest.ParseFrom(rpc.Message));
+        m_rpcs["StartJungling"] = rpc => StartJungling();
+        m_rpcs["RewardJunglingAward"] = rpc => RewardJunglingAward();
+        m_rpcs["OpenCompetition"] = rpc => OpenCompetition();
+        m_rpcs["ReadyCompetition"] = rpc => { m_arenaRival = ReadyCompetitionRequest.ParseFrom(rpc.Message).Competitor; return null; };
+        m_rpcs["StartCompetition"] = rpc => StartCompetition(StartCompetitionRequest.ParseFrom(rpc.Message));
+        m_rpcs["EndCompetition"] = rpc => EndCompetition(EndCompetitionRequest.ParseFrom(rpc.Message));
+        // The arena's ranking awards here; the other rankings' awards stay with the handler before.
+        Func<Rpc, IMessageLite> otherAwards;
+        m_rpcs.TryGetValue("RewardRankingAward", out otherAwards);
+        m_rpcs["RewardRankingAward"] = rpc =>
+        {
+            RewardRankingAwardRequest request = RewardRankingAwardRequest.ParseFrom(rpc.Message);
+            if (request.RankingType == RankingType.RT_ARENA)
+            {
+                return ArenaAward(request.RankingAwardId);
+            }
+            return otherAwards != null ? otherAwards(rpc) : null;
+        };
+        m_rpcs["CreateMPVPRoom"] = rpc => CreateMPVPRoom(rpc);
+        m_rpcs["EnterMPVPRoom"] = rpc => EnterMPVPRoom(rpc, EnterMPVPRoomRequest.ParseFrom(rpc.Message).RoomId);
+        m_rpcs["SyncMPVPCards"] = rpc => SyncMPVPCards();
+        m_rpcs["ExitMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
+        m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
+        // The co-op rooms open to the player: the stand-in's player's, waiting for a partner.
+        m_rpcs["RoomGameList"] = rpc => RoomGameListResponse.CreateBuilder().AddRoomGameInfo(RoomGameInfo.DefaultInstance).Build();
+        m_rpcs["CreateRoom"] = rpc => CreateRoom(rpc);
+        m_rpcs["StartRoomGame"] = rpc => StartRoomGameResponse.CreateBuilder().SetStartRoomGamePush(RoomStart()).Build();
+        m_rpcs["MPVELevelStart"] = rpc => MPVELevelStartResponse.CreateBuilder()
+            .SetLevelStartResponse(LevelStartResponse.DefaultInstance).SetSyncHeart(Heart()).Build();
+        m_rpcs["MPVEEnter"] = rpc => Push(rpc, "#MPVEEnterResponse", MPVEEnterResponse.CreateBuilder()
+            .AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(m_userId).Build())
+            .AddRoomGameMember(RoomGameMember.CreateBuilder().SetUserId(MpveMateId).Build()).Build());
+        m_rpcs["GamePush"] = rpc => GamePush(rpc, GamePushRequest.ParseFrom(rpc.Message));
+        m_rpcs["MPVELevelEnd"] = rpc => MPVELevelEnd(MPVELevelEndRequest.ParseFrom(rpc.Message));
+        m_rpcs["ResetCloisterMessage"] = rpc => ResetCloister(ResetCloisterMessageRequest.ParseFrom(rpc.Message).Layer);
+    }
+
+    SyncDemonTowerResponse Tower()
+    {
+        return SyncDemonTowerResponse.CreateBuilder().SetLayer(m_towerLayer).SetDemonPoint(m_towerPoint).Build();
+    }
+
+    // A cleared layer is the player's best and the next one is the one to climb.
+    DemonTowerEndResponse DemonTowerEnd(DemonTowerEndRequest request)
+    {
+        if (request.LevelClear)
+        {
+            m_towerPoint = m_towerLayer;
+            m_towerLayer++;
+        }
+        return DemonTowerEndResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetPlayerInfo(Info()).SetRes(Tower()).Build();
+    }
+
+    DemonTowerBoxRewardResponse DemonTowerBoxReward(int layer)
+    {
+        if (layer < 1 || layer > m_towerPoint || m_towerBoxes.Contains(layer))
+        {
+            throw new Refused(TowerNoBox);
+        }
+        m_towerBoxes.Add(layer);
+        m_gold += 100 * layer;
+        return DemonTowerBoxRewardResponse.CreateBuilder().SetRes(Tower()).Build();
+    }
+
+    // The player met at the road's stage: a level 10 player who fields as many of the heroes the
+    // player has as the stage's number.
+    GodRoadResponse Road()
+    {
+        GodRoadResponse.Builder road = GodRoadResponse.CreateBuilder();
+        road.AddRangeRewardGoldNums(GodRoadGold);
+        road.GodItem = GodRoadItem.CreateBuilder().SetPalyerName("Challenger " + m_godRoadStage).SetPlayerLevel(10).Build();
+        road.RemainResetCount = m_godRoadResets;
+        road.CurrentItem = m_godRoadStage;
+        road.GetReward = m_godRoadBoxTaken;
+        for (int i = 0; i < m_godRoadStage && i < m_cards.Count; i++)
+        {
+            road.AddPlayerCards(m_cards[i].ToBuilder().SetUserId(RivalId).Build());
+        }
+        return road.Build();
+    }
+
+    // A reset sends the player back to the first stage, once a day.
+    GodRoadResponse GodRoad(bool reset)
+    {
+        if (reset)
+        {
+            if (m_godRoadResets == 0)
+            {
+                throw new Refused(GodRoadNoReset);
+            }
+            m_godRoadResets--;
+            m_godRoadStage = 1;
+            m_godRoadBoxTaken = true;
+        }
+        return Road();
+    }
+
+    // A won stage leads to the next one and leaves its box to take.
+    GodRoadEndResponse GodRoadEnd(GodRoadEndRequest request)
+    {
+        if (request.LevelClear && m_godRoadStage <= GodRoadGold.Length)
+        {
+            m_godRoadStage++;
+            m_godRoadBoxTaken = false;
+        }
+        return GodRoadEndResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(TeamCards()).SetData(Road()).Build();
+    }
+
+    GodRoadBoxRewardResponse GodRoadBoxReward()
+    {
+        if (m_godRoadBoxTaken)
+        {
+            throw new Refused(GodRoadNoBox);
+        }
+        m_godRoadBoxTaken = true;
+        m_gold += GodRoadGold[m_godRoadStage - 2];
+        return GodRoadBoxRewardResponse.CreateBuilder().SetRewards(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    // The rank being fought; the client reads the rank of its start again at the end.
+    int m_cloisterRank;
+
+    CloisterStartResponse CloisterStart(int rank)
+    {
+        if (rank < 1 || rank > m_cloister.Count || m_cloister[rank - 1].State != RuneItemState.UNLOCKED)
+        {
+            throw new Refused(CloisterLocked);
+        }
+        m_cloisterRank = rank;
+        return CloisterStartResponse.CreateBuilder()
+            .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
+    }
+
+    // A beaten guardian's row is complete, opens the next one and gives the gold of its drop
+    // (NSysCloisterDropItem: 200 for rank 1 fought for the first time); the team is frozen.
+    CloisterClearResponse CloisterClear(CloisterClearRequest request)
+    {
+        int index = m_cloisterRank - 1;
+        if (request.Result)
+        {
+            m_cloister[index] = m_cloister[index].ToBuilder().SetState(RuneItemState.COMPLETE).Build();
+            if (index + 1 < m_cloister.Count && m_cloister[index + 1].State == RuneItemState.LOCKED)
+            {
+                m_cloister[index + 1] = m_cloister[index + 1].ToBuilder().SetState(RuneItemState.UNLOCKED).Build();
+            }
+            m_gold += 200;
+        }
+        foreach (OwnedCardInfo card in TeamCards())
+        {
+            if (!m_cloisterFrozen.Contains(card.Id))
+            {
+                m_cloisterFrozen.Add(card.Id);
+            }
+        }
+        return CloisterClearResponse.CreateBuilder().SetResult(true).SetRuneItem(m_cloister[index]).SetPlayerInfo(Info()).Build();
+    }
+
+    // A reset row may be fought again, for its next drop.
+    ResetCloisterMessageResponse ResetCloister(int rank)
+    {
+        Pay(0, CloisterResetCost);
+        CloisterItemMessage item = m_cloister[rank - 1];
+        m_cloister[rank - 1] = item.ToBuilder().SetState(RuneItemState.UNLOCKED).SetResetTime(item.ResetTime + 1).Build();
+        return ResetCloisterMessageResponse.CreateBuilder().SetItem(m_cloister[rank - 1]).Build();
+    }
+
+    JunglingTeamResponse Jungling()
+    {
+        JunglingTeamResponse.Builder jungling = JunglingTeamResponse.CreateBuilder();
+        jungling.JunglingId = JunglingId;
+        jungling.JunglingStartTime = m_junglingStart;
+        jungling.JunglingEndTime = m_junglingEnd;
+        jungling.JunglingStatus = m_junglingStatus;
+        jungling.PlayerTeamResponse = PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_junglingCardIds).SetTeamId(JunglingTeamId).Build();
+        return jungling.Build();
+    }
+
+    IMessageLite UpdatePlayerTeamList(UpdatePlayerTeamListRequest request)
+    {
+        foreach (UpdatePlayerTeamRequest team in request.PlayerTeamListList)
+        {
+            if (team.TeamId == JunglingTeamId)
+            {
+                m_junglingCardIds = team.PlayerCardIds;
+            }
+        }
+        return null;
+    }
+
+    StartJunglingResponse StartJungling()
+    {
+        if (m_junglingStatus == JunglingStatus.JUNGLING)
+        {
+            throw new Refused(JunglingOut);
+        }
+        m_junglingStart = Now();
+        m_junglingEnd = m_junglingStart + JunglingSeconds;
+        m_junglingStatus = JunglingStatus.JUNGLING;
+        return StartJunglingResponse.CreateBuilder().SetJunglingStartTime(m_junglingStart).SetJunglingEndTime(m_junglingEnd).Build();
+    }
+
+    // A team back from the jungling brings the gold of its award (NSysAutoJunglingConfig: 100 for
+    // the first grade) and is free again, as the client marks it.
+    RewardJunglingAwardResponse RewardJunglingAward()
+    {
+        if (m_junglingStatus != JunglingStatus.JUNGLING || Now() < m_junglingEnd)
+        {
+            throw new Refused(JunglingNotBack);
+        }
+        m_junglingStatus = JunglingStatus.NONE;
+        m_junglingStart = m_junglingEnd = 0;
+        m_gold += 100;
+        return RewardJunglingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    static int Now()
+    {
+        return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+    }
+
+    OpenCompetitionResponse OpenCompetition()
+    {
+        OpenCompetitionResponse.Builder response = OpenCompetitionResponse.CreateBuilder();
+        response.Ranking = m_arenaRank;
+        response.CompetitionedNum = m_arenaFights;
+        SyncRankingAwardResponse.Builder awards = SyncRankingAwardResponse.CreateBuilder();
+        foreach (int[] award in ArenaAwards)
+        {
+            if (ArenaAwardReached(award) && !m_arenaAwardsTaken.Contains(award[0]))
+            {
+                awards.AddRankingAwardId(award[0]);
+            }
+        }
+        response.SyncRankingAwardResponse = awards.Build();
+        response.AddRangeCompetitors(m_arenaRivals);
+        return response.Build();
+    }
+
+    // The duel signed up for: the rival's heroes (the ones it shows, at half health), against the
+    // player's team.
+    StartCompetitionResponse StartCompetition(StartCompetitionRequest request)
+    {
+        if (m_arenaRival == null || m_arenaRival.UserId != request.CompetitorUserId)
+        {
+            throw new Refused(ArenaNoRival);
+        }
+        m_arenaSign = "duel" + m_arenaRival.UserId + "-" + (m_arenaFights + 1);
+        StartCompetitionResponse.Builder response = StartCompetitionResponse.CreateBuilder();
+        response.CompetitionSign = m_arenaSign;
+        foreach (CompetitorActor actor in m_arenaRival.CompetitorActorsList)
+        {
+            OwnedCardInfo card = m_cards.Find(owned => owned.Id == actor.PlayerActorId);
+            response.AddOwnedCardInfos(card.ToBuilder().SetUserId(m_arenaRival.UserId).SetBlood(card.Blood / 2).Build());
+        }
+        response.AddRangeOwnedCardInfo(TeamCards());
+        return response.Build();
+    }
+
+    // A won duel against a better ranked rival swaps the two rankings.
+    EndCompetitionResponse EndCompetition(EndCompetitionRequest request)
+    {
+        if (request.CompetitionSign != m_arenaSign || m_arenaRival == null)
+        {
+            throw new Refused(ArenaNoRival);
+        }
+        m_arenaFights++;
+        if (request.Result && m_arenaRival.Ranking < m_arenaRank)
+        {
+            int index = m_arenaRivals.FindIndex(rival => rival.UserId == m_arenaRival.UserId);
+            int rank = m_arenaRival.Ranking;
+            m_arenaRivals[index] = m_arenaRival.ToBuilder().SetRanking(m_arenaRank).Build();
+            m_arenaRank = rank;
+        }
+        m_arenaRival = null;
+        m_arenaSign = string.Empty;
+        return EndCompetitionResponse.CreateBuilder().SetCompetitionedNum(m_arenaFights).SetRanking(m_arenaRank).SetPlayerInfo(Info()).Build();
+    }
+
+    bool ArenaAwardReached(int[] award)
+    {
+        return m_arenaRank >= award[1] && m_arenaRank <= award[2];
+    }
+
+    RewardRankingAwardResponse ArenaAward(int id)
+    {
+        int[] award = Array.Find(ArenaAwards, a => a[0] == id);
+        if (award == null || !ArenaAwardReached(award) || m_arenaAwardsTaken.Contains(id))
+        {
+            throw new Refused(ArenaNoAward);
+        }
+        m_arenaAwardsTaken.Add(id);
+        m_rmb += award[3];
+        return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    SimplePlayerInfo MpvpRival()
+    {
+        return SimplePlayerInfo.CreateBuilder().SetUserId(MpvpRivalId).SetNickName("Duelist").SetLevel(10).SetZoneId(1).Build();
+    }
+
+    CreateMPVPRoomResponse CreateMPVPRoom(Rpc rpc)
+    {
+        m_mpvpRoom = m_userId.ToString();
+        m_mpvpOwner = true;
+        rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
+        return CreateMPVPRoomResponse.CreateBuilder().SetRoomId(m_mpvpRoom).Build();
+    }
+
+    // The stand-in's room: the player's entry is told to the room, and its owner starts the picking
+    // as soon as the player is in.
+    EnterMPVPRoomResponse EnterMPVPRoom(Rpc rpc, string room)
+    {
+        if (room != MpvpRivalId.ToString())
+        {
+            throw new Refused(MpvpNoRoom);
+        }
+        m_mpvpRoom = room;
+        m_mpvpOwner = false;
+        // The client reads nothing of a room's pushes but their name.
+        rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
+        rpc.Push("#StartMPVPSelectActorResponse", EnterMPVPRoomResponse.DefaultInstance);
+        return EnterMPVPRoomResponse.DefaultInstance;
+    }
+
+    SyncMPVPCardsResponse SyncMPVPCards()
+    {
+        if (m_mpvpRoom == null)
+        {
+            throw new Refused(MpvpNoRoom);
+        }
+        SyncMPVPCardsResponse.Builder response = SyncMPVPCardsResponse.CreateBuilder();
+        response.RoomOwnerInfo = m_mpvpOwner ? SimplePlayer() : MpvpRival();
+        response.RoomGuestInfo = m_mpvpOwner ? MpvpRival() : SimplePlayer();
+        return response.Build();
+    }
+
+    RoomUserInfo RoomUser(long userId, IEnumerable<OwnedCardInfo> cards)
+    {
+        return RoomUserInfo.CreateBuilder().SetUserId(userId).AddRangeOwnedCardInfo(cards).Build();
+    }
+
+    // The owner first (the client takes the first user as the owner, and its cards as the game's).
+    IEnumerable<RoomUserInfo> RoomUsers()
+    {
+        yield return RoomUser(m_userId, TeamCards());
+        yield return RoomUser(MpveMateId, new[] { m_cards[0].ToBuilder().SetUserId(MpveMateId).Build() });
+    }
+
+    CreateRoomResponse CreateRoom(Rpc rpc)
+    {
+        rpc.Push("#RoomUserInfoPush", RoomUserInfoPush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build());
+        return CreateRoomResponse.CreateBuilder().SetRoomId("room" + m_userId).SetRoomUserInfo(RoomUser(m_userId, TeamCards())).Build();
+    }
+
+    // The start is told to the owner by its answer; the room's push goes to the others.
+    StartRoomGamePush RoomStart()
+    {
+        return StartRoomGamePush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build();
+    }
+
+    // The stand-in's player is ready when the owner is: its prepare answers the owner's.
+    IMessageLite GamePush(Rpc rpc, GamePushRequest request)
+    {
+        const int DataPrepare = 1;
+        if ((int)request.Data.DataType == DataPrepare)
+        {
+            // The owner's "zone_id" with the stand-in's id (NUtils.ParseStringValue).
+            string[] player = NUtils.ParseStringValue(request.Data.Data);
+            player[player.Length - 1] = MpveMateId.ToString();
+            GameData mate = request.Data.ToBuilder().SetData(NUtils.FormatStringValue(player)).Build();
+            rpc.Push("#GameData", mate);
+        }
+        return null;
+    }
+
+    // A won co-op level gives the owner the level's gold.
+    MPVELevelEndResponse MPVELevelEnd(MPVELevelEndRequest request)
+    {
+        LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder();
+        end.Result = request.LevelClear;
+        if (request.LevelClear)
+        {
+            m_gold += 100;
+            end.GoldAdd = 100;
+        }
+        end.PlayerInfo = Info();
+        end.SyncHeart = Heart();
+        end.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        return MPVELevelEndResponse.CreateBuilder().SetLevelEndResponse(end).Build();
+    }
+}

@@ -1,0 +1,354 @@
+using System;
+using System.Diagnostics;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using com.norbelio.common.proto.client;
+using Xunit;
+
+/// <summary>
+/// The lobby's modes, each from its map button: the demon tower, the god road, the cloister, the
+/// jungling, the arena and the online rooms. A fight goes through the team screen, is played by
+/// the battle's auto attack, and its statistics lead back to the lobby.
+/// </summary>
+public class ModeScreenTests : IDisposable
+{
+    private readonly TcpListener m_server = FreshWorld.Lobby();
+
+    public void Dispose()
+    {
+        m_server.Stop();
+    }
+
+    [Fact]
+    public void DemonTowerFightClimbsALayerAndTheTowerOpensAgainOnTheNext()
+    {
+        Open("UILobbyMap/OpenPataPanel", "UILuaPata");
+        Assert.Equal("0", Label("UILuaPata/History"));
+        Assert.Equal(110101, NGlobal.SysDemonTowerList.GetLevelIdByLayer(NGlobal.MGame.PataPackage.curLayer));
+
+        FreshWorld.Click("UILuaPata/Fight");
+        PlayTeam("UILuaPata");
+
+        Assert.Equal("1", Label("UILuaPata/History"));
+        Assert.Equal(2, NGlobal.MGame.PataPackage.curLayer);
+
+        // The box of the layer cleared, once.
+        Open("UILuaPata/Awards", "UIDemonTowerRankAwards");
+        Assert.Equal("1", Label("UIDemonTowerRankAwards/Layer"));
+        Assert.Equal("100", Label("UIDemonTowerRankAwards/Gold"));
+        FreshWorld.Click("UIDemonTowerRankAwards/Take");
+        FreshWorld.RunUntil(() => Label("UIDemonTowerRankAwards/Taken") == Text("demonTower_box_taken"));
+        FreshWorld.Click("UIDemonTowerRankAwards/Take");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7601), Label("UIMessageBox/Content"));
+    }
+
+    [Fact]
+    public void GodRoadFightBeatsTheStagesPlayerAndTheRoadShowsTheNextStage()
+    {
+        Open("UILobbyMap/OpenGodRoad", "UILuaGodRoad");
+        Assert.Equal("1", Label("UILuaGodRoad/Stage"));
+        Assert.Equal("Challenger 1", Label("UILuaGodRoad/Player"));
+        Assert.Equal("100", Label("UILuaGodRoad/Gold"));
+
+        FreshWorld.Click("UILuaGodRoad/Fight");
+        PlayTeam("UILuaGodRoad");
+
+        Assert.Equal("2", Label("UILuaGodRoad/Stage"));
+        Assert.Equal("Challenger 2", Label("UILuaGodRoad/Player"));
+        Assert.False(NGlobal.MGame.godRoadCacheData.GetReward);
+
+        // The box of the stage won: its gold is the player's once the reward is seen.
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        Open("UILuaGodRoad/Box", "UILuaCommonReward");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
+        Assert.True(NGlobal.MGame.godRoadCacheData.GetReward);
+    }
+
+    [Fact]
+    public void GodRoadResetGoesBackToTheFirstStageOnceADay()
+    {
+        Open("UILobbyMap/OpenGodRoad", "UILuaGodRoad");
+        Assert.Equal("1", Label("UILuaGodRoad/Resets"));
+
+        FreshWorld.Click("UILuaGodRoad/Reset");
+        FreshWorld.RunUntil(() => Label("UILuaGodRoad/Resets") == "0");
+        Assert.Equal("1", Label("UILuaGodRoad/Stage"));
+        FreshWorld.Click("UILuaGodRoad/Reset");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7603), Label("UIMessageBox/Content"));
+    }
+
+    [Fact]
+    public void CloisterFightBeatsTheFirstGuardianForItsDropAndOpensTheNextRank()
+    {
+        Open("UILobbyMap/OpenCloisterPanel", "UILuaCloister");
+        Assert.Equal("Guardian 1", Label("UILuaCloister/Rank1/Player"));
+        Assert.Equal(Text("cloister_open"), Label("UILuaCloister/Rank1/State"));
+        Assert.Equal(Text("cloister_locked"), Label("UILuaCloister/Rank2/State"));
+        Open("UILuaCloister/Rank1", "UILuaCloisterInfo");
+        Assert.Equal("1", Label("UILuaCloisterInfo/Heroes"));
+
+        FreshWorld.Click("UILuaCloisterInfo/Fight");
+        PlayTeam("UILuaCommonReward");
+
+        // The drop of rank 1 is shown over the cloister; the player's gold is the fight's answer's
+        // once it is seen.
+        Assert.Equal(50000, NGlobal.MGame.playerInfo.Gold);
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => Top("UILuaCloister"));
+        HeadlessPlayer.RunFrame();
+        Assert.Equal(50200, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(Text("cloister_complete"), Label("UILuaCloister/Rank1/State"));
+        Assert.Equal(Text("cloister_open"), Label("UILuaCloister/Rank2/State"));
+    }
+
+    [Fact]
+    public void CloisterResetOfARankTakesItsDiamondsAtTheServer()
+    {
+        Open("UILobbyMap/OpenCloisterPanel", "UILuaCloister");
+        Open("UILuaCloister/Rank1", "UILuaCloisterInfo");
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+
+        FreshWorld.Click("UILuaCloisterInfo/Reset");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Rmb == diamonds - 50);
+
+        Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
+        Assert.Equal(Text("cloister_open"), Label("UILuaCloisterInfo/State"));
+        // The server took them: the next answer that carries the player says so.
+        bool synced = false;
+        NGlobal.MGame.CloisterPackage.LoadData(() => synced = true);
+        FreshWorld.RunUntil(() => synced);
+        Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
+    }
+
+    [Fact]
+    public void JunglingTeamGoesOutAndBringsItsGoldBack()
+    {
+        Open("UILobbyMap/OpenAutoJungling", "UILuaAutoJungling");
+        Assert.Equal(Text("jungling_ready"), Label("UILuaAutoJungling/State"));
+        Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
+        Assert.Equal("Knight", Label("UIJunglingSelectActor/Hero1/Name"));
+        Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
+        FreshWorld.Click("UIJunglingSelectActor/Hero1");
+        Assert.Equal(Text("jungling_hero_out"), Label("UIJunglingSelectActor/Hero1/In"));
+        FreshWorld.Click("UIJunglingSelectActor/Hero1");
+        Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
+        FreshWorld.Click("UIJunglingSelectActor/Confirm");
+
+        FreshWorld.Click("UILuaAutoJungling/Start");
+        FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_out"));
+        // The stand-in's jungling takes a second.
+        Thread.Sleep(1100);
+        FreshWorld.Click("UILuaAutoJungling/Reward");
+        FreshWorld.RunUntil(() => Top("UILuaCommonReward"));
+
+        Assert.Equal(50100, NGlobal.MGame.playerInfo.Gold);
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_free"));
+    }
+
+    [Fact]
+    public void ArenaListsItsRivalsSetsItsTeamsAndAWonDuelTakesTheRivalsRanking()
+    {
+        Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
+        Assert.Equal("11", Label("UIPVPPanel/Ranking"));
+        Assert.Equal("Rival 8", Label("UIPVPPanel/Competitors/Rival0/Name"));
+        Assert.Equal("10", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
+        Assert.Equal("5", Label("UIPVPPanel/Content/Count/Num"));
+
+        // The defence team: its tab shows it, its reform goes through the team screen.
+        FreshWorld.Click("UIPVPPanel/Tab1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIPVPPanel/Defence/Hero2"));
+        Open("UIPVPPanel/Defence/Reform", "UISelectActor");
+        FreshWorld.Click("UISelectActor/Go");
+        FreshWorld.RunUntil(() => Top("UIPVPPanel"));
+
+        // The attack team for the duel with the rival ranked 10, then the duel.
+        FreshWorld.Click("UIPVPPanel/Tab0");
+        FreshWorld.Click("UIPVPPanel/Competitors/Rival2");
+        PlayTeam("UIProfit");
+
+        // The profit panel leads back to the arena, as the server ranks the player now.
+        FreshWorld.Click("UIProfit/Close");
+        FreshWorld.RunUntil(() => Top("UIPVPPanel"));
+        HeadlessPlayer.RunFrame();
+        Assert.Equal("10", Label("UIPVPPanel/Ranking"));
+        Assert.Equal("11", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
+        Assert.Equal("4", Label("UIPVPPanel/Content/Count/Num"));
+
+        // The ranking reached brings its award (NSysRankingAward: 50 diamonds for ranks 2 to 10).
+        Open("UIPVPPanel/Awards", "UICompetitionRankAwards");
+        Assert.Equal("50", Label("UICompetitionRankAwards/Diamonds"));
+        FreshWorld.Click("UICompetitionRankAwards/Take");
+        FreshWorld.RunUntil(() => Label("UICompetitionRankAwards/Taken") == Text("competition_award_taken"));
+    }
+
+    /// <summary>
+    /// A co-op room made on the become map: its level's info starts the team as the room's owner
+    /// (in the online mode the info asks the co-op team, RequestPlayerTeam(2, true)), the team of
+    /// two makes the room, the stand-in's player comes in, the owner starts and the room's level
+    /// is played; the result leads back to the online menu.
+    /// </summary>
+    [Fact]
+    public void CoOpRoomIsMadeTheStandInComesInAndItsLevelIsPlayed()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        FreshWorld.Click("UIOnLine/Team");
+        FreshWorld.Click("UIOnLine/TeamPanel/Create");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIBecomeLevel/Becomes/Become0"));
+        FreshWorld.Click("UIBecomeLevel/Becomes/Become0");
+        FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+        FreshWorld.RunUntil(() => Top("UILevelInfo"));
+        NToLuaInterface.RequestPlayerTeam(2, true);
+        // The co-op team takes two heroes: the third, once its model stands in its slot, goes off.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point2")
+            && GameObject.Find("UISelectActor/Point2").GetComponent<NEventHeroPlay>().actorid == 10003);
+        FreshWorld.Click("UISelectActor/Slot2");
+        FreshWorld.Click("UISelectActor/Go");
+
+        FreshWorld.RunUntil(() => Top("UIOnLineTeam") && Label("UIOnLineTeam/Members") == "2");
+        NGlobal.MGame.AutoAttack = true;
+        FreshWorld.Click("UIOnLineTeam/Start");
+        RunUntil(() => Shown("UIAnylizeData"));
+        Assert.Equal(EGameType.EGT_MPVE, NGlobal.MBattleField.LevelSceneData.gameType);
+        WinAndGoBack("UIProfit");
+
+        FreshWorld.Click("UIProfit/Close");
+        FreshWorld.RunUntil(() => Top("UIOnLine"));
+    }
+
+    [Fact]
+    public void OnlineArenaWantsFourBlueHeroes()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        Assert.True(NGlobal.MGame.IsOnline);
+
+        FreshWorld.Click("UIOnLine/Pvp");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UITips/Text"));
+
+        Assert.Equal(Text("online_pvp_4lan"), Label("UITips/Text"));
+    }
+
+    /// <summary>
+    /// The online arena's room as the panel's button makes it (a player with four blue heroes
+    /// reaches it): the stand-in's player enters it and the owner starts the picking.
+    /// </summary>
+    [Fact]
+    public void OnlineArenaRoomIsMadeTheStandInEntersAndThePickingStarts()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        Open("UIOnLine/PvpPanel/Create", "UILuaOnLinePVP");
+        FreshWorld.RunUntil(() => Label("UILuaOnLinePVP/Guest") != "");
+        Assert.Equal("10001", Label("UILuaOnLinePVP/Room"));
+        Assert.Equal(NGlobal.MGame.playerInfo.NickName, Label("UILuaOnLinePVP/Owner"));
+        Assert.Equal("Duelist", Label("UILuaOnLinePVP/Guest"));
+
+        Open("UILuaOnLinePVP/Start", "UILuaSelectActorPVP");
+        Assert.True(NGlobal.MGame.MPVPPackage.IsRoomOwner);
+        Assert.True(NGlobal.MGame.MPVPPackage.CanStart());
+    }
+
+    [Fact]
+    public void OnlineArenaRoomOfTheStandInIsEnteredByItsNumber()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        FreshWorld.Click("UIOnLine/PvpPanel/Enter");
+        GameObject.Find("UIOnLine/Input/Number").GetComponent<UIInput>().value = "20031";
+        Open("UIOnLine/Input/Ok", "UILuaSelectActorPVP");
+        FreshWorld.RunUntil(() => NGlobal.MGame.MPVPPackage.GetPlayerInfo(MPVPTitle.Owner) != null);
+
+        Assert.False(NGlobal.MGame.MPVPPackage.IsRoomOwner);
+        Assert.Equal("20031", NGlobal.MGame.MPVPPackage.RoomId);
+        Assert.Equal("Duelist", NGlobal.MGame.MPVPPackage.GetPlayerInfo(MPVPTitle.Owner).NickName);
+    }
+
+    [Fact]
+    public void OnlineTeamPanelListsTheOpenRooms()
+    {
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        Open("UIOnLine/TeamPanel/Enter", "UIOnLineSelectRoom");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIOnLineSelectRoom/Content/Grid/SelectRoomItem100"));
+
+        Assert.False(FreshWorld.Active("UIOnLineSelectRoom/Tip"));
+        Open("UIOnLineSelectRoom/Close", "UIOnLine");
+    }
+
+    /// <summary>
+    /// The mode's fight button has opened the team screen with the mode's team; its Go sends the
+    /// team as it stands, and the battle plays in auto attack.
+    /// </summary>
+    private static void PlayTeam(string view)
+    {
+        FreshWorld.RunUntil(() => Top("UISelectActor"));
+        NGlobal.MGame.AutoAttack = true;
+        FreshWorld.Click("UISelectActor/Go");
+        WinAndGoBack(view);
+    }
+
+    /// <summary>
+    /// The battle is won, and the statistics' button goes back to the lobby, where the view the
+    /// mode's return opens is on top.
+    /// </summary>
+    private static void WinAndGoBack(string view)
+    {
+        RunUntil(() => Shown("UIAnylizeData"));
+        Assert.True(Shown("UIWin"));
+        NContainerGame.Instance.transform.Find("UIAnylizeData").SendMessage("Back2Lobby");
+        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish && Top(view));
+        HeadlessPlayer.RunFrame();
+    }
+
+    /// <summary>
+    /// The button's view is on top, and its leaves have shown what it pushed (a leaf takes its
+    /// value when it starts, on the frame after the view is made).
+    /// </summary>
+    private static void Open(string button, string view)
+    {
+        FreshWorld.Click(button);
+        FreshWorld.RunUntil(() => Top(view));
+        HeadlessPlayer.RunFrame();
+    }
+
+    private static bool Top(string view)
+    {
+        return NContainerLobby.Instance.TopViewName() == view;
+    }
+
+    private static bool Shown(string view)
+    {
+        Transform found = NContainerGame.Instance != null ? NContainerGame.Instance.transform.Find(view) : null;
+        return found != null && found.gameObject.activeSelf;
+    }
+
+    private static string Text(string key)
+    {
+        return NManagerLanguage.TextByKeyAndValue(key);
+    }
+
+    private static string Label(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
+    }
+
+    /// <summary>
+    /// A battle and the loads around it take longer than FreshWorld's five seconds: a minute at
+    /// most, the network given a moment every few frames.
+    /// </summary>
+    private static void RunUntil(Func<bool> done)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        for (int i = 0; !done() && clock.ElapsedMilliseconds < 60000; i++)
+        {
+            HeadlessPlayer.RunFrame();
+            if (i % 5 == 0)
+            {
+                Thread.Sleep(1);
+            }
+        }
+        Assert.True(done(), "not reached by frame " + Time.frameCount + " in " + Application.loadedLevelName);
+    }
+}
