@@ -189,7 +189,7 @@ public class ModeScreenTests : IDisposable
 
     /// <summary>
     /// A co-op room made on the become map: its level's info starts the team as the room's owner
-    /// (in the online mode the info asks the co-op team, RequestPlayerTeam(2, true)), the team of
+    /// (online, the info asks for the co-op team), the team of
     /// two makes the room, the stand-in's player comes in, the owner starts and the room's level
     /// is played; the result leads back to the online menu.
     /// </summary>
@@ -203,7 +203,7 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UIBecomeLevel/Becomes/Become0");
         FreshWorld.Click("UIDifficultySelect/Levels/Level0");
         FreshWorld.RunUntil(() => Top("UILevelInfo"));
-        NToLuaInterface.RequestPlayerTeam(2, true);
+        FreshWorld.Click("UILevelInfo/Start");
         // The co-op team takes two heroes: the third, once its model stands in its slot, goes off.
         FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point2")
             && GameObject.Find("UISelectActor/Point2").GetComponent<NEventHeroPlay>().actorid == 10003);

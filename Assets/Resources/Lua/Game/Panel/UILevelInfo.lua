@@ -4,8 +4,10 @@
 UILevelInfo = { Start = {}, MopUp = {}, Close = {} }
 
 -- The team each kind of level starts with: ordinary and elite levels the dungeon team, become
--- levels the become team, a trial the practice team of its chapter.
+-- levels the become team, a trial the practice team of its chapter; online, the co-op team, whose
+-- owner makes the room.
 local DungeonTeam = 1
+local CoOpTeam = 2
 local BecomeTeam = 5
 local TrialTeams = { 6, 7, 9, 10 }
 
@@ -54,6 +56,10 @@ end
 function UILevelInfo.Start.Event(button)
     local map = NGlobal.MapInfoList:GetItemByIndex(UILevelInfo.levelId)
     if not CanPlay(map, NGlobal.MGame:LevelDataByLevelId(map.ID)) then
+        return
+    end
+    if NGlobal.MGame.IsOnline then
+        NToLuaInterface.RequestPlayerTeam(CoOpTeam, true)
         return
     end
     local team = DungeonTeam
