@@ -16,4 +16,20 @@ public class NFSkillInfo : NActorInfo
         Anim = string.Empty;
         ActionInfo = string.Empty;
     }
+
+    /// <summary>
+    /// Its effects and sounds, and the actors its rings summon (their models are baked with the level).
+    /// </summary>
+    [NoToLuaAttribute]
+    public override void PreBake(ref List<string> pEffectList, ref List<string> pAudioList, ref List<int> pSummonIDList)
+    {
+        base.PreBake(ref pEffectList, ref pAudioList, ref pSummonIDList);
+        foreach (NActionInfo pAction in NSkill.String2NActionInfos(ActionInfo))
+        {
+            if (pAction.RingInfo != null && pAction.RingInfo.SummonActor != 0)
+            {
+                pSummonIDList.Add(pAction.RingInfo.SummonActor);
+            }
+        }
+    }
 }
