@@ -104,7 +104,8 @@ public abstract class NRoomModeState : NMultiPlayerState
     /// </summary>
     protected virtual void RequestPushStepActor()
     {
-        int iIndex = NGlobal.BFTurnState.ActiveAttackIndex;
+        int iIndex = NGlobal.MPhase.ActiveActor.ActorSide == EActorSide.EAS_Attack
+            ? NGlobal.BFTurnState.ActiveAttackIndex : NGlobal.BFTurnState.ActiveDefenceIndex;
         SendGameData(DataStepActor, iIndex.ToString());
         ShowTurnOwner(iIndex);
     }
@@ -136,10 +137,7 @@ public abstract class NRoomModeState : NMultiPlayerState
     public override void BeginTurn(NActor pActor)
     {
         base.BeginTurn(pActor);
-        if (pActor.ActorSide == EActorSide.EAS_Attack)
-        {
-            RequestPushStepActor();
-        }
+        RequestPushStepActor();
     }
 
     /// <summary>
@@ -244,9 +242,10 @@ public abstract class NRoomModeState : NMultiPlayerState
 
     private void ShowTurnOwner(int iTurnIndex)
     {
+        EActorSide eSide = NGlobal.MPhase.ActiveActor.ActorSide;
         foreach (NMultiPlayer pPlayer in m_pMultiPlayerDict.Values)
         {
-            pPlayer.RefreshUIState(pPlayer.CurrentTurnIndex(iTurnIndex) ? EMulitiPlayerState.E_Countdown : EMulitiPlayerState.E_Idle);
+            pPlayer.RefreshUIState(pPlayer.ActorSide == eSide && pPlayer.CurrentTurnIndex(iTurnIndex) ? EMulitiPlayerState.E_Countdown : EMulitiPlayerState.E_Idle);
         }
     }
 
