@@ -340,6 +340,8 @@ public class NDataMPVPPackage : NDataMultiPlayerPackage
             return;
         }
         NGlobal.MGame.RoomID = RoomId;
+        // The duel's field is the arena's (NMPVPState reads the map of the selected level).
+        NGlobal.MGame.SelectLevelID = NConstValue.PVPLevelID;
         NRequest.StartGame(RoomCards(MPVPTitle.Owner), RoomCards(MPVPTitle.Guester), EGameType.EGT_MPVP, null, null,
             new List<long> { owner.UserId, guest.UserId }, new List<string> { owner.NickName, guest.NickName },
             null, null, new List<int> { owner.ZoneId, guest.ZoneId });
