@@ -63,10 +63,14 @@ partial class GameServer
     readonly List<int> m_arenaAwardsTaken = new List<int>();
     // The online arena's room: the one the player made (its number is the player's id), which
     // the stand-in's player enters at once, or the stand-in's own (its number is its player's id),
-    // which the player may enter. No hero is picked yet in either.
+    // which the player may enter; and the heroes the player is ready with (the stand-in's player
+    // fields the same heroes at a third of their health, so that the player's four beat them
+    // within the duel's time).
     const long MpvpRivalId = RivalId + 30;
+    const int RogueId = 10004;
     string m_mpvpRoom;
     bool m_mpvpOwner;
+    readonly List<int> m_mpvpPicks = new List<int>();
     // The co-op room the player makes: the stand-in's player comes in at once and is in the game
     // with the player; its heroes stay out of the owner's team, which plays the room's level.
     const long MpveMateId = RivalId + 40;
@@ -146,6 +150,10 @@ partial class GameServer
         m_rpcs["CreateMPVPRoom"] = rpc => CreateMPVPRoom(rpc);
         m_rpcs["EnterMPVPRoom"] = rpc => EnterMPVPRoom(rpc, EnterMPVPRoomRequest.ParseFrom(rpc.Message).RoomId);
         m_rpcs["SyncMPVPCards"] = rpc => SyncMPVPCards();
+        m_rpcs["ReadyMPVP"] = rpc => ReadyMPVP(rpc, ReadyMPVPRequest.ParseFrom(rpc.Message));
+        m_rpcs["MPVPEnter"] = rpc => Push(rpc, "#MPVPEnterResponse", MPVPEnterResponse.CreateBuilder()
+            .AddSimplePlayerInfos(SimplePlayer()).AddSimplePlayerInfos(MpvpRival()).Build());
+        m_rpcs["MPVPLevelEnd"] = rpc => MPVPLevelEnd(rpc, MPVPLevelEndRequest.ParseFrom(rpc.Message).LevelClear);
         m_rpcs["ExitMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         // The co-op rooms open to the player: the stand-in's player's, waiting for a partner.
@@ -429,6 +437,7 @@ partial class GameServer
     {
         m_mpvpRoom = m_userId.ToString();
         m_mpvpOwner = true;
+        m_mpvpPicks.Clear();
         rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
         return CreateMPVPRoomResponse.CreateBuilder().SetRoomId(m_mpvpRoom).Build();
     }
@@ -443,6 +452,7 @@ partial class GameServer
         }
         m_mpvpRoom = room;
         m_mpvpOwner = false;
+        m_mpvpPicks.Clear();
         // The client reads nothing of a room's pushes but their name.
         rpc.Push("#EnterMPVPRoomResponse", EnterMPVPRoomResponse.DefaultInstance);
         rpc.Push("#StartMPVPSelectActorResponse", EnterMPVPRoomResponse.DefaultInstance);
@@ -458,7 +468,43 @@ partial class GameServer
         SyncMPVPCardsResponse.Builder response = SyncMPVPCardsResponse.CreateBuilder();
         response.RoomOwnerInfo = m_mpvpOwner ? SimplePlayer() : MpvpRival();
         response.RoomGuestInfo = m_mpvpOwner ? MpvpRival() : SimplePlayer();
+        List<OwnedCardInfo> mine = m_cards.FindAll(card => m_mpvpPicks.Contains(card.Id));
+        List<OwnedCardInfo> rivals = mine.ConvertAll(card => card.ToBuilder().SetUserId(MpvpRivalId).SetBlood(card.Blood / 3).Build());
+        response.AddRangeRoomOwnerCards(m_mpvpOwner ? mine : rivals);
+        response.AddRangeRoomGuestCards(m_mpvpOwner ? rivals : mine);
         return response.Build();
+    }
+
+    // The player is ready with the heroes of its side, and the stand-in's player with its own: the
+    // room is told, and the sync brings both sides' heroes.
+    IMessageLite ReadyMPVP(Rpc rpc, ReadyMPVPRequest request)
+    {
+        if (m_mpvpRoom == null)
+        {
+            throw new Refused(MpvpNoRoom);
+        }
+        m_mpvpPicks.Clear();
+        m_mpvpPicks.AddRange(m_mpvpOwner ? request.RoomOwnerCardIdsList : request.RoomGuestCardIdsList);
+        rpc.Push("#ReadyMPVPResponse", ReadyMPVPResponse.DefaultInstance);
+        return null;
+    }
+
+    // The duel's result as the host tells it ends the room; the room hears it.
+    IMessageLite MPVPLevelEnd(Rpc rpc, bool clear)
+    {
+        m_mpvpRoom = null;
+        return Push(rpc, "#MPVPLevelEndResponse", MPVPLevelEndResponse.CreateBuilder().SetLevelClear(clear).Build());
+    }
+
+    // A player who has reached the online arena, which asks four heroes of blue quality or better:
+    // the rogue (health and attack as its NSysActor row) joins the three, and all four are blue.
+    public void ReachOnlineArena()
+    {
+        m_cards.Add(m_cards[1].ToBuilder().SetId(m_cards.Count + 1).SetActorId(RogueId).SetBlood(850).SetPhysicalAttack(100).Build());
+        for (int i = 0; i < m_cards.Count; i++)
+        {
+            m_cards[i] = m_cards[i].ToBuilder().SetQuality((int)ECardQuality.Blue).Build();
+        }
     }
 
     RoomUserInfo RoomUser(long userId, IEnumerable<OwnedCardInfo> cards)
@@ -485,17 +531,27 @@ partial class GameServer
         return StartRoomGamePush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build();
     }
 
-    // The stand-in's player is ready when the owner is: its prepare answers the owner's.
+    // The stand-in's player is ready when the owner is: its prepare answers the owner's. In the
+    // online arena it plays the defence: the host tells each hero's turn (a step), and the stand-in
+    // answers with its shot, straight at the attack side; the host's client plays another
+    // player's shot only in a turn that is not its own, so in the host's turns it goes unplayed.
     IMessageLite GamePush(Rpc rpc, GamePushRequest request)
     {
         const int DataPrepare = 1;
+        const int DataShot = 2;
+        const int DataStepActor = 3;
+        bool arena = request.RoomGameType == RoomGameType.RGT_Mpvp;
         if ((int)request.Data.DataType == DataPrepare)
         {
             // The owner's "zone_id" with the stand-in's id (NUtils.ParseStringValue).
             string[] player = NUtils.ParseStringValue(request.Data.Data);
-            player[player.Length - 1] = MpveMateId.ToString();
+            player[player.Length - 1] = (arena ? MpvpRivalId : MpveMateId).ToString();
             GameData mate = request.Data.ToBuilder().SetData(NUtils.FormatStringValue(player)).Build();
             rpc.Push("#GameData", mate);
+        }
+        if (arena && (int)request.Data.DataType == DataStepActor)
+        {
+            rpc.Push("#GameData", request.Data.ToBuilder().SetDataType((EGameDataType)DataShot).SetData("0,-1").Build());
         }
         return null;
     }

@@ -145,9 +145,7 @@ partial class GameServer
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
             { "UseConsumeItem", rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message)) },
-            { "MPVPEnter", rpc => Push(rpc, "#MPVPEnterResponse", MPVPEnterResponse.CreateBuilder().AddSimplePlayerInfos(SimplePlayer()).Build()) },
             { "EndRoomGame", rpc => Push(rpc, "#EndRoomGameResponse", EndRoomGameResponse.CreateBuilder().SetLevelClear(EndRoomGameRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
-            { "MPVPLevelEnd", rpc => Push(rpc, "#MPVPLevelEndResponse", MPVPLevelEndResponse.CreateBuilder().SetLevelClear(MPVPLevelEndRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
         };
         AddPlayerRpcs();
         AddCardRpcs();

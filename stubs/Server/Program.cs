@@ -27,14 +27,19 @@ public static class Program
 
     /// <summary>
     /// Starts serving on 127.0.0.1 at the port (0: any free one) on a background thread; the
-    /// listener tells the port.
+    /// listener tells the port. With arenaPlayer, the player is one who has reached the online
+    /// arena (GameServer.ReachOnlineArena).
     /// </summary>
-    public static TcpListener Listen(int port)
+    public static TcpListener Listen(int port, bool arenaPlayer = false)
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         int bound = ((IPEndPoint)listener.LocalEndpoint).Port;
         GameServer server = new GameServer(bound);
+        if (arenaPlayer)
+        {
+            server.ReachOnlineArena();
+        }
         Thread accept = new Thread(() =>
         {
             try

@@ -133,4 +133,16 @@ static class FreshWorld
         }
         Assert.True(done(), "not reached by frame " + Time.frameCount + " in " + Application.loadedLevelName);
     }
+
+    /// <summary>
+    /// As Lobby, for a player who has reached the online arena (four heroes of blue quality).
+    /// </summary>
+    public static TcpListener ArenaLobby()
+    {
+        TcpListener server = Program.Listen(0, true);
+        Start("127.0.0.1:" + Port(server));
+        LogInAsGuest();
+        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        return server;
+    }
 }

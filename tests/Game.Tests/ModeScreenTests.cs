@@ -234,13 +234,18 @@ public class ModeScreenTests : IDisposable
     }
 
     /// <summary>
-    /// The online arena's room as the panel's button makes it (a player with four blue heroes
-    /// reaches it): the stand-in's player enters it and the owner starts the picking.
+    /// The online arena, by a player who has reached it: the panel's button makes a room, the
+    /// stand-in's player enters it and the owner starts the picking; both sides are ready with four
+    /// heroes, and the owner's duel is fought, the stand-in playing the defence's turns, until one
+    /// side is beaten. The statistics show once the server has taken the owner's result; the duel
+    /// has no profit panel, so the game goes back to the lobby's home, whence the online menu.
     /// </summary>
     [Fact]
-    public void OnlineArenaRoomIsMadeTheStandInEntersAndThePickingStarts()
+    public void OnlineArenaRoomIsMadeTheStandInEntersAndTheDuelIsPlayed()
     {
+        TcpListener server = FreshWorld.ArenaLobby();
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        FreshWorld.Click("UIOnLine/Pvp");
         Open("UIOnLine/PvpPanel/Create", "UILuaOnLinePVP");
         FreshWorld.RunUntil(() => Label("UILuaOnLinePVP/Guest") != "");
         Assert.Equal("10001", Label("UILuaOnLinePVP/Room"));
@@ -248,8 +253,29 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("Duelist", Label("UILuaOnLinePVP/Guest"));
 
         Open("UILuaOnLinePVP/Start", "UILuaSelectActorPVP");
-        Assert.True(NGlobal.MGame.MPVPPackage.IsRoomOwner);
-        Assert.True(NGlobal.MGame.MPVPPackage.CanStart());
+        for (int i = 0; i < 4; i++)
+        {
+            FreshWorld.Click("UILuaSelectActorPVP/Pick");
+        }
+        FreshWorld.Click("UILuaSelectActorPVP/Ready");
+        FreshWorld.RunUntil(() => Top("UILuaAPVPSelectActor"));
+        HeadlessPlayer.RunFrame();
+        // The four heroes' health, and the stand-in's same heroes at a third of theirs.
+        Assert.Equal("3750", Label("UILuaAPVPSelectActor/OwnerHP"));
+        Assert.Equal("1249", Label("UILuaAPVPSelectActor/GuestHP"));
+
+        NGlobal.MGame.AutoAttack = true;
+        FreshWorld.Click("UILuaAPVPSelectActor/Fight");
+        RunUntil(() => Shown("UIAnylizeData"));
+        Assert.Equal(EGameType.EGT_MPVP, NGlobal.MBattleField.LevelSceneData.gameType);
+        Assert.True(Shown("UIWin"));
+        // The stand-in's heroes are all down, and their shots struck the player's.
+        Assert.Equal(0f, NGlobal.MPhase.CurDefenceHP);
+        Assert.True(NGlobal.MPhase.CurAttackHP < 3750);
+        NContainerGame.Instance.transform.Find("UIAnylizeData").SendMessage("Back2Lobby");
+        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish && Top("PHomePage"));
+        Open("UILobbyMap/OpenOnLine", "UIOnLine");
+        server.Stop();
     }
 
     [Fact]
