@@ -67,11 +67,14 @@ static class FreshWorld
     }
 
     /// <summary>
-    /// From the start to the lobby as a player gets there: the guest login, then the lobby loaded.
+    /// From the start to the lobby as a player gets there: the guest login, then the lobby loaded;
+    /// with arenaPlayer, at a server whose player has reached the online arena (four heroes of blue
+    /// quality).
     /// </summary>
-    public static TcpListener Lobby()
+    public static TcpListener Lobby(bool arenaPlayer = false)
     {
-        TcpListener server = Start();
+        TcpListener server = Program.Listen(0, arenaPlayer);
+        Start("127.0.0.1:" + Port(server));
         LogInAsGuest();
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
         return server;
@@ -132,17 +135,5 @@ static class FreshWorld
             Thread.Sleep(1);
         }
         Assert.True(done(), "not reached by frame " + Time.frameCount + " in " + Application.loadedLevelName);
-    }
-
-    /// <summary>
-    /// As Lobby, for a player who has reached the online arena (four heroes of blue quality).
-    /// </summary>
-    public static TcpListener ArenaLobby()
-    {
-        TcpListener server = Program.Listen(0, true);
-        Start("127.0.0.1:" + Port(server));
-        LogInAsGuest();
-        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
-        return server;
     }
 }

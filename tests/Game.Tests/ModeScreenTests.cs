@@ -243,7 +243,7 @@ public class ModeScreenTests : IDisposable
     [Fact]
     public void OnlineArenaRoomIsMadeTheStandInEntersAndTheDuelIsPlayed()
     {
-        TcpListener server = FreshWorld.ArenaLobby();
+        TcpListener server = FreshWorld.Lobby(arenaPlayer: true);
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
         FreshWorld.Click("UIOnLine/Pvp");
         Open("UIOnLine/PvpPanel/Create", "UILuaOnLinePVP");
