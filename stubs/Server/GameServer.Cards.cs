@@ -123,15 +123,6 @@ partial class GameServer
         return m_items[index];
     }
 
-    void TakeGold(int gold)
-    {
-        if (m_gold < gold)
-        {
-            throw new Refused(2016);
-        }
-        m_gold -= gold;
-    }
-
     // The experience of the potions used on cards (UseConsumeItem): the cards changed.
     List<OwnedCardInfo> FeedCards(UseConsumeItemRequest request, int itemId)
     {
@@ -175,7 +166,7 @@ partial class GameServer
         {
             throw new Refused(2022);
         }
-        TakeGold(StarGold[star]);
+        Pay(StarGold[star], 0);
         StuffInfo stones = TakeItem(stoneId, StarStones[star], 2022);
         m_cards[index] = card.ToBuilder().SetStar(star).Build();
         return StarUpResponse.CreateBuilder().SetOwnedCardInfo(m_cards[index]).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
@@ -218,7 +209,7 @@ partial class GameServer
                     throw new Refused(2115);
                 }
                 int level = SkillLevel(card, request.GetSkillIndex(i)) + 1;
-                TakeGold(SkillGold * level);
+                Pay(SkillGold * level, 0);
                 m_skillPoints--;
                 SetSkillLevel(card, request.GetSkillIndex(i), level);
             }
@@ -270,11 +261,7 @@ partial class GameServer
 
     BuySkillPointResponse BuySkillPoint()
     {
-        if (m_rmb < SkillPointsPrice)
-        {
-            throw new Refused(2013);
-        }
-        m_rmb -= SkillPointsPrice;
+        Pay(0, SkillPointsPrice);
         m_skillPoints += BoughtSkillPoints;
         return BuySkillPointResponse.CreateBuilder().SetPlayerInfo(Info()).SetSyncSkillPoint(SkillPoints()).Build();
     }
@@ -419,7 +406,7 @@ partial class GameServer
         {
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }
-        TakeGold(gold);
+        Pay(gold, 0);
         PlayerTalentInfo0 talent = m_talents[index];
         m_talents[index] = talent.ToBuilder().SetQuality(talent.Quality + quality).SetRank(talent.Rank + rank).Build();
         return m_talents[index];

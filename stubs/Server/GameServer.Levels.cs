@@ -160,11 +160,7 @@ partial class GameServer
     // One more try of a become today, for diamonds.
     BuyBecomePlayNumResponse BuyBecomePlayNum(int becomeId)
     {
-        if (m_rmb < BecomeTryCost)
-        {
-            throw new Refused(2013);
-        }
-        m_rmb -= BecomeTryCost;
+        Pay(0, BecomeTryCost);
         BecomeDailyCount count = BecomeCount(becomeId);
         m_becomeCounts[becomeId] = count.ToBuilder().SetBecomeBuyDailyCount(count.BecomeBuyDailyCount + 1).Build();
         return BuyBecomePlayNumResponse.CreateBuilder().SetBecomeDailyCount(m_becomeCounts[becomeId]).SetPlayerInfo(Info()).Build();
