@@ -49,12 +49,6 @@ function GuildWindow(name)
     return { Event = function(self) NContainerLobby.Instance:OverLayerView(name, nil) end }
 end
 
-GuildBack = {}
-
-function GuildBack.Event(self)
-    NContainerLobby.Instance:BackView()
-end
-
 -- The text the player typed in an input ("View/Input").
 function GuildInput(path)
     return NLuaToUnity.FindGameObjectAsComponent(path, "UIInput").value

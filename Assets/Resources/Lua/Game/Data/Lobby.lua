@@ -46,7 +46,7 @@ LobbyOpen = {
     UIPreviousFunction = opener("UIPreviousFunction"),
 }
 
--- Closes the view it sits on.
+-- Closes the view it sits on: the close and back buttons of the Lua-run screens.
 LobbyBack = {}
 
 function LobbyBack.Event(self)

@@ -1,6 +1,6 @@
 -- The celebration: its reward of the day (the first of the first-purchase rewards, NSysCeremony
 -- Type 0, not taken yet), taken once its goal is reached, and the way to its end reward.
-UICeremony = { Take = {}, EndReward = {}, Close = {} }
+UICeremony = { Take = {}, EndReward = {} }
 
 local Taken = 2
 
@@ -35,8 +35,4 @@ end
 
 function UICeremony.EndReward.Event(button)
     NContainerLobby.Instance:OverLayerView("UICeremonyEndReward", nil)
-end
-
-function UICeremony.Close.Event(button)
-    NContainerLobby.Instance:BackView()
 end

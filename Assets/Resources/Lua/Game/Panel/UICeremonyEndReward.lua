@@ -1,5 +1,5 @@
 -- The celebration's end reward (NSysCeremony's first Type 1 row), taken once its goal is reached.
-UICeremonyEndReward = { Take = {}, Close = {} }
+UICeremonyEndReward = { Take = {} }
 
 function UICeremonyEndReward.OpenPanel(self, intent)
     UICeremonyEndReward.view = self
@@ -16,8 +16,4 @@ function UICeremonyEndReward.Take.Event(button)
     NToLuaInterface.RequestCeremonyGetReward(UICeremonyEndReward.ceremonyId, function(response)
         UICeremonyEndReward.Show(UICeremonyEndReward.view)
     end)
-end
-
-function UICeremonyEndReward.Close.Event(button)
-    NContainerLobby.Instance:BackView()
 end

@@ -1,6 +1,6 @@
 -- The arena's ranking awards (UI/Lobby/Lua/UICompetitionRankAwards, over the arena): the award of
 -- the player's ranking (NSysRankingAward) and its diamonds; take, and back to the arena.
-UICompetitionRankAwards = { Take = {}, Close = {} }
+UICompetitionRankAwards = { Take = {} }
 
 -- RankingType.RT_ARENA, and the award type of diamonds.
 local ArenaRanking = 1
@@ -22,8 +22,4 @@ function UICompetitionRankAwards.Take.Event(button)
     NToLuaInterface.RequestGetRankAwards(award.ID, ArenaRanking, function(response)
         view:Push("_competitionAwardTaken", NManagerLanguage.TextByKeyAndValue("competition_award_taken"))
     end)
-end
-
-function UICompetitionRankAwards.Close.Event(button)
-    NContainerLobby.Instance:BackView()
 end

@@ -1,6 +1,6 @@
 -- The tower's boxes (UI/Lobby/Lua/UIDemonTowerRankAwards, over the tower): the box of the best
 -- layer cleared and its gold (NSysDemonTower's awards); take, and back to the tower.
-UIDemonTowerRankAwards = { Take = {}, Close = {} }
+UIDemonTowerRankAwards = { Take = {} }
 
 local view
 
@@ -18,8 +18,4 @@ function UIDemonTowerRankAwards.Take.Event(button)
     NToLuaInterface.RequestDemonTowerBoxRewards(NGlobal.MGame.PataPackage.demonPoint, function(response)
         view:Push("_towerBoxTaken", NManagerLanguage.TextByKeyAndValue("demonTower_box_taken"))
     end)
-end
-
-function UIDemonTowerRankAwards.Close.Event(button)
-    NContainerLobby.Instance:BackView()
 end

@@ -1,7 +1,7 @@
 -- A level's info (opened with "LevelInfoId", the level's id as text): its name, story, stars, the
 -- hearts it costs and the tries left today; Start goes to the team of its kind, MopUp sweeps a level
 -- won with three stars. A mop-up's answer ("_UpdataLevelUp") shows the new tries.
-UILevelInfo = { Start = {}, MopUp = {}, Close = {} }
+UILevelInfo = { Start = {}, MopUp = {} }
 
 -- The team each kind of level starts with: ordinary and elite levels the dungeon team, become
 -- levels the become team, a trial the practice team of its chapter; online, the co-op team, whose
@@ -81,8 +81,4 @@ function UILevelInfo.MopUp.Event(button)
     if CanPlay(map, level) then
         NToLuaInterface.RequestLevelMopUp(map.ID, 1)
     end
-end
-
-function UILevelInfo.Close.Event(button)
-    NContainerLobby.Instance:BackView()
 end

@@ -39,9 +39,3 @@ function UILuaCloisterInfo.Reset.Event(button)
     local cost = NGlobal.SysConfig:GetIntConfigValue("cloisterResetCostRmb")
     NToLuaInterface.RequestResetCloisterMessage(UILuaCloisterInfo.Show, cost)
 end
-
-UILuaCloisterInfo.Close = {}
-
-function UILuaCloisterInfo.Close.Event(button)
-    NContainerLobby.Instance:BackView()
-end

@@ -1,6 +1,6 @@
 -- The tower's skip (UI/Lobby/Lua/UISkipLayerDemonTower, over the tower): the layer to climb and
 -- the best layer cleared, up to which the skip goes; skip, and back to the tower.
-UISkipLayerDemonTower = { Skip = {}, Close = {} }
+UISkipLayerDemonTower = { Skip = {} }
 
 function UISkipLayerDemonTower.OpenPanel(self, intent)
     local tower = NGlobal.MGame.PataPackage
@@ -12,8 +12,4 @@ function UISkipLayerDemonTower.Skip.Event(button)
     NToLuaInterface.RequestDemonTowerSkipLayers(function()
         NContainerLobby.Instance:BackView()
     end)
-end
-
-function UISkipLayerDemonTower.Close.Event(button)
-    NContainerLobby.Instance:BackView()
 end
