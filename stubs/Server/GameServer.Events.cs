@@ -1,6 +1,7 @@
 // Stand-in for the game server: sign-in, mail, tasks, rankings, star boxes, events and operation
 // activities, from the few of each that the server keeps for its player.
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
@@ -21,6 +22,8 @@ partial class GameServer
     };
     // The gold and diamonds of a chapter's three star boxes (NSysChapterStarAward).
     static readonly int[][] StarBoxAwards = { new[] { 100, 0 }, new[] { 0, 10 }, new[] { 0, 20 } };
+    // The other players of the tower's ranking: id, name and the best layer each has cleared.
+    static readonly object[][] TowerClimbers = { new object[] { 20021, "Aldric", 5 }, new object[] { 20022, "Brenna", 2 } };
     // The world chat room of every player.
     const long WorldChatRoom = 1;
 
@@ -59,7 +62,7 @@ partial class GameServer
         m_rpcs["LookMail"] = rpc => ReadMail(LookMailRequest.ParseFrom(rpc.Message).Id);
         m_rpcs["AcceptMail"] = rpc => AcceptMail(AcceptMailRequest.ParseFrom(rpc.Message));
         m_rpcs["ActivityGetReward"] = rpc => TaskReward(ActivityGetRewardRequest.ParseFrom(rpc.Message).SysActivityId);
-        m_rpcs["Ranking"] = rpc => Ranking();
+        m_rpcs["Ranking"] = rpc => Ranking(RankingRequest.ParseFrom(rpc.Message).Type);
         m_rpcs["GetChapterStarAward"] = rpc => StarBox(GetChapterStarAwardRequest.ParseFrom(rpc.Message));
         m_rpcs["SyncEvent"] = rpc => SyncEventResponse.CreateBuilder().SetPurchaseGetHero(PurchaseGetHero()).Build();
         m_rpcs["GetPlayerEvent"] = rpc => GetPlayerEventResponse.CreateBuilder().AddRangePlayerEvent(m_events.Values).Build();
@@ -213,15 +216,33 @@ partial class GameServer
         return response.Build();
     }
 
-    // The player among two others, by ranking.
-    RankingResponse Ranking()
+    // A ranking (RankingType): the arena's by the rankings the arena keeps (the player's and its
+    // rivals'), the tower's by the best layer cleared (the player's against TowerClimbers').
+    RankingResponse Ranking(int kind)
     {
-        Competitor me = Competitor.CreateBuilder().SetUserId(m_userId).SetUserName(m_name).SetUserLevel(m_level).SetRanking(2).SetIcon(m_icon).SetIconKuang(m_iconKuang).Build();
-        return RankingResponse.CreateBuilder()
-            .AddCompetitors(Competitor.CreateBuilder().SetUserId(20001).SetUserName("Aldric").SetUserLevel(30).SetRanking(1).Build())
-            .AddCompetitors(me)
-            .AddCompetitors(Competitor.CreateBuilder().SetUserId(20003).SetUserName("Brenna").SetUserLevel(8).SetRanking(3).Build())
-            .SetUserCompetitor(me).Build();
+        Competitor.Builder me = Competitor.CreateBuilder().SetUserId(m_userId).SetUserName(m_name).SetUserLevel(m_level).SetIcon(m_icon).SetIconKuang(m_iconKuang);
+        List<Competitor> players = new List<Competitor>();
+        if (kind == (int)RankingType.RT_Pata)
+        {
+            List<(Competitor.Builder Player, int Layer)> climbers = new List<(Competitor.Builder, int)> { (me, m_towerPoint) };
+            foreach (object[] climber in TowerClimbers)
+            {
+                climbers.Add((Competitor.CreateBuilder().SetUserId((int)climber[0]).SetUserName((string)climber[1]).SetUserLevel(20), (int)climber[2]));
+            }
+            // The player comes first of those on the same layer.
+            climbers = climbers.OrderByDescending(climber => climber.Layer).ToList();
+            for (int i = 0; i < climbers.Count; i++)
+            {
+                players.Add(climbers[i].Player.SetRanking(i + 1).Build());
+            }
+        }
+        else
+        {
+            players.Add(me.SetRanking(m_arenaRank).Build());
+            players.AddRange(m_arenaRivals);
+            players.Sort((a, b) => a.Ranking.CompareTo(b.Ranking));
+        }
+        return RankingResponse.CreateBuilder().AddRangeCompetitors(players).SetUserCompetitor(players.Find(player => player.UserId == m_userId)).Build();
     }
 
     // A chapter's star box, once; a box taken before is refused with the boxes taken.

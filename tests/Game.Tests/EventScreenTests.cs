@@ -88,17 +88,22 @@ public class EventScreenTests
     }
 
     [Fact]
-    public void RankingListsItsPlayers()
+    public void EachRankingListsItsPlayersAndThePlayersPlace()
     {
         TcpListener server = FreshWorld.Lobby();
+        // The map's is the arena's: the player, ranked 11, below the rivals ranked 8 to 10.
         FreshWorld.Click("UILobbyMap/OpenUIRankingList");
-        List<string> names = new List<string>();
-        foreach (Competitor player in (ArrayList)Shown("UILuaRankingList", "_rankList"))
-        {
-            names.Add(player.Ranking + " " + player.UserName);
-        }
-        Assert.Equal(new[] { "1 Aldric", "2 " + NGlobal.MGame.playerInfo.NickName, "3 Brenna" }, names);
-        Assert.Equal(2, ((Competitor)Shown("UILuaRankingList", "_myRank")).Ranking);
+        FreshWorld.RunUntil(() => Label("UILuaRankingList/Mine") == "11");
+        Assert.Equal(new[] { "Rival 8", "Rival 9", "Rival 10", "player" }, Ranked().Select(row => row.m_playerName.text));
+        Assert.Equal(new[] { "c2phb01", "c2phb01" }, Ranked()[3].m_rankingNumber.m_numObjs.Take(2).Select(digit => digit.spriteName));
+
+        // The tower's, from its Ranking button: by the layers cleared, the player (none yet) last.
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.Click("UILobbyMap/OpenPataPanel");
+        FreshWorld.Click("UILuaPata/Ranking");
+        FreshWorld.RunUntil(() => Label("UILuaRankingList/Mine") == "3");
+        Assert.Equal(new[] { "Aldric", "Brenna", "player" }, Ranked().Select(row => row.m_playerName.text));
+        Assert.Equal("c2ph1", Ranked()[0].m_sprite_123.spriteName);
         server.Stop();
     }
 
@@ -207,6 +212,17 @@ public class EventScreenTests
     {
         FreshWorld.RunUntil(() => View(view) != null && View(view).Value(key) != null);
         return View(view).Value(key);
+    }
+
+    // The rows of the open ranking list.
+    static NRankingListTableCell[] Ranked()
+    {
+        return GameObject.Find("UILuaRankingList/Table").GetComponentsInChildren<NRankingListTableCell>(false);
+    }
+
+    static string Label(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 
     // The text of the lobby's tip.

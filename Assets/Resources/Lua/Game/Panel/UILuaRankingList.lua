@@ -7,6 +7,6 @@ function UILuaRankingList.OpenPanel(self, intent)
     NToLuaInterface.RequestAllRankData(kind, function()
         local ranks = NGlobal.MGame.RankPackage
         self:Push("_rankList", ranks:GetRankDataByType(kind))
-        self:Push("_myRank", ranks:GetMyRankData(kind))
+        self:Push("_myRank", ranks:GetMyRankData(kind).Ranking)
     end)
 end
