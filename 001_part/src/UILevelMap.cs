@@ -43,13 +43,19 @@ public class UILevelMap : NViewBase
     }
 
     /// <summary>
-    /// Builds the map of the selected level type: its levels go to the leaves under "_levelMap".
+    /// Builds the map of the selected level type: its levels go to the leaves under "_levelMap", its
+    /// current chapter's stars to the star box under "_starBoxData".
     /// </summary>
     public void InitLevelMap()
     {
         m_bCanMove = false;
         List<NMapInfo> pMapList = NGlobal.MapInfoList.GetMapListByType((int)NGlobal.MGame.SelectLevelType);
         Push("_levelMap", pMapList);
+        // The star box is the one of the chapter of the type's current level.
+        NIntent starBox = new NIntent();
+        starBox.Push("_chapter", NGlobal.MapInfoList[NGlobal.MGame.GetCurLevelId(NGlobal.MGame.SelectLevelType)].chapter);
+        starBox.Push("_pveType", (int)NGlobal.MGame.SelectLevelType);
+        Push("_starBoxData", starBox);
         m_bCanMove = true;
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for the game server: sign-in, mail, tasks, rankings, star boxes, events and operation
 // activities, from the few of each that the server keeps for its player.
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using UnityEngine;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
@@ -20,8 +22,6 @@ partial class GameServer
         new[] { 1, 95001, 1, 1, 1, 100, 5 }, new[] { 2, 95002, 7, 0, 1, 1000, 0 },
         new[] { 3, 95003, 2, 1, 1, 200, 0 }, new[] { 4, 95004, 2, 1, 2, 300, 0 },
     };
-    // The gold and diamonds of a chapter's three star boxes (NSysChapterStarAward).
-    static readonly int[][] StarBoxAwards = { new[] { 100, 0 }, new[] { 0, 10 }, new[] { 0, 20 } };
     // The other players of the tower's ranking: id, name and the best layer each has cleared.
     static readonly object[][] TowerClimbers = { new object[] { 20021, "Aldric", 5 }, new object[] { 20022, "Brenna", 2 } };
     // The world chat room of every player.
@@ -245,18 +245,35 @@ partial class GameServer
         return RankingResponse.CreateBuilder().AddRangeCompetitors(players).SetUserCompetitor(players.Find(player => player.UserId == m_userId)).Build();
     }
 
-    // A chapter's star box, once; a box taken before is refused with the boxes taken.
+    // A chapter's star box: its row of the chapter star award table, once the chapter's stars (the
+    // levels of that type and chapter, as their ids number them) reach the row's; a box taken
+    // before or not reached is refused with the boxes taken.
     GetChapterStarAwardResponse StarBox(GetChapterStarAwardRequest request)
     {
         GetChapterStarAwardResponse.Builder response = GetChapterStarAwardResponse.CreateBuilder();
-        if (m_starBoxes.Exists(box => box.Chapter == request.Chapter && box.EliteOrCommon == (int)request.LevelType && box.StarAwardType == (int)request.Type))
+        NSysChapterStarAward box = Table<NSysChapterStarAwardList, NSysChapterStarAward>("NSysChapterStarAward").GetSingleChapterStarAward(request.Chapter, (int)request.LevelType, (int)request.Type);
+        int stars = m_levels.Values.Where(level => level.LevelId / 10000 % 10 == (int)request.LevelType && level.LevelId / 100 % 100 == request.Chapter).Sum(level => level.Star);
+        if (box == null || stars < box.Star_Req || m_starBoxes.Exists(taken => taken.Chapter == request.Chapter && taken.EliteOrCommon == (int)request.LevelType && taken.StarAwardType == (int)request.Type))
         {
             return response.SetResult(false).SetSyncData(SyncChapterStarAwardData.CreateBuilder().AddRangeDatas(m_starBoxes)).Build();
         }
         m_starBoxes.Add(ChapterStarAwardData.CreateBuilder().SetChapter(request.Chapter).SetEliteOrCommon((int)request.LevelType).SetStarAwardType((int)request.Type).Build());
-        int[] award = StarBoxAwards[(int)request.Type - 1];
-        Give(award[0], award[1], 0, 0, null);
+        GiveAward(box.Award_Type_1, box.Award_Count_1);
         return response.SetResult(true).SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    // Gold or diamonds of a table's award (its CommonAwardType and count).
+    void GiveAward(int type, int count)
+    {
+        Give(type == (int)CommonAwardType.COMMONAWARD_TYPE_GOLD ? count : 0, type == (int)CommonAwardType.COMMON_AWARD_TYPE_DIAMOND ? count : 0, 0, 0, null);
+    }
+
+    // A config table that the client holds, read from its file as the client reads it.
+    static T Table<T, TRow>(string name) where T : NData<TRow>, new() where TRow : NDataElement, new()
+    {
+        T table = new T();
+        table.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/" + name + ".bytes")));
+        return table;
     }
 
     // An event reached and not taken gives its reward and is taken; any other is refused.

@@ -107,25 +107,32 @@ public class EventScreenTests
         server.Stop();
     }
 
-    // The level map's star box button (issue 25's map) opens the boxes through this container call,
-    // with the chapter and level type the map pushed to it.
     [Fact]
-    public void ChapterStarBoxOpens()
+    public void ChapterStarBoxOpensFromTheMapAndPaysItsRow()
     {
         TcpListener server = FreshWorld.Lobby();
-        NIntent chapter = new NIntent();
-        chapter.Push("_chapter", 1);
-        chapter.Push("_pveType", (int)LevelType.Normal1);
-        NContainerLobby.Instance.OverLayerView("UIStarBoxPanel", chapter);
+        // The map shows the chapter of the next level (2-1), with none of its stars: no box to take.
+        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "0/9");
+        Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
 
-        // Chapter 1's boxes need 2, 4 and 6 stars: each shows the chapter's stars against its need,
-        // and the first can be taken once the stars reach 2.
-        int stars = NGlobal.MGame.LevelInfoPackage.LevelCompleteStarCount(1);
-        NStarAwardCell[] boxes = NContainerLobby.Instance.GetComponentsInChildren<NStarAwardCell>(false);
-        Assert.Equal(new[] { 2, 4, 6 }.Select(need => System.Math.Min(stars, need) + "/" + need), boxes.Select(box => box.m_starCountLabel.text));
-        Assert.Equal(stars >= 2, boxes[0].m_getAwardBtn.isEnabled);
-        Assert.Equal(stars >= 2 ? "Take" : "Not enough stars", boxes[0].m_btnLabel.text);
-        Assert.Equal("100", boxes[0].m_awardItem.m_count.text);
+        // Won, 2-1 gives chapter 2 three stars: its first box (3 stars, 150 gold) can be taken.
+        WinLevel(2);
+        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "3/9");
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        FreshWorld.Click("UILevelMap/StarBox/Box");
+        Assert.Equal(new[] { "3/3", "3/6", "3/9" }, new[] { 0, 1, 2 }.Select(i => Label("UIStarBoxPanel/Box" + i + "/Count")));
+        Assert.Equal("150", Label("UIStarBoxPanel/Box0/Award/Count"));
+        Assert.False(GameObject.Find("UIStarBoxPanel/Box1/Get").GetComponent<UIButton>().isEnabled);
+        FreshWorld.Click("UIStarBoxPanel/Box0/Get");
+        FreshWorld.RunUntil(() => Label("UIStarBoxPanel/Box0/Get/Label") == "Taken");
+        Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
+        Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
+
+        // The second box is not reached: the server refuses it.
+        NRequest.GetChapterStarRequest((ChapterStarAwardType)2, (int)LevelType.ORDINARY, 2, delegate { });
+        FreshWorld.RunUntil(() => Tip() == "This reward cannot be taken.");
+        Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
         server.Stop();
     }
 
@@ -212,6 +219,22 @@ public class EventScreenTests
     {
         FreshWorld.RunUntil(() => View(view) != null && View(view).Value(key) != null);
         return View(view).Value(key);
+    }
+
+    // The level of that row of the map, won by the battle's auto attack, and back on the map.
+    static void WinLevel(int row)
+    {
+        FreshWorld.Click("UILevelMap/Levels/Level" + row);
+        FreshWorld.Click("UILevelInfo/Start");
+        FreshWorld.Click("UISelectActor/Go");
+        FreshWorld.RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
+        FreshWorld.Click("UIPlayerControl/Auto");
+        for (int i = 0; i < 30000 && !FreshWorld.Active("UIAnylizeData"); i++)
+        {
+            HeadlessPlayer.RunFrame();
+        }
+        FreshWorld.Click("UIAnylizeData/Back2Lobby");
+        FreshWorld.Click("UIProfit/Close");
     }
 
     // The rows of the open ranking list.
