@@ -353,13 +353,17 @@ public class NToLuaInterface
     }
 
     /// <summary>
-    /// Requests the player's events; with syncEvents the server's event blocks come first.
+    /// Requests the player's events; with syncEvents the server's event blocks and then its
+    /// operation activities (which go into the blocks the event sync made) come first.
     /// </summary>
     public static void RequestActivityEvent(bool syncEvents, LuaFunction callback)
     {
         if (syncEvents)
         {
-            NRequest.RequestSyncEvent(delegate { NRequest.ActivityEventRequest(Done(callback)); });
+            NRequest.RequestSyncEvent(delegate
+            {
+                NGlobal.MGame.OperActivityPackage.LoadData(delegate { NRequest.ActivityEventRequest(Done(callback)); });
+            });
         }
         else
         {

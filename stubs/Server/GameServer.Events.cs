@@ -15,13 +15,9 @@ partial class GameServer
     // The tasks of the activity table that the player has (NSysActivity): id, count, state
     // (1 complete, 2 taken) and the gold of its award.
     static readonly int[][] Tasks = { new[] { 90011, 3, 1, 200 }, new[] { 90012, 1, 0, 100 } };
-    // The player's events (of NSysEvent): id, event id, type, the player's progress (PlayerEvent's
-    // Target), the progress that takes the reward, and the gold and diamonds of the reward.
-    static readonly int[][] Events =
-    {
-        new[] { 1, 95001, 1, 1, 1, 100, 5 }, new[] { 2, 95002, 7, 0, 1, 1000, 0 },
-        new[] { 3, 95003, 2, 1, 1, 200, 0 }, new[] { 4, 95004, 2, 1, 2, 300, 0 },
-    };
+    // The player's events: id, event id (of the event table, NSysEvent, which has the event's type,
+    // goal and awards) and the player's progress (PlayerEvent's Target).
+    static readonly int[][] Events = { new[] { 1, 95001, 1 }, new[] { 2, 95002, 0 }, new[] { 3, 95003, 1 }, new[] { 4, 95004, 1 } };
     // The other players of the tower's ranking: id, name and the best layer each has cleared.
     static readonly object[][] TowerClimbers = { new object[] { 20021, "Aldric", 5 }, new object[] { 20022, "Brenna", 2 } };
     // The world chat room of every player.
@@ -50,9 +46,11 @@ partial class GameServer
         {
             m_tasks[task[0]] = ActivityState.CreateBuilder().SetSysActivityId(task[0]).SetCount(task[1]).SetState(task[2]).Build();
         }
+        NSysEvent events = Table<NSysEvent, NSysEventList>("NSysEvent");
         foreach (int[] e in Events)
         {
-            m_events[e[0]] = PlayerEvent.CreateBuilder().SetId(e[0]).SetEventId(e[1]).SetType(e[2]).SetTarget(e[3]).SetIsVisible(true).Build();
+            NSysEventList row = events.GetItemById(e[1]);
+            m_events[e[0]] = PlayerEvent.CreateBuilder().SetId(e[0]).SetEventId(e[1]).SetType(row.type).SetSubType(row.Sub_Type).SetTarget(e[2]).SetIsVisible(true).Build();
         }
         m_rpcs["SyncRankingAward"] = rpc => SyncRankingAward(SyncRankingAwardRequest.ParseFrom(rpc.Message));
         m_rpcs["RewardRankingAward"] = rpc => RewardRankingAward(RewardRankingAwardRequest.ParseFrom(rpc.Message));
@@ -276,18 +274,22 @@ partial class GameServer
         return table;
     }
 
-    // An event reached and not taken gives its reward and is taken; any other is refused.
+    // An event reached (its progress at the table's goal) and not taken gives the table's awards and
+    // is taken; any other is refused.
     GetPlayerEventRewardResponse EventReward(int id)
     {
         GetPlayerEventRewardResponse.Builder response = GetPlayerEventRewardResponse.CreateBuilder();
         PlayerEvent e;
-        int[] row = System.Array.Find(Events, r => r[0] == id);
-        if (!m_events.TryGetValue(id, out e) || e.IsAccept || e.Target < row[4])
+        NSysEventList row = m_events.TryGetValue(id, out e) ? Table<NSysEvent, NSysEventList>("NSysEvent").GetItemById(e.EventId) : null;
+        if (row == null || e.IsAccept || e.Target < row.Target)
         {
             return response.SetResult(ActivityErrorCode.NO_SATISFIED_CONDITION).Build();
         }
         m_events[id] = e.ToBuilder().SetIsAccept(true).Build();
-        Give(row[5], row[6], 0, 0, null);
+        foreach (NRewardItemData award in row.AwardList)
+        {
+            GiveAward((int)award.AwardType, award.AwardCount);
+        }
         return response.SetResult(ActivityErrorCode.SUCCESS_AC).SetPlayerEvent(m_events[id]).Build();
     }
 
@@ -314,7 +316,10 @@ partial class GameServer
             throw new Refused(203);
         }
         m_operRewardTaken = true;
-        Give(0, 50, 0, 0, null);
+        foreach (CommonItem reward in OperActivity().GetActivityItem(0).RewardList)
+        {
+            GiveAward((int)reward.AwardType, reward.StuffItemCount);
+        }
         return GetOperActivityRewardsResponse.CreateBuilder().SetData(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 }

@@ -137,20 +137,34 @@ public class EventScreenTests
     }
 
     [Fact]
-    public void ActivityRewardIsTaken()
+    public void ActivityAndOperationActivityRewardsReachThePlayer()
     {
         TcpListener server = FreshWorld.Lobby();
-        // The first tab is the welcome gift's.
+        PlayerInfo before = NGlobal.MGame.playerInfo;
+        // The first tab is the welcome gift's: 100 gold and 5 diamonds, shown, then the player's.
         FreshWorld.Click("UILobbyMap/OpenMainActivityPanel");
         FreshWorld.Click("UIAllActivityPanel/Tabs/Tab0");
+        FreshWorld.RunUntil(() => Label("UIAllActivityPanel/Pages/Page1/Rewards") == "Gold x100, Diamonds x5");
         FreshWorld.Click("UIAllActivityPanel/Pages/Page1/Button");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIAllActivityPanel/Pages/Page1/Got"));
-        Assert.False(FreshWorld.Active("UIAllActivityPanel/Pages/Page1/Button"));
-        Assert.True(NGlobal.MGame.ActivityPackage.GetPlayerEventListByType(1)[0].IsAccept);
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        Assert.True(FreshWorld.Active("UIAllActivityPanel/Pages/Page1/Got"));
+        Assert.Equal(new[] { before.Gold + 100, before.Rmb + 5 }, new[] { NGlobal.MGame.playerInfo.Gold, NGlobal.MGame.playerInfo.Rmb });
 
-        // The server keeps it taken: asked again, it refuses.
-        NRequest.GetEventRewardsRequest(1, delegate { });
+        // The operation activity's item: reached, its 50 diamonds.
+        Assert.Equal("1/1", Label("UIAllActivityPanel/Oper/Item0/Count"));
+        FreshWorld.Click("UIAllActivityPanel/Oper/Item0/Take");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        Assert.Equal(before.Rmb + 55, NGlobal.MGame.playerInfo.Rmb);
+        Assert.True(FreshWorld.Active("UIAllActivityPanel/Oper/Item0/Got"));
+
+        // The eight days' tab lists both days; the second is not reached: the server refuses it.
+        FreshWorld.Click("UIAllActivityPanel/Tabs/Tab2");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIAllActivityPanel/Pages/Page2/Events/Event1"));
+        Assert.Equal("Day 2 Gift", Label("UIAllActivityPanel/Pages/Page2/Events/Event1/Name"));
+        Assert.Equal("1/2", Label("UIAllActivityPanel/Pages/Page2/Events/Event1/Progress"));
+        FreshWorld.Click("UIAllActivityPanel/Pages/Page2/Events/Event1/Take");
         FreshWorld.RunUntil(() => Tip() == "This event's reward cannot be taken.");
+        Assert.Equal(before.Gold + 100, NGlobal.MGame.playerInfo.Gold);
         server.Stop();
     }
 

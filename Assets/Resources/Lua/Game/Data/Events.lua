@@ -38,3 +38,79 @@ function GetRewardItemCurrentCount(reward)
     end
     return NGlobal.MGame.StuffInfoPackage:ItemCount(reward.AwardId)
 end
+
+-- The texts of the currencies' names (as NUICurrencyItem names them), the hero's, and the award
+-- type of items.
+local rewardNames = { [1] = 472, [2] = 471, [3] = 467, [11] = 97400, [44] = 468 }
+local itemAward = 39
+
+-- A reward's name, with its count when it has one: "Gold x100".
+function RewardText(awardType, id, count)
+    local name
+    if awardType == itemAward then
+        name = NGlobal.SysItemInfoList:GetItemByIndex(id).Name
+    else
+        name = NManagerLanguage.TextByKeyAndValue(rewardNames[awardType] or 0)
+    end
+    if count > 0 then
+        name = name .. " x" .. count
+    end
+    return name
+end
+
+-- The rewards of a list (NRewardItemData), one after another.
+function RewardsText(rewards)
+    local texts = {}
+    for i = 0, rewards.Count - 1 do
+        local reward = rewards:get_Item(i)
+        texts[#texts + 1] = RewardText(reward.AwardType, reward.AwardId, reward.AwardCount)
+    end
+    return table.concat(texts, ", ")
+end
+
+-- A reward (NRewardItemData) that a view's C# hands to a Lua widget (a leaf with a tree of its
+-- own): its name and count, under "_reward".
+RewardItem = {}
+
+function RewardItem.Event(self, reward)
+    self:Push("_reward", RewardText(reward.AwardType, reward.AwardId, reward.AwardCount))
+end
+
+-- An event's reward taken: the answer carries the event alone, so the event table's awards, which
+-- the server gave, go to the player's figures here; then they show.
+function EventRewardTaken(event)
+    local awards = NGlobal.SysEvent:GetAwardListById(event.EventId)
+    for i = 0, awards.Count - 1 do
+        local award = awards:get_Item(i)
+        if award.AwardType == 2 then
+            NGlobal.MGame:SubPlayerGold(-award.AwardCount)
+        elseif award.AwardType == 1 then
+            NGlobal.MGame:SubPlayerRmb(-award.AwardCount)
+        end
+    end
+    NContainerLobby.Instance:OpenRewardInfo(awards, 8)
+end
+
+-- A row of a list of events (an activity page of a type's events, the first purchase, the eight
+-- days): the event's name, progress and rewards, and Take, or Got once its reward is taken.
+EventRow = { Take = {} }
+local eventRows = {}
+
+function EventRow.DrawCell(self, index, event)
+    local row = NGlobal.SysEvent:GetItemById(event.EventId)
+    self:Push("_name", row.Event_Name)
+    self:Push("_progress", event.Target .. "/" .. row.Target)
+    self:Push("_rewards", RewardsText(row.AwardList))
+    self:Push("_accepted", event.IsAccept)
+    for _, button in ipairs(self.LuaScripts) do
+        eventRows[button.InstanceID] = { cell = self, event = event }
+    end
+end
+
+function EventRow.Take.Event(button)
+    local row = eventRows[button.InstanceID]
+    NToLuaInterface.RequestGetEventRewards(row.event.Id, function(response)
+        row.cell:Push("_accepted", true)
+        EventRewardTaken(row.event)
+    end)
+end

@@ -1,6 +1,8 @@
--- All activities (OpenMainActivityPanel): opening syncs the server's events and draws a tab for
--- each kind; the page of the tab pressed ("_eventId", its event) shows whether its reward is taken
--- ("_eventAccepted"), and its button takes it.
+-- All activities (OpenMainActivityPanel): opening syncs the server's events and operation
+-- activities and draws a tab for each kind of event; the page of the tab pressed shows its event
+-- ("_eventId"), its rewards and whether they are taken ("_eventAccepted"), and its button takes
+-- them; a kind whose page is a list (template 2) lists its events ("_typeEvents", EventRow). The
+-- operation activities' items are listed below, each with its own Take.
 UIAllActivityPanel = {}
 
 function UIAllActivityPanel.Awake(self)
@@ -8,11 +10,18 @@ function UIAllActivityPanel.Awake(self)
     self:RegisterEvent("_eventId", function(key, event)
         self:Push("_eventAccepted", event.IsAccept)
     end)
+    self:RegisterEvent("_awardTableData", function(key, eventId)
+        self:Push("_eventRewards", RewardsText(NGlobal.SysEvent:GetAwardListById(eventId)))
+    end)
+    self:RegisterEvent("_Template2ListTableData", function(key, eventType)
+        self:Push("_typeEvents", NGlobal.MGame.ActivityPackage:GetPlayerEventByType(eventType))
+    end)
 end
 
 function UIAllActivityPanel.OpenPanel(self, intent)
     NToLuaInterface.RequestActivityEvent(true, function()
         self:Push("_activityTabs", nil)
+        self:Push("_operActivities", NGlobal.MGame.OperActivityPackage:GetAllOperActivityIds())
     end)
 end
 
@@ -25,5 +34,54 @@ function UIAllActivityPanel.Take(self)
     end
     NToLuaInterface.RequestGetEventRewards(event.Id, function(response)
         self:Push("_eventAccepted", true)
+        EventRewardTaken(event)
+    end)
+end
+
+-- The items of the operation activities ("_operActivities", their ids), a row each.
+UIAllActivityPanel.OperItems = {}
+local operItems, operTitles = {}, {}
+
+function UIAllActivityPanel.OperItems.InitData(self, ids)
+    operItems = {}
+    for i = 0, ids.Count - 1 do
+        local activity = NGlobal.MGame.OperActivityPackage:GetOneOperActivityInfoById(ids:get_Item(i))
+        local items = activity:GetAllActivityItemInfo()
+        for j = 0, items.Count - 1 do
+            operItems[#operItems + 1] = items:get_Item(j)
+            operTitles[items:get_Item(j).Id] = activity.Title
+        end
+    end
+    self.TableView:TableChange()
+end
+
+function UIAllActivityPanel.OperItems.CellCount(self)
+    return #operItems
+end
+
+function UIAllActivityPanel.OperItems.CellData(self, index)
+    return operItems[index + 1]
+end
+
+-- An operation activity's item: its activity's title, its progress and rewards, and Take, or Got
+-- once taken (the answer's rewards reach the player's figures as the request applies them).
+UIAllActivityPanel.OperRow = { Take = {} }
+local operRows = {}
+
+function UIAllActivityPanel.OperRow.DrawCell(self, index, item)
+    self:Push("_title", operTitles[item.Id])
+    self:Push("_count", item.CurrentCount .. "/" .. item.TargetCount)
+    self:Push("_rewards", RewardsText(item.Rewards))
+    self:Push("_taken", item.IsGotReward)
+    for _, button in ipairs(self.LuaScripts) do
+        operRows[button.InstanceID] = { cell = self, item = item }
+    end
+end
+
+function UIAllActivityPanel.OperRow.Take.Event(button)
+    local row = operRows[button.InstanceID]
+    NToLuaInterface.RequestGetOperActivityRewards(row.item.Id, function(response)
+        row.cell:Push("_taken", true)
+        NContainerLobby.Instance:OpenRewardInfo(row.item.Rewards, 8)
     end)
 end
