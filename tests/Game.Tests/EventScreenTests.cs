@@ -169,20 +169,38 @@ public class EventScreenTests
     }
 
     [Fact]
-    public void FirstPurchaseScreensOpen()
+    public void FirstPurchaseEightDaysAndAddUpShowTheirEventsAndClose()
     {
         TcpListener server = FreshWorld.Lobby();
-        FreshWorld.Click("UILobbyMap/OpenFirstPurchasesPanel");
-        ArrayList first = (ArrayList)Shown("UIFirstPurchases", "_firstPurchase");
-        Assert.Equal(95002, ((PlayerEvent)first[0]).EventId);
-
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        // The eight days: the first day is reached, its 200 gold taken.
         FreshWorld.Click("UILobbyMap/OpenFirstEightDaySendAwards");
-        ArrayList days = (ArrayList)Shown("UIFirstEnterEightDays", "_eightDays");
-        Assert.Equal(new[] { 95003, 95004 }, new[] { ((PlayerEvent)days[0]).EventId, ((PlayerEvent)days[1]).EventId });
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIFirstEnterEightDays/Days/Day1") && Label("UIFirstEnterEightDays/Days/Day0/Rewards") == "Gold x200");
+        FreshWorld.Click("UIFirstEnterEightDays/Days/Day0/Take");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        Assert.True(FreshWorld.Active("UIFirstEnterEightDays/Days/Day0/Got"));
+        Assert.Equal(gold + 200, NGlobal.MGame.playerInfo.Gold);
+        FreshWorld.Click("UIFirstEnterEightDays/Close");
 
+        // The add-up purchase: its offer, and its first day's box with the hero.
         FreshWorld.Click("UILobbyMap/OpenAddUpPurchasesGetHeroPanel");
-        SyncEventContinueDay addUp = (SyncEventContinueDay)Shown("UIAddUpPutchaseGetHero", "_addUpPurchase");
-        Assert.Equal(10003, addUp.GetItems(0).GetGetReward(0).StuffItemId);
+        FreshWorld.RunUntil(() => Label("UIAddUpPutchaseGetHero/Caption") == "Top up, get a hero");
+        FreshWorld.Click("UIAddUpPutchaseGetHero/Days/Day0/Box");
+        FreshWorld.RunUntil(() => Label("UILuaDayPurchaseBoxShow/Rewards") == "Hero x1");
+        Assert.Equal("Day 1", Label("UILuaDayPurchaseBoxShow/Day"));
+        FreshWorld.Click("UILuaDayPurchaseBoxShow/Close");
+        FreshWorld.Click("UIAddUpPutchaseGetHero/Close");
+
+        // Level 1-2 (Pve_Finish_ID) won: the first purchase follows the profit panel, and closes to
+        // the map.
+        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        WinLevel(1);
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIFirstPurchases/Events/Event0") && Label("UIFirstPurchases/Events/Event0/Name") == "First Purchase");
+        Assert.Equal("Gold x1000", Label("UIFirstPurchases/Events/Event0/Rewards"));
+        Assert.False(FreshWorld.Active("UILevelMap"));
+        FreshWorld.Click("UIFirstPurchases/Close");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILevelMap/Levels/Level0"));
+        Assert.False(FreshWorld.Active("UIFirstPurchases"));
         server.Stop();
     }
 

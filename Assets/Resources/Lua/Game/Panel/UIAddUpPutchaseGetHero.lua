@@ -1,5 +1,5 @@
--- The hero for purchases added up (OpenAddUpPurchasesGetHero): the offer the server syncs, and
--- Top Up.
+-- The hero for purchases added up (OpenAddUpPurchasesGetHero): the offer the server syncs, its
+-- caption, title and days; a day's box opens UILuaDayPurchaseBoxShow with the day; Top Up.
 UIAddUpPutchaseGetHero = {}
 
 function UIAddUpPutchaseGetHero.Awake(self)
@@ -8,6 +8,27 @@ end
 
 function UIAddUpPutchaseGetHero.OpenPanel(self, intent)
     NToLuaInterface.RequestActivityEvent(true, function()
-        self:Push("_addUpPurchase", NGlobal.MGame.ActivityPackage:GetAddUpPurchaseGetHero())
+        local package = NGlobal.MGame.ActivityPackage
+        local offer = package:GetAddUpPurchaseGetHero()
+        self:Push("_addUpCaption", offer.Caption)
+        self:Push("_addUpTitle", offer.Title)
+        self:Push("_addUpDays", package:GetSyncEventContinueDay0(offer))
     end)
+end
+
+UIAddUpPutchaseGetHero.Day = { Box = {} }
+local days = {}
+
+function UIAddUpPutchaseGetHero.Day.DrawCell(self, index, day)
+    self:Push("_day", NManagerLanguage.TextByKeyAndValue(97401, day.DayIndex))
+    self:Push("_value", day.TodayPurchaseValue)
+    for _, button in ipairs(self.LuaScripts) do
+        days[button.InstanceID] = day
+    end
+end
+
+function UIAddUpPutchaseGetHero.Day.Box.Event(button)
+    local intent = NIntent.Create()
+    intent:Push("_dayBox", days[button.InstanceID])
+    NContainerLobby.Instance:OverLayerView("UILuaDayPurchaseBoxShow", intent)
 end

@@ -1,4 +1,5 @@
--- The gifts of the first eight days (OpenFirstEnterEightDays): the player's day events.
+-- The gifts of the first eight days (OpenFirstEnterEightDays): the player's day events, each an
+-- EventRow whose Take takes the day's reward.
 UIFirstEnterEightDays = {}
 
 function UIFirstEnterEightDays.OpenPanel(self, intent)

@@ -1,4 +1,5 @@
--- The first purchase (OpenFirstPurchases): the player's first top-up event, and Top Up.
+-- The first purchase (OpenFirstPurchases): the player's first top-up event (an EventRow, whose
+-- Take takes its reward once the top-up is made), and Top Up.
 UIFirstPurchases = {}
 
 function UIFirstPurchases.Awake(self)
