@@ -125,8 +125,7 @@ public class UIMailReceive:NViewBase
         {
             NDebug.Log("readed no rpc~~~");
         }
-
-        
+        NViewContainerBase.Instance.BackView();
     }
     public void AcceptMailClick()
     {
@@ -135,7 +134,7 @@ public class UIMailReceive:NViewBase
         if(!isCloseButton)
         {
             // The claim request is sent only after the reward dialog's callback runs.
-            NContainerLobby.Instance.OpenRewardInfo(Award, ERewardTip.GetRewards, ()=>{ NRequest.ClickAcceptMailRequst(ids,_actorId); });
+            NContainerLobby.Instance.OpenRewardInfo(Award, ERewardTip.GetRewards, ()=>{ NRequest.ClickAcceptMailRequst(ids,_actorId, NViewContainerBase.Instance.BackView); });
         }else
         {
             NDebug.Log("AcceptMailClick no rpc~~~");

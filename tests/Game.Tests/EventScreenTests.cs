@@ -35,7 +35,7 @@ public class EventScreenTests
     }
 
     [Fact]
-    public void MailIsReadAndItsAttachmentTaken()
+    public void MailIsReadAndItsAttachmentTakenAndEachCloses()
     {
         TcpListener server = FreshWorld.Lobby();
         NContainerLobby lobby = NContainerLobby.Instance;
@@ -48,19 +48,27 @@ public class EventScreenTests
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMailReceive/Get"));
         UIMailReceive mail = lobby.GetComponentsInChildren<UIMailReceive>(false)[0];
         UILabel currency = mail.GetComponentsInChildren<AwardItem>(true)[0].m_count;
-        FreshWorld.RunUntil(() => currency.text == "x100");
+        FreshWorld.RunUntil(() => currency.text == "x100" && Label("UIMailReceive/Title") == "Welcome");
+        Assert.Equal("System", Label("UIMailReceive/Sender"));
         Assert.Equal("Welcome to the game! Here is a gift to start with.", mail.m_conentLabel.text);
         Assert.Equal("2", mail.GetComponentsInChildren<NUIWidgetStuff>(true)[0].m_pCount.text);
         FreshWorld.Click("UIMailReceive/Get");
         FreshWorld.Click("UILuaCommonReward/Ok");
-        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100 && !FreshWorld.Active("UIMailReceive"));
         Assert.Equal(items + 2, NGlobal.MGame.StuffInfoPackage.ItemCount(80001));
         Assert.Equal("Reward received.", Tip());
 
-        // The mailbox asked again: the server keeps the mail read, with nothing more to take.
+        // The news, unread, now comes first; it has nothing to take: Close marks it read and closes it.
+        FreshWorld.Click("UILuaMail/Table/Mail0");
+        FreshWorld.RunUntil(() => Label("UIMailReceive/Title") == "News");
+        FreshWorld.Click("UIMailReceive/Close");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIMailReceive") && NGlobal.MGame.MailPackage.MailDataById(2).m_isRead == 1);
+
+        // The mailbox asked again: the server keeps both read, the welcome with nothing more to take.
+        FreshWorld.Click("UILobbyMenu/HomePage");
         FreshWorld.Click("UILobbyMap/OpenUIMail");
         FreshWorld.RunUntil(() => NGlobal.MGame.MailPackage.MailDataById(1).m_mailAttachment.MailAttachmentItemCount == 0);
-        Assert.Equal(1, NGlobal.MGame.MailPackage.MailDataById(1).m_isRead);
+        Assert.Equal(new[] { 1, 1 }, new[] { 1, 2 }.Select(id => NGlobal.MGame.MailPackage.MailDataById(id).m_isRead));
         server.Stop();
     }
 
