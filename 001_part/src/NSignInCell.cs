@@ -27,7 +27,8 @@ public class NSignInCell : MonoBehaviour
     }
 
     /// <summary>
-    /// Signs the day; once the server gave its reward the day counts as signed today.
+    /// Signs the day; once the server gave its reward the day counts as signed today, and the
+    /// sign-in view's count of days and its added-up reward show the new counts.
     /// </summary>
     public void OnClick()
     {
@@ -38,6 +39,8 @@ public class NSignInCell : MonoBehaviour
             package.SignTimes++;
             package.SignInAll++;
             Event(m_registerId);
+            NForestRoot.Broadcast("_signInTimesLabel", package.SignInDays);
+            NForestRoot.Broadcast("_accumulativeSignIn");
         });
     }
 }

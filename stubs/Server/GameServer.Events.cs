@@ -9,9 +9,6 @@ using com.norbelio.common.proto.client;
 
 partial class GameServer
 {
-    // The sign-in awards of the ranking award table (NSysRankingAward, ranking type 3): their ids,
-    // the sign-ins each needs, and their gold and diamonds.
-    static readonly int[][] SignInAwards = { new[] { 4, 3, 300, 0 }, new[] { 5, 7, 0, 20 } };
     // The tasks of the activity table that the player has (NSysActivity): id, count, state
     // (1 complete, 2 taken) and the gold of its award.
     static readonly int[][] Tasks = { new[] { 90011, 3, 1, 200 }, new[] { 90012, 1, 0, 100 } };
@@ -111,15 +108,21 @@ partial class GameServer
         }
     }
 
-    // The sign-in awards reached and not yet taken.
+    // The sign-in awards of the ranking award table (ranking type 3; rank_up is the sign-ins each
+    // needs) reached and not yet taken.
+    static List<NSysRankingAward> SignInAwards()
+    {
+        return Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward").GetRankingAwardByType((int)RankingType.RT_SIGNIN);
+    }
+
     SyncRankingAwardResponse SyncRankingAward(SyncRankingAwardRequest request)
     {
         SyncRankingAwardResponse.Builder response = SyncRankingAwardResponse.CreateBuilder();
-        foreach (int[] award in SignInAwards)
+        foreach (NSysRankingAward award in SignInAwards())
         {
-            if (request.RankingType == RankingType.RT_SIGNIN && m_signAll >= award[1] && !m_signAwardsTaken.Contains(award[0]))
+            if (request.RankingType == RankingType.RT_SIGNIN && m_signAll >= award.rank_up && !m_signAwardsTaken.Contains(award.ID))
             {
-                response.AddRankingAwardId(award[0]);
+                response.AddRankingAwardId(award.ID);
             }
         }
         return response.Build();
@@ -127,17 +130,17 @@ partial class GameServer
 
     RewardRankingAwardResponse RewardRankingAward(RewardRankingAwardRequest request)
     {
-        int[] award = System.Array.Find(SignInAwards, a => a[0] == request.RankingAwardId);
-        if (award == null || m_signAll < award[1] || m_signAwardsTaken.Contains(award[0]))
+        NSysRankingAward award = SignInAwards().Find(a => a.ID == request.RankingAwardId);
+        if (award == null || m_signAll < award.rank_up || m_signAwardsTaken.Contains(award.ID))
         {
             throw new Refused(203);
         }
-        m_signAwardsTaken.Add(award[0]);
-        Give(award[2], award[3], 0, 0, null);
+        m_signAwardsTaken.Add(award.ID);
+        GiveAwards(award.AwardList);
         return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
-    // Today's day of the month register table (day n is row n, n * 50 gold), once a day.
+    // Today's day of the month register table (day n is row n), once a day: the row's awards.
     GetMonthRegisterRewardResponse Sign(int registerId)
     {
         GetMonthRegisterRewardResponse.Builder response = GetMonthRegisterRewardResponse.CreateBuilder();
@@ -152,7 +155,7 @@ partial class GameServer
         m_signedToday = true;
         m_signDays++;
         m_signAll++;
-        Give(50 * registerId, 0, 0, 0, null);
+        GiveAwards(Table<NSysMonthRegisterList, NSysMonthRegister>("NSysMonthRegister")[registerId].AwardList);
         return response.SetRegisterErrorCode(RegisterErrorCode.NONE_REGISTER_ERROR).SetPlayerInfo(Info()).Build();
     }
 
@@ -266,6 +269,15 @@ partial class GameServer
         Give(type == (int)CommonAwardType.COMMONAWARD_TYPE_GOLD ? count : 0, type == (int)CommonAwardType.COMMON_AWARD_TYPE_DIAMOND ? count : 0, 0, 0, null);
     }
 
+    // A table's award list (NRewardItemData).
+    void GiveAwards(System.Collections.ArrayList awards)
+    {
+        foreach (NRewardItemData award in awards)
+        {
+            GiveAward((int)award.AwardType, award.AwardCount);
+        }
+    }
+
     // A config table that the client holds, read from its file as the client reads it.
     static T Table<T, TRow>(string name) where T : NData<TRow>, new() where TRow : NDataElement, new()
     {
@@ -286,10 +298,7 @@ partial class GameServer
             return response.SetResult(ActivityErrorCode.NO_SATISFIED_CONDITION).Build();
         }
         m_events[id] = e.ToBuilder().SetIsAccept(true).Build();
-        foreach (NRewardItemData award in row.AwardList)
-        {
-            GiveAward((int)award.AwardType, award.AwardCount);
-        }
+        GiveAwards(row.AwardList);
         return response.SetResult(ActivityErrorCode.SUCCESS_AC).SetPlayerEvent(m_events[id]).Build();
     }
 

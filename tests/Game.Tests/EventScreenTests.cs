@@ -12,21 +12,23 @@ using Xunit;
 public class EventScreenTests
 {
     [Fact]
-    public void TodayIsSignedForItsRewardOnceADay()
+    public void TodayIsSignedForItsRewardOnceADayAndTheCountsShowIt()
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMap/OpenSignInPanel");
         FreshWorld.RunUntil(() => FreshWorld.Active("UISignIn/Table"));
         NSignInTableData days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
-        FreshWorld.RunUntil(() => days.CellByToday() != null);
+        FreshWorld.RunUntil(() => days.CellByToday() != null && Label("UISignIn/Added/Count") == "0/3");
         int gold = NGlobal.MGame.playerInfo.Gold;
 
-        // Day 1 of the month's table gives 50 gold.
+        // Day 1 of the month's table gives 50 gold; the third sign-in in all gives 300 more.
         GameObject today = days.CellByToday();
+        FreshWorld.RunUntil(() => today.transform.Find("Reward/Text").GetComponent<UILabel>().text == "Gold x50");
+        Assert.Equal("Gold x300", Label("UISignIn/Added/Reward0/Text"));
         today.SendMessage("OnClick");
         FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 50);
         Assert.True(today.GetComponent<NSignInCell>().m_signedObject.activeSelf);
-        Assert.Equal(1, NGlobal.MGame.SignInPackage.SignInDays);
+        Assert.Equal(new[] { "1", "1/3" }, new[] { Label("UISignIn/Times"), Label("UISignIn/Added/Count") });
 
         days.CellByToday().SendMessage("OnClick");
         FreshWorld.RunUntil(() => Tip() == "You have already signed in today.");
