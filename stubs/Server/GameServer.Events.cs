@@ -9,9 +9,9 @@ using com.norbelio.common.proto.client;
 
 partial class GameServer
 {
-    // The tasks of the activity table that the player has (NSysActivity): id, count, state
-    // (1 complete, 2 taken) and the gold of its award.
-    static readonly int[][] Tasks = { new[] { 90011, 3, 1, 200 }, new[] { 90012, 1, 0, 100 } };
+    // The tasks of the activity table (NSysActivity, which has each task's type, target and awards)
+    // that the player has: id, count and state (0 in progress, 1 complete, 2 taken).
+    static readonly int[][] Tasks = { new[] { 90011, 3, 1 }, new[] { 90012, 0, 0 }, new[] { 90002, 0, 0 } };
     // The player's events: id, event id (of the event table, NSysEvent, which has the event's type,
     // goal and awards) and the player's progress (PlayerEvent's Target).
     static readonly int[][] Events = { new[] { 1, 95001, 1 }, new[] { 2, 95002, 0 }, new[] { 3, 95003, 1 }, new[] { 4, 95004, 1 } };
@@ -57,6 +57,10 @@ partial class GameServer
         m_rpcs["LookMail"] = rpc => ReadMail(LookMailRequest.ParseFrom(rpc.Message).Id);
         m_rpcs["AcceptMail"] = rpc => AcceptMail(AcceptMailRequest.ParseFrom(rpc.Message));
         m_rpcs["ActivityGetReward"] = rpc => TaskReward(ActivityGetRewardRequest.ParseFrom(rpc.Message).SysActivityId);
+        // The tasks move as the player acts at the server: a level won, a lotto draw (once the act
+        // is answered, so that an act refused moves nothing).
+        MoveTask("LevelEnd", ActivityType.PROTO_COMPLETE_LEVEL, rpc => LevelEndRequest.ParseFrom(rpc.Message).LevelClear);
+        MoveTask("Lotto", ActivityType.LOTTO, rpc => true);
         m_rpcs["Ranking"] = rpc => Ranking(RankingRequest.ParseFrom(rpc.Message).Type);
         m_rpcs["GetChapterStarAward"] = rpc => StarBox(GetChapterStarAwardRequest.ParseFrom(rpc.Message));
         m_rpcs["SyncEvent"] = rpc => SyncEventResponse.CreateBuilder().SetPurchaseGetHero(PurchaseGetHero()).Build();
@@ -210,11 +214,32 @@ partial class GameServer
             return response.Build();
         }
         m_tasks[id] = state.ToBuilder().SetState(2).Build();
-        Give(System.Array.Find(Tasks, t => t[0] == id)[3], 0, 0, 0, null);
+        GiveAwards(Table<NSysActivityInfoList, NSysActivityList>("NSysActivity")[id].AwardList);
         response.Result = ActivityErrorCode.SUCCESS_AC;
         response.PlayerInfo = Info();
         response.ActivityState = m_tasks[id];
         return response.Build();
+    }
+
+    // After the act's own answer, each task in progress of that type (the activity table's Type)
+    // counts it, and is complete at its Target.
+    void MoveTask(string act, ActivityType type, System.Func<Rpc, bool> done)
+    {
+        System.Func<Rpc, IMessageLite> answer = m_rpcs[act];
+        m_rpcs[act] = rpc =>
+        {
+            IMessageLite message = answer(rpc);
+            NSysActivityInfoList tasks = Table<NSysActivityInfoList, NSysActivityList>("NSysActivity");
+            foreach (ActivityState state in done(rpc) ? m_tasks.Values.ToList() : new List<ActivityState>())
+            {
+                NSysActivityList task = tasks[state.SysActivityId];
+                if (state.State == 0 && task.Type == (int)type)
+                {
+                    m_tasks[state.SysActivityId] = state.ToBuilder().SetCount(state.Count + 1).SetState(state.Count + 1 >= task.Target ? 1 : 0).Build();
+                }
+            }
+            return message;
+        };
     }
 
     // A ranking (RankingType): the arena's by the rankings the arena keeps (the player's and its

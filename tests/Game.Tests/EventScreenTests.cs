@@ -75,24 +75,41 @@ public class EventScreenTests
     }
 
     [Fact]
-    public void CompleteTaskGivesItsReward()
+    public void TasksOfEachTabMoveAtTheServerAndGiveTheirRewards()
     {
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
 
-        // The complete task comes first: three victories, for 200 gold.
+        // The daily tasks, the complete one first: three victories, for 200 gold; the draw not yet.
         FreshWorld.Click("UILobbyMenu/Mession");
+        FreshWorld.RunUntil(() => Label("UIMession/Table/Task1/Number") == "0/1");
+        Assert.Equal(new[] { "Gold", "x200" }, new[] { Label("UIMession/Table/Task0/Rewards/Reward0/Text"), Label("UIMession/Table/Task0/Rewards/Reward0/Count") });
         FreshWorld.Click("UIMession/Table/Task0");
         FreshWorld.Click("UILuaCommonReward/Ok");
         FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 200);
         Assert.True(NGlobal.MTask.TaskIsGetAward(90011));
+
+        // The main tasks: the monthly card's.
+        FreshWorld.Click("UIMession/Tabs/Main");
         NMessionTableData tasks = NContainerLobby.Instance.GetComponentsInChildren<NMessionTableData>(false)[0];
-        Assert.Equal((object)90012, tasks.CellData(0));
-        Assert.Equal(1, tasks.CellCount());
+        FreshWorld.RunUntil(() => tasks.CellCount() == 1 && (int)tasks.CellData(0) == 90002);
+
+        // A lotto draw completes the draw task at the server too: its 100 gold is given.
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.Click("UILobbyMap/OpenLottoGame");
+        FreshWorld.Click("UILottoGame/Single");
+        FreshWorld.Click("UIGetLottoAwards/Over/Back");
+        gold = NGlobal.MGame.playerInfo.Gold;
+        FreshWorld.Click("UILobbyMenu/Mession");
+        FreshWorld.Click("UIMession/Tabs/Daily");
+        FreshWorld.RunUntil(() => tasks.CellCount() == 1 && (int)tasks.CellData(0) == 90012);
+        FreshWorld.Click("UIMession/Table/Task0");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
 
         // The server keeps it taken: asked again, it refuses.
         bool? taken = null;
-        NRequest.RequestActivityGetAward(90011, delegate(bool success, PlayerInfo info) { taken = success; });
+        NRequest.RequestActivityGetAward(90012, delegate(bool success, PlayerInfo info) { taken = success; });
         FreshWorld.RunUntil(() => taken == false);
         server.Stop();
     }
@@ -285,9 +302,11 @@ public class EventScreenTests
         return GameObject.Find("UILuaRankingList/Table").GetComponentsInChildren<NRankingListTableCell>(false);
     }
 
+    // The text of the label at that path, null while there is none.
     static string Label(string path)
     {
-        return GameObject.Find(path).GetComponent<UILabel>().text;
+        GameObject label = GameObject.Find(path);
+        return label != null ? label.GetComponent<UILabel>().text : null;
     }
 
     // The text of the lobby's tip.
