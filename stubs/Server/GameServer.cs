@@ -83,8 +83,10 @@ partial class GameServer
     // The player.
     readonly long m_userId = 10001;
     string m_name = "player";
-    string m_icon = "";
-    string m_iconKuang = "";
+    // A new player's icon is the knight's, in the default frame (UIChangeIconBg's); the chat's
+    // sender data, which the game splits on "|", needs both.
+    string m_icon = "icon_knight";
+    string m_iconKuang = "c2bgk1";
     int m_level = 10;
     int m_gold = 50000;
     int m_rmb = 500;

@@ -232,7 +232,7 @@ public class EventScreenTests
     }
 
     [Fact]
-    public void ChatMessageReachesTheRoomAndAnotherMembersShows()
+    public void ChatShowsTheRoomsMessagesWithTheirSenders()
     {
         TcpListener server = FreshWorld.Lobby();
         // Another player in the world room the server gave.
@@ -244,24 +244,26 @@ public class EventScreenTests
         other.EnterRoom(new GotyeRoom(1));
 
         // The player opens the chat, types and sends; the room's members get it, and the player's
-        // chat shows it once the chat service took it.
+        // chat shows it, with the player as its sender, once the chat service took it.
         FreshWorld.Click("UILuaChat/Open");
-        NLuaViewBase chat = View("UILuaChat");
-        GameObject.Find("UILuaChat/Panel/Input").GetComponent<UIInput>().value = "hello";
+        UIInput input = GameObject.Find("UILuaChat/Panel/Input").GetComponent<UIInput>();
+        input.value = "hello";
         FreshWorld.Click("UILuaChat/Panel/Send");
         FreshWorld.RunUntil(() =>
         {
             other.MainLoop();
-            return received.Count > 0 && chat.Value("_chatMsg") is GotyeMsgToLua msg && msg.Text == "hello";
+            return received.Count > 0 && Label("UILuaChat/Panel/Messages/Row0/Text") == "hello";
         });
+        Assert.Equal("", input.value);
+        Assert.Equal("player", Label("UILuaChat/Panel/Messages/Row0/Sender"));
         Assert.Equal("hello", received[0].Text);
-        Assert.StartsWith("10001|10|", Encoding.UTF8.GetString(received[0].ExtraData));
+        Assert.StartsWith("10001|10|player|icon_knight|c2bgk1|", Encoding.UTF8.GetString(received[0].ExtraData));
 
         GotyeMessage hi = GotyeMessage.CreateTextMessage(new GotyeRoom(1), "hi");
         hi.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a|frame_a|0|||other|0|0"));
         other.SendMessage(hi);
-        FreshWorld.RunUntil(() => chat.Value("_chatMsg") is GotyeMsgToLua msg && msg.Text == "hi");
-        Assert.Equal("other", ((GotyeMsgToLua)chat.Value("_chatMsg")).SenderInfo.NickName);
+        FreshWorld.RunUntil(() => Label("UILuaChat/Open/Last") == "other: hi" && Label("UILuaChat/Panel/Messages/Row1/Text") == "hi");
+        Assert.Equal("other", Label("UILuaChat/Panel/Messages/Row1/Sender"));
         other.Logout();
         server.Stop();
     }

@@ -91,17 +91,17 @@ public class LobbyScreenTests
     }
 
     [Fact]
-    public void IconFrameIsChangedAtTheServerFromTheIconView()
+    public void IconFrameInUseIsNotAskedForAgainFromTheIconView()
     {
+        // A new player's frame is the default one (the stand-in's, which the chat's sender data needs).
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyPlayer/Head");
         FreshWorld.Click("UIPlayerInfoPanel/ChangeIcon");
         FreshWorld.Click("UILuaChangeIcon/Frames");
         FreshWorld.Click("UIChangeIconBg/Default");
 
-        FreshWorld.RunUntil(() => NGlobal.MGame.IconKuang == "c2bgk1");
-        Assert.Equal("UILuaChangeIcon", NContainerLobby.Instance.TopViewName());
-        Assert.Equal(NManagerLanguage.TextByKeyAndValue(561), Text("UITips/Text"));
+        FreshWorld.RunUntil(() => NContainerLobby.Instance.TopViewName() == "UILuaChangeIcon");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(562), Text("UITips/Text"));
         Assert.Equal("c2bgk1", GameObject.Find("UILobbyPlayer/Head/Frame").GetComponent<UISprite>().spriteName);
         server.Stop();
     }
