@@ -52,6 +52,7 @@ public static class LuaBinder
         NDataProductPackageWrap.Register(L);
         NDataRankingPackageWrap.Register(L);
         NDataRunePackageWrap.Register(L);
+        NDataSignInPackageWrap.Register(L);
         NDataStuffPackageWrap.Register(L);
         NDataTalentPackageWrap.Register(L);
         NDataWishingWellPackageWrap.Register(L);

@@ -57,7 +57,6 @@ public class NEventTrialPoint : NTreeLeaf
                 }
             }
         }
-        isShowPoint = false;
         m_point.SetActive(isShowPoint);
     }
 

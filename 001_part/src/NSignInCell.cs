@@ -27,8 +27,9 @@ public class NSignInCell : MonoBehaviour
     }
 
     /// <summary>
-    /// Signs the day; once the server gave its reward the day counts as signed today, and the
-    /// sign-in view's count of days and its added-up reward show the new counts.
+    /// Signs the day; once the server gave its reward the day counts as signed today, the sign-in
+    /// view's count of days and its added-up reward show the new counts, and the lobby's sign-in
+    /// marker is worked out again.
     /// </summary>
     public void OnClick()
     {
@@ -41,6 +42,7 @@ public class NSignInCell : MonoBehaviour
             Event(m_registerId);
             NForestRoot.Broadcast("_signInTimesLabel", package.SignInDays);
             NForestRoot.Broadcast("_accumulativeSignIn");
+            NForestRoot.Broadcast("_dailyCheckPoint");
         });
     }
 }

@@ -247,7 +247,8 @@ partial class GameServer
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
-        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice()).Build();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice())
+            .SetSyncPoint(SyncPoint.CreateBuilder().SetIsNewMail(m_mails.Exists(mail => mail.IsRead == 0))).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;
         response.ChatRoomInfo = ChatRoom();

@@ -268,6 +268,36 @@ public class EventScreenTests
         server.Stop();
     }
 
+    [Fact]
+    public void LobbyMarkersShowWhatWaits()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        // Unread mail, today's sign-in and the trials' tries wait; the lotto's free draw is an hour off.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenUIMail/Point") && FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
+        Assert.True(FreshWorld.Active("UILobbyMap/OpenTrial/Point"));
+        Assert.False(FreshWorld.Active("UILobbyMap/OpenLottoGame/Point"));
+
+        // Signed in, and the mails read: back on the map, their markers are gone.
+        FreshWorld.Click("UILobbyMap/OpenSignInPanel");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISignIn/Table/Row0"));
+        NSignInTableData days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
+        FreshWorld.RunUntil(() => days.CellByToday() != null);
+        days.CellByToday().SendMessage("OnClick");
+        FreshWorld.RunUntil(() => NGlobal.MGame.SignInPackage.SignTimes == 1);
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.Click("UILobbyMap/OpenUIMail");
+        FreshWorld.Click("UILuaMail/Table/Mail1");
+        FreshWorld.Click("UIMailReceive/Close");
+        FreshWorld.Click("UILuaMail/Table/Mail0");
+        FreshWorld.Click("UIMailReceive/Get");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIMailReceive"));
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenUIMail") && !FreshWorld.Active("UILobbyMap/OpenUIMail/Point"));
+        Assert.False(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
+        server.Stop();
+    }
+
     // The open Lua view of that name.
     static NLuaViewBase View(string name)
     {
