@@ -106,6 +106,7 @@ public static class LuaBinder
         NSkillRankInfoWrap.Register(L);
         NStrengthenItemParticleWrap.Register(L);
         NSysActivityInfoListWrap.Register(L);
+        NSysChapterStarAwardListWrap.Register(L);
         NSysActivityListWrap.Register(L);
         NSysActorListWrap.Register(L);
         NSysActorRankListWrap.Register(L);

@@ -142,6 +142,11 @@ public class EventScreenTests
         FreshWorld.Click("UILobbyMap/OpenLevelMap");
         FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "0/9");
         Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
+        // Its second box, shown from the map: 6 stars for 15 diamonds.
+        FreshWorld.Click("UILevelMap/StarBox/Boxes/Box2");
+        FreshWorld.RunUntil(() => Label("UILuaLevelMapBoxShow/Award") == "Diamonds x15");
+        Assert.Equal("6", Label("UILuaLevelMapBoxShow/Stars"));
+        FreshWorld.Click("UILuaLevelMapBoxShow/Close");
 
         // Won, 2-1 gives chapter 2 three stars: its first box (3 stars, 150 gold) can be taken.
         WinLevel(2);

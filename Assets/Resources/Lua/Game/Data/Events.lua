@@ -114,3 +114,25 @@ function EventRow.Take.Event(button)
         EventRewardTaken(row.event)
     end)
 end
+
+-- The level map's star box part (UILevelMap/StarBox/Boxes, a Lua leaf of the map's tree): the
+-- chapter the map shows ("_starBoxData"), whose boxes' buttons each open UILuaLevelMapBoxShow on
+-- their box.
+LevelMapBoxes = {}
+local starBox
+
+function LevelMapBoxes.Awake(self)
+    self:RegisterEvent("_starBoxData", function(key, intent)
+        starBox = intent
+    end)
+end
+
+for index = 1, 3 do
+    LevelMapBoxes["Box" .. index] = { Event = function(button)
+        local intent = NIntent.Create()
+        intent:Push("_chapter", starBox:Value("_chapter"))
+        intent:Push("_pveType", starBox:Value("_pveType"))
+        intent:Push("_starAwardIndex", index)
+        NContainerLobby.Instance:OverLayerView("UILuaLevelMapBoxShow", intent)
+    end }
+end
