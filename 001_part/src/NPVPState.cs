@@ -1,9 +1,12 @@
+using Google.ProtocolBuffers;
+using UnityEngine;
 using com.norbelio.common.proto.client;
 
 /// <summary>
 /// A battle of two teams of heroes: both teams are on the field from the start and take turns
-/// hero by hero. In the arena both teams play by AI against a clock; a replay shows its result
-/// screen at the end.
+/// hero by hero. In the arena both teams play by AI against a clock, each shot recorded; the
+/// duel's video (the record and both teams) goes with its result, and a replay plays the shots
+/// recorded and shows its result screen at the end.
 /// </summary>
 public class NPVPState : NBattleFieldState
 {
@@ -18,6 +21,23 @@ public class NPVPState : NBattleFieldState
         {
             m_fTimeLimit = NGlobal.SysConfig.GetFloatValue("PVP_Time");
         }
+    }
+
+    public override Vector2 AutoBattle(NActor pActor)
+    {
+        Vector2 vDir;
+        if (m_pVideo.NextDir(out vDir))
+        {
+            return base.AutoBattle(vDir);
+        }
+        return base.AutoBattle(pActor);
+    }
+
+    public override Vector2 AutoBattle(Vector2 vDir)
+    {
+        NActorHero pHero = NGlobal.MPhase.ActiveActor as NActorHero;
+        m_pVideo.RecordDir(vDir, pHero != null && pHero.CanASkill);
+        return base.AutoBattle(vDir);
     }
 
     protected override void RequestQuitLevel(EBattleRes eBR)
@@ -41,7 +61,9 @@ public class NPVPState : NBattleFieldState
         string sMD5 = CreateMD5(eBR, NGlobal.MBattleField.SumTurnCount.ToString());
         // The arena's own settlement: its result carries both teams and the ranking the result
         // screen shows, won or lost.
-        NRequest.EndCompetition(bWin, sMD5, CompetitionVideo.DefaultInstance, NGlobal.MBattleField.AttackInfos,
+        CompetitionVideo pVideo = CompetitionVideo.CreateBuilder().SetData(ByteString.CopyFromUtf8(m_pVideo.RecordText()))
+            .AddRangeAttack(NGlobal.MBattleField.AttackInfos).AddRangeDefence(NGlobal.MBattleField.DefenceInfos).Build();
+        NRequest.EndCompetition(bWin, sMD5, pVideo, NGlobal.MBattleField.AttackInfos,
             NGlobal.MBattleField.DefenceInfos, (LevelEndData pData) =>
             {
                 ExitLevel(pData);

@@ -226,7 +226,12 @@ public class NToLuaInterface
 
     public static void RequestDemonTowerBoxRewards(int layer, LuaFunction callback)
     {
-        NRequest.RequestDemonTowerBoxReward(layer, delegate(DemonTowerBoxRewardResponse response) { Call(callback, response); });
+        NRequest.RequestDemonTowerBoxReward(layer, delegate(DemonTowerBoxRewardResponse response)
+        {
+            // The box's award reaches the player's figures, as the tower's skip applies its own.
+            NGlobal.MGame.UpdataAllCommonReward(response.Rewards);
+            Call(callback, response);
+        });
     }
 
     public static void RequestDemonTowerSkipLayers(LuaFunction callback)
@@ -339,7 +344,11 @@ public class NToLuaInterface
 
     public static void RequestGetRankAwards(int awardId, int rankType, LuaFunction callback)
     {
-        NRequest.RequestRewardRankingAward(awardId, rankType, delegate(RewardRankingAwardResponse response) { Call(callback, response); });
+        NRequest.RequestRewardRankingAward(awardId, rankType, delegate(RewardRankingAwardResponse response)
+        {
+            NGlobal.MGame.UpdataAllCommonReward(response.Res);
+            Call(callback, response);
+        });
     }
 
     public static void RequestSignInSync(LuaFunction callback)

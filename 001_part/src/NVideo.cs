@@ -6,13 +6,15 @@ using UnityEngine;
 /// <summary>
 /// The record of a battle's inputs: each attack direction, with whether the active hero could
 /// use its skill, numbered by the sync step it belongs to. A recording can be written to a file
-/// under the persistent data path; a replay is read from the text of such a record.
+/// under the persistent data path, or given as text; a replay is read from the text of such a
+/// record and hands back its directions in order.
 /// </summary>
 public class NVideo
 {
     private EVideoType m_eType = EVideoType.EVT_None;
     private string m_sFileName;
     private int m_iStep;
+    private int m_iPlayed;
     private List<string> m_pRecords = new List<string>();
 
     /// <summary>
@@ -54,9 +56,33 @@ public class NVideo
         }
     }
 
+    /// <summary>
+    /// The record as text, one entry a line: what a replay is read from.
+    /// </summary>
+    public string RecordText()
+    {
+        return string.Join("\n", m_pRecords.ToArray());
+    }
+
+    /// <summary>
+    /// Play: the next direction of the record; false once all are played.
+    /// </summary>
+    public bool NextDir(out Vector2 vDir)
+    {
+        vDir = Vector2.zero;
+        if (m_eType != EVideoType.EVT_Play || m_iPlayed >= m_pRecords.Count)
+        {
+            return false;
+        }
+        string[] parts = m_pRecords[m_iPlayed++].Split(';');
+        vDir = new Vector2(float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture));
+        return true;
+    }
+
     public void RecordClear()
     {
         m_iStep = 0;
+        m_iPlayed = 0;
         m_pRecords.Clear();
     }
 

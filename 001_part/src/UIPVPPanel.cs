@@ -4,8 +4,10 @@ using com.norbelio.common.proto.client;
 /// <summary>
 /// Arena panel. It opens on the competition data that OpenCompetition sends and shows the
 /// player's ranking, the competitors of its first tab and the fights left; the second tab loads
-/// the defence team (with the fights fought, which the game keeps). A challenge signs up for the
-/// duel with a competitor and asks for the attack team; once that team is saved the duel starts.
+/// the defence team and the fights fought, each a row of the history (whose replay plays it). A
+/// challenge signs up for the duel with a competitor and asks for the attack team; once that team
+/// is saved the duel starts. Back from a won duel that raised the best ranking, the climb shows
+/// over the panel.
 /// </summary>
 public class UIPVPPanel : NViewBase
 {
@@ -18,6 +20,8 @@ public class UIPVPPanel : NViewBase
         base.Awake();
         TreeRoot.AddListener("_competitors", (key, data) => m_pCompetitors = data as IList<Competitor>);
         TreeRoot.AddListener("_pvpAttackTeam", (key, data) => StartDuel());
+        TreeRoot.AddListener("_historyList", (key, data) =>
+            Push("_competitionHistory", new List<CompetitionHistory>(NGlobal.MGame.CompetionPackage.CompetitionHistoryListRes.CompetitionHistoryList)));
     }
 
     public override void OpenPanel(NIntent panelData)
@@ -33,6 +37,14 @@ public class UIPVPPanel : NViewBase
                 Push("_pictureNum", pResponse.Ranking);
                 Push("_compititionContent1", pResponse.CompetitionedNum);
             }
+        }
+        NDataCompetitionPackage competition = NGlobal.MGame.CompetionPackage;
+        if (competition.MaxRankingDepth > 0)
+        {
+            NIntent intent = new NIntent();
+            intent.Push("_maxRankingDepth", competition.MaxRankingDepth);
+            competition.MaxRankingDepth = 0;
+            NContainerLobby.Instance.OverLayerView("UIRankingUp", intent);
         }
     }
 

@@ -1,7 +1,9 @@
 // Stand-in for the game server: the modes' RPCs (demon tower, god road, cloister, jungling, arena
 // and the online rooms).
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
@@ -21,15 +23,17 @@ partial class GameServer
     const int ArenaNoAward = 7609;
     const int MpvpNoRoom = 7610;
 
-    // The demon tower: the layer to climb (1 for a player who has cleared none) and the best
-    // layer cleared.
+    // The demon tower: the layer to climb (1 for a player who has cleared none), the best layer
+    // cleared, and the layer the player's last climb reached (the client's LastDemonTowerLayer),
+    // up to which the skip clears the tower at once.
     int m_towerLayer = 1;
     int m_towerPoint;
-    // The layers whose box the player has taken; a box gives the gold of its layer's award
-    // (NSysDemonTower: 100 for layer 1, 200 for layer 2).
+    int m_towerLast = 2;
+    // The layers whose box the player has taken; a box gives its layer's award (NSysDemonTower).
     readonly List<int> m_towerBoxes = new List<int>();
-    // The god road: the gold of each stage's box, the stage reached (from 1), whether the box of
-    // the stage cleared last is taken, and the resets left today.
+    // The god road: the gold of each stage's box (no table of the client names it), the stage
+    // reached (from 1), whether the box of the stage cleared last is taken, and the resets left
+    // today.
     static readonly int[] GodRoadGold = { 100, 200, 300 };
     int m_godRoadStage = 1;
     bool m_godRoadBoxTaken = true;
@@ -40,26 +44,27 @@ partial class GameServer
     const int CloisterResetCost = 50;
     readonly List<CloisterItemMessage> m_cloister = new List<CloisterItemMessage>();
     readonly List<int> m_cloisterFrozen = new List<int>();
-    // The jungling (NSysAutoJunglingConfig's JunglingID 1): its team (PlayerTeam_Auto_Jungling_1,
-    // at first the player's team), when it went out and comes back, and its status. The stand-in's
-    // jungling takes a second, so that its reward is there to take within a test.
+    // The jungling (NSysAutoJunglingConfig's JunglingID 1): its team (PlayerTeam_Auto_Jungling_1),
+    // when it went out and comes back, and its status. The stand-in's jungling takes a second, so
+    // that its reward is there to take within a test.
     const int JunglingId = 1;
     const int JunglingTeamId = 21;
     const int JunglingSeconds = 1;
-    string m_junglingCardIds;
     int m_junglingStart;
     int m_junglingEnd;
     JunglingStatus m_junglingStatus = JunglingStatus.READY;
-    // The arena: the player's ranking, the players ranked just above it (the ones the player may
-    // challenge), the duel signed up for and the sign of the one started, the fights today.
+    // The arena: the player's ranking and the best it has reached, the players ranked just above
+    // it (the ones the player may challenge), the duel signed up for and the sign of the one
+    // started, the fights today, and the duels fought (the latest first), each with its video.
     int m_arenaRank = 11;
+    int m_arenaBest = 11;
     readonly List<Competitor> m_arenaRivals = new List<Competitor>();
     Competitor m_arenaRival;
     string m_arenaSign = string.Empty;
     int m_arenaFights;
-    // The arena's ranking awards (NSysRankingAward, ranking type 1): id, best and worst ranking,
-    // diamonds; and the ones taken.
-    static readonly int[][] ArenaAwards = { new[] { 1, 1, 1, 100 }, new[] { 2, 2, 10, 50 } };
+    readonly List<CompetitionHistory> m_arenaHistory = new List<CompetitionHistory>();
+    // The arena's ranking awards taken (NSysRankingAward, ranking type 1: each is there once the
+    // best ranking reaches its worst ranking).
     readonly List<int> m_arenaAwardsTaken = new List<int>();
     // The online arena's room: the one the player made (its number is the player's id), which
     // the stand-in's player enters at once, or the stand-in's own (its number is its player's id),
@@ -72,8 +77,11 @@ partial class GameServer
     bool m_mpvpOwner;
     readonly List<int> m_mpvpPicks = new List<int>();
     // The co-op room the player makes: the stand-in's player comes in at once and is in the game
-    // with the player; its heroes stay out of the owner's team, which plays the room's level.
+    // with the player; its heroes stay out of the owner's team, which plays the room's level. The
+    // rooms open: the stand-in's player's own, on the become level, and the player's once made.
     const long MpveMateId = RivalId + 40;
+    const int MpveLevelId = 150101;
+    readonly List<RoomGameInfo> m_rooms = new List<RoomGameInfo>();
 
     partial void AddModeRpcs()
     {
@@ -94,7 +102,8 @@ partial class GameServer
             item.ResetTime = 1;
             m_cloister.Add(item.Build());
         }
-        m_junglingCardIds = m_teamCardIds;
+        m_rooms.Add(RoomGameInfo.CreateBuilder().SetRoomId("room" + MpveMateId)
+            .SetOwner(SimplePlayerInfo.CreateBuilder().SetUserId(MpveMateId).SetNickName("Partner").SetLevel(10)).SetLevelId(MpveLevelId).Build());
         // Rivals ranked 8 to 10: the one ranked r fields the player's last 11 - r heroes, with half
         // their health (the one ranked 10 the mage alone, whom the player's team beats within the
         // arena's time).
@@ -115,13 +124,12 @@ partial class GameServer
         }
         m_rpcs["SyncDemonTower"] = rpc => Tower();
         m_rpcs["DemonTowerStart"] = rpc => DemonTowerStartResponse.CreateBuilder()
-            .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
+            .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_DemonTower)).SetSyncHeart(Heart())).Build();
         m_rpcs["DemonTowerEnd"] = rpc => DemonTowerEnd(DemonTowerEndRequest.ParseFrom(rpc.Message));
         m_rpcs["DemonTowerBoxReward"] = rpc => DemonTowerBoxReward(DemonTowerBoxRewardRequest.ParseFrom(rpc.Message).Layer);
-        // The tower never goes back a layer here, so there is never a layer below the best to skip to.
-        m_rpcs["DemonTowerSkipLayer"] = rpc => { throw new Refused(TowerNoSkip); };
+        m_rpcs["DemonTowerSkipLayer"] = rpc => DemonTowerSkipLayer();
         m_rpcs["GodRoad"] = rpc => GodRoad(GodRoadRequest.ParseFrom(rpc.Message).Isreset);
-        m_rpcs["GodRoadStart"] = rpc => GodRoadStartResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(TeamCards()).Build();
+        m_rpcs["GodRoadStart"] = rpc => GodRoadStartResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_GodRoad)).Build();
         m_rpcs["GodRoadEnd"] = rpc => GodRoadEnd(GodRoadEndRequest.ParseFrom(rpc.Message));
         m_rpcs["GodRoadBoxReward"] = rpc => GodRoadBoxReward();
         m_rpcs["SyncCloister"] = rpc => SyncCloisterResponse.CreateBuilder().AddRangeItems(m_cloister).AddRangeFreezePlayerCardIds(m_cloisterFrozen).Build();
@@ -135,7 +143,18 @@ partial class GameServer
         m_rpcs["ReadyCompetition"] = rpc => { m_arenaRival = ReadyCompetitionRequest.ParseFrom(rpc.Message).Competitor; return null; };
         m_rpcs["StartCompetition"] = rpc => StartCompetition(StartCompetitionRequest.ParseFrom(rpc.Message));
         m_rpcs["EndCompetition"] = rpc => EndCompetition(EndCompetitionRequest.ParseFrom(rpc.Message));
-        // The arena's ranking awards here; the other rankings' awards stay with the handler before.
+        m_rpcs["CompetitionHistoryList"] = rpc => CompetitionHistoryListResponse.CreateBuilder().AddRangeCompetitionHistory(m_arenaHistory).Build();
+        // The arena's ranking awards here; the other rankings' awards stay with the handlers before.
+        Func<Rpc, IMessageLite> otherSync;
+        m_rpcs.TryGetValue("SyncRankingAward", out otherSync);
+        m_rpcs["SyncRankingAward"] = rpc =>
+        {
+            if (SyncRankingAwardRequest.ParseFrom(rpc.Message).RankingType == RankingType.RT_ARENA)
+            {
+                return ArenaAwards();
+            }
+            return otherSync != null ? otherSync(rpc) : null;
+        };
         Func<Rpc, IMessageLite> otherAwards;
         m_rpcs.TryGetValue("RewardRankingAward", out otherAwards);
         m_rpcs["RewardRankingAward"] = rpc =>
@@ -156,9 +175,10 @@ partial class GameServer
         m_rpcs["MPVPLevelEnd"] = rpc => MPVPLevelEnd(rpc, MPVPLevelEndRequest.ParseFrom(rpc.Message).LevelClear);
         m_rpcs["ExitMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
-        // The co-op rooms open to the player: the stand-in's player's, waiting for a partner.
-        m_rpcs["RoomGameList"] = rpc => RoomGameListResponse.CreateBuilder().AddRoomGameInfo(RoomGameInfo.DefaultInstance).Build();
-        m_rpcs["CreateRoom"] = rpc => CreateRoom(rpc);
+        m_rpcs["RoomGameList"] = rpc => RoomGameListResponse.CreateBuilder().AddRangeRoomGameInfo(m_rooms).Build();
+        m_rpcs["CreateRoom"] = rpc => CreateRoom(rpc, CreateRoomRequest.ParseFrom(rpc.Message).LevelId);
+        m_rpcs["EnterRoom"] = rpc => EnterRoom(EnterRoomRequest.ParseFrom(rpc.Message).RoomId);
+        m_rpcs["DismissRoom"] = rpc => { CloseRoom(); return null; };
         m_rpcs["StartRoomGame"] = rpc => StartRoomGameResponse.CreateBuilder().SetStartRoomGamePush(RoomStart()).Build();
         m_rpcs["MPVELevelStart"] = rpc => MPVELevelStartResponse.CreateBuilder()
             .SetLevelStartResponse(LevelStartResponse.DefaultInstance).SetSyncHeart(Heart()).Build();
@@ -183,9 +203,23 @@ partial class GameServer
             m_towerPoint = m_towerLayer;
             m_towerLayer++;
         }
-        return DemonTowerEndResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetPlayerInfo(Info()).SetRes(Tower()).Build();
+        return DemonTowerEndResponse.CreateBuilder().AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_DemonTower)).SetPlayerInfo(Info()).SetRes(Tower()).Build();
     }
 
+    // The layers from the one to climb up to the last climb's are cleared at once; their boxes are
+    // there to take.
+    DemonTowerSkipLayerResponse DemonTowerSkipLayer()
+    {
+        if (m_towerLayer > m_towerLast)
+        {
+            throw new Refused(TowerNoSkip);
+        }
+        m_towerPoint = Math.Max(m_towerPoint, m_towerLast);
+        m_towerLayer = m_towerLast + 1;
+        return DemonTowerSkipLayerResponse.CreateBuilder().SetRewards(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).SetRes(Tower()).Build();
+    }
+
+    // A layer's box gives the layer's award, "type:id:count" each.
     DemonTowerBoxRewardResponse DemonTowerBoxReward(int layer)
     {
         if (layer < 1 || layer > m_towerPoint || m_towerBoxes.Contains(layer))
@@ -193,8 +227,47 @@ partial class GameServer
             throw new Refused(TowerNoBox);
         }
         m_towerBoxes.Add(layer);
-        m_gold += 100 * layer;
-        return DemonTowerBoxRewardResponse.CreateBuilder().SetRes(Tower()).Build();
+        foreach (string award in Table<NSysDemonTower, NSysDemonTowerList>("NSysDemonTower").GetDemonTowerAwards(layer))
+        {
+            string[] part = award.Split(':');
+            GiveAward((CommonAwardType)int.Parse(part[0]), int.Parse(part[2]));
+        }
+        return DemonTowerBoxRewardResponse.CreateBuilder().SetRes(Tower()).SetRewards(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+    }
+
+    // A config table that the client holds, read through the game's own table class.
+    static TList Table<TRow, TList>(string file) where TRow : NDataElement, new() where TList : NData<TRow>, new()
+    {
+        TList table = new TList();
+        table.Load(File.ReadAllText(Path.Combine(UnityEngine.Application.dataPath, "Resources/Text/" + file + ".bytes")));
+        return table;
+    }
+
+    // The gold and diamonds of an award; the modes' tables name no other.
+    void GiveAward(CommonAwardType type, int count)
+    {
+        if (type == CommonAwardType.COMMONAWARD_TYPE_GOLD)
+        {
+            m_gold += count;
+        }
+        else if (type == CommonAwardType.COMMON_AWARD_TYPE_DIAMOND)
+        {
+            m_rmb += count;
+        }
+    }
+
+    void GiveAwards(IEnumerable awards)
+    {
+        foreach (NRewardItemData award in awards)
+        {
+            GiveAward(award.AwardType, award.AwardCount);
+        }
+    }
+
+    // The team the mode keeps under its index.
+    List<OwnedCardInfo> ModeTeam(PlayerTeamIndex index)
+    {
+        return TeamCards(TeamIds((int)index));
     }
 
     // The player met at the road's stage: a level 10 player who fields as many of the heroes the
@@ -238,7 +311,7 @@ partial class GameServer
             m_godRoadStage++;
             m_godRoadBoxTaken = false;
         }
-        return GodRoadEndResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(TeamCards()).SetData(Road()).Build();
+        return GodRoadEndResponse.CreateBuilder().SetResult(true).AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_GodRoad)).SetData(Road()).Build();
     }
 
     GodRoadBoxRewardResponse GodRoadBoxReward()
@@ -263,11 +336,12 @@ partial class GameServer
         }
         m_cloisterRank = rank;
         return CloisterStartResponse.CreateBuilder()
-            .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
+            .SetLevelStart(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_Cloister)).SetSyncHeart(Heart())).Build();
     }
 
-    // A beaten guardian's row is complete, opens the next one and gives the gold of its drop
-    // (NSysCloisterDropItem: 200 for rank 1 fought for the first time); the team is frozen.
+    // A beaten guardian's row is complete, opens the next one and gives its drop (the row of
+    // NSysCloisterDropItem for the rank and the times it has been fought for, as the client shows
+    // it); the team is frozen.
     CloisterClearResponse CloisterClear(CloisterClearRequest request)
     {
         int index = m_cloisterRank - 1;
@@ -278,9 +352,13 @@ partial class GameServer
             {
                 m_cloister[index + 1] = m_cloister[index + 1].ToBuilder().SetState(RuneItemState.UNLOCKED).Build();
             }
-            m_gold += 200;
+            NSysCloisterDropItem drop = Table<NSysCloisterDropItem, NSysCloisterDropItemList>("NSysCloisterDropItem").GetDropItem(m_cloisterRank, m_cloister[index].ResetTime);
+            if (drop != null)
+            {
+                GiveAwards(drop.AwardList);
+            }
         }
-        foreach (OwnedCardInfo card in TeamCards())
+        foreach (OwnedCardInfo card in ModeTeam(PlayerTeamIndex.PTI_Cloister))
         {
             if (!m_cloisterFrozen.Contains(card.Id))
             {
@@ -306,7 +384,7 @@ partial class GameServer
         jungling.JunglingStartTime = m_junglingStart;
         jungling.JunglingEndTime = m_junglingEnd;
         jungling.JunglingStatus = m_junglingStatus;
-        jungling.PlayerTeamResponse = PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_junglingCardIds).SetTeamId(JunglingTeamId).Build();
+        jungling.PlayerTeamResponse = Team(JunglingTeamId);
         return jungling.Build();
     }
 
@@ -314,10 +392,7 @@ partial class GameServer
     {
         foreach (UpdatePlayerTeamRequest team in request.PlayerTeamListList)
         {
-            if (team.TeamId == JunglingTeamId)
-            {
-                m_junglingCardIds = team.PlayerCardIds;
-            }
+            m_teams[team.TeamId] = team.PlayerCardIds;
         }
         return null;
     }
@@ -334,8 +409,8 @@ partial class GameServer
         return StartJunglingResponse.CreateBuilder().SetJunglingStartTime(m_junglingStart).SetJunglingEndTime(m_junglingEnd).Build();
     }
 
-    // A team back from the jungling brings the gold of its award (NSysAutoJunglingConfig: 100 for
-    // the first grade) and is free again, as the client marks it.
+    // A team back from the jungling brings the award of its grade (NSysAutoJunglingConfig's grade
+    // of the team's power, as the client shows it) and is free again, as the client marks it.
     RewardJunglingAwardResponse RewardJunglingAward()
     {
         if (m_junglingStatus != JunglingStatus.JUNGLING || Now() < m_junglingEnd)
@@ -344,7 +419,12 @@ partial class GameServer
         }
         m_junglingStatus = JunglingStatus.NONE;
         m_junglingStart = m_junglingEnd = 0;
-        m_gold += 100;
+        int power = 0;
+        foreach (OwnedCardInfo card in TeamCards(TeamIds(JunglingTeamId)))
+        {
+            power += card.FightNum;
+        }
+        GiveAwards(Table<NSysAutoJungling, NSysAutoJunglingList>("NSysAutoJunglingConfig").GetAutoJungling(JunglingId, power).Award);
         return RewardJunglingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
@@ -358,15 +438,7 @@ partial class GameServer
         OpenCompetitionResponse.Builder response = OpenCompetitionResponse.CreateBuilder();
         response.Ranking = m_arenaRank;
         response.CompetitionedNum = m_arenaFights;
-        SyncRankingAwardResponse.Builder awards = SyncRankingAwardResponse.CreateBuilder();
-        foreach (int[] award in ArenaAwards)
-        {
-            if (ArenaAwardReached(award) && !m_arenaAwardsTaken.Contains(award[0]))
-            {
-                awards.AddRankingAwardId(award[0]);
-            }
-        }
-        response.SyncRankingAwardResponse = awards.Build();
+        response.SyncRankingAwardResponse = ArenaAwards();
         response.AddRangeCompetitors(m_arenaRivals);
         return response.Build();
     }
@@ -387,11 +459,12 @@ partial class GameServer
             OwnedCardInfo card = m_cards.Find(owned => owned.Id == actor.PlayerActorId);
             response.AddOwnedCardInfos(card.ToBuilder().SetUserId(m_arenaRival.UserId).SetBlood(card.Blood / 2).Build());
         }
-        response.AddRangeOwnedCardInfo(TeamCards());
+        response.AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_PVP_ATTACK_TEAM));
         return response.Build();
     }
 
-    // A won duel against a better ranked rival swaps the two rankings.
+    // A won duel against a better ranked rival swaps the two rankings; the duel, with the video the
+    // client sends, goes first in the history.
     EndCompetitionResponse EndCompetition(EndCompetitionRequest request)
     {
         if (request.CompetitionSign != m_arenaSign || m_arenaRival == null)
@@ -399,32 +472,52 @@ partial class GameServer
             throw new Refused(ArenaNoRival);
         }
         m_arenaFights++;
+        int before = m_arenaRank;
         if (request.Result && m_arenaRival.Ranking < m_arenaRank)
         {
             int index = m_arenaRivals.FindIndex(rival => rival.UserId == m_arenaRival.UserId);
             int rank = m_arenaRival.Ranking;
             m_arenaRivals[index] = m_arenaRival.ToBuilder().SetRanking(m_arenaRank).Build();
             m_arenaRank = rank;
+            m_arenaBest = Math.Min(m_arenaBest, rank);
         }
+        CompetitionHistory.Builder duel = CompetitionHistory.CreateBuilder();
+        duel.UserCompetitor = Competitor.CreateBuilder().SetUserId(m_userId).SetUserName(m_name).SetUserLevel(m_level)
+            .SetRanking(m_arenaRank).SetIcon(m_icon).SetIconKuang(m_iconKuang).Build();
+        duel.Competitor = m_arenaRival;
+        duel.Result = request.Result;
+        duel.RankingUpOrDown = before - m_arenaRank;
+        duel.IsDisplay = !request.Video.Data.IsEmpty;
+        duel.CompetitionedTime = Now();
+        duel.Video = request.Video;
+        m_arenaHistory.Insert(0, duel.Build());
         m_arenaRival = null;
         m_arenaSign = string.Empty;
         return EndCompetitionResponse.CreateBuilder().SetCompetitionedNum(m_arenaFights).SetRanking(m_arenaRank).SetPlayerInfo(Info()).Build();
     }
 
-    bool ArenaAwardReached(int[] award)
+    // The arena's awards there to take: those the best ranking has reached, not taken yet.
+    SyncRankingAwardResponse ArenaAwards()
     {
-        return m_arenaRank >= award[1] && m_arenaRank <= award[2];
+        SyncRankingAwardResponse.Builder awards = SyncRankingAwardResponse.CreateBuilder();
+        foreach (NSysRankingAward award in Table<NSysRankingAward, NSysRankingAwardList>("NSysRankingAward").GetRankingAwardByType((int)RankingType.RT_ARENA))
+        {
+            if (m_arenaBest <= award.rank_down && !m_arenaAwardsTaken.Contains(award.ID))
+            {
+                awards.AddRankingAwardId(award.ID);
+            }
+        }
+        return awards.Build();
     }
 
     RewardRankingAwardResponse ArenaAward(int id)
     {
-        int[] award = Array.Find(ArenaAwards, a => a[0] == id);
-        if (award == null || !ArenaAwardReached(award) || m_arenaAwardsTaken.Contains(id))
+        if (!ArenaAwards().RankingAwardIdList.Contains(id))
         {
             throw new Refused(ArenaNoAward);
         }
         m_arenaAwardsTaken.Add(id);
-        m_rmb += award[3];
+        GiveAwards(Table<NSysRankingAward, NSysRankingAwardList>("NSysRankingAward")[id].AwardList);
         return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
@@ -512,17 +605,44 @@ partial class GameServer
         return RoomUserInfo.CreateBuilder().SetUserId(userId).AddRangeOwnedCardInfo(cards).Build();
     }
 
+    // The stand-in's player, with its one hero.
+    RoomUserInfo MpveMate()
+    {
+        return RoomUser(MpveMateId, new[] { m_cards[0].ToBuilder().SetUserId(MpveMateId).Build() });
+    }
+
     // The owner first (the client takes the first user as the owner, and its cards as the game's).
     IEnumerable<RoomUserInfo> RoomUsers()
     {
-        yield return RoomUser(m_userId, TeamCards());
-        yield return RoomUser(MpveMateId, new[] { m_cards[0].ToBuilder().SetUserId(MpveMateId).Build() });
+        yield return RoomUser(m_userId, ModeTeam(PlayerTeamIndex.RandomMPVE_PT));
+        yield return MpveMate();
     }
 
-    CreateRoomResponse CreateRoom(Rpc rpc)
+    // The player's room is open, on the level it is made for, until it is dismissed or played.
+    CreateRoomResponse CreateRoom(Rpc rpc, int levelId)
     {
+        CloseRoom();
+        m_rooms.Add(RoomGameInfo.CreateBuilder().SetRoomId("room" + m_userId).SetOwner(SimplePlayer()).SetLevelId(levelId).Build());
         rpc.Push("#RoomUserInfoPush", RoomUserInfoPush.CreateBuilder().AddRangeRoomUserInfo(RoomUsers()).Build());
-        return CreateRoomResponse.CreateBuilder().SetRoomId("room" + m_userId).SetRoomUserInfo(RoomUser(m_userId, TeamCards())).Build();
+        return CreateRoomResponse.CreateBuilder().SetRoomId("room" + m_userId).SetRoomUserInfo(RoomUser(m_userId, ModeTeam(PlayerTeamIndex.RandomMPVE_PT))).Build();
+    }
+
+    void CloseRoom()
+    {
+        m_rooms.RemoveAll(room => room.Owner.UserId == m_userId);
+    }
+
+    // The player enters another's open room: its owner first, then the player with its co-op team.
+    EnterRoomResponse EnterRoom(string roomId)
+    {
+        RoomGameInfo room = m_rooms.Find(open => open.RoomId == roomId && open.Owner.UserId != m_userId);
+        if (room == null)
+        {
+            throw new Refused(MpvpNoRoom);
+        }
+        RoomUserInfoPush users = RoomUserInfoPush.CreateBuilder().AddRoomUserInfo(MpveMate())
+            .AddRoomUserInfo(RoomUser(m_userId, ModeTeam(PlayerTeamIndex.RandomMPVE_PT))).Build();
+        return EnterRoomResponse.CreateBuilder().SetRoomUserInfoPush(users).Build();
     }
 
     // The start is told to the owner by its answer; the room's push goes to the others.
@@ -556,15 +676,17 @@ partial class GameServer
         return null;
     }
 
-    // A won co-op level gives the owner the level's gold.
+    // A won co-op level gives the owner the level's gold (its NMapInfos row); the room's game is over.
     MPVELevelEndResponse MPVELevelEnd(MPVELevelEndRequest request)
     {
+        CloseRoom();
         LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder();
         end.Result = request.LevelClear;
         if (request.LevelClear)
         {
-            m_gold += 100;
-            end.GoldAdd = 100;
+            int gold = Table<NMapInfo, NMapInfoList>("NMapInfos")[request.LevelId].Gold;
+            m_gold += gold;
+            end.GoldAdd = gold;
         }
         end.PlayerInfo = Info();
         end.SyncHeart = Heart();

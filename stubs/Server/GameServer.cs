@@ -91,7 +91,8 @@ partial class GameServer
     // The guide steps done: 50, the opening battle, so that a login goes to the lobby.
     string m_guide = "50,";
     string m_teamCardIds;
-    int m_teamId = 1;
+    // Each team index keeps its own team (its id is the index): the card ids saved for it.
+    readonly Dictionary<int, string> m_teams = new Dictionary<int, string>();
     readonly List<OwnedCardInfo> m_cards = new List<OwnedCardInfo>();
     readonly List<StuffInfo> m_items = new List<StuffInfo>();
 
@@ -138,9 +139,9 @@ partial class GameServer
             { "XDLogin", rpc => XDLoginResponse.CreateBuilder().SetLoginResponse(Login(null)).Build() },
             { "CommonUserData", rpc => CommonUserData() },
             { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
-            { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
+            { "PlayerTeam", rpc => Team((int)PlayerTeamRequest.ParseFrom(rpc.Message).TeamIndex) },
             { "UpdatePlayerTeam", rpc => UpdatePlayerTeam(UpdatePlayerTeamRequest.ParseFrom(rpc.Message)) },
-            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart()).Build() },
+            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards(TeamIds((int)PlayerTeamIndex.Dungeon))).SetSyncHeart(Heart()).Build() },
             { "LevelEnd", rpc => LevelEnd(LevelEndRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
@@ -255,14 +256,28 @@ partial class GameServer
         response.TalentInfo = TalentSync();
         response.LevelInfos = Levels(LevelType.ORDINARY);
         response.SyncCeremony = Ceremonies();
+        response.LastDemonTowerLayer = m_towerLast;
         return response.Build();
     }
 
-    // The cards of the team in its order; ids the player does not own are left out.
-    List<OwnedCardInfo> TeamCards()
+    // A team not saved yet fields all the player's heroes.
+    string TeamIds(int teamId)
+    {
+        string ids;
+        return m_teams.TryGetValue(teamId, out ids) ? ids : string.Join(";", m_cards.ConvertAll(card => card.Id.ToString()));
+    }
+
+    PlayerTeamResponse Team(int teamId)
+    {
+        return PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(TeamIds(teamId)).SetTeamId(teamId).Build();
+    }
+
+    // The cards of the team (the one saved last, unless given) in its order; ids the player does
+    // not own are left out.
+    List<OwnedCardInfo> TeamCards(string ids = null)
     {
         List<OwnedCardInfo> team = new List<OwnedCardInfo>();
-        foreach (string id in m_teamCardIds.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+        foreach (string id in (ids ?? m_teamCardIds).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
             OwnedCardInfo card = m_cards.Find(owned => owned.Id.ToString() == id);
             if (card != null)
@@ -296,6 +311,7 @@ partial class GameServer
         info.Level = m_level;
         info.Gold = m_gold;
         info.Rmb = m_rmb;
+        info.CompetitionMaxRanking = m_arenaBest;
         GuildOf(info);
         return info.Build();
     }
@@ -308,7 +324,7 @@ partial class GameServer
     IMessageLite UpdatePlayerTeam(UpdatePlayerTeamRequest request)
     {
         m_teamCardIds = request.PlayerCardIds;
-        m_teamId = request.TeamId;
+        m_teams[request.TeamId] = request.PlayerCardIds;
         return null;
     }
 

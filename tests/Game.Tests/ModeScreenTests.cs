@@ -33,15 +33,38 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("1", Label("UILuaPata/History"));
         Assert.Equal(2, NGlobal.MGame.PataPackage.curLayer);
 
-        // The box of the layer cleared, once.
+        // The box of the layer cleared, once: its award (NSysDemonTower, 100 gold and 5 diamonds)
+        // reaches the player's figures.
         Open("UILuaPata/Awards", "UIDemonTowerRankAwards");
         Assert.Equal("1", Label("UIDemonTowerRankAwards/Layer"));
         Assert.Equal("100", Label("UIDemonTowerRankAwards/Gold"));
         FreshWorld.Click("UIDemonTowerRankAwards/Take");
         FreshWorld.RunUntil(() => Label("UIDemonTowerRankAwards/Taken") == Text("demonTower_box_taken"));
+        Assert.Equal(50100, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(505, NGlobal.MGame.playerInfo.Rmb);
         FreshWorld.Click("UIDemonTowerRankAwards/Take");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7601), Label("UIMessageBox/Content"));
+    }
+
+    [Fact]
+    public void DemonTowerSkipClearsTheLayersUpToTheLastClimbsOnce()
+    {
+        Open("UILobbyMap/OpenPataPanel", "UILuaPata");
+        Open("UILuaPata/Skip", "UISkipLayerDemonTower");
+        Assert.Equal("1", Label("UISkipLayerDemonTower/From"));
+        Assert.Equal("2", Label("UISkipLayerDemonTower/To"));
+
+        FreshWorld.Click("UISkipLayerDemonTower/Skip");
+        FreshWorld.RunUntil(() => Top("UILuaPata"));
+        Assert.Equal("2", Label("UILuaPata/History"));
+        Assert.Equal(3, NGlobal.MGame.PataPackage.curLayer);
+
+        // The server climbs on from there: nothing is left to skip.
+        Open("UILuaPata/Skip", "UISkipLayerDemonTower");
+        FreshWorld.Click("UISkipLayerDemonTower/Skip");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7602), Label("UIMessageBox/Content"));
     }
 
     [Fact]
@@ -152,7 +175,7 @@ public class ModeScreenTests : IDisposable
     }
 
     [Fact]
-    public void ArenaListsItsRivalsSetsItsTeamsAndAWonDuelTakesTheRivalsRanking()
+    public void ArenaListsItsRivalsKeepsItsTeamsApartAndAWonDuelShowsTheClimbAndItsAward()
     {
         Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
         Assert.Equal("11", Label("UIPVPPanel/Ranking"));
@@ -160,31 +183,90 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("10", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
         Assert.Equal("5", Label("UIPVPPanel/Content/Count/Num"));
 
-        // The defence team: its tab shows it, its reform goes through the team screen.
+        // The defence team: its tab shows it, its reform (the first two heroes the other way
+        // round) goes through the team screen.
         FreshWorld.Click("UIPVPPanel/Tab1");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIPVPPanel/Defence/Hero2"));
         Open("UIPVPPanel/Defence/Reform", "UISelectActor");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point1")
+            && GameObject.Find("UISelectActor/Point1").GetComponent<NEventHeroPlay>().actorid == 10002);
+        FreshWorld.Click("UISelectActor/Slot0");
+        FreshWorld.Click("UISelectActor/Slot1");
+        FreshWorld.Click("UISelectActor/Cards/Table/Row0/Card1");
+        FreshWorld.Click("UISelectActor/Cards/Table/Row0/Card0");
         FreshWorld.Click("UISelectActor/Go");
         FreshWorld.RunUntil(() => Top("UIPVPPanel"));
 
-        // The attack team for the duel with the rival ranked 10, then the duel.
+        // The attack team, as it was, for the duel with the rival ranked 10, then the duel.
         FreshWorld.Click("UIPVPPanel/Tab0");
         FreshWorld.Click("UIPVPPanel/Competitors/Rival2");
-        PlayTeam("UIProfit");
+        FreshWorld.RunUntil(() => Top("UISelectActor"));
+        NGlobal.MGame.AutoAttack = true;
+        FreshWorld.Click("UISelectActor/Go");
+        RunUntil(() => Shown("UIAnylizeData"));
+        Assert.Equal(new[] { 10001, 10002, 10003 }, NGlobal.MBattleField.AttackIDs);
+        WinAndGoBack("UIProfit");
 
-        // The profit panel leads back to the arena, as the server ranks the player now.
+        // Back at the arena the climb shows over it; then the arena as the server ranks the
+        // player now.
         FreshWorld.Click("UIProfit/Close");
-        FreshWorld.RunUntil(() => Top("UIPVPPanel"));
-        HeadlessPlayer.RunFrame();
+        FreshWorld.RunUntil(() => Top("UIRankingUp"));
+        Assert.Equal("10", Label("UIRankingUp/MaxRanking"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(776, 1), Label("UIRankingUp/UpRanking"));
+        Open("UIRankingUp/Close", "UIPVPPanel");
         Assert.Equal("10", Label("UIPVPPanel/Ranking"));
         Assert.Equal("11", Label("UIPVPPanel/Competitors/Rival2/Ranking"));
         Assert.Equal("4", Label("UIPVPPanel/Content/Count/Num"));
 
-        // The ranking reached brings its award (NSysRankingAward: 50 diamonds for ranks 2 to 10).
+        // The best ranking reached brings its award (NSysRankingAward: 50 diamonds for ranks 2 to
+        // 10), once.
         Open("UIPVPPanel/Awards", "UICompetitionRankAwards");
         Assert.Equal("50", Label("UICompetitionRankAwards/Diamonds"));
         FreshWorld.Click("UICompetitionRankAwards/Take");
         FreshWorld.RunUntil(() => Label("UICompetitionRankAwards/Taken") == Text("competition_award_taken"));
+        Assert.Equal(550, NGlobal.MGame.playerInfo.Rmb);
+        FreshWorld.Click("UICompetitionRankAwards/Take");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7609), Label("UIMessageBox/Content"));
+    }
+
+    /// <summary>
+    /// At rank 11 the awards screen shows the next award, which is not there to take yet.
+    /// </summary>
+    [Fact]
+    public void ArenaAwardNotReachedIsRefused()
+    {
+        Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
+        Open("UIPVPPanel/Awards", "UICompetitionRankAwards");
+        Assert.Equal("50", Label("UICompetitionRankAwards/Diamonds"));
+
+        FreshWorld.Click("UICompetitionRankAwards/Take");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7609), Label("UIMessageBox/Content"));
+    }
+
+    [Fact]
+    public void ArenaHistoryListsTheDuelFoughtAndItsReplayPlaysIt()
+    {
+        Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
+        FreshWorld.Click("UIPVPPanel/Competitors/Rival2");
+        PlayTeam("UIProfit");
+        FreshWorld.Click("UIProfit/Close");
+        Open("UIRankingUp/Close", "UIPVPPanel");
+
+        FreshWorld.Click("UIPVPPanel/Tab1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIPVPPanel/History/Row0"));
+        Assert.Equal("Rival 10", Label("UIPVPPanel/History/Row0/Name"));
+        Assert.Equal("+1", Label("UIPVPPanel/History/Row0/Places"));
+        Assert.True(FreshWorld.Active("UIPVPPanel/History/Row0/Win"));
+
+        // The replay plays the duel's teams and shots, and ends on its result.
+        FreshWorld.Click("UIPVPPanel/History/Row0/Replay");
+        RunUntil(() => Shown("UIVideoResult"));
+        Assert.Equal(EGameType.EGT_PVPVideo, NGlobal.MBattleField.LevelSceneData.gameType);
+        Assert.Equal(new[] { 10001, 10002, 10003 }, NGlobal.MBattleField.AttackIDs);
+        Assert.Equal("player", Label("UIVideoResult/Anchor/Attack/Name"));
+        Assert.Equal("Rival 10", Label("UIVideoResult/Anchor/Defence/Name"));
     }
 
     /// <summary>
@@ -292,15 +374,31 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("Duelist", NGlobal.MGame.MPVPPackage.GetPlayerInfo(MPVPTitle.Owner).NickName);
     }
 
+    /// <summary>
+    /// The stand-in's player's room is listed; its row opens the co-op team as a guest, whose Go
+    /// enters the room, where its owner is.
+    /// </summary>
     [Fact]
-    public void OnlineTeamPanelListsTheOpenRooms()
+    public void OnlineTeamPanelListsTheOpenRoomsAndARowEntersItsRoom()
     {
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
         Open("UIOnLine/TeamPanel/Enter", "UIOnLineSelectRoom");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIOnLineSelectRoom/Content/Grid/SelectRoomItem100"));
-
         Assert.False(FreshWorld.Active("UIOnLineSelectRoom/Tip"));
-        Open("UIOnLineSelectRoom/Close", "UIOnLine");
+        Assert.Equal("Partner", Label("UIOnLineSelectRoom/Content/Grid/SelectRoomItem100/Owner"));
+        Assert.Equal("Fusion Hall", Label("UIOnLineSelectRoom/Content/Grid/SelectRoomItem100/Level"));
+
+        FreshWorld.Click("UIOnLineSelectRoom/Content/Grid/SelectRoomItem100");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point2")
+            && GameObject.Find("UISelectActor/Point2").GetComponent<NEventHeroPlay>().actorid == 10003);
+        FreshWorld.Click("UISelectActor/Slot2");
+        FreshWorld.Click("UISelectActor/Go");
+
+        FreshWorld.RunUntil(() => Top("UIOnLineTeam"));
+        HeadlessPlayer.RunFrame();
+        Assert.Equal("2", Label("UIOnLineTeam/Members"));
+        Assert.False(NGlobal.MGame.MPVEPackage.IsRoomer);
+        Assert.Equal(20041, NGlobal.MGame.MPVEPackage.RoomerId);
     }
 
     /// <summary>

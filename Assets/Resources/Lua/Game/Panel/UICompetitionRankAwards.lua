@@ -1,5 +1,6 @@
 -- The arena's ranking awards (UI/Lobby/Lua/UICompetitionRankAwards, over the arena): the award of
--- the player's ranking (NSysRankingAward) and its diamonds; take, and back to the arena.
+-- the best ranking the player has reached, or else the next one to reach (NSysRankingAward), and
+-- its diamonds; take (the server refuses an award not reached or taken), and back to the arena.
 UICompetitionRankAwards = { Take = {} }
 
 -- RankingType.RT_ARENA, and the award type of diamonds.
@@ -11,7 +12,14 @@ local award
 
 function UICompetitionRankAwards.OpenPanel(self, intent)
     view = self
-    award = NGlobal.SysRankingAwardList:GetCompetitionAwardsByRank(NGlobal.MGame.CompetionPackage.CurRank)
+    local rank = NGlobal.MGame.CompetionPackage.HistoryMaxRanking
+    local awards = NGlobal.SysRankingAwardList:GetRankAwardsByType(ArenaRanking)
+    award = nil
+    for i = 0, awards.Count - 1 do
+        if awards:get_Item(i).rank_up <= rank then
+            award = awards:get_Item(i)
+        end
+    end
     self:Push("_competitionAwardDiamonds", award ~= nil and award:AwardCountByType(Diamonds) or 0)
 end
 
