@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Exposes NGUI's UIInput to Lua: scripts read the text a player typed (value).
+/// Exposes NGUI's UIInput to Lua: scripts read the text a player typed (value), and set the text
+/// an input opens with.
 /// </summary>
 public class UIInputWrap
 {
@@ -18,7 +19,7 @@ public class UIInputWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("value", get_value, null),
+			new LuaField("value", get_value, set_value),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "UIInput", typeof(UIInput), methods, fields, typeof(UnityEngine.MonoBehaviour));
@@ -46,6 +47,22 @@ public class UIInputWrap
 			UIInput self = (UIInput)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIInput");
 			LuaScriptMgr.Push(L, self.value);
 			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_value(IntPtr L)
+	{
+		try
+		{
+			UIInput self = (UIInput)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIInput");
+			self.value = LuaScriptMgr.GetString(L, 3);
+			return 0;
 		}
 		catch (Exception e)
 		{

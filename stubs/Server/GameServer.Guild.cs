@@ -13,11 +13,13 @@ partial class GameServer
     const int MercenaryPayGold = 1000;
     // A guild mail may go out once a day.
     const int GuildMailSeconds = 86400;
-    // Refusals (text keys): not in a guild, no such member, no such card, no such guild.
+    // Refusals (text keys): not in a guild, no such member, no such card, no such guild, not its
+    // leader.
     const int NoGuild = 27001;
     const int NoMember = 27002;
     const int NoCard = 27003;
     const int NoSuchGuild = 27004;
+    const int NotLeader = 97700;
 
     /// <summary>
     /// A guild: its info, its members, who applies to join it and what happened in it.
@@ -38,6 +40,8 @@ partial class GameServer
     readonly List<MyMercenaryInfo> m_mercenaries = new List<MyMercenaryInfo>();
     // The gold donated to each member, until he takes it.
     readonly Dictionary<long, int> m_beDonated = new Dictionary<long, int>();
+    // When the player's last guild mail went out.
+    DateTime m_guildMailTime = DateTime.MinValue;
 
     partial void AddGuildRpcs()
     {
@@ -58,12 +62,14 @@ partial class GameServer
         m_rpcs["RemoveGuildMember"] = rpc => RemoveGuildMember(RemoveGuildMemberRequest.ParseFrom(rpc.Message));
         m_rpcs["GuildUpdateNote"] = rpc => UpdateNote(GuildUpdateNoteRequest.ParseFrom(rpc.Message));
         m_rpcs["QuitGuild"] = rpc => QuitGuild();
+        m_rpcs["GuildDismiss"] = rpc => DismissGuild();
         m_rpcs["Donate"] = rpc => Donate(DonateRequest.ParseFrom(rpc.Message));
         m_rpcs["GetBeDonate"] = rpc => GetBeDonate();
         m_rpcs["SendGuildMail"] = rpc => SendGuildMail(SendGuildMailRequest.ParseFrom(rpc.Message));
         m_rpcs["ShowGuildMercenary"] = rpc => ShowGuildMercenary();
         m_rpcs["ShowMyMercenary"] = rpc => ShowMyMercenaryResponse.CreateBuilder().AddRangeMyMercenaryInfo(m_mercenaries).Build();
         m_rpcs["SendMercenary"] = rpc => SendMercenary(SendMercenaryRequest.ParseFrom(rpc.Message));
+        m_rpcs["BackMercenary"] = rpc => BackMercenary(BackMercenaryRequest.ParseFrom(rpc.Message));
     }
 
     /// <summary>
@@ -230,6 +236,20 @@ partial class GameServer
         return QuitGuildResponse.CreateBuilder().SetPlayerInfo(Info()).Build();
     }
 
+    // Its leader ends the guild; his mercenaries come back.
+    GuildDismissResponse DismissGuild()
+    {
+        Guild guild = MyGuild();
+        if (guild.Members[MemberIndex(m_userId)].GuildRole != GuildRole.Leader)
+        {
+            throw new Refused(NotLeader);
+        }
+        m_guilds.Remove(guild);
+        m_guild = null;
+        m_mercenaries.Clear();
+        return GuildDismissResponse.CreateBuilder().Build();
+    }
+
     // The member gets the gold to take later; the donor gets hearts.
     DonateResponse Donate(DonateRequest request)
     {
@@ -255,10 +275,17 @@ partial class GameServer
         return GetBeDonateResponse.CreateBuilder().SetBeDonateGold(donated).Build();
     }
 
+    // A mail goes out once the time since the last one is up (the answer: no time left); else it
+    // is not sent, and the answer is the time left.
     SendGuildMailResponse SendGuildMail(SendGuildMailRequest request)
     {
         MyGuild();
-        return SendGuildMailResponse.CreateBuilder().SetToNextSendSecs(GuildMailSeconds).Build();
+        int left = GuildMailSeconds - (int)Math.Min(GuildMailSeconds, (DateTime.UtcNow - m_guildMailTime).TotalSeconds);
+        if (left == 0)
+        {
+            m_guildMailTime = DateTime.UtcNow;
+        }
+        return SendGuildMailResponse.CreateBuilder().SetToNextSendSecs(left).Build();
     }
 
     // The mercenaries of the player's guild, for whoever hires them (the god road, the demon
@@ -290,5 +317,15 @@ partial class GameServer
             m_mercenaries.Add(MyMercenaryInfo.CreateBuilder().SetOwnedCardId(request.OwnedCardId).SetSendTime(now).Build());
         }
         return SendMercenaryResponse.CreateBuilder().AddRangeMyMercenaryInfo(m_mercenaries).Build();
+    }
+
+    BackMercenaryResponse BackMercenary(BackMercenaryRequest request)
+    {
+        MyGuild();
+        if (m_mercenaries.RemoveAll(mercenary => mercenary.OwnedCardId == request.OwnedCardId) == 0)
+        {
+            throw new Refused(NoCard);
+        }
+        return BackMercenaryResponse.CreateBuilder().Build();
     }
 }

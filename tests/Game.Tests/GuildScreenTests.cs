@@ -84,7 +84,7 @@ public class GuildScreenTests
     }
 
     [Fact]
-    public void MemberMailIsSent()
+    public void MemberMailGoesOnceADay()
     {
         TcpListener server = FreshWorld.Lobby();
         CreateGuild();
@@ -93,7 +93,11 @@ public class GuildScreenTests
         Type("UIGuildMemberMail/Title", "Hunt");
         Type("UIGuildMemberMail/Content", "Tonight at the old mill.");
         FreshWorld.Click("UIGuildMemberMail/Send");
-        Assert.Equal("Your mail went to every member. You can send the next one in 24 hours.", Shown("UIGuildMemberMail/Tip"));
+        Assert.Equal("Your mail went to every member.", Shown("UIGuildMemberMail/Tip"));
+        // A second at once is not sent: the server kept the time of the first.
+        FreshWorld.Click("UIGuildMemberMail/Send");
+        FreshWorld.RunUntil(() => Text("UIGuildMemberMail/Tip") != "Your mail went to every member.");
+        Assert.Equal("Your last mail went out not long ago. You can send the next one in 24 hours.", Text("UIGuildMemberMail/Tip"));
         server.Stop();
     }
 
@@ -107,6 +111,64 @@ public class GuildScreenTests
         FreshWorld.RunUntil(() => FreshWorld.Active("UIGuildList"));
         Assert.Equal(0, NGlobal.MGame.playerInfo.GuildId);
         Assert.Equal("Night Wolves", Shown("UIGuildList/Table/Row0/Name"));
+        // The list took the place of the guild's page: Back leads to the lobby.
+        FreshWorld.Click("UIGuildList/Back");
+        Assert.Equal("PHomePage", NContainerLobby.Instance.TopViewName());
+        Assert.False(FreshWorld.Active("UILuaMainGuildMember") || FreshWorld.Active("UIGuildList"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void LeaderDismissesTheGuild()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        FreshWorld.Click("UILuaMainGuildMember/Dismiss");
+        Assert.Equal("Night Wolves", Shown("UIGuildList/Table/Row0/Name"));
+        Assert.False(FreshWorld.Active("UIGuildList/Table/Row1"));
+        Assert.Equal(0, NGlobal.MGame.playerInfo.GuildId);
+        server.Stop();
+    }
+
+    [Fact]
+    public void SentMercenaryIsTakenBack()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        FreshWorld.Click("UILuaMainGuildMember/Mercenary");
+        FreshWorld.Click("UIGuildMercenary/Send");
+        FreshWorld.Click("UIMercenarySelectActor/Table/Row0/Send");
+        FreshWorld.Click("UIGuildMercenary/Table/Row0/TakeBack");
+        // The list, asked for again, no longer holds it.
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIGuildMercenary/Table/Row0"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void DonatedGoldJoinsThePlayersGold()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        // The player donates to himself, the one member of his guild.
+        FreshWorld.Click("UILuaMainGuildMember/Table/Row0/Donate");
+        Shown("UIDonateGetHealth/Text");
+        FreshWorld.Click("UIDonateGetHealth/Back");
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        FreshWorld.Click("UILuaMainGuildMember/Rewards");
+        Assert.Equal("Your guild mates gave you 1000 gold.", Shown("UIDonateGetRewards/Text"));
+        Assert.Equal((gold + 1000).ToString(), Text("UILobbyPlayer/Gold"));
+        Assert.Equal(gold + 1000, NGlobal.MGame.playerInfo.Gold);
+        server.Stop();
+    }
+
+    [Fact]
+    public void NoteEditorOpensWithTheGuildsNote()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        CreateGuild();
+        FreshWorld.Click("UILuaMainGuildMember/Manager");
+        FreshWorld.Click("UILuaGuildManager/Note");
+        FreshWorld.RunUntil(() => GameObject.Find("UIEditNote/Note").GetComponent<UIInput>().value == "We hunt at night.");
         server.Stop();
     }
 
@@ -119,6 +181,10 @@ public class GuildScreenTests
         Assert.Equal("Night Wolves", Shown("UILuaMainGuildMember/Name"));
         Assert.Equal("player", Shown("UILuaMainGuildMember/Table/Row1/Name"));
         Assert.Equal("Member", Shown("UILuaMainGuildMember/Table/Row1/Role"));
+        Assert.Equal(2, NGlobal.MGame.playerInfo.GuildId);
+        // A member can't dismiss it.
+        FreshWorld.Click("UILuaMainGuildMember/Dismiss");
+        Assert.Equal("Only the leader can dismiss the guild.", Shown("UIMessageBox/Content"));
         Assert.Equal(2, NGlobal.MGame.playerInfo.GuildId);
         server.Stop();
     }

@@ -1,12 +1,14 @@
 -- The guild: the global function the C# calls (the lobby map's guild button), and what the guild's
 -- screens share.
 
--- The page of the player's guild, or the guilds he may join or found.
+-- The page of the player's guild, or the guilds he may join or found. It takes the place of the
+-- guild screen it is opened from (TapView), so Back never returns to a guild he has left or to
+-- the list once he is in one.
 function OpenGuildPanel()
     if NGlobal.MGame.playerInfo.GuildId > 0 then
-        NContainerLobby.Instance:ReplaceView("UILuaMainGuildMember", nil)
+        NContainerLobby.Instance:TapView("UILuaMainGuildMember", nil)
     else
-        NContainerLobby.Instance:ReplaceView("UIGuildList", nil)
+        NContainerLobby.Instance:TapView("UIGuildList", nil)
     end
 end
 

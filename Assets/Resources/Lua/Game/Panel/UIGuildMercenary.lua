@@ -1,8 +1,9 @@
--- The player's cards he sent to his guild as mercenaries (for its members to hire), and the way
--- to send one more.
+-- The player's cards he sent to his guild as mercenaries (for its members to hire), each to take
+-- back, and the way to send one more.
 UIGuildMercenary = {}
 
 function UIGuildMercenary.OpenPanel(self, intent)
+    UIGuildMercenary.view = self
     NToLuaInterface.RequestMyMercenary(function(mercenaries)
         self:Push("_mercenaries", mercenaries)
     end)
@@ -24,6 +25,15 @@ function UIGuildMercenary.Info.Event(self)
     local intent = NIntent.Create()
     intent:Push("cardId", GuildRowData(self).Id)
     NContainerLobby.Instance:OverLayerView("UIShowMercenaryCardinfo", intent)
+end
+
+-- The answer carries nothing: the list is asked for again.
+UIGuildMercenary.TakeBack = {}
+
+function UIGuildMercenary.TakeBack.Event(self)
+    NToLuaInterface.RequestBackMercenary(GuildRowData(self).Id, function()
+        UIGuildMercenary.OpenPanel(UIGuildMercenary.view)
+    end)
 end
 
 UIGuildMercenary.Send = GuildScreen("UIMercenarySelectActor")

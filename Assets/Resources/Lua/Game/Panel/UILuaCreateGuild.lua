@@ -8,6 +8,6 @@ function UILuaCreateGuild.Create.Event(self)
     local note = GuildInput("UILuaCreateGuild/Note")
     NToLuaInterface.RequestCreateGuild(name, "", "", note, 2, 0, function(info)
         NGlobal.MGame.playerInfo = info
-        NContainerLobby.Instance:ReplaceView("UILuaMainGuildMember", nil)
+        OpenGuildPanel()
     end)
 end

@@ -1,5 +1,6 @@
 -- The player's guild: its name, note and members (each to see or donate to), and the ways to its
--- log, its management, its mercenaries, the gold donated to the player, and out of it.
+-- log, its management, its mercenaries, the gold donated to the player, and out of it (or, for
+-- its leader, its end).
 UILuaMainGuildMember = {}
 
 function UILuaMainGuildMember.OpenPanel(self, intent)
@@ -46,7 +47,17 @@ UILuaMainGuildMember.Quit = {}
 function UILuaMainGuildMember.Quit.Event(self)
     NToLuaInterface.RequestQuitGuild(function(info)
         NGlobal.MGame.playerInfo = info
-        NContainerLobby.Instance:ReplaceView("UIGuildList", nil)
+        OpenGuildPanel()
+    end)
+end
+
+-- The leader's guild is gone, and the player is in none (the answer carries nothing).
+UILuaMainGuildMember.Dismiss = {}
+
+function UILuaMainGuildMember.Dismiss.Event(self)
+    NToLuaInterface.RequestDismissGuild(function()
+        NGlobal.MGame:ClearGuildId()
+        OpenGuildPanel()
     end)
 end
 
