@@ -3,8 +3,8 @@ public class NInputName : MonoBehaviour
 {
     public NTreeRoot m_treeRoot;
 	/// <summary>
-	/// An empty name shows tip 440 and a rejected name shows "unlawfulNickName". Otherwise the wait
-	/// overlay stays up until the reply, and login continues only on success.
+	/// An empty name shows tip 440 and a rejected name the text of "unlawfulNickName". Otherwise the
+	/// wait overlay stays up until the reply, and login continues only on success.
 	/// </summary>
 	public void SendName()
     {
@@ -15,7 +15,7 @@ public class NInputName : MonoBehaviour
         }
         else if (!NManagerLanguage.isLawfulNickName(loginname))
         {
-            NViewContainerBase.Instance.OpenTips("unlawfulNickName");
+            NViewContainerBase.Instance.OpenTips(NManagerLanguage.TextByKeyAndValue("unlawfulNickName"));
         }
         else
         {

@@ -764,9 +764,8 @@ public partial class NRequest
 					NViewContainerBase.Instance.OpenTips(441);
 					break;
 				default:
-					// Any error code not handled above is shown by its enum name rather than by a
-					// localized text.
-					NViewContainerBase.Instance.OpenTips(updateNickNameResponse.ErrorCode.ToString());
+					// Any error code not handled above is shown by the text keyed by its enum name.
+					NViewContainerBase.Instance.OpenTips(NManagerLanguage.TextByKeyAndValue(updateNickNameResponse.ErrorCode.ToString()));
 					break;
 				}
 				callback(false);

@@ -21,7 +21,8 @@ end
 UIPlayerInfoPanel.ChangeName = {}
 
 function UIPlayerInfoPanel.ChangeName.Event(button)
-    local name = UIPlayerInfoPanel.view:Value("_newName")
+    -- Nothing typed yet is an empty name, which the server refuses with its code.
+    local name = UIPlayerInfoPanel.view:Value("_newName") or ""
     NContainerLobby.Instance:OnChangePlayerName(function()
         NToLuaInterface.UpdateNickName(name, function(success) end)
     end)
