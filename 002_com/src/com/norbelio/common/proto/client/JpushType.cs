@@ -21,11 +21,12 @@ namespace com.norbelio.common.proto.client{
 		JPUSH_NO_CONTROL = 262144,
 		/// <summary>
 		/// The player's settings (NManagerGame.AllSetValue) default to bits 0 to 19 on, less the
-		/// three PUSH_TYPE ones: these take the free bits below 2^20.
+		/// three PUSH_TYPE ones: these take the free bits below 2^20, the two sound switches above
+		/// the notices, so that NStateButton's sound and push displays never meet.
 		/// </summary>
 		ShowLineTip = 2,
-		JpushBackGroundMusic = 8,
-		JpushSound = 512,
+		JpushBackGroundMusic = 512,
+		JpushSound = 1024,
 		PUSH_TYPE_PVP_COMPETITION = 2048,
 		PUSH_TYPE_MERCENARY = 4096,
 		PUSH_TYPE_PVE = 8192,
@@ -37,8 +38,12 @@ namespace com.norbelio.common.proto.client{
 		PUSH_MUSIC = JpushBackGroundMusic,
 		PUSH_YINXIAO = JpushSound,
 		SOUNDEFFECT = JpushSound,
-		GROUP1 = 268435456,
-		LEQI = 536870912,
+		/// <summary>
+		/// The push switches of the settings (NStateButton, above GROUP1 up to LEQI) are the notices,
+		/// bits 0 to 8, which NManagerPush.SetPushData makes the push tags of.
+		/// </summary>
+		GROUP1 = JPUSH_INIT,
+		LEQI = JPUSH_BECOME_NOTICE,
 		JPUSH_MOBA = 1073741824
 	}
 }
