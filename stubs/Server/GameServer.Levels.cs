@@ -88,6 +88,7 @@ partial class GameServer
             m_gold += LevelGold;
             response.GoldAdd = LevelGold;
             response.AccountExpAdd = WinExp;
+            AddPlayerExp(response.AccountExpAdd);
             response.ActorExpAdd = WinExp;
             response.ResultStar = 3;
             foreach (OwnedCardInfo card in TeamCards())

@@ -1,5 +1,5 @@
 // Stand-in for the game server: the player's own RPCs (hearts, courage, a level's daily plays, the
-// name), paid in diamonds at the prices of the purchase table.
+// name), paid in diamonds at the prices of the purchase table, and the player's exp and level.
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -17,9 +17,13 @@ partial class GameServer
     const int CourageDailyCount = 5;
 
     static NSysPurchaseList s_purchases;
+    static NPlayerRankInfoList s_ranks;
 
     // A new player has no name of its own until it gives one (at login or through UpdateNickName).
     int m_nickNameCount;
+    // The player's exp counted from the start, as the player level table counts it: thirty short
+    // of level 11, two won levels away.
+    int m_exp = 12070;
     int m_heart = MaxHeart;
     int m_heartBuys;
     int m_courageBuys;
@@ -55,6 +59,22 @@ partial class GameServer
             s_purchases = purchases;
         }
         Pay(0, s_purchases.GetPurchase(type, count));
+    }
+
+    // Keeps the exp gained and raises the level to the last row of the player level table reached.
+    void AddPlayerExp(int exp)
+    {
+        if (s_ranks == null)
+        {
+            NPlayerRankInfoList ranks = new NPlayerRankInfoList();
+            ranks.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources", NConstValue.PlayerRankInfo)));
+            s_ranks = ranks;
+        }
+        m_exp += exp;
+        while (s_ranks[m_level + 1] != null && m_exp >= s_ranks[m_level + 1].exp)
+        {
+            m_level++;
+        }
     }
 
     // A purchase fills a bar of hearts on top of those held.

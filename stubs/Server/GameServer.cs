@@ -294,6 +294,7 @@ partial class GameServer
         info.Icon = m_icon;
         info.Iconkuang = m_iconKuang;
         info.Level = m_level;
+        info.Exp = m_exp;
         info.Gold = m_gold;
         info.Rmb = m_rmb;
         GuildOf(info);
