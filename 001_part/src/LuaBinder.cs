@@ -175,6 +175,7 @@ public static class LuaBinder
         NetRuneStuffInfoWrap.Register(L);
         NetSimplePlayerInfoWrap.Register(L);
         NetStuffInfoWrap.Register(L);
+        NetSyncCouragePointWrap.Register(L);
         NetSyncEventContinueDay0Wrap.Register(L);
         NetSyncEventContinueDayWrap.Register(L);
         NetSyncEventItem0Wrap.Register(L);

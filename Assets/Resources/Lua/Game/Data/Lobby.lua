@@ -2,7 +2,8 @@
 
 -- The player bar's figures (UILobbyPlayer/Bar, a NLuaLeafWidgetBase of the bar's tree; its first
 -- object is the bar). The view pushes them when it opens; they are pushed again whenever the
--- player's data changes, and the hearts, which the view pushes as nil, are worked out here.
+-- player's data changes, and the hearts, which the view pushes as nil, are worked out here, with
+-- the courage (bought today out of the day's), which follows its own changes too.
 LobbyPlayerBar = {}
 
 function LobbyPlayerBar.Awake(self)
@@ -11,12 +12,18 @@ function LobbyPlayerBar.Awake(self)
         local head = NLuaToUnity.FindGameObjectAsComponent("Head", "PlayerHeadIcon", bar)
         head:SetPlayerHeadIcon(self:Value("_playerIcon"), self:Value("_playerIconKuang"), 0)
     end
+    local function courage()
+        local courage = NGlobal.MGame.syncCourage
+        self:Push("_playerCouragePoint", courage.DailyCurrentCount .. "/" .. courage.DailyCount)
+    end
     local function heart(key, value)
         if value == nil then
             local heart = NGlobal.MGame.syncHeart
             self:Push("_playerHeart", heart.Heart .. "/" .. heart.MaxHeart)
+            courage()
         end
     end
+    self:RegisterEvent("_updateCouragePoint", courage)
     self:RegisterEvent("_playerIconKuang", icon)
     self:RegisterEvent("_playerHeart", heart)
     self:RegisterEvent("_updateHeart", heart)
@@ -28,6 +35,7 @@ function LobbyPlayerBar.Awake(self)
         self:Push("_playerRmb", info.Rmb)
         self:Push("_playerIcon", info.Icon)
         self:Push("_playerIconKuang", info.Iconkuang)
+        self:Push("_playerVip", NGlobal.MGame.Vip.VipLevel)
     end)
 end
 
