@@ -32,12 +32,15 @@ public class LobbyScreenTests
     public void CourageIsBoughtWithDiamondsUntilTooFewAreLeftForTheNext()
     {
         TcpListener server = FreshWorld.Lobby();
+        // The bar shows the courage bought today out of the day's five.
+        Assert.Equal("0/5", Text("UILobbyPlayer/Courage"));
         // 100, then 200 (SysPurchaseConfig, type 8); the server's answers carry what it kept.
         BuyCourage(100, 0);
         FreshWorld.RunUntil(() => Text("UILobbyPlayer/Rmb") == "400");
+        Assert.Equal("1/5", Text("UILobbyPlayer/Courage"));
         BuyCourage(200, 1);
         FreshWorld.RunUntil(() => Text("UILobbyPlayer/Rmb") == "200");
-        Assert.Equal(2, NGlobal.MGame.syncCourage.DailyCurrentCount);
+        Assert.Equal("2/5", Text("UILobbyPlayer/Courage"));
 
         // The third costs 400: the game asks the player to top up and buys nothing.
         BuyCourage(400, 2);
@@ -48,7 +51,7 @@ public class LobbyScreenTests
     }
 
     [Fact]
-    public void NewPlayerTypesItsNameAtLoginAndTheServerKeepsIt()
+    public void NewPlayerTypesALawfulNameAtLoginAndTheServerKeepsIt()
     {
         TcpListener server = FreshWorld.Start();
         FreshWorld.Click("UILoginNotice/Sure");
@@ -56,6 +59,9 @@ public class LobbyScreenTests
         FreshWorld.Click("UILoginChannel/Guest");
         FreshWorld.Click("UILoginGame/Login");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIInputName"));
+        GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = "Bad#Name!";
+        FreshWorld.Click("UIInputName/Confirm");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue("unlawfulNickName"), Text("UITips/Text"));
         GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = "Hero";
         FreshWorld.Click("UIInputName/Confirm");
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
@@ -71,13 +77,20 @@ public class LobbyScreenTests
     }
 
     [Fact]
-    public void PlayerRenamesItselfFromItsInfoForDiamonds()
+    public void PlayerRenamesItselfFromItsInfoForDiamondsAndAnEmptyNameIsRefused()
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyPlayer/Head");
         HeadlessPlayer.RunFrame();
         Assert.Equal("UIPlayerInfoPanel", NContainerLobby.Instance.TopViewName());
         Assert.Equal("player", Text("UIPlayerInfoPanel/Name"));
+
+        // Nothing typed: the server refuses the empty name by its code, and takes nothing.
+        FreshWorld.Click("UIPlayerInfoPanel/ChangeName");
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UITips"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue("UpdateNickName_IS_EMPTY"), Text("UITips/Text"));
+        Assert.Equal("500", Text("UILobbyPlayer/Rmb"));
 
         GameObject.Find("UIPlayerInfoPanel/NewName").GetComponent<UIInput>().value = "Knight";
         FreshWorld.Click("UIPlayerInfoPanel/ChangeName");
@@ -91,23 +104,33 @@ public class LobbyScreenTests
     }
 
     [Fact]
-    public void IconFrameIsChangedAtTheServerFromTheIconView()
+    public void IconPictureAndFrameArePickedInTheIconViewAndTheServerKeepsThem()
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyPlayer/Head");
         FreshWorld.Click("UIPlayerInfoPanel/ChangeIcon");
+        // The archer's picture, the second hero's; the frame sends it.
+        FreshWorld.Click("UILuaChangeIcon/Picture2");
         FreshWorld.Click("UILuaChangeIcon/Frames");
         FreshWorld.Click("UIChangeIconBg/Default");
 
         FreshWorld.RunUntil(() => NGlobal.MGame.IconKuang == "c2bgk1");
         Assert.Equal("UILuaChangeIcon", NContainerLobby.Instance.TopViewName());
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(561), Text("UITips/Text"));
+        Assert.Equal("c2bgk1", GameObject.Find("UILuaChangeIcon/Head/Frame").GetComponent<UISprite>().spriteName);
         Assert.Equal("c2bgk1", GameObject.Find("UILobbyPlayer/Head/Frame").GetComponent<UISprite>().spriteName);
+        Assert.Equal(NManagerGame.LoadHeroIcon("icon_archer"), GameObject.Find("UILobbyPlayer/Head/Icon").GetComponent<UITexture>().mainTexture);
+
+        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
+        FreshWorld.LogInAsGuest();
+        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        Assert.Equal("icon_archer", NGlobal.MGame.IconName);
+        Assert.Equal("c2bgk1", NGlobal.MGame.IconKuang);
         server.Stop();
     }
 
     [Fact]
-    public void SoundSwitchOfTheSettingsIsKept()
+    public void SoundAndPushSwitchesOfTheSettingsAreKept()
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMenu/Setting");
@@ -120,9 +143,17 @@ public class LobbyScreenTests
         Assert.False(NManagerSoundEffect.Instance.OpenSound);
         Assert.Equal(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushSound);
 
+        // The notice of refilled hearts likewise.
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(533), Text("UIPlayerSetting/HeartPush/State"));
+        FreshWorld.Click("UIPlayerSetting/HeartPush");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(534), Text("UIPlayerSetting/HeartPush/State"));
+        Assert.Equal(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JPUSH_HEART_RECOVER);
+
         // Back on, as the other tests expect the player's settings.
         FreshWorld.Click("UIPlayerSetting/Sound");
+        FreshWorld.Click("UIPlayerSetting/HeartPush");
         Assert.NotEqual(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushSound);
+        Assert.NotEqual(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JPUSH_HEART_RECOVER);
         server.Stop();
     }
 
@@ -188,16 +219,21 @@ public class LobbyScreenTests
     }
 
     [Fact]
-    public void LevelUpViewShowsTheNewLevelOnTheReturnToTheLobby()
+    public void LevelUpViewOpensBackInTheLobbyAfterTheBattleWhoseExpCrossesTheLevel()
     {
         TcpListener server = FreshWorld.Lobby();
-        // A level's end answers with the player one level up; the lobby loads again.
-        NGlobal.MGame.playerInfo = NGlobal.MGame.playerInfo.ToBuilder().SetLevel(11).Build();
-        NContainerLobby.Instance.EventLoadingFinish();
-        HeadlessPlayer.RunFrame();
+        // The player is 30 exp short of level 11 (NPlayerRankInfos); Dark Woods gives 20.
+        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        WinDarkWoods();
+        Assert.Equal("UIProfit", NContainerLobby.Instance.TopViewName());
+        Assert.Equal("10", Text("UILobbyPlayer/Level"));
+        FreshWorld.Click("UIProfit/Close");
+        WinDarkWoods();
 
         Assert.Equal("UIPlayerLevelUp", NContainerLobby.Instance.TopViewName());
-        Assert.Equal("11", Text("UIPlayerLevelUp/Level"));
+        FreshWorld.RunUntil(() => Text("UIPlayerLevelUp/Level") == "11");
+        Assert.Equal("11", Text("UILobbyPlayer/Level"));
+        Assert.Equal(12110, NGlobal.MGame.playerInfo.Exp);
         server.Stop();
     }
 
@@ -227,6 +263,22 @@ public class LobbyScreenTests
         Assert.Equal("9000", GameObject.Find("UIIpHost/Port").GetComponent<UIInput>().value);
         Assert.Equal("local", Text("UIIpHost/Server/Label"));
         server.Stop();
+    }
+
+    // From the level map, Dark Woods (110201) is played with auto battle and won, back to the lobby.
+    static void WinDarkWoods()
+    {
+        FreshWorld.Click("UILevelMap/Levels/Level2");
+        FreshWorld.Click("UILevelInfo/Start");
+        FreshWorld.Click("UISelectActor/Go");
+        FreshWorld.RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
+        FreshWorld.Click("UIPlayerControl/Auto");
+        for (int i = 0; i < 30000 && !FreshWorld.Active("UIAnylizeData"); i++)
+        {
+            HeadlessPlayer.RunFrame();
+        }
+        FreshWorld.Click("UIAnylizeData/Back2Lobby");
+        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
     }
 
     static void BuyCourage(int cost, int bought)
