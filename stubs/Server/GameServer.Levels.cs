@@ -1,28 +1,39 @@
 // Stand-in for the game server: the levels' RPCs (level records, rewards, mop-up, become and trial
 // starts, the ceremony rewards).
+using System;
 using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
 {
     // A level's type is the second digit of its id (110101 ordinary, 120101 elite, 150101 become,
-    // 160101 trial), as the levels of NMapInfos are numbered.
-    // Every won level gives the same: gold, account and hero exp, one of the first item.
-    const int LevelGold = 100;
-    const int WinExp = 20;
-    // Text keys of the refusals.
-    const int NotThreeStars = 2060;
-    const int CeremonyNotComplete = 2061;
-    // A bought become try costs this many diamonds (the purchase table's type 10).
-    const int BecomeTryCost = 20;
+    // 160101 trial), as the levels of NMapInfos are numbered. What a level costs and gives is its
+    // row's: heartReq, Gold, Exp (the player's and each hero's) and dropInfo.
+    // Text keys of the refusals: a sweep of a level not won with three stars, a ceremony reward not
+    // to be taken (the game's own "This reward cannot be taken."), too few hearts (the game's own).
+    const int NotThreeStars = 97500;
+    const int CeremonyNotComplete = 203;
+    const int NoHearts = 2131;
+    // The purchase table's type of a bought become try.
+    const int BecomePurchase = 10;
 
-    // The player has cleared the first chapter with three stars.
+    // The config tables the client holds, read with its own table classes.
+    static readonly Lazy<NMapInfoList> s_maps = new Lazy<NMapInfoList>(() => Table<NMapInfoList, NMapInfo>("NMapInfos"));
+    static readonly Lazy<NSysCeremonyList> s_ceremonyRows = new Lazy<NSysCeremonyList>(() => Table<NSysCeremonyList, NSysCeremony>("NSysCeremony"));
+    static readonly Lazy<NSysBecomeConfigList> s_becomes = new Lazy<NSysBecomeConfigList>(() => Table<NSysBecomeConfigList, NSysBecomeConfig>("SysBecomeConfig"));
+
+    // The player has cleared the first chapter and its elite level with three stars.
     readonly Dictionary<int, LevelData> m_levels = new Dictionary<int, LevelData>
     {
         { 110101, LevelData.CreateBuilder().SetLevelId(110101).SetStar(3).Build() },
         { 110102, LevelData.CreateBuilder().SetLevelId(110102).SetStar(3).Build() },
+        { 120101, LevelData.CreateBuilder().SetLevelId(120101).SetStar(3).Build() },
     };
     readonly Dictionary<int, BecomeDailyCount> m_becomeCounts = new Dictionary<int, BecomeDailyCount>();
+    // The trials' tries today, by chapter (1 physic, 2 magic, 3 gold, 4 exp).
+    readonly int[] m_practiceCounts = new int[5];
     // The ceremony rewards of NSysCeremony: the first one's goal is reached, the end reward is not.
     readonly Dictionary<int, CeremonyState> m_ceremonies = new Dictionary<int, CeremonyState>
     {
@@ -34,11 +45,12 @@ partial class GameServer
     {
         m_rpcs["LevelData"] = rpc => Levels(LevelDataRequest.ParseFrom(rpc.Message).LevelType);
         m_rpcs["LevelMopUp"] = rpc => LevelMopUp(LevelMopUpRequest.ParseFrom(rpc.Message));
-        m_rpcs["BecomeStart"] = rpc => BecomeStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart()).Build();
+        m_rpcs["BecomeStart"] = rpc => BecomeStartResponse.CreateBuilder()
+            .SetSyncHeart(TakeHearts(BecomeStartRequest.ParseFrom(rpc.Message).SysLevelId, 1)).AddRangeOwnedCardInfo(TeamCards()).Build();
         m_rpcs["BecomeEnd"] = rpc => BecomeEnd(BecomeEndRequest.ParseFrom(rpc.Message));
         m_rpcs["BuyBecomePlayNum"] = rpc => BuyBecomePlayNum(BuyBecomePlayNumRequest.ParseFrom(rpc.Message).BecomeId);
-        m_rpcs["PracticeLevelStart"] = rpc => PracticeLevelStartResponse.CreateBuilder()
-            .SetLevelStartResponse(LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart())).Build();
+        m_rpcs["PracticeLevelStart"] = rpc => PracticeLevelStartResponse.CreateBuilder().SetLevelStartResponse(LevelStartResponse.CreateBuilder()
+            .SetSyncHeart(TakeHearts(PracticeLevelStartRequest.ParseFrom(rpc.Message).SysLevelId, 1)).AddRangeOwnedCardInfo(TeamCards())).Build();
         m_rpcs["PracticeLevelEnd"] = rpc => PracticeLevelEnd(PracticeLevelEndRequest.ParseFrom(rpc.Message));
         m_rpcs["CeremonyGetReward"] = rpc => CeremonyGetReward(CeremonyGetRewardRequest.ParseFrom(rpc.Message).SysCeremonyId);
     }
@@ -57,11 +69,47 @@ partial class GameServer
         return response.Build();
     }
 
-    // Every trial is open today, with three tries each.
-    static PracticeParameter Practice()
+    // A config table the client holds, read from its file with the game's own table class.
+    static T Table<T, TRow>(string name) where T : NData<TRow>, new() where TRow : NDataElement, new()
+    {
+        T table = new T();
+        table.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/" + name + ".bytes")));
+        return table;
+    }
+
+    // Every trial is open today, with three tries each, less those played.
+    PracticeParameter Practice()
     {
         return PracticeParameter.CreateBuilder().SetPhysicOpen(true).SetPhysicMaxCount(3).SetMagicOpen(true).SetMagicMaxCount(3)
-            .SetGoldOpen(true).SetGoldMaxCount(3).SetExpOpen(true).SetExpMaxCount(3).Build();
+            .SetGoldOpen(true).SetGoldMaxCount(3).SetExpOpen(true).SetExpMaxCount(3).SetPhysicCount(m_practiceCounts[1])
+            .SetMagicCount(m_practiceCounts[2]).SetGoldCount(m_practiceCounts[3]).SetExpCount(m_practiceCounts[4]).Build();
+    }
+
+    // The tries of every become of the table today.
+    List<BecomeDailyCount> BecomeCounts()
+    {
+        return s_becomes.Value.ElementList.ConvertAll(become => BecomeCount(become.ID));
+    }
+
+    // The row's drops, dropInfo "item:count;...", each as {item, count}.
+    static IEnumerable<int[]> Drops(NMapInfo map)
+    {
+        foreach (string drop in NCSVHelper.ToArray<string>(map.dropInfo, ';'))
+        {
+            yield return NCSVHelper.ToArray<int>(drop, ':');
+        }
+    }
+
+    // Takes the hearts that the level's row asks for each play.
+    SyncHeart TakeHearts(int levelId, int plays)
+    {
+        int hearts = s_maps.Value[levelId].heartReq * plays;
+        if (m_heart < hearts)
+        {
+            throw new Refused(NoHearts);
+        }
+        m_heart -= hearts;
+        return Heart();
     }
 
     SyncCeremony Ceremonies()
@@ -76,26 +124,33 @@ partial class GameServer
     }
 
     /// <summary>
-    /// What a level's end gives: a win takes three stars and a try of the day, and gives gold, exp
-    /// to the player and the team, and the drop; the team's cards come back either way.
+    /// What a level's end gives: a win takes a try of the day and its stars (three within the
+    /// row's fastClean rounds, as NContainerGame.Is3Star counts them, else one; the best stay), and
+    /// gives the row's gold, exp to the player and the team, and its drops; the team's cards come
+    /// back either way.
     /// </summary>
-    void LevelRewards(int levelId, bool won, LevelEndResponse.Builder response)
+    void LevelRewards(int levelId, bool won, int rounds, LevelEndResponse.Builder response)
     {
         if (won)
         {
+            NMapInfo map = s_maps.Value[levelId];
             LevelData level = Level(levelId);
-            m_levels[levelId] = level.ToBuilder().SetStar(3).SetDailyCount(level.DailyCount + 1).Build();
-            m_gold += LevelGold;
-            response.GoldAdd = LevelGold;
-            response.AccountExpAdd = WinExp;
-            response.ActorExpAdd = WinExp;
-            response.ResultStar = 3;
+            int stars = rounds <= map.fastClean ? 3 : 1;
+            m_levels[levelId] = level.ToBuilder().SetStar(Math.Max(level.Star, stars)).SetDailyCount(level.DailyCount + 1).Build();
+            m_gold += map.Gold;
+            response.GoldAdd = map.Gold;
+            response.AccountExpAdd = map.Exp;
+            response.ActorExpAdd = map.Exp;
+            response.ResultStar = stars;
             foreach (OwnedCardInfo card in TeamCards())
             {
-                m_cards[m_cards.IndexOf(card)] = card.ToBuilder().SetExp(card.Exp + WinExp).Build();
+                m_cards[m_cards.IndexOf(card)] = card.ToBuilder().SetExp(card.Exp + map.Exp).Build();
             }
-            response.AddDropItem(LevelDropItem.CreateBuilder().SetItemId(ItemIds[0]).SetCount(1).Build());
-            response.AddOwnedStuffInfo(GiveItem(ItemIds[0], 1));
+            foreach (int[] drop in Drops(map))
+            {
+                response.AddDropItem(LevelDropItem.CreateBuilder().SetItemId(drop[0]).SetCount(drop[1]).Build());
+                response.AddOwnedStuffInfo(GiveItem(drop[0], drop[1]));
+            }
         }
         if (m_levels.ContainsKey(levelId))
         {
@@ -112,20 +167,29 @@ partial class GameServer
         return m_items[index];
     }
 
-    // A level cleared with three stars is played again at once as often as asked, for its
-    // rewards; any other is refused.
+    // A level cleared with three stars is played again at once as often as asked, for its row's
+    // hearts, gold, exp and drops (a trial's plays count as its tries); any other is refused.
     LevelMopUpResponse LevelMopUp(LevelMopUpRequest request)
     {
-        int times = System.Math.Max(1, System.Math.Max(request.Type, request.LevelMopUpTimes));
+        int times = Math.Max(1, Math.Max(request.Type, request.LevelMopUpTimes));
         LevelData level = Level(request.LevelId);
         if (level.Star < 3)
         {
             throw new Refused(NotThreeStars);
         }
-        m_levels[level.LevelId] = level.ToBuilder().SetDailyCount(level.DailyCount + times).Build();
-        m_gold += LevelGold * times;
+        NMapInfo map = s_maps.Value[level.LevelId];
         LevelMopUpResponse.Builder response = LevelMopUpResponse.CreateBuilder();
-        response.AddOwnedStuffInfo(GiveItem(ItemIds[0], times));
+        response.SyncHeart = TakeHearts(level.LevelId, times);
+        m_levels[level.LevelId] = level.ToBuilder().SetDailyCount(level.DailyCount + times).Build();
+        m_gold += map.Gold * times;
+        if (map.type == (int)LevelType.Trial)
+        {
+            m_practiceCounts[map.chapter] += times;
+        }
+        foreach (int[] drop in Drops(map))
+        {
+            response.AddOwnedStuffInfo(GiveItem(drop[0], drop[1] * times));
+        }
         response.PlayerInfo = Info();
         response.MapData = m_levels[level.LevelId];
         return response.Build();
@@ -140,7 +204,7 @@ partial class GameServer
     BecomeEndResponse BecomeEnd(BecomeEndRequest request)
     {
         LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder().SetResult(request.LevelClear);
-        LevelRewards(request.SysLevelId, request.LevelClear, end);
+        LevelRewards(request.SysLevelId, request.LevelClear, request.ClearCount, end);
         end.PlayerInfo = Info();
         end.SyncHeart = Heart();
         BecomeDailyCount count = BecomeCount(request.SysBecomeID);
@@ -151,22 +215,24 @@ partial class GameServer
     PracticeLevelEndResponse PracticeLevelEnd(PracticeLevelEndRequest request)
     {
         LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder().SetResult(request.LevelClear);
-        LevelRewards(request.SysLevelId, request.LevelClear, end);
+        LevelRewards(request.SysLevelId, request.LevelClear, request.ClearCount, end);
         end.PlayerInfo = Info();
         end.SyncHeart = Heart();
+        m_practiceCounts[s_maps.Value[request.SysLevelId].chapter]++;
         return PracticeLevelEndResponse.CreateBuilder().SetLevelEndResponse(end).Build();
     }
 
-    // One more try of a become today, for diamonds.
+    // One more try of a become today, for the purchase table's diamonds: a try used today comes back.
     BuyBecomePlayNumResponse BuyBecomePlayNum(int becomeId)
     {
-        Pay(0, BecomeTryCost);
         BecomeDailyCount count = BecomeCount(becomeId);
-        m_becomeCounts[becomeId] = count.ToBuilder().SetBecomeBuyDailyCount(count.BecomeBuyDailyCount + 1).Build();
+        PayPurchase(BecomePurchase, count.BecomeBuyDailyCount);
+        m_becomeCounts[becomeId] = count.ToBuilder().SetBecomeBuyDailyCount(count.BecomeBuyDailyCount + 1)
+            .SetBecomeDailyCount_(count.BecomeDailyCount_ - 1).Build();
         return BuyBecomePlayNumResponse.CreateBuilder().SetBecomeDailyCount(m_becomeCounts[becomeId]).SetPlayerInfo(Info()).Build();
     }
 
-    // A reward whose goal is reached is taken once: its diamonds, or the end reward's gold.
+    // A reward whose goal is reached is taken once: the diamonds and gold of its NSysCeremony row.
     CeremonyGetRewardResponse CeremonyGetReward(int ceremonyId)
     {
         CeremonyState state;
@@ -174,13 +240,16 @@ partial class GameServer
         {
             throw new Refused(CeremonyNotComplete);
         }
-        if (ceremonyId == 1)
+        foreach (NRewardItemData award in s_ceremonyRows.Value[ceremonyId].AwardList)
         {
-            m_rmb += 60;
-        }
-        else
-        {
-            m_gold += 1000;
+            if (award.AwardType == CommonAwardType.COMMON_AWARD_TYPE_DIAMOND)
+            {
+                m_rmb += award.AwardCount;
+            }
+            else if (award.AwardType == CommonAwardType.COMMONAWARD_TYPE_GOLD)
+            {
+                m_gold += award.AwardCount;
+            }
         }
         m_ceremonies[ceremonyId] = state.ToBuilder().SetState(2).Build();
         return CeremonyGetRewardResponse.CreateBuilder().SetCeremonyState(m_ceremonies[ceremonyId]).Build();

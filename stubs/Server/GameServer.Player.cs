@@ -80,8 +80,8 @@ partial class GameServer
         m_levelPlayBuys.TryGetValue(request.LevelId, out bought);
         PayPurchase(LevelPlayPurchase, bought);
         m_levelPlayBuys[request.LevelId] = bought + 1;
-        LevelData level = LevelData.CreateBuilder().SetLevelId(request.LevelId).SetDailyCount(0).SetDailyBuyCount(bought + 1).Build();
-        return BuyLevelPlayNumResponse.CreateBuilder().SetMapData(level).SetPlayerInfo(Info()).Build();
+        m_levels[request.LevelId] = Level(request.LevelId).ToBuilder().SetDailyCount(0).SetDailyBuyCount(bought + 1).Build();
+        return BuyLevelPlayNumResponse.CreateBuilder().SetMapData(m_levels[request.LevelId]).SetPlayerInfo(Info()).Build();
     }
 
     // The first name is free; an empty one is refused through the answer's error code.

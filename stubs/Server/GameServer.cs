@@ -140,7 +140,7 @@ partial class GameServer
             { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
             { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
             { "UpdatePlayerTeam", rpc => UpdatePlayerTeam(UpdatePlayerTeamRequest.ParseFrom(rpc.Message)) },
-            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart()).Build() },
+            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().SetSyncHeart(TakeHearts(LevelStartRequest.ParseFrom(rpc.Message).LevelId, 1)).AddRangeOwnedCardInfo(TeamCards()).Build() },
             { "LevelEnd", rpc => LevelEnd(LevelEndRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
@@ -245,7 +245,8 @@ partial class GameServer
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
-        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice()).Build();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice())
+            .AddRangeBecomeDailyCount(BecomeCounts()).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;
         response.ChatRoomInfo = ChatRoom();
@@ -278,7 +279,7 @@ partial class GameServer
     {
         LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder();
         response.Result = request.LevelClear;
-        LevelRewards(request.LevelId, request.LevelClear, response);
+        LevelRewards(request.LevelId, request.LevelClear, request.ClearCount, response);
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
         response.SyncCouragePoint = Courage();
