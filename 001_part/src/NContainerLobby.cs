@@ -1438,6 +1438,7 @@ public class NContainerLobby : NViewContainerBase {
         m_functionOpenMap.Add("UILuaCloister", new SFunctionOpenObject(EFunctionType.Coister, 120016));
         m_functionOpenMap.Add("UIBecomeLevel", new SFunctionOpenObject(EFunctionType.ComingLevel, 120004));
         m_functionOpenMap.Add("UIShop", new SFunctionOpenObject(EFunctionType.NormalShop, 120001));
+        m_functionOpenMap.Add("UICeremony", new SFunctionOpenObject(EFunctionType.Ceremony, 97501));
     }
 
     /// <summary>

@@ -192,6 +192,8 @@ public sealed class NManagerBattleField : MonoBehaviour
         m_iBossTurnCount = 0;
         m_iSumTurnCount = 0;
         m_eControlState = EControlState.ECS_Normal;
+        // The statistics count this battle's heroes only.
+        NGlobal.MData.Init();
 
         if (m_pBattleFieldState != null)
         {

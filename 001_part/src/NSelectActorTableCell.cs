@@ -80,6 +80,7 @@ public class NSelectActorTableCell : NTableCell
             NHeroInfo actorInfo = NGlobal.HeroInfoList[ownedInfo.ActorId];
 
             m_selectItems[i].SetActorInfo(actorInfo.UIIcon, ownedInfo.Quality, ownedInfo.Star, ownedInfo.Level);
+            m_selectItems[i].SetHeroName(ownedInfo.ActorId);
             m_selectItems[i].actorId = ownedInfo.ActorId;
             // Overwritten for each card, so after the loop it holds the last card's flag, which
             // sets the grid width.

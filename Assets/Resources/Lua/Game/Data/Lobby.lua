@@ -44,6 +44,7 @@ LobbyOpen = {
     UIWorldTime = opener("UIWorldTime"),
     UIIntroHelper = opener("UIIntroHelper"),
     UIPreviousFunction = opener("UIPreviousFunction"),
+    UICeremony = opener("UICeremony"),
 }
 
 -- Closes the view it sits on: the close and back buttons of the Lua-run screens.

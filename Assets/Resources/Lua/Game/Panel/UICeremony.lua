@@ -1,8 +1,34 @@
 -- The celebration: its reward of the day (the first of the first-purchase rewards, NSysCeremony
--- Type 0, not taken yet), taken once its goal is reached, and the way to its end reward.
+-- Type 0, not taken yet) with what it gives, taken once its goal is reached, and the way to its end
+-- reward.
 UICeremony = { Take = {}, EndReward = {} }
 
 local Taken = 2
+-- The currencies' names (as NUICurrencyItem names them) by CommonAwardType: diamonds, gold.
+local currencyNames = { [1] = 472, [2] = 471 }
+
+-- A row's awards as one line ("Diamonds x60"); the end reward's view shows its own so.
+function UICeremony.Awards(ceremony)
+    local awards = {}
+    for i = 0, ceremony.AwardList.Count - 1 do
+        local award = ceremony.AwardList:get_Item(i)
+        table.insert(awards, NManagerLanguage.TextByKeyAndValue(currencyNames[award.AwardType] or 0) .. " x" .. award.AwardCount)
+    end
+    return table.concat(awards, ", ")
+end
+
+-- A taken reward's currencies reach the player's figures (the server's answer carries only the
+-- reward's state); the end reward's view gives its own so.
+function UICeremony.Give(ceremony)
+    for i = 0, ceremony.AwardList.Count - 1 do
+        local award = ceremony.AwardList:get_Item(i)
+        if award.AwardType == 1 then
+            NGlobal.MGame:SubPlayerRmb(-award.AwardCount)
+        elseif award.AwardType == 2 then
+            NGlobal.MGame:SubPlayerGold(-award.AwardCount)
+        end
+    end
+end
 
 function UICeremony.OpenPanel(self, intent)
     UICeremony.view = self
@@ -23,12 +49,15 @@ function UICeremony.Show(self)
         i = i + 1
         ceremony = NGlobal.SysCeremonyList:GetItemByIndex(i)
     end
-    UICeremony.ceremonyId = shown.ID
+    UICeremony.ceremony = shown
+    self:Push("_ceremonyReward", UICeremony.Awards(shown))
     self:Push("_ceremonyTaken", NGlobal.MGame.CeremonyPackage:GetCeremonyState(shown.ID) == Taken)
 end
 
 function UICeremony.Take.Event(button)
-    NToLuaInterface.RequestCeremonyGetReward(UICeremony.ceremonyId, function(response)
+    local ceremony = UICeremony.ceremony
+    NToLuaInterface.RequestCeremonyGetReward(ceremony.ID, function(response)
+        UICeremony.Give(ceremony)
         UICeremony.Show(UICeremony.view)
     end)
 end

@@ -1,4 +1,5 @@
--- The celebration's end reward (NSysCeremony's first Type 1 row), taken once its goal is reached.
+-- The celebration's end reward (NSysCeremony's first Type 1 row) with what it gives, taken once its
+-- goal is reached (it opens from UICeremony, whose Awards and Give it uses).
 UICeremonyEndReward = { Take = {} }
 
 function UICeremonyEndReward.OpenPanel(self, intent)
@@ -8,12 +9,15 @@ end
 
 function UICeremonyEndReward.Show(self)
     local ceremony = NGlobal.SysCeremonyList:GetMaxEndReward()
-    UICeremonyEndReward.ceremonyId = ceremony.ID
+    UICeremonyEndReward.ceremony = ceremony
+    self:Push("_endRewardText", UICeremony.Awards(ceremony))
     self:Push("_endRewardTaken", NGlobal.MGame.CeremonyPackage:GetCeremonyAward(ceremony.ID))
 end
 
 function UICeremonyEndReward.Take.Event(button)
-    NToLuaInterface.RequestCeremonyGetReward(UICeremonyEndReward.ceremonyId, function(response)
+    local ceremony = UICeremonyEndReward.ceremony
+    NToLuaInterface.RequestCeremonyGetReward(ceremony.ID, function(response)
+        UICeremony.Give(ceremony)
         UICeremonyEndReward.Show(UICeremonyEndReward.view)
     end)
 end

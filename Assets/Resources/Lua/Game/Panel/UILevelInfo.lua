@@ -75,7 +75,7 @@ function UILevelInfo.MopUp.Event(button)
     local map = NGlobal.MapInfoList:GetItemByIndex(UILevelInfo.levelId)
     local level = NGlobal.MGame:LevelDataByLevelId(map.ID)
     if level == nil or level.Star < 3 then
-        NContainerLobby.Instance:OpenTips(NManagerLanguage.TextByKeyAndValue(2060))
+        NContainerLobby.Instance:OpenTips(NManagerLanguage.TextByKeyAndValue(97500))
         return
     end
     if CanPlay(map, level) then

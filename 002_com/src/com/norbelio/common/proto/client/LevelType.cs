@@ -20,8 +20,6 @@ namespace com.norbelio.common.proto.client{
 		LEVEL_TYPE_PVE,
 		PRACTICE,
 		PRACTICE_BECOME,
-		EGold,
-		EArena,
 		LEVEL_MYSELF,
 		LEVEL_NIGHTMARE,
 		LEVEL_SCORE_BOUNS,
@@ -38,8 +36,13 @@ namespace com.norbelio.common.proto.client{
 		ComingLevel = ELTypeBecome,
 		ELT_BecomePass = ELTypeBecome,
 		lvt_daily = ELTypeBecome,
+		// The become levels' tries as the difficulty select's labels show them (a count and, when
+		// none are left, the reset that buys one).
+		EArena = ELTypeBecome,
 		// The trial (practice) levels, the map table's type 6: NUIWidgetTrial selects
-		// LevelType_Trial and opens the difficulty select, which tests ELT_PracticPass.
+		// LevelType_Trial and opens the difficulty select, which tests ELT_PracticPass; its labels
+		// show the tries without a reset.
+		EGold = ELTypePractice,
 		Trial = ELTypePractice,
 		TRIAL = ELTypePractice,
 		LevelType_Trial = ELTypePractice,
