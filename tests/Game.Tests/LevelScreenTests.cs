@@ -8,7 +8,7 @@ using Xunit;
 /// The levels as a player reaches them from the lobby: the level map, a level's info, the team, the
 /// battle's own buttons, the result back in the lobby, the mop-up, the elite, trial and become
 /// levels and the ceremony. The server's player has cleared the first chapter (110101, 110102)
-/// with three stars; 110201 is the next ordinary level.
+/// and its elite level (120101) with three stars; 110201 is the next ordinary level.
 /// </summary>
 public class LevelScreenTests : IDisposable
 {
@@ -24,25 +24,33 @@ public class LevelScreenTests : IDisposable
     {
         m_server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
+        int shields = NGlobal.MGame.StuffInfoPackage.ItemCount(80002);
 
-        StartLevel(110201);
+        // Orc Camp's row: 6 hearts, 120 gold, 25 exp, a shield (80002); it has one wave.
+        StartLevel(110102);
+        Assert.Equal(94, NGlobal.MGame.syncHeart.Heart);
+        FreshWorld.RunUntil(() => Label("UIDropReward/PhaseLabel") == "Chapter 1-Orc Camp - Wave 1/1");
         FreshWorld.Click("UIPlayerControl/Auto");
         FinishBattle("UIWin");
         FreshWorld.Click("UIAnylizeData/Back2Lobby");
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
 
-        // The panel counts up the gold won, shows the team with its exp and the box of the drop.
+        // The panel counts up the gold won, shows the team with its exp and the box of the drop;
+        // the arena's side and the nightmare's reward stay hidden.
         Assert.True(NContainerLobby.Instance.ProfitWin());
-        FreshWorld.RunUntil(() => Label("UIProfit/Reward/Gold/Number") == "100");
-        Assert.Equal("EXP +20", Label("UIProfit/Exp/Label0"));
+        FreshWorld.RunUntil(() => Label("UIProfit/Reward/Gold/Number") == "120");
+        Assert.Equal("EXP +25", Label("UIProfit/Exp/Label0"));
         Assert.True(FreshWorld.Active("UIProfit/Exp/Actor2"));
-        Assert.True(FreshWorld.Active("UIProfit/Reward/Stuffs/ProfitStuff0"));
-        // The player holds what the server gave: the gold, and the level's three stars.
-        Assert.Equal(gold + 100, NGlobal.MGame.playerInfo.Gold);
-        Assert.Equal(3, NGlobal.MGame.LevelDataByLevelId(110201).Star);
-        // Closed, the panel leads back to the map.
+        Assert.Equal(80002, GameObject.Find("UIProfit/Reward/Stuffs/ProfitStuff0").GetComponent<NUIProfitStuff>().m_stuff.Id);
+        Assert.False(FreshWorld.Active("UIProfit/Reward/Stuffs/ProfitStuff1"));
+        Assert.False(FreshWorld.Active("UIProfit/Pvp/LoseShow"));
+        Assert.False(FreshWorld.Active("UIProfit/Reward/Become"));
+        // The player holds what the server gave.
+        Assert.Equal(gold + 120, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(shields + 1, NGlobal.MGame.StuffInfoPackage.ItemCount(80002));
+        // Closed after Orc Camp (the config's Pve_Finish_ID), the panel leads to the first purchase.
         FreshWorld.Click("UIProfit/Close");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UILevelMap/Levels/Level2"));
+        FreshWorld.RunUntil(() => NContainerLobby.Instance.TopViewName() == "UIFirstPurchases");
     }
 
     [Fact]
@@ -73,16 +81,80 @@ public class LevelScreenTests : IDisposable
     {
         m_server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
-        int potions = NGlobal.MGame.StuffInfoPackage.ItemCount(80001);
+        int shields = NGlobal.MGame.StuffInfoPackage.ItemCount(80002);
 
-        OpenLevelInfo(110101);
+        OpenLevelInfo(110102);
         FreshWorld.Click("UILevelInfo/MopUp");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIRaidsPanel") && Label("UIRaidsPanel/Name") == "Forest Edge");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIRaidsPanel") && Label("UIRaidsPanel/Name") == "Orc Camp");
 
+        // The sweep gave Orc Camp's row: 120 gold, 25 exp and a shield, for 6 hearts.
         Assert.Equal("1", Label("UIRaidsPanel/Count"));
-        Assert.Equal(1, NGlobal.MGame.LevelDataByLevelId(110101).DailyCount);
-        Assert.Equal(gold + 100, NGlobal.MGame.playerInfo.Gold);
-        Assert.Equal(potions + 1, NGlobal.MGame.StuffInfoPackage.ItemCount(80001));
+        Assert.Equal(new[] { "Gold x120", "Experience x25", "shield x1", "" },
+            new[] { Label("UIRaidsPanel/Reward1"), Label("UIRaidsPanel/Reward2"), Label("UIRaidsPanel/Reward3"), Label("UIRaidsPanel/Reward4") });
+        Assert.Equal(1, NGlobal.MGame.LevelDataByLevelId(110102).DailyCount);
+        Assert.Equal(gold + 120, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(shields + 1, NGlobal.MGame.StuffInfoPackage.ItemCount(80002));
+        Assert.Equal(94, NGlobal.MGame.syncHeart.Heart);
+    }
+
+    /// <summary>
+    /// The elite level (three plays a day) is swept three times; the fourth sweep offers plays for
+    /// diamonds, and once bought the level is swept again; a new login finds what the server kept.
+    /// </summary>
+    [Fact]
+    public void AnEliteLevelsPlaysAreBoughtAndItIsSweptAgain()
+    {
+        m_server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        FreshWorld.Click("UILevelMap/Tabs/Elite");
+        FreshWorld.Click("UILevelMap/Levels/Level0");
+        for (int i = 0; i < 3; i++)
+        {
+            FreshWorld.Click("UILevelInfo/MopUp");
+            FreshWorld.Click("UIRaidsPanel/Close");
+        }
+        FreshWorld.RunUntil(() => Label("UILevelInfo/Count") == "0/3");
+
+        FreshWorld.Click("UILevelInfo/MopUp");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(2012, 20, 0), Label("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => Label("UILevelInfo/Count") == "3/3");
+        Assert.Equal("3", Label("UILevelInfo/Star"));
+        FreshWorld.Click("UILevelInfo/MopUp");
+        FreshWorld.RunUntil(() => Label("UILevelInfo/Count") == "2/3");
+
+        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(m_server));
+        FreshWorld.LogInAsGuest();
+        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        Assert.Equal(1, NGlobal.MGame.LevelDataByLevelId(120101).DailyCount);
+        Assert.Equal(480, NGlobal.MGame.playerInfo.Rmb);
+    }
+
+    /// <summary>
+    /// Two battles of one session: the second's statistics list its own three heroes only, and
+    /// each tab shows.
+    /// </summary>
+    [Fact]
+    public void TheSecondBattlesStatisticsHoldOnlyItsOwnHeroesAndEachTabOpens()
+    {
+        m_server = FreshWorld.Lobby();
+        OpenLevelInfo(110201);
+        FreshWorld.Click("UILevelInfo/Start");
+        GiveUp();
+        FreshWorld.Click("UIProfit/Close");
+        StartLevel(110201);
+        FreshWorld.Click("UIPlayerControl/Pause");
+        FreshWorld.Click("UIGameMenu/GiveUp");
+        FinishBattle("UILose");
+
+        Assert.True(FreshWorld.Active("UIAnylizeData/Middle/Icon2"));
+        Assert.False(FreshWorld.Active("UIAnylizeData/Middle/Icon3"));
+        foreach (string tab in new[] { "TabCure", "TabBearDamage", "TabDamage" })
+        {
+            FreshWorld.Click("UIAnylizeData/" + tab);
+            Assert.Equal(1f, GameObject.Find("UIAnylizeData/" + tab + "/Label").GetComponent<UILabel>().alpha);
+        }
+        Assert.Equal("Healing", Label("UIAnylizeData/TabCure/Label"));
     }
 
     [Fact]
@@ -139,6 +211,62 @@ public class LevelScreenTests : IDisposable
         Assert.Equal(2, NGlobal.MGame.SelectBecomeID);
     }
 
+    /// <summary>
+    /// The ordinary become's three tries of the day are played (each given up): its difficulties
+    /// then show none left and the Reset, the level stays shut, and a try is bought for diamonds.
+    /// </summary>
+    [Fact]
+    public void TheBecomesTriesRunOutAndOneIsBought()
+    {
+        m_server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenBecome");
+        for (int i = 0; i < 3; i++)
+        {
+            FreshWorld.Click("UIBecomeLevel/Tabs/Normal");
+            FreshWorld.RunUntil(() => FreshWorld.Active("UIBecomeLevel/Becomes/Become0") && Label("UIBecomeLevel/Becomes/Become0/Name") == "Fusion Gate");
+            FreshWorld.Click("UIBecomeLevel/Becomes/Become0");
+            Assert.Equal(string.Format("{0}/3", 3 - i), Label("UIDifficultySelect/Labels/CountNum"));
+            FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+            FreshWorld.Click("UILevelInfo/Start");
+            GiveUp();
+            FreshWorld.Click("UIProfit/Close");
+        }
+        FreshWorld.Click("UIBecomeLevel/Tabs/Normal");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIBecomeLevel/Becomes/Become0") && Label("UIBecomeLevel/Becomes/Become0/Count") == "0/3");
+        FreshWorld.Click("UIBecomeLevel/Becomes/Become0");
+
+        Assert.Equal("Tries today:", Label("UIDifficultySelect/Labels/Count"));
+        Assert.Equal("0/3", Label("UIDifficultySelect/Labels/CountNum"));
+        FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+        Assert.Equal("No tries left today.", Label("UITips/Text"));
+        Assert.False(FreshWorld.Active("UILevelInfo"));
+        FreshWorld.Click("UIDifficultySelect/Labels/Reset");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(2056, 20, 0), Label("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => Label("UIDifficultySelect/Labels/CountNum") == "1/3");
+        Assert.False(FreshWorld.Active("UIDifficultySelect/Labels/Reset"));
+        Assert.Equal(480, NGlobal.MGame.playerInfo.Rmb);
+    }
+
+    /// <summary>
+    /// A trial played uses one of its tries at the server: the next login shows two left.
+    /// </summary>
+    [Fact]
+    public void ATrialPlayedUsesATryThatTheServerKeeps()
+    {
+        m_server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenTrial");
+        FreshWorld.Click("UITrial/Physic");
+        FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+        FreshWorld.Click("UILevelInfo/Start");
+        GiveUp();
+
+        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(m_server));
+        FreshWorld.LogInAsGuest();
+        FreshWorld.Click("UILobbyMap/OpenTrial");
+        FreshWorld.RunUntil(() => Label("UITrial/Physic/Explain") == "[603d30]Tries today:  2/3");
+    }
+
     [Fact]
     public void TheTeamIsChangedAndTheServerKeepsIt()
     {
@@ -148,6 +276,9 @@ public class LevelScreenTests : IDisposable
         // The team's heroes stand in their slots once their models are made.
         FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point1")
             && GameObject.Find("UISelectActor/Point1").GetComponent<NEventHeroPlay>().actorid == 10002);
+        // The cards and the slots show their heroes' names.
+        Assert.Equal("Knight", Label("UISelectActor/Cards/Table/Row0/Card0/Name"));
+        Assert.Equal("Archer", Label("UISelectActor/Name1"));
 
         // Two of three heroes taken off: the team is short (tip 363) and does not go.
         FreshWorld.Click("UISelectActor/Slot0");
@@ -165,28 +296,30 @@ public class LevelScreenTests : IDisposable
         Assert.Equal("2;1;3;", NGlobal.MGame.GetPlayerTeam(PlayerTeamIndex.Dungeon).PlayerCardIds);
     }
 
-    /// <summary>
-    /// The lobby has no button of its own for the celebration (the game's activities open it), so
-    /// the test opens it as they do.
-    /// </summary>
     [Fact]
     public void TheCeremonysRewardIsTakenOnceItsGoalIsReached()
     {
         m_server = FreshWorld.Lobby();
-        NContainerLobby.Instance.ReplaceView("UICeremony");
+        FreshWorld.Click("UILobbyMap/OpenCeremony");
+        FreshWorld.RunUntil(() => Label("UICeremony/Reward/Text") == "Diamonds x60");
+        Assert.Equal("Celebration", Label("UICeremony/Title"));
 
         FreshWorld.Click("UICeremony/Reward/Take");
         FreshWorld.RunUntil(() => !FreshWorld.Active("UICeremony/Reward/Take"));
         Assert.True(FreshWorld.Active("UICeremony/Reward/Taken"));
         Assert.True(NGlobal.MGame.CeremonyPackage.GetCeremonyAward(1));
+        Assert.Equal(560, NGlobal.MGame.playerInfo.Rmb);
 
-        // The end reward's goal is not reached: the server refuses it.
+        // The end reward's goal is not reached: the server refuses it and no gold comes.
+        int gold = NGlobal.MGame.playerInfo.Gold;
         FreshWorld.Click("UICeremony/EndReward");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UICeremonyEndReward") && Label("UICeremonyEndReward/Reward/Text") == "Gold x1000");
         FreshWorld.Click("UICeremonyEndReward/Reward/Take");
         NUIMessageBox box = NViewContainerBase.Instance.GetComponentsInChildren<NUIMessageBox>(true)[0];
         FreshWorld.RunUntil(() => box.Active);
-        Assert.Equal("The reward's goal is not reached yet.", box.contentLabel.text);
+        Assert.Equal("This reward cannot be taken.", box.contentLabel.text);
         Assert.False(NGlobal.MGame.CeremonyPackage.GetCeremonyAward(2));
+        Assert.Equal(gold, NGlobal.MGame.playerInfo.Gold);
     }
 
     /// <summary>
@@ -202,7 +335,10 @@ public class LevelScreenTests : IDisposable
 
     private static void OpenLevelInfo(int levelId)
     {
-        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        if (!FreshWorld.Active("UILevelMap"))
+        {
+            FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        }
         FreshWorld.RunUntil(() => FreshWorld.Active("UILevelMap/Levels/Level2"));
         foreach (NLevelTableCell cell in GameObject.Find("UILevelMap/Levels").GetComponentsInChildren<NLevelTableCell>())
         {
@@ -212,6 +348,20 @@ public class LevelScreenTests : IDisposable
             }
         }
         FreshWorld.RunUntil(() => FreshWorld.Active("UILevelInfo"));
+    }
+
+    /// <summary>
+    /// From the level's team into the battle, given up at once, and back to the lobby's result.
+    /// </summary>
+    private static void GiveUp()
+    {
+        FreshWorld.Click("UISelectActor/Go");
+        StartBattle();
+        FreshWorld.Click("UIPlayerControl/Pause");
+        FreshWorld.Click("UIGameMenu/GiveUp");
+        FinishBattle("UILose");
+        FreshWorld.Click("UIAnylizeData/Back2Lobby");
+        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
     }
 
     private static string Label(string path)
