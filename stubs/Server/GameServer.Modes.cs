@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
@@ -227,20 +226,12 @@ partial class GameServer
             throw new Refused(TowerNoBox);
         }
         m_towerBoxes.Add(layer);
-        foreach (string award in Table<NSysDemonTower, NSysDemonTowerList>("NSysDemonTower").GetDemonTowerAwards(layer))
+        foreach (string award in Table<NSysDemonTowerList, NSysDemonTower>("NSysDemonTower").GetDemonTowerAwards(layer))
         {
             string[] part = award.Split(':');
             GiveAward((CommonAwardType)int.Parse(part[0]), int.Parse(part[2]));
         }
         return DemonTowerBoxRewardResponse.CreateBuilder().SetRes(Tower()).SetRewards(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
-    }
-
-    // A config table that the client holds, read through the game's own table class.
-    static TList Table<TRow, TList>(string file) where TRow : NDataElement, new() where TList : NData<TRow>, new()
-    {
-        TList table = new TList();
-        table.Load(File.ReadAllText(Path.Combine(UnityEngine.Application.dataPath, "Resources/Text/" + file + ".bytes")));
-        return table;
     }
 
     // The gold and diamonds of an award; the modes' tables name no other.
@@ -352,7 +343,7 @@ partial class GameServer
             {
                 m_cloister[index + 1] = m_cloister[index + 1].ToBuilder().SetState(RuneItemState.UNLOCKED).Build();
             }
-            NSysCloisterDropItem drop = Table<NSysCloisterDropItem, NSysCloisterDropItemList>("NSysCloisterDropItem").GetDropItem(m_cloisterRank, m_cloister[index].ResetTime);
+            NSysCloisterDropItem drop = Table<NSysCloisterDropItemList, NSysCloisterDropItem>("NSysCloisterDropItem").GetDropItem(m_cloisterRank, m_cloister[index].ResetTime);
             if (drop != null)
             {
                 GiveAwards(drop.AwardList);
@@ -424,7 +415,7 @@ partial class GameServer
         {
             power += card.FightNum;
         }
-        GiveAwards(Table<NSysAutoJungling, NSysAutoJunglingList>("NSysAutoJunglingConfig").GetAutoJungling(JunglingId, power).Award);
+        GiveAwards(Table<NSysAutoJunglingList, NSysAutoJungling>("NSysAutoJunglingConfig").GetAutoJungling(JunglingId, power).Award);
         return RewardJunglingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
@@ -500,7 +491,7 @@ partial class GameServer
     SyncRankingAwardResponse ArenaAwards()
     {
         SyncRankingAwardResponse.Builder awards = SyncRankingAwardResponse.CreateBuilder();
-        foreach (NSysRankingAward award in Table<NSysRankingAward, NSysRankingAwardList>("NSysRankingAward").GetRankingAwardByType((int)RankingType.RT_ARENA))
+        foreach (NSysRankingAward award in Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward").GetRankingAwardByType((int)RankingType.RT_ARENA))
         {
             if (m_arenaBest <= award.rank_down && !m_arenaAwardsTaken.Contains(award.ID))
             {
@@ -517,7 +508,7 @@ partial class GameServer
             throw new Refused(ArenaNoAward);
         }
         m_arenaAwardsTaken.Add(id);
-        GiveAwards(Table<NSysRankingAward, NSysRankingAwardList>("NSysRankingAward")[id].AwardList);
+        GiveAwards(Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward")[id].AwardList);
         return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
@@ -684,7 +675,7 @@ partial class GameServer
         end.Result = request.LevelClear;
         if (request.LevelClear)
         {
-            int gold = Table<NMapInfo, NMapInfoList>("NMapInfos")[request.LevelId].Gold;
+            int gold = s_maps.Value[request.LevelId].Gold;
             m_gold += gold;
             end.GoldAdd = gold;
         }
