@@ -268,6 +268,11 @@ public class NToLuaInterface
         NRequest.RequestSkillUp(playerActorId, skillIndex, count, Done(callback));
     }
 
+    public static void RequestBuySkill(LuaFunction callback)
+    {
+        NRequest.RequestBuySkill(Done(callback));
+    }
+
     public static void RequestAddExp(int playerItemId, int count, int playerActorId, LuaFunction callback)
     {
         NRequest.RequestAddExp(playerItemId, count, playerActorId, delegate(int value) { Call(callback, value); });

@@ -73,6 +73,7 @@ public class NToLuaInterfaceWrap {
 			new LuaMethod("RequestOneKeyEquipPre", RequestOneKeyEquipPre),
 			new LuaMethod("RequestQualityUp", RequestQualityUp),
 			new LuaMethod("RequestSkillUp", RequestSkillUp),
+			new LuaMethod("RequestBuySkill", RequestBuySkill),
 			new LuaMethod("RequestStarUp", RequestStarUp),
 			new LuaMethod("RequestAddExp", RequestAddExp),
 			new LuaMethod("SendCache", SendCache),
@@ -1038,6 +1039,20 @@ public class NToLuaInterfaceWrap {
 			Int32 arg0 = (int)LuaScriptMgr.GetNumber(L, 1);
 			LuaFunction arg1 = LuaScriptMgr.GetLuaFunction(L, 2);
 			NToLuaInterface.RequestQualityUp(arg0,arg1);
+			return 0;
+		}
+		catch(Exception e) {
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+		}
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int RequestBuySkill(IntPtr L) {
+		try {
+			LuaScriptMgr.CheckArgsCount(L, 1);
+			LuaFunction arg0 = LuaScriptMgr.GetLuaFunction(L, 1);
+			NToLuaInterface.RequestBuySkill(arg0);
 			return 0;
 		}
 		catch(Exception e) {

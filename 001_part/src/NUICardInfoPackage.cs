@@ -52,6 +52,8 @@ public class NUICardInfoPackage : NUIWidgetToggle{
 		{
 			uiCardInfo.OwnedCardInfo = data as OwnedCardInfo;
 		}
+		uiCardInfo.UpdateText();
+		uiCardInfo.UpdateStar();
 		uiCardInfo.EquipFinish();
 		FillEquipItems();
 		SetQualityUpBtnState();

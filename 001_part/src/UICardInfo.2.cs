@@ -1,11 +1,12 @@
 using com.norbelio.common.proto.client;
 
 /// <summary>
-/// The card's texts and its star row, drawn from OwnedCardInfo.
+/// The card's texts and its star row, drawn from OwnedCardInfo (again when the card comes back
+/// changed, NUICardInfoPackage.QualityUpUpdateData).
 /// </summary>
 public partial class UICardInfo
 {
-    private void UpdateText()
+    public void UpdateText()
     {
         OwnedCardInfo card = OwnedCardInfo;
         nameObj.text = NManagerGame.QualityNameText(card.Quality, card.ActorId);
@@ -26,7 +27,7 @@ public partial class UICardInfo
     /// Stars, and the soul stones held toward the next star: the slider is full (and the star-up
     /// light on) once they are enough, which is what OnStarUp checks. Star 5 is the top.
     /// </summary>
-    private void UpdateStar()
+    public void UpdateStar()
     {
         OwnedCardInfo card = OwnedCardInfo;
         m_starGroup.SetStarCount(card.Star);

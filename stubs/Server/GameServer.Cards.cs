@@ -2,6 +2,8 @@
 // summons, runes and talents) and what the player's cards, runes and talents are.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -12,7 +14,8 @@ partial class GameServer
     // NSysItemInfo's experience potion (ConsumeValue) and soul stones (ComposeIdList), the quality
     // steps of NManagerGame.QualityLastId, NSkillRankInfo's gold (100 a skill level),
     // NSysTalentAttrInfo's gold for a talent point and a talent's quality (LevelUpDict,
-    // QualityUpDict) and NSysRuneAttr's rune experience (100 a rank).
+    // QualityUpDict), NSysRuneAttr's rune experience (100 a rank) and NDataCardPackage's skill
+    // unlock qualities (SkillUnlock).
     static readonly int[] StarStones = { 0, 0, 10, 20, 40, 80 };
     static readonly int[] StarGold = { 0, 0, 1000, 2000, 4000, 8000 };
     const int TopStar = 5;
@@ -23,18 +26,27 @@ partial class GameServer
     const int TalentPointGold = 100;
     const int TalentQualityGold = 500;
     const int RuneRankExp = 100;
-    // Every hero wears these in its slots 1 to 6 at White quality (NActorItemConfig).
+    // The card quality from which each skill (SkillNLevel index 1 to 4: A, F, J, P) is open.
+    static readonly int[] SkillUnlockQualities = { (int)ECardQuality.White, (int)ECardQuality.Green, (int)ECardQuality.Blue, (int)ECardQuality.Purple };
+    // Every hero wears these in its slots 1 to 6 at White and Green quality (NActorItemConfig).
     static readonly int[] SlotItems = { 80001, 80002, 80003, 80004, 80005, 80006 };
     // The talents of NSysTalentInfo (SysTalentID).
     static readonly int[] TalentIds = { 1, 2, 3 };
     // The unidentified rune of the first line and the rune its check-up gives.
     static readonly Dictionary<int, int> CheckedRunes = new Dictionary<int, int> { { 84002, 83002 } };
-    // Skill points bought with diamonds, and their price.
+    // Skill points bought with diamonds, at the purchase table's price of this type for the n-th
+    // purchase (n from 1, as NManagerGame.AddSkillPointGold counts).
     const int BoughtSkillPoints = 10;
-    const int SkillPointsPrice = 50;
+    const int SkillPointPurchase = 4;
+    // The codes of the refusals: a locked skill, an item that strengthens no rune.
+    const int SkillLocked = 97201;
+    const int NoRuneFood = 97202;
 
-    // The player's skill points, which the login tells.
+    static NSysItemInfoList s_itemTable;
+
+    // The player's skill points, which the login tells, and the purchases of them.
     int m_skillPoints = 10;
+    int m_skillPointBuys;
     // The runes in the cards' slots, by hero, slot quality and slot number.
     readonly Dictionary<Tuple<int, int, int>, RuneStuffInfo> m_runes = new Dictionary<Tuple<int, int, int>, RuneStuffInfo>();
     readonly List<PlayerTalentInfo0> m_talents = new List<PlayerTalentInfo0>();
@@ -200,6 +212,15 @@ partial class GameServer
     {
         int index = CardIndex(request.PlayerActorId);
         OwnedCardInfo.Builder card = m_cards[index].ToBuilder();
+        foreach (int skill in request.SkillIndexList)
+        {
+            // SkillLevel refuses an index that names no skill.
+            SkillLevel(card, skill);
+            if (card.Quality < SkillUnlockQualities[skill - 1])
+            {
+                throw new Refused(SkillLocked);
+            }
+        }
         for (int i = 0; i < request.SkillIndexCount; i++)
         {
             for (int n = 0; n < request.GetCount(i); n++)
@@ -256,12 +277,14 @@ partial class GameServer
 
     SyncSkillPoint SkillPoints()
     {
-        return SyncSkillPoint.CreateBuilder().SetSkillPoint(m_skillPoints).SetCurrentTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()).Build();
+        return SyncSkillPoint.CreateBuilder().SetSkillPoint(m_skillPoints).SetDailyCurrentCount(m_skillPointBuys)
+            .SetCurrentTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()).Build();
     }
 
     BuySkillPointResponse BuySkillPoint()
     {
-        Pay(0, SkillPointsPrice);
+        PayPurchase(SkillPointPurchase, m_skillPointBuys + 1);
+        m_skillPointBuys++;
         m_skillPoints += BoughtSkillPoints;
         return BuySkillPointResponse.CreateBuilder().SetPlayerInfo(Info()).SetSyncSkillPoint(SkillPoints()).Build();
     }
@@ -354,7 +377,8 @@ partial class GameServer
         return response.Build();
     }
 
-    // The materials (runes, 50 experience each as NSysItemInfo's RuneExpAdd) feed the slot's rune.
+    // The strengthening stuff (ConsumeType ECT_RunefStrengthMaterial) feeds the slot's rune its
+    // RuneExpAdd of experience each.
     RuneLevelUpResponse RuneLevelUp(RuneLevelUpRequest request)
     {
         Tuple<int, int, int> slot = Tuple.Create(request.OwnerCardId, request.SlotQuality, request.SlotSeq);
@@ -368,11 +392,30 @@ partial class GameServer
         int exp = rune.Exp;
         foreach (CommonItem material in request.ItemInfosList)
         {
+            NSysItemInfo food = ItemTable()[material.StuffItemId];
+            if (food == null || food.ConsumeType != EConsumeType.ECT_RunefStrengthMaterial)
+            {
+                throw new Refused(NoRuneFood);
+            }
+        }
+        foreach (CommonItem material in request.ItemInfosList)
+        {
             response.AddStuffInfo(TakeItem(material.StuffItemId, material.StuffItemCount, 2116));
-            exp += 50 * material.StuffItemCount;
+            exp += ItemTable()[material.StuffItemId].RuneExpAdd * material.StuffItemCount;
         }
         m_runes[slot] = rune.ToBuilder().SetExp(exp).SetRank(1 + exp / RuneRankExp).Build();
         return response.SetPlayerInfo(Info()).SetCardInfo(card).SetRuneStuffInfo(m_runes[slot]).Build();
+    }
+
+    static NSysItemInfoList ItemTable()
+    {
+        if (s_itemTable == null)
+        {
+            NSysItemInfoList items = new NSysItemInfoList();
+            items.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/NSysItemInfos.bytes")));
+            s_itemTable = items;
+        }
+        return s_itemTable;
     }
 
     // Checking up unidentified runes (NoCheckupRunes) gives the rune of their line.

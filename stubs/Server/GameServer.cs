@@ -26,10 +26,11 @@ partial class GameServer
         new float[] { 800, 0, 110, 10, 20, 13 },
     };
     // After the first two, the card screens' stock: the rest of a hero's equipment, the knight's
-    // soul stones and a rune of the first rune line.
-    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002 };
+    // soul stones, a rune of the first rune line, the rogue's soul stones (enough to call it), rune
+    // dust to strengthen runes and unidentified runes to check up.
+    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002, 81004, 84003, 84002 };
     // Their Type column, which the bag sorts them into tabs by.
-    static readonly int[] ItemTypes = { 1, 5, 1, 1, 1, 1, 1, 3, 7 };
+    static readonly int[] ItemTypes = { 1, 5, 1, 1, 1, 1, 1, 3, 7, 3, 5, 7 };
 
     /// <summary>
     /// A request being answered, and the pushes it leads to.
@@ -115,6 +116,8 @@ partial class GameServer
             card.PhysicalDefence = figures[3];
             card.MagicDefence = figures[4];
             card.Speed = figures[5];
+            // A plain power from the figures: a tenth of the health, the attacks and the defences.
+            card.FightNum = (int)(figures[0] / 10 + figures[1] + figures[2] + figures[3] + figures[4]);
             // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).
             for (int mode = 0; mode < 3; mode++) card.AddOwnedCardInfoHpMp(OwnedCardInfoHpMp.CreateBuilder().SetHp(1).Build());
             m_cards.Add(card.Build());
@@ -224,11 +227,10 @@ partial class GameServer
             m_name = name;
             m_nickNameCount = 1;
         }
-        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         LoginResponse.Builder response = LoginResponse.CreateBuilder();
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
-        response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(m_skillPoints).SetCurrentTime(now).Build();
+        response.SyncSkillPoint = SkillPoints();
         response.SyncCouragePoint = Courage();
         response.Token = "token" + m_userId;
         response.ZoneGameAddr = "127.0.0.1";

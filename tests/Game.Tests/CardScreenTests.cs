@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using com.norbelio.common.proto.client;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -12,15 +11,18 @@ public class CardScreenTests
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMenu/CardPackage");
-        // The three cards, then the rogue, whose soul stones the player has yet to gather.
+        // The three cards with their levels, then the rogue, whose soul stones the player gathers.
         FreshWorld.RunUntil(() => FreshWorld.Active("UICardPackage/Table/Card3"));
         Assert.Equal("Knight", Label("UICardPackage/Table/Card0/Hero/Name"));
+        Assert.Equal("LV.10", Label("UICardPackage/Table/Card0/Level"));
         Assert.Equal("Mage", Label("UICardPackage/Table/Card2/Hero/Name"));
         Assert.Equal("Rogue", Label("UICardPackage/Table/Card3/Hero/Name"));
-        Assert.Equal("0/10", Label("UICardPackage/Table/Card3/Stone"));
+        Assert.Equal("", Label("UICardPackage/Table/Card3/Level"));
 
         OpenCard(0);
         Assert.Equal("LV.10", Label("UICardInfo/Level"));
+        // The power the server works out from the knight's figures.
+        Assert.Equal("240", Label("UICardInfo/Power"));
         Assert.Equal(0, NContainerLobby.Instance.CardInfoOpenTabIndex());
         FreshWorld.Click("UICardInfo/Tabs/Skill");
         Assert.True(NContainerLobby.Instance.CardSkillTab());
@@ -28,18 +30,47 @@ public class CardScreenTests
     }
 
     [Fact]
-    public void PotionRaisesTheCardsExperienceAndLevelAtTheServer()
+    public void CallingAHeroFromItsStonesListsItAsOwned()
     {
         TcpListener server = FreshWorld.Lobby();
-        // The result screen's hero experience button: the player's cards, fed from the potion.
-        LuaScriptMgr.Instance.CallLuaFunction("GotoAnyCardLevelUp");
-        FreshWorld.Click("UIAddExp/Table/Card0/Add");
-        // Experience 5000 (level 10) and a potion's 2000 reach level 11 (6050).
-        FreshWorld.RunUntil(() => Label("UIAddExp/Table/Card0/Level") == "LV.11");
+        FreshWorld.Click("UILobbyMenu/CardPackage");
+        Assert.Equal("10/10", Shown("UICardPackage/Table/Card3/Stone"));
+        FreshWorld.Click("UICardPackage/Table/Card3");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGetNewActor"));
+        // The rows again: the rogue at level 1, its stones spent toward its second star.
+        FreshWorld.RunUntil(() => Label("UICardPackage/Table/Card3/Stone") == "0/10");
+        Assert.Equal("Rogue", Label("UICardPackage/Table/Card3/Hero/Name"));
+        Assert.Equal("LV.1", Label("UICardPackage/Table/Card3/Level"));
+        AssertServerCard(10004, card => card.Star == 1);
+        server.Stop();
+    }
 
-        // The answer takes the potion; the cards asked for again are as the server keeps them.
-        FreshWorld.RunUntil(() => NGlobal.MGame.StuffInfoPackage.ItemCount(82001) == 9);
-        AssertServerCard(10001, card => card.Level == 11 && card.Exp == 7000);
+    [Fact]
+    public void PotionsAreBoughtWhenNoneAreLeftAndFedToTheShownCard()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(1);
+        FreshWorld.Click("UICardInfo/Potion");
+        // The ten potions go to the three cards in turn, each once the bar of its last has run.
+        for (int used = 1; used <= 10; used++)
+        {
+            FreshWorld.Click("UIAddExp/Table/Card" + (used - 1) % 3 + "/Add");
+            float ran = Time.time + 1.5f;
+            FreshWorld.RunUntil(() => NGlobal.MGame.StuffInfoPackage.ItemCount(82001) == 10 - used && Time.time > ran);
+        }
+        FreshWorld.Click("UIAddExp/Table/Card1/Add");
+        Assert.Equal("You have no potions left.", Label("UITips/Text"));
+
+        FreshWorld.Click("UIAddExp/Buy");
+        Assert.Equal("0", Shown("UIBuyExp/Count"));
+        FreshWorld.Click("UIBuyExp/Buy");
+        FreshWorld.RunUntil(() => Label("UIBuyExp/Count") == "1");
+        FreshWorld.Click("UIBuyExp/Back");
+        // The archer's fourth potion: experience 5000 and 8000 reach level 16 (12800).
+        FreshWorld.Click("UIAddExp/Table/Card1/Add");
+        FreshWorld.RunUntil(() => Label("UIAddExp/Table/Card1/Level") == "LV.16");
+        FreshWorld.RunUntil(() => NGlobal.MGame.StuffInfoPackage.ItemCount(82001) == 0);
+        AssertServerCard(10002, card => card.Level == 16 && card.Exp == 13000);
         server.Stop();
     }
 
@@ -54,13 +85,13 @@ public class CardScreenTests
         Assert.Equal("2 stars", Shown("UIStarUp/Star"));
         Assert.Equal(49000, NGlobal.MGame.playerInfo.Gold);
         Assert.Equal(0, NGlobal.MGame.StuffInfoPackage.ItemCount(81001));
-        AssertServerCard(10001, card => card.Star == 2);
 
-        // The archer has no soul stones: its star up stops at the tip, and the card stays.
-        OpenCard(1);
+        // Back on the card: no stones toward the third star, whose star up stops at the tip.
+        FreshWorld.Click("UIStarUp/Back");
+        Assert.Equal("0/20", Label("UICardInfo/StoneNum"));
         FreshWorld.Click("UICardInfo/StarUp");
         Assert.Equal("You need more soul stones.", Label("UITips/Text"));
-        AssertServerCard(10002, card => card.Star == 1);
+        AssertServerCard(10001, card => card.Star == 2);
         server.Stop();
     }
 
@@ -93,6 +124,9 @@ public class CardScreenTests
         FreshWorld.Click("UICardInfo/Equip/QualityUp");
         Assert.Equal("Green", Shown("UIQualityUp/Quality"));
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(80006));
+        // Back on the card: the Green slots are empty again, their items held.
+        FreshWorld.Click("UIQualityUp/Back");
+        Assert.Equal("Equip All", Label("UICardInfo/Equip/QualityUp/Label"));
         AssertServerCard(10001, card => card.Quality == 20 && card.EquipedItemSeq == "");
         server.Stop();
     }
@@ -103,14 +137,37 @@ public class CardScreenTests
         TcpListener server = FreshWorld.Lobby();
         OpenCard(0);
         FreshWorld.Click("UICardInfo/Tabs/Skill");
-        // A White card has its A skill open, the others locked.
+        // A White card has its A skill open, the others locked: F's button does nothing.
         Assert.Equal("LV.0", Shown("UICardInfo/Skill/A"));
         Assert.Equal("Locked", Label("UICardInfo/Skill/F"));
+        FreshWorld.Click("UICardInfo/Skill/F/Up");
         FreshWorld.Click("UICardInfo/Skill/A/Up");
         FreshWorld.RunUntil(() => Label("UICardInfo/Skill/A") == "LV.1");
         Assert.Equal("9", Label("UICardInfo/Skill/Points"));
         Assert.Equal(49900, NGlobal.MGame.playerInfo.Gold);
-        AssertServerCard(10001, card => card.Skill1Level == 1);
+        Assert.False(FreshWorld.Active("UIMessageBox"));
+        AssertServerCard(10001, card => card.Skill1Level == 1 && card.Skill2Level == 0);
+        server.Stop();
+    }
+
+    [Fact]
+    public void SkillPointsAreBoughtForDiamondsWhenTheyRunOut()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(0);
+        FreshWorld.Click("UICardInfo/Tabs/Skill");
+        for (int level = 1; level <= 10; level++)
+        {
+            FreshWorld.Click("UICardInfo/Skill/A/Up");
+            FreshWorld.RunUntil(() => Label("UICardInfo/Skill/A") == "LV." + level);
+        }
+        // No points left: the next costs the purchase table's first price.
+        FreshWorld.Click("UICardInfo/Skill/A/Up");
+        Assert.Equal("Buy skill points for 10 diamonds? Bought today: 0.", Shown("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Skill/Points") == "10");
+        Assert.Equal(490, NGlobal.MGame.playerInfo.Rmb);
+        Assert.Equal(1, NGlobal.MGame.syncSkill.DailyCurrentCount);
         server.Stop();
     }
 
@@ -130,6 +187,60 @@ public class CardScreenTests
 
         LogInAgain(server);
         Assert.Equal(83002, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).ItemId);
+        server.Stop();
+    }
+
+    [Fact]
+    public void RuneIsStrengthenedWithRuneDustOnly()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenRunePanel");
+        FreshWorld.Click("UILuaMainRune/Slot10_1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaRunePut/Runes/Row0/Item0"));
+        FreshWorld.Click("UILuaRunePut/Put");
+        FreshWorld.RunUntil(() => Label("UILuaMainRune/Slot10_1") == "Strength Rune rank 1");
+        FreshWorld.Click("UILuaMainRune/Slot10_1");
+        FreshWorld.Click("UILuaRuneInfo/Strengthen");
+        FreshWorld.Click("UILuaStrengthen/Strengthen");
+        Assert.Equal("Pick something to strengthen the rune with first.", Label("UITips/Text"));
+        // Add picks the rune dust, never the shop ticket or the runes listed before it.
+        FreshWorld.Click("UILuaStrengthen/Add");
+        Assert.Equal("1", Shown("UILuaStrengthen/Picked"));
+        FreshWorld.Click("UILuaStrengthen/Strengthen");
+        FreshWorld.RunUntil(() => Label("UILuaStrengthen/Exp") == "50");
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(84003));
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
+
+        LogInAgain(server);
+        Assert.Equal(50, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).TotalExp);
+        server.Stop();
+    }
+
+    [Fact]
+    public void CheckUpShowsTheRuneItGave()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenRunePanel");
+        FreshWorld.Click("UILuaMainRune/Checkup");
+        Assert.Equal("10", Shown("UIRuneCheckup/Count"));
+        FreshWorld.Click("UIRuneCheckup/Checkup");
+        Assert.Equal("Strength Rune", Shown("UIGetCheckupResult/Rune"));
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(84002));
+        Assert.Equal(11, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
+        server.Stop();
+    }
+
+    [Fact]
+    public void TheWayToTheStonesListsTheirLevelAndJumpsToTheWishingWell()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(0);
+        FreshWorld.Click("UICardInfo/StoneWay");
+        Assert.Equal("x10", Shown("UIGetHeroWay/Count"));
+        Assert.Equal("Forest Edge", Shown("UIGetHeroWay/Ways/Way0/Level/Name"));
+        Assert.Equal("Wishing Well", Shown("UIGetHeroWay/Ways/Way1/Function/Name"));
+        FreshWorld.Click("UIGetHeroWay/Ways/Way1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaWishingWell"));
         server.Stop();
     }
 
@@ -158,12 +269,12 @@ public class CardScreenTests
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
     }
 
-    // From the lobby's menu, the card package, and the card of that row's info.
+    // From the lobby's menu, the card package, and the card of that row's info, its model loaded.
     static void OpenCard(int row)
     {
         FreshWorld.Click("UILobbyMenu/CardPackage");
         FreshWorld.Click("UICardPackage/Table/Card" + row);
-        FreshWorld.RunUntil(() => FreshWorld.Active("UICardInfo/Equip"));
+        FreshWorld.RunUntil(() => FreshWorld.Active("UICardInfo/Equip") && !NContainerLobby.Instance.Waitting());
     }
 
     // The player's cards asked for again, as the game asks for them.

@@ -1,7 +1,8 @@
 -- The card screens' global functions that the C# calls: the star costs (NManagerGame), the hero
 -- experience button of the result screen (NUIPanelProfit), the way to a hero not owned yet
--- (UIGetHeroWay) and the lobby map's rune button (UILobbyMap); and the classes of the Lua widgets
--- in the card screens that are C# views.
+-- (UIGetHeroWay) and the lobby map's rune button (UILobbyMap); the experience view that they and
+-- the card screens open (OpenAddExp); and the classes of the Lua widgets in the card screens that
+-- are C# views.
 require "Game.Panel.CardWidgets"
 
 -- The card screens' Lua views name their buttons among their GameObjects: handler(go) on a click.
@@ -41,6 +42,11 @@ function GotoAnyCardLevelUp()
     if NGlobal.MGame.CardInfoPackage:GetCardIdCanLevelUp() == 0 then
         return
     end
+    OpenAddExp()
+end
+
+-- The experience view (UIAddExp) with the player's first experience item and its count (none: 0).
+function OpenAddExp()
     local stuffId = NGlobal.MGame.StuffInfoPackage:ExpStuffId()
     local intent = NIntent.Create()
     intent:Push("_dataId", stuffId)

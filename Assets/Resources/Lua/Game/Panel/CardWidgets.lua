@@ -2,8 +2,8 @@
 
 -- The skill tab of the card info (UICardInfo), which keeps the card the view shows: when the view
 -- pushes "_skillInit" (for each card it shows) it shows each skill's level, or that it is still
--- locked, and the player's skill points. A skill's button raises it one level at the server, and
--- the tab shows the card as it comes back.
+-- locked, and the player's skill points. An open skill's button raises it one level at the server,
+-- and the tab shows the card as it comes back; with no points left, it offers to buy them.
 CardSkills = {}
 
 -- ESkillType by the letter of the skill's row.
@@ -36,10 +36,27 @@ for letter, skillType in pairs(SkillTypes) do
     CardSkills["Up" .. letter] = {
         Event = function(self)
             local cards = NGlobal.MGame.CardInfoPackage
+            if not cards:SkillUnlock(actorId, skillType) then
+                return
+            end
+            if NGlobal.MGame:IsSkillPointEmpty() then
+                CardSkills.BuyPoints()
+                return
+            end
             local card = cards:GetOwnedCardInfo(actorId)
             NToLuaInterface.RequestSkillUp(card.Id, cards:SkillLevelIndexByType(skillType), 1, CardSkills.Show)
         end,
     }
+end
+
+-- Skill points for the diamonds of the day's next purchase (AddSkillPointGold counts from 1), once
+-- the player confirms (a two-button message, EMessageType.EMT_TWOBTN).
+function CardSkills.BuyPoints()
+    local bought = NGlobal.MGame.syncSkill.DailyCurrentCount
+    local text = NManagerLanguage.TextByKeyAndValue(97200, NGlobal.MGame:AddSkillPointGold(bought + 1), bought)
+    NContainerLobby.Instance:CreateInfo(text, 1, function()
+        NToLuaInterface.RequestBuySkill(CardSkills.Show)
+    end, nil)
 end
 
 -- The card info's Detail: the card's figures.
@@ -51,12 +68,29 @@ CardSkills.Detail = {
     end,
 }
 
+-- The card info's Potion: the experience view, to feed the potion to the card.
+CardPotion = {
+    Event = function(self)
+        OpenAddExp()
+    end,
+}
+
 -- The experience view's Buy: more potions.
 CardBuyExp = {
     Event = function(self)
         NContainerLobby.Instance:OverLayerView("UIBuyExp", nil)
     end,
 }
+
+-- A card package row's level, for an owned card (the row pushes the hero's "_cardId").
+CardRowLevel = {}
+
+function CardRowLevel.Awake(self)
+    self:RegisterEvent("_cardId", function(key, value)
+        local card = NGlobal.MGame.CardInfoPackage:GetOwnedCardInfo(value)
+        self:Push("_level", card ~= nil and "LV." .. card.Level or "")
+    end)
+end
 
 -- A C# view's Back: the view below.
 CardViewBack = {

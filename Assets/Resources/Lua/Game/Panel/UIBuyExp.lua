@@ -1,19 +1,24 @@
--- Buys experience potions (the experience view's Buy): how many of the player's first potion
--- there are, and Buy gets one more.
+-- Buys experience potions (the experience view's Buy): how many the player has of the potion that
+-- the config table names for this screen (buyExpItemId), and Buy gets one more. Back shows the
+-- experience view again with the potions held now.
 UIBuyExp = {}
 
+local function ItemId()
+    return NGlobal.SysConfig:GetIntConfigValue("buyExpItemId")
+end
+
 function UIBuyExp.Awake(self)
-    CardBackButton(self)
+    OnCardButton(self, "Back", function()
+        NContainerLobby.Instance:BackTwoView()
+        OpenAddExp()
+    end)
     OnCardButton(self, "Buy", function()
-        local stuff = NGlobal.MGame.StuffInfoPackage:GetStuffInfo(NGlobal.MGame.StuffInfoPackage:ExpStuffId())
-        if stuff ~= nil then
-            NToLuaInterface.RequestBuyItem(stuff.ItemId, 1, function()
-                UIBuyExp.OpenPanel(self)
-            end)
-        end
+        NToLuaInterface.RequestBuyItem(ItemId(), 1, function()
+            UIBuyExp.OpenPanel(self)
+        end)
     end)
 end
 
 function UIBuyExp.OpenPanel(self, intent)
-    self:Push("_count", NGlobal.MGame.StuffInfoPackage:StuffCount(NGlobal.MGame.StuffInfoPackage:ExpStuffId()))
+    self:Push("_count", NGlobal.MGame.StuffInfoPackage:ItemCount(ItemId()))
 end

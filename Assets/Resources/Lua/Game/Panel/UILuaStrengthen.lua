@@ -1,6 +1,7 @@
 -- Strengthens the rune of a slot (the rune's info opens it with the slot): the player's runes as
--- the bag lists them; Add picks the first of them as material, Strengthen feeds the picked ones
--- to the slot's rune, and the rune's rank and experience show as they come back.
+-- the bag lists them; Add picks one more of the first strengthening stuff (GetAllStrengthenStuff)
+-- as material, Strengthen feeds the picked ones to the slot's rune (none picked: it says so), and
+-- the rune's rank and experience show as they come back.
 require "Game.Panel.UILuaRuneInfo"
 require "Game.Panel.UILuaRunePut"
 
@@ -11,13 +12,18 @@ local slot
 function UILuaStrengthen.Awake(self)
     CardBackButton(self)
     OnCardButton(self, "Add", function()
-        local stuff = NGlobal.MGame.StuffInfoPackage:GetStuffInfo(self:Value("_tableFirstCell"))
-        if stuff ~= nil then
+        local stuffs = NGlobal.MGame.StuffInfoPackage:GetAllStrengthenStuff()
+        if stuffs.Count > 0 then
+            local stuff = stuffs:get_Item(0)
             NGlobal.MGame.StuffInfoPackage:AddByItemId(stuff.ItemId, true)
             self:Push("_picked", NGlobal.MGame.StuffInfoPackage:GetCountByItemId(stuff.ItemId))
         end
     end)
     OnCardButton(self, "Strengthen", function()
+        if self:Value("_picked") == 0 then
+            NContainerLobby.Instance:OpenTips(NManagerLanguage.TextByKeyAndValue(97203))
+            return
+        end
         NToLuaInterface.RuneLevelUpRequest(slot:Value("actorId"), slot:Value("quality"), slot:Value("sequence"), function()
             NGlobal.MGame.StuffInfoPackage:ClearSaveCount()
             self:Push("_picked", 0)

@@ -1,5 +1,5 @@
 -- Checks up (identifies) the player's unidentified runes, the first line that has some: their
--- count, and Check Up turns one into a rune of its line (UIGetCheckupResult shows it).
+-- count, and Check Up turns one into a rune of its line (UIGetCheckupResult shows which).
 UIRuneCheckup = {}
 
 local stuffId = 0
@@ -12,9 +12,11 @@ function UIRuneCheckup.Awake(self)
             NContainerLobby.Instance:OpenTips(NManagerLanguage.TextByKeyAndValue("rune_checkup_none"))
             return
         end
-        NToLuaInterface.RequestCheckUpRuneResults(stuff.ItemId, 1, function()
+        NToLuaInterface.RequestCheckUpRuneResults(stuff.ItemId, 1, function(runes)
             UIRuneCheckup.OpenPanel(self)
-            NContainerLobby.Instance:OverLayerView("UIGetCheckupResult", nil)
+            local intent = NIntent.Create()
+            intent:Push("_itemId", runes:get_Item(0))
+            NContainerLobby.Instance:OverLayerView("UIGetCheckupResult", intent)
         end)
     end)
 end
