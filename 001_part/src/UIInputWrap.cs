@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Exposes NGUI's UIInput to Lua: scripts read the text a player typed (value), and clear it.
+/// Exposes NGUI's UIInput to Lua: scripts read the text a player typed (value), and set the text
+/// an input opens with.
 /// </summary>
 public class UIInputWrap
 {

@@ -1,9 +1,7 @@
 // Stand-in for the game server: sign-in, mail, tasks, rankings, star boxes, events and operation
 // activities, from the few of each that the server keeps for its player.
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using UnityEngine;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
@@ -284,31 +282,8 @@ partial class GameServer
             return response.SetResult(false).SetSyncData(SyncChapterStarAwardData.CreateBuilder().AddRangeDatas(m_starBoxes)).Build();
         }
         m_starBoxes.Add(ChapterStarAwardData.CreateBuilder().SetChapter(request.Chapter).SetEliteOrCommon((int)request.LevelType).SetStarAwardType((int)request.Type).Build());
-        GiveAward(box.Award_Type_1, box.Award_Count_1);
+        GiveAward((CommonAwardType)box.Award_Type_1, box.Award_Count_1);
         return response.SetResult(true).SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
-    }
-
-    // Gold or diamonds of a table's award (its CommonAwardType and count).
-    void GiveAward(int type, int count)
-    {
-        Give(type == (int)CommonAwardType.COMMONAWARD_TYPE_GOLD ? count : 0, type == (int)CommonAwardType.COMMON_AWARD_TYPE_DIAMOND ? count : 0, 0, 0, null);
-    }
-
-    // A table's award list (NRewardItemData).
-    void GiveAwards(System.Collections.ArrayList awards)
-    {
-        foreach (NRewardItemData award in awards)
-        {
-            GiveAward((int)award.AwardType, award.AwardCount);
-        }
-    }
-
-    // A config table that the client holds, read from its file as the client reads it.
-    static T Table<T, TRow>(string name) where T : NData<TRow>, new() where TRow : NDataElement, new()
-    {
-        T table = new T();
-        table.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/" + name + ".bytes")));
-        return table;
     }
 
     // An event reached (its progress at the table's goal) and not taken gives the table's awards and
@@ -352,7 +327,7 @@ partial class GameServer
         m_operRewardTaken = true;
         foreach (CommonItem reward in OperActivity().GetActivityItem(0).RewardList)
         {
-            GiveAward((int)reward.AwardType, reward.StuffItemCount);
+            GiveAward(reward.AwardType, reward.StuffItemCount);
         }
         return GetOperActivityRewardsResponse.CreateBuilder().SetData(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }

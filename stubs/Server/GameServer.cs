@@ -26,10 +26,11 @@ partial class GameServer
         new float[] { 800, 0, 110, 10, 20, 13 },
     };
     // After the first two, the card screens' stock: the rest of a hero's equipment, the knight's
-    // soul stones and a rune of the first rune line.
-    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002 };
+    // soul stones, a rune of the first rune line, the rogue's soul stones (enough to call it), rune
+    // dust to strengthen runes and unidentified runes to check up.
+    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002, 81004, 84003, 84002 };
     // Their Type column, which the bag sorts them into tabs by.
-    static readonly int[] ItemTypes = { 1, 5, 1, 1, 1, 1, 1, 3, 7 };
+    static readonly int[] ItemTypes = { 1, 5, 1, 1, 1, 1, 1, 3, 7, 3, 5, 7 };
 
     /// <summary>
     /// A request being answered, and the pushes it leads to.
@@ -83,17 +84,19 @@ partial class GameServer
     // The player.
     readonly long m_userId = 10001;
     string m_name = "player";
-    // A new player's icon is the knight's, in the default frame (UIChangeIconBg's); the chat's
-    // sender data, which the game splits on "|", needs both.
+    // A new player's icon is the knight's, in a starting frame of its own (none of the frames the
+    // frame view offers, so that any of them is a change); the chat's sender data, which the game
+    // splits on "|", needs both.
     string m_icon = "icon_knight";
-    string m_iconKuang = "c2bgk1";
+    string m_iconKuang = "c2bgk0";
     int m_level = 10;
     int m_gold = 50000;
     int m_rmb = 500;
     // The guide steps done: 50, the opening battle, so that a login goes to the lobby.
     string m_guide = "50,";
     string m_teamCardIds;
-    int m_teamId = 1;
+    // Each team index keeps its own team (its id is the index): the card ids saved for it.
+    readonly Dictionary<int, string> m_teams = new Dictionary<int, string>();
     readonly List<OwnedCardInfo> m_cards = new List<OwnedCardInfo>();
     readonly List<StuffInfo> m_items = new List<StuffInfo>();
 
@@ -117,6 +120,8 @@ partial class GameServer
             card.PhysicalDefence = figures[3];
             card.MagicDefence = figures[4];
             card.Speed = figures[5];
+            // A plain power from the figures: a tenth of the health, the attacks and the defences.
+            card.FightNum = (int)(figures[0] / 10 + figures[1] + figures[2] + figures[3] + figures[4]);
             // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).
             for (int mode = 0; mode < 3; mode++) card.AddOwnedCardInfoHpMp(OwnedCardInfoHpMp.CreateBuilder().SetHp(1).Build());
             m_cards.Add(card.Build());
@@ -140,9 +145,9 @@ partial class GameServer
             { "XDLogin", rpc => XDLoginResponse.CreateBuilder().SetLoginResponse(Login(null)).Build() },
             { "CommonUserData", rpc => CommonUserData() },
             { "StuffInfoList", rpc => StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build() },
-            { "PlayerTeam", rpc => PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(m_teamCardIds).SetTeamId(m_teamId).Build() },
+            { "PlayerTeam", rpc => Team((int)PlayerTeamRequest.ParseFrom(rpc.Message).TeamIndex) },
             { "UpdatePlayerTeam", rpc => UpdatePlayerTeam(UpdatePlayerTeamRequest.ParseFrom(rpc.Message)) },
-            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().AddRangeOwnedCardInfo(TeamCards()).SetSyncHeart(Heart()).Build() },
+            { "LevelStart", rpc => LevelStartResponse.CreateBuilder().SetSyncHeart(TakeHearts(LevelStartRequest.ParseFrom(rpc.Message).LevelId, 1)).AddRangeOwnedCardInfo(TeamCards(TeamIds((int)PlayerTeamIndex.Dungeon))).Build() },
             { "LevelEnd", rpc => LevelEnd(LevelEndRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
@@ -226,11 +231,10 @@ partial class GameServer
             m_name = name;
             m_nickNameCount = 1;
         }
-        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         LoginResponse.Builder response = LoginResponse.CreateBuilder();
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
-        response.SyncSkillPoint = SyncSkillPoint.CreateBuilder().SetSkillPoint(m_skillPoints).SetCurrentTime(now).Build();
+        response.SyncSkillPoint = SkillPoints();
         response.SyncCouragePoint = Courage();
         response.Token = "token" + m_userId;
         response.ZoneGameAddr = "127.0.0.1";
@@ -248,6 +252,7 @@ partial class GameServer
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice())
+            .AddRangeBecomeDailyCount(BecomeCounts())
             .SetSyncPoint(SyncPoint.CreateBuilder().SetIsNewMail(m_mails.Exists(mail => mail.IsRead == 0))).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;
@@ -258,14 +263,28 @@ partial class GameServer
         response.TalentInfo = TalentSync();
         response.LevelInfos = Levels(LevelType.ORDINARY);
         response.SyncCeremony = Ceremonies();
+        response.LastDemonTowerLayer = m_towerLast;
         return response.Build();
     }
 
-    // The cards of the team in its order; ids the player does not own are left out.
-    List<OwnedCardInfo> TeamCards()
+    // A team not saved yet fields all the player's heroes.
+    string TeamIds(int teamId)
+    {
+        string ids;
+        return m_teams.TryGetValue(teamId, out ids) ? ids : string.Join(";", m_cards.ConvertAll(card => card.Id.ToString()));
+    }
+
+    PlayerTeamResponse Team(int teamId)
+    {
+        return PlayerTeamResponse.CreateBuilder().SetPlayerCardIds(TeamIds(teamId)).SetTeamId(teamId).Build();
+    }
+
+    // The cards of the team (the one saved last, unless given) in its order; ids the player does
+    // not own are left out.
+    List<OwnedCardInfo> TeamCards(string ids = null)
     {
         List<OwnedCardInfo> team = new List<OwnedCardInfo>();
-        foreach (string id in m_teamCardIds.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+        foreach (string id in (ids ?? m_teamCardIds).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
             OwnedCardInfo card = m_cards.Find(owned => owned.Id.ToString() == id);
             if (card != null)
@@ -281,7 +300,7 @@ partial class GameServer
     {
         LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder();
         response.Result = request.LevelClear;
-        LevelRewards(request.LevelId, request.LevelClear, response);
+        LevelRewards(request.LevelId, request.LevelClear, request.ClearCount, response);
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();
         response.SyncCouragePoint = Courage();
@@ -297,8 +316,10 @@ partial class GameServer
         info.Icon = m_icon;
         info.Iconkuang = m_iconKuang;
         info.Level = m_level;
+        info.Exp = m_exp;
         info.Gold = m_gold;
         info.Rmb = m_rmb;
+        info.CompetitionMaxRanking = m_arenaBest;
         GuildOf(info);
         return info.Build();
     }
@@ -311,7 +332,7 @@ partial class GameServer
     IMessageLite UpdatePlayerTeam(UpdatePlayerTeamRequest request)
     {
         m_teamCardIds = request.PlayerCardIds;
-        m_teamId = request.TeamId;
+        m_teams[request.TeamId] = request.PlayerCardIds;
         return null;
     }
 

@@ -140,20 +140,21 @@ public class EventScreenTests
         TcpListener server = FreshWorld.Lobby();
         // The map shows the chapter of the next level (2-1), with none of its stars: no box to take.
         FreshWorld.Click("UILobbyMap/OpenLevelMap");
-        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "0/9");
+        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "0/3");
         Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
-        // Its second box, shown from the map: 6 stars for 15 diamonds.
+        // Its second box, shown from the map: 2 stars for 15 diamonds.
         FreshWorld.Click("UILevelMap/StarBox/Boxes/Box2");
         FreshWorld.RunUntil(() => Label("UILuaLevelMapBoxShow/Award") == "Diamonds x15");
-        Assert.Equal("6", Label("UILuaLevelMapBoxShow/Stars"));
+        Assert.Equal("2", Label("UILuaLevelMapBoxShow/Stars"));
         FreshWorld.Click("UILuaLevelMapBoxShow/Close");
 
-        // Won, 2-1 gives chapter 2 three stars: its first box (3 stars, 150 gold) can be taken.
+        // Won (past its fast rounds), 2-1 gives chapter 2 a star: its first box (1 star, 150 gold)
+        // can be taken.
         WinLevel(2);
-        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "3/9");
+        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "1/3");
         int gold = NGlobal.MGame.playerInfo.Gold;
         FreshWorld.Click("UILevelMap/StarBox/Box");
-        Assert.Equal(new[] { "3/3", "3/6", "3/9" }, new[] { 0, 1, 2 }.Select(i => Label("UIStarBoxPanel/Box" + i + "/Count")));
+        Assert.Equal(new[] { "1/1", "1/2", "1/3" }, new[] { 0, 1, 2 }.Select(i => Label("UIStarBoxPanel/Box" + i + "/Count")));
         Assert.Equal("150", Label("UIStarBoxPanel/Box0/Award/Count"));
         Assert.False(GameObject.Find("UIStarBoxPanel/Box1/Get").GetComponent<UIButton>().isEnabled);
         FreshWorld.Click("UIStarBoxPanel/Box0/Get");
@@ -262,7 +263,7 @@ public class EventScreenTests
         Assert.Equal("", input.value);
         Assert.Equal("player", Label("UILuaChat/Panel/Messages/Row0/Sender"));
         Assert.Equal("hello", received[0].Text);
-        Assert.StartsWith("10001|10|player|icon_knight|c2bgk1|", Encoding.UTF8.GetString(received[0].ExtraData));
+        Assert.StartsWith("10001|10|player|icon_knight|c2bgk0|", Encoding.UTF8.GetString(received[0].ExtraData));
 
         GotyeMessage hi = GotyeMessage.CreateTextMessage(new GotyeRoom(1), "hi");
         hi.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a|frame_a|0|||other|0|0"));
