@@ -9,6 +9,7 @@ public class NStuffTableCell : NTableCell
 
     public UIDragScrollView m_dragScrollView;
 
+    private List<com.norbelio.common.proto.client.StuffInfo> m_datas;
 
 
     /// <summary>
@@ -32,19 +33,28 @@ public class NStuffTableCell : NTableCell
     }
 
     /// <summary>
-    /// Items forward drags so the list still scrolls when touched on an item.
+    /// Items forward drags so the list still scrolls when touched on an item; a click selects the
+    /// item, pushing its player item id as "_dataId" into the view's tree.
     /// </summary>
     public override void OnStart()
     {
         for (int i = 0 ; i < m_stuffs.Length ; i++)
         {
             m_stuffs[i].DragScrollView = m_dragScrollView;
+            m_stuffs[i].m_pOnClick = OnClickStuff;
         }
+    }
+
+    private void OnClickStuff(NUIWidget stuff)
+    {
+        int index = System.Array.IndexOf(m_stuffs, stuff);
+        NGUITools.FindInParents<NTreeRoot>(gameObject).Push("_dataId", m_datas[index].Id);
     }
 
     public override void DrawCell(int index, object data)
     {
         List<com.norbelio.common.proto.client.StuffInfo> datas = data as List<com.norbelio.common.proto.client.StuffInfo>;
+        m_datas = datas;
 
         for (int i = 0; i < m_stuffs.Length; i++)
         {

@@ -1,7 +1,9 @@
-// Stand-in for the game server: the items' RPCs — compose, sell, the shop, gold for diamonds, VIP
-// gift packs, the lotto and the wishing well.
+// Stand-in for the game server: the items' RPCs — use, compose, sell, the shop, gold for diamonds,
+// VIP gift packs, the lotto and the wishing well; the items' figures as the item table has them.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -10,17 +12,21 @@ partial class GameServer
     const int NoPieces = 460;
     const int NoItem = 2104;
     const int NoWish = 2105;
+    const int VipTooLow = 80524;
 
-    // Items of NSysItemInfos the server hands out: item -> Type column, SoldGold.
-    static readonly Dictionary<int, int[]> ItemRows = new Dictionary<int, int[]>
+    // The purchase type of SysPurchaseConfig that gold for diamonds pays.
+    const int GoldPurchase = 2;
+    // The shop page (ShopPageType) whose stock each kind of shop ticket renews.
+    static readonly Dictionary<EConsumeType, int> ShopTickets = new Dictionary<EConsumeType, int>
     {
-        { 80001, new[] { 1, 50 } },
-        { 80002, new[] { 1, 50 } },
-        { 81012, new[] { 4, 5 } },
-        { 82001, new[] { 5, 20 } },
-        { 82002, new[] { 5, 100 } },
-        { 84001, new[] { 5, 10 } },
+        { EConsumeType.ECT_NORMAL_SHOP_REFRESH, 1 },
+        { EConsumeType.ECT_COMPETITION_SHOP_REFRESH, 2 },
+        { EConsumeType.ECT_BECOME_SHOP_REFRESH, 3 },
+        { EConsumeType.ECT_GODROAD_SHOP_REFRESH, 4 },
+        { EConsumeType.ECT_DEMON_SHOP_REFRESH, 6 },
     };
+    static NSysItemInfoList s_itemRows;
+    static NSysVipList s_vipRows;
     // The gold items (ConsumeType ECT_Gold) that the shop sells off.
     static readonly int[] GoldItemIds = { 82002 };
     // Compose: the item made -> the pieces it takes and how many.
@@ -32,11 +38,10 @@ partial class GameServer
         { 5, new[] { 1, 30 } },
     };
     static readonly Dictionary<int, int> ShopPoolItems = new Dictionary<int, int> { { 1, 82001 }, { 2, 80001 } };
-    // Diamonds for gold: the price and the gold it gives.
-    const int GoldPrice = 50;
+    // The gold a purchase of gold for diamonds gives.
     const int GoldPerBuy = 5000;
-    // VIP gift packs (NSysVip): the diamonds of level 1's pack.
-    const int GiftPackPrice = 50;
+    // A paid refresh of a shop's stock, in diamonds.
+    const int ShopRefreshPrice = 20;
     // The wishing well of gold (NSysWishingWell type 2): the price and gold of each wish of a day.
     static readonly int[] WishCosts = { 0, 10, 20 };
     static readonly int[] WishGold = { 1000, 1500, 2000 };
@@ -45,6 +50,10 @@ partial class GameServer
     readonly Dictionary<int, int> m_wishes = new Dictionary<int, int>();
     string m_giftPacks = "00";
     int m_nextItemId = 200;
+    int m_goldBuys;
+    int m_shopRefreshes;
+    // The diamonds the player's VIP level counts (the VIP table's RMB column).
+    int m_vipRmb;
 
     partial void AddItemRpcs()
     {
@@ -52,18 +61,61 @@ partial class GameServer
         AddItem(81012, 4);
         AddItem(82002, 3);
         AddItem(84001, 1);
+        // An arena ticket and a VIP card.
+        AddItem(84007, 1);
+        AddItem(84008, 1);
+        m_rpcs["UseConsumeItem"] = rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message));
         m_rpcs["ComposeItem"] = rpc => ComposeItem(ComposeItemRequest.ParseFrom(rpc.Message));
         m_rpcs["SellGoldItem"] = rpc => SellGoldItem();
         m_rpcs["SellPlayerItem"] = rpc => SellPlayerItem(SellPlayerItemRequest.ParseFrom(rpc.Message));
         m_rpcs["BuyExpConsumeItem"] = rpc => BuyExpConsumeItem(BuyExpConsumeItemRequest.ParseFrom(rpc.Message));
         m_rpcs["ShowShopItems"] = rpc => ShowShopItems(ShowShopItemsRequest.ParseFrom(rpc.Message));
         m_rpcs["BuyShopItem"] = rpc => BuyShopItem(BuyShopItemRequest.ParseFrom(rpc.Message));
+        m_rpcs["BuyToRefreshShopItems"] = rpc => BuyToRefreshShopItems(BuyToRefreshShopItemsRequest.ParseFrom(rpc.Message));
         m_rpcs["BuyGold"] = rpc => BuyGold();
         m_rpcs["SyncVipGiftPacks"] = rpc => SyncVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
         m_rpcs["BuyVipGiftPacks"] = rpc => BuyVipGiftPacks(BuyVipGiftPacksRequest.ParseFrom(rpc.Message));
         m_rpcs["Lotto"] = rpc => Lotto(LottoRequest.ParseFrom(rpc.Message));
         m_rpcs["GetWishingWellInfo"] = rpc => GetWishingWellInfoResponse.CreateBuilder().AddRangeWishingWellInfo(Wishes()).Build();
         m_rpcs["UseWishingWell"] = rpc => UseWishingWell(UseWishingWellRequest.ParseFrom(rpc.Message));
+    }
+
+    // The item's row of the item table (NSysItemInfos), as the client reads it.
+    static NSysItemInfo ItemRow(int itemId)
+    {
+        if (s_itemRows == null)
+        {
+            NSysItemInfoList rows = new NSysItemInfoList();
+            rows.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/NSysItemInfos.bytes")));
+            s_itemRows = rows;
+        }
+        return s_itemRows[itemId];
+    }
+
+    // The VIP levels (NSysVip): the recharge each takes, its gift pack's price and awards.
+    static NSysVipList VipRows()
+    {
+        if (s_vipRows == null)
+        {
+            NSysVipList rows = new NSysVipList();
+            rows.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/NSysVip.bytes")));
+            s_vipRows = rows;
+        }
+        return s_vipRows;
+    }
+
+    // The highest VIP level whose recharge the player's diamonds reach.
+    VipInfo Vip()
+    {
+        int level = 0;
+        foreach (NSysVip row in VipRows().ElementList)
+        {
+            if (row.RMB <= m_vipRmb && row.VipLevel > level)
+            {
+                level = row.VipLevel;
+            }
+        }
+        return VipInfo.CreateBuilder().SetVipLevel(level).SetVipRmb(m_vipRmb).Build();
     }
 
     // The lotto's pools as CommonUserData sends them: gold (its free draw an hour away) and
@@ -83,11 +135,52 @@ partial class GameServer
         int index = m_items.FindIndex(item => item.ItemId == itemId);
         if (index < 0)
         {
-            m_items.Add(StuffInfo.CreateBuilder().SetId(++m_nextItemId).SetItemId(itemId).SetType(ItemRows[itemId][0]).SetCount(count).Build());
+            m_items.Add(StuffInfo.CreateBuilder().SetId(++m_nextItemId).SetItemId(itemId).SetType(ItemRow(itemId).Type).SetCount(count).Build());
             return m_items[m_items.Count - 1];
         }
         m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
         return m_items[index];
+    }
+
+    // Takes the used count off the item, and does what its kind does: an exp potion feeds the card
+    // it is used on, the arena ticket gives back a fight a ticket (its ConsumeValue), a shop's
+    // ticket renews that shop's stock, a VIP card counts its diamonds toward the VIP level. An
+    // item the player lacks (or too few of it) fails.
+    UseConsumeItemResponse UseConsumeItem(UseConsumeItemRequest request)
+    {
+        int used = 0;
+        for (int i = 0; i < request.ConsumeItemCountsCount; i++)
+        {
+            used += request.GetConsumeItemCounts(i).Count;
+        }
+        int index = m_items.FindIndex(item => item.Id == request.PlayerItemId);
+        UseConsumeItemResponse.Builder response = UseConsumeItemResponse.CreateBuilder();
+        if (index < 0 || m_items[index].Count < used)
+        {
+            response.Result = 1;
+            return response.Build();
+        }
+        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count - used).Build();
+        response.AddRangeOwnedCardInfo(FeedCards(request, m_items[index].ItemId));
+        NSysItemInfo row = ItemRow(m_items[index].ItemId);
+        int page;
+        if (row.ConsumeType == EConsumeType.ECT_COMPETITION_CHALLENGE_ITEM)
+        {
+            m_arenaFights -= used * row.ConsumeValue;
+            response.CompetitionedNum = m_arenaFights;
+        }
+        else if (row.ConsumeType == EConsumeType.ECT_VIP_EXP_ITEM)
+        {
+            m_vipRmb += used * row.ConsumeValue;
+            response.VipInfo = Vip();
+        }
+        else if (ShopTickets.TryGetValue(row.ConsumeType, out page))
+        {
+            m_shopBought.RemoveWhere(offer => offer / 100 == page);
+        }
+        response.Result = 0;
+        response.OwnedStuffInfo = m_items[index];
+        return response.Build();
     }
 
     ComposeItemResponse ComposeItem(ComposeItemRequest request)
@@ -114,7 +207,7 @@ partial class GameServer
             StuffInfo stack = m_items.Find(item => item.ItemId == itemId);
             if (stack != null && stack.Count > 0)
             {
-                m_gold += stack.Count * ItemRows[itemId][1];
+                m_gold += stack.Count * ItemRow(itemId).SoldGold;
                 response.AddOwnedStuffInfo(AddItem(itemId, -stack.Count));
             }
         }
@@ -129,7 +222,7 @@ partial class GameServer
         {
             throw new Refused(NoItem);
         }
-        m_gold += request.Count * ItemRows[stack.ItemId][1];
+        m_gold += request.Count * ItemRow(stack.ItemId).SoldGold;
         StuffInfo left = AddItem(stack.ItemId, -request.Count);
         return SellPlayerItemResponse.CreateBuilder().SetOwnedStuffInfo(left).SetPlayerInfo(Info()).Build();
     }
@@ -137,7 +230,7 @@ partial class GameServer
     // Exp potions for gold, at five times what they sell for.
     BuyExpConsumeItemResponse BuyExpConsumeItem(BuyExpConsumeItemRequest request)
     {
-        int cost = request.Count * ItemRows[request.ItemId][1] * 5;
+        int cost = request.Count * ItemRow(request.ItemId).SoldGold * 5;
         Pay(cost, 0);
         StuffInfo stack = AddItem(request.ItemId, request.Count);
         return BuyExpConsumeItemResponse.CreateBuilder().SetStuffInfo(stack).SetPlayerInfo(Info()).Build();
@@ -157,9 +250,21 @@ partial class GameServer
                 response.AddShopItems(item.Build());
             }
         }
-        response.BuyToFreshNum = 1;
-        response.BuyToFreshCost = 20;
+        // The next paid refresh: its number today and its price.
+        response.BuyToFreshNum = m_shopRefreshes + 1;
+        response.BuyToFreshCost = ShopRefreshPrice;
         return response.Build();
+    }
+
+    // A paid refresh renews the page's stock: what was bought there is on sale again.
+    BuyToRefreshShopItemsResponse BuyToRefreshShopItems(BuyToRefreshShopItemsRequest request)
+    {
+        Pay(0, ShopRefreshPrice);
+        m_shopRefreshes++;
+        m_shopBought.RemoveWhere(offer => offer / 100 == request.PageType);
+        ShowShopItemsRequest page = ShowShopItemsRequest.CreateBuilder().SetPageType(request.PageType).Build();
+        com.norbelio.common.proto.client.BuyToRefreshShopItems.Builder refresh = com.norbelio.common.proto.client.BuyToRefreshShopItems.CreateBuilder().SetPlayerInfo(Info()).SetShopItems(ShowShopItems(page));
+        return BuyToRefreshShopItemsResponse.CreateBuilder().SetBuyToRefreshShopItems(refresh).Build();
     }
 
     // Buys an offer of the page once; the price is the page's currency.
@@ -180,9 +285,11 @@ partial class GameServer
         return BuyShopItemResponse.CreateBuilder().SetBuyShopItem(reward).Build();
     }
 
+    // The day's n-th purchase costs the purchase table's n-th price.
     BuyGoldResponse BuyGold()
     {
-        Pay(0, GoldPrice);
+        PayPurchase(GoldPurchase, m_goldBuys + 1);
+        m_goldBuys++;
         m_gold += GoldPerBuy;
         BuyGoldResponse.Builder response = BuyGoldResponse.CreateBuilder();
         response.AddBuyGold(com.norbelio.common.proto.server.BuyGold.CreateBuilder().SetGetGold(GoldPerBuy).SetComboNum(1).Build());
@@ -191,7 +298,8 @@ partial class GameServer
         return response.Build();
     }
 
-    // One digit per VIP level from 1: 1 once its pack is bought.
+    // One digit per VIP level from 1: 1 once its pack is bought. A pack of a level the player has
+    // reached costs the VIP table's price and gives its awards.
     BuyVipGiftPacksResponse BuyVipGiftPacks(BuyVipGiftPacksRequest request)
     {
         int index = request.VipRank - 1;
@@ -199,9 +307,23 @@ partial class GameServer
         {
             throw new Refused(NoItem);
         }
-        Pay(0, GiftPackPrice);
-        m_gold += 1000;
-        AddItem(82001, 5);
+        if (request.VipRank > Vip().VipLevel)
+        {
+            throw new Refused(VipTooLow);
+        }
+        NSysVip pack = VipRows().Vip(request.VipRank);
+        Pay(0, pack.Buy_SoldRmb);
+        foreach (NRewardItemData award in pack.Awards)
+        {
+            if (award.AwardType == CommonAwardType.COMMONAWARD_TYPE_GOLD)
+            {
+                m_gold += award.AwardCount;
+            }
+            else if (award.AwardType == CommonAwardType.CommonAwardType_Item)
+            {
+                AddItem(award.AwardId, award.AwardCount);
+            }
+        }
         m_giftPacks = m_giftPacks.Substring(0, index) + "1" + m_giftPacks.Substring(index + 1);
         return BuyVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
     }

@@ -144,7 +144,6 @@ partial class GameServer
             { "LevelEnd", rpc => LevelEnd(LevelEndRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
-            { "UseConsumeItem", rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message)) },
             { "EndRoomGame", rpc => Push(rpc, "#EndRoomGameResponse", EndRoomGameResponse.CreateBuilder().SetLevelClear(EndRoomGameRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
         };
         AddPlayerRpcs();
@@ -245,7 +244,7 @@ partial class GameServer
         SyncLottoTimeResponse.Builder lotto = SyncLottoTimeResponse.CreateBuilder();
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
-        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice()).Build();
+        response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice()).SetVipInfo(Vip()).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;
         response.ChatRoomInfo = ChatRoom();
@@ -317,28 +316,6 @@ partial class GameServer
         m_icon = request.Icon;
         m_iconKuang = request.IconKuang;
         return UpdateUserIconResponse.CreateBuilder().SetResult(true).Build();
-    }
-
-    // Takes the used count off the item; an item the player lacks (or too few of it) fails.
-    UseConsumeItemResponse UseConsumeItem(UseConsumeItemRequest request)
-    {
-        int used = 0;
-        for (int i = 0; i < request.ConsumeItemCountsCount; i++)
-        {
-            used += request.GetConsumeItemCounts(i).Count;
-        }
-        int index = m_items.FindIndex(item => item.Id == request.PlayerItemId);
-        UseConsumeItemResponse.Builder response = UseConsumeItemResponse.CreateBuilder();
-        if (index < 0 || m_items[index].Count < used)
-        {
-            response.Result = 1;
-            return response.Build();
-        }
-        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count - used).Build();
-        response.AddRangeOwnedCardInfo(FeedCards(request, m_items[index].ItemId));
-        response.Result = 0;
-        response.OwnedStuffInfo = m_items[index];
-        return response.Build();
     }
 
     // Takes the gold and diamonds, or refuses when the player has too few.

@@ -73,13 +73,19 @@ namespace UnityEngine
     public class Animation : Behaviour
     {
         private readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
+        // The clips' lengths as the prefab gives them: m_clips[i] lasts m_clipLengths[i] seconds.
+        [SerializeField]
+        private string[] m_clips = new string[0];
+        [SerializeField]
+        private float[] m_clipLengths = new float[0];
 
         public bool isPlaying
         {
             get { return false; }
         }
 
-        // The state of a clip, made on first use (there is no clip data: its length is 0).
+        // The state of a clip, made on first use, with the clip's length (0 for a clip the prefab
+        // does not give).
         public AnimationState this[string name]
         {
             get
@@ -87,7 +93,8 @@ namespace UnityEngine
                 AnimationState state;
                 if (!m_states.TryGetValue(name, out state))
                 {
-                    state = new AnimationState();
+                    int clip = System.Array.IndexOf(m_clips, name);
+                    state = new AnimationState(clip >= 0 ? m_clipLengths[clip] : 0f);
                     m_states[name] = state;
                 }
                 return state;
@@ -120,9 +127,14 @@ namespace UnityEngine
 
     public class AnimationState
     {
+        public AnimationState(float length)
+        {
+            this.length = length;
+        }
+
         public float time { get; set; }
         public float speed { get; set; } = 1f;
-        public float length { get { return 0f; } }
+        public float length { get; private set; }
     }
 
     public enum WrapMode

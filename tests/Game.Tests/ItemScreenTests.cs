@@ -17,6 +17,36 @@ public class ItemScreenTests
         return label != null ? label.GetComponent<UILabel>().text : null;
     }
 
+    // The items as the server keeps them, asked for again.
+    static int ServerHeld(int itemId)
+    {
+        bool loaded = false;
+        NGlobal.MGame.StuffInfoPackage.LoadData(delegate { loaded = true; });
+        FreshWorld.RunUntil(() => loaded);
+        return Held(itemId);
+    }
+
+    // The cell of the bag's table that shows the item, or null.
+    static GameObject Cell(string bag, int itemId)
+    {
+        foreach (NUIWidgetStuff stuff in GameObject.Find(bag + "/Table").GetComponentsInChildren<NUIWidgetStuff>())
+        {
+            if (stuff.Id == itemId)
+            {
+                return stuff.gameObject;
+            }
+        }
+        return null;
+    }
+
+    // Clicks the bag's cell of the item; the item is then the one shown.
+    static void Select(string bag, int itemId)
+    {
+        FreshWorld.RunUntil(() => Cell(bag, itemId) != null);
+        Cell(bag, itemId).SendMessage("OnClick");
+        FreshWorld.RunUntil(() => Text(bag + "/Selected/Info/Name") == NGlobal.SysItemInfoList[itemId].Name);
+    }
+
     static NUIMessageBox ErrorBox()
     {
         return NContainerLobby.Instance.GetComponentsInChildren<NUIMessageBox>(true)[0];
@@ -29,17 +59,63 @@ public class ItemScreenTests
     }
 
     [Fact]
-    public void AConsumableIsUsedFromItsScreen()
+    public void TheBagListsEachTabsItemsAndActsOnTheItemClicked()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMenu/StuffPackage");
+        // The equipment first, its first item selected; the consumables' tab lists the rest.
+        FreshWorld.RunUntil(() => Text("UIStuffPackage/Selected/Info/Name") == "sword");
+        Assert.NotNull(Cell("UIStuffPackage", 80006));
+        Assert.Null(Cell("UIStuffPackage", 82002));
+        FreshWorld.Click("UIStuffPackage/Tabs/Tab4");
+        Select("UIStuffPackage", 82002);
+        Assert.Null(Cell("UIStuffPackage", 80001));
+        // A gold nugget has no use: no Use; its details are the nugget's.
+        Assert.False(FreshWorld.Active("UIStuffPackage/Use"));
+        FreshWorld.Click("UIStuffPackage/Buttons/Detail");
+        FreshWorld.RunUntil(() => Text("UIDetailsinformation/Info/Name") == "Gold Nugget");
+        server.Stop();
+    }
+
+    [Fact]
+    public void UseFeedsACardWithAPotionAndAnArenaTicketGivesAFight()
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMenu/ConsumePackage");
-        // The consumables' tab opens on its first item, the shop ticket.
-        FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Shop Ticket");
-
+        // The potion, as the cards' experience view feeds it: the knight reaches level 11.
+        Select("UIConsumePackage", 82001);
         FreshWorld.Click("UIConsumePackage/Use");
-        FreshWorld.RunUntil(() => Held(84001) == 0);
-        // The ticket is gone: the tab's next item is selected.
-        FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Strength Rune");
+        FreshWorld.Click("UIAddExp/Table/Card0/Add");
+        FreshWorld.RunUntil(() => Text("UIAddExp/Table/Card0/Level") == "LV.11" && Held(82001) == 9);
+        Assert.Equal(9, ServerHeld(82001));
+
+        // The ticket, after the arena's question: the arena has six fights left today, not five.
+        Select("UIConsumePackage", 84007);
+        FreshWorld.Click("UIConsumePackage/Use");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue("addPvp_item", 1), Text("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => Held(84007) == 0);
+        FreshWorld.Click("UILobbyMap/OpenPVPPanel");
+        FreshWorld.RunUntil(() => Text("UIPVPPanel/Content/Count/Num") == "6");
+        server.Stop();
+    }
+
+    [Fact]
+    public void OneItemIsSoldForItsPrice()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        FreshWorld.Click("UILobbyMenu/StuffPackage");
+        Select("UIStuffPackage", 80003);
+        FreshWorld.Click("UIStuffPackage/Selected/Info/Sell");
+        FreshWorld.RunUntil(() => Text("UISoldPanel/Item/Name") == "helmet");
+        Assert.Equal("x10", Text("UISoldPanel/Item/Count"));
+
+        FreshWorld.Click("UISoldPanel/Sell");
+        FreshWorld.RunUntil(() => Held(80003) == 9);
+        Assert.Equal(gold + 50, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal("9", Text("UIStuffPackage/Selected/Info/Item/Count"));
+        Assert.Equal(9, ServerHeld(80003));
         server.Stop();
     }
 
@@ -48,7 +124,7 @@ public class ItemScreenTests
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMenu/ConsumePackage");
-        FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Shop Ticket");
+        FreshWorld.RunUntil(() => !string.IsNullOrEmpty(Text("UIConsumePackage/Selected/Info/Name")));
         // The pieces' tab, on its first item.
         FreshWorld.Click("UIConsumePackage/Tabs/Tab3");
         FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Name") == "Shield Chip");
@@ -69,7 +145,10 @@ public class ItemScreenTests
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
         FreshWorld.Click("UILobbyMap/OpenUIShop");
-        // The player holds three gold nuggets: the shop offers to sell them.
+        // The player holds three gold nuggets: the shop offers to sell them, for 100 gold each.
+        FreshWorld.RunUntil(() => Text("UISellAllItemPanel/Box/Gold") == "300");
+        Assert.Equal("Gold Nugget", Text("UISellAllItemPanel/Box/Items/Item0/Name"));
+        Assert.Equal("x3", Text("UISellAllItemPanel/Box/Items/Item0/Count"));
         FreshWorld.Click("UISellAllItemPanel/Box/Sell");
         FreshWorld.RunUntil(() => Held(82002) == 0);
         Assert.Equal(gold + 300, NGlobal.MGame.playerInfo.Gold);
@@ -109,6 +188,99 @@ public class ItemScreenTests
     }
 
     [Fact]
+    public void TheShopIsRefreshedWithItsTicketThenForDiamonds()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+        FreshWorld.Click("UILobbyMap/OpenUIShop");
+        FreshWorld.Click("UIShop/Table/Row0/Item1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIShop/Table/Row0/Item1/SoldOut"));
+
+        // The player's one shop ticket renews the stock: the potion is on sale again.
+        FreshWorld.Click("UIShop/Refresh");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue("commonShop_upDate", 1), Text("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => Held(84001) == 0 && !FreshWorld.Active("UIShop/Table/Row0/Item1/SoldOut"));
+
+        // With no ticket left, the day's first paid refresh: 20 diamonds.
+        FreshWorld.Click("UIShop/Table/Row0/Item1");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIShop/Table/Row0/Item1/SoldOut"));
+        FreshWorld.Click("UIShop/Refresh");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(2036, 20, 0), Text("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Enter");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIShop/Table/Row0/Item1/SoldOut"));
+        Assert.Equal(diamonds - 20, NGlobal.MGame.playerInfo.Rmb);
+        FreshWorld.Click("UIShop/Refresh");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(2036, 20, 1), Text("UIMessageBox/Content"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void TheShopsPagesTurnAndTheTowerOpensItsOwn()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        FreshWorld.Click("UILobbyMap/OpenUIShop");
+        FreshWorld.RunUntil(() => Text("UIShop/Title") == "Shop");
+        // Each page shows its refresh ticket and how many the player holds.
+        FreshWorld.Click("UIShop/Right");
+        FreshWorld.RunUntil(() => Text("UIShop/Title") == "Arena Shop");
+        Assert.Equal("x0", Text("UIShop/Ticket/Count"));
+        FreshWorld.Click("UIShop/Left");
+        FreshWorld.RunUntil(() => Text("UIShop/Title") == "Shop");
+        Assert.Equal("x1", Text("UIShop/Ticket/Count"));
+
+        FreshWorld.Click("UILobbyMap/OpenPataPanel");
+        FreshWorld.Click("UILuaPata/Shop");
+        FreshWorld.RunUntil(() => Text("UIShop/Title") == "Tower Shop");
+        server.Stop();
+    }
+
+    [Fact]
+    public void AVipCardRaisesTheVipLevelAndAReachedLevelsGiftPackIsBought()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+        int potions = Held(82001);
+        // A new player has no VIP level: VIP 1's pack is refused.
+        FreshWorld.Click("UILobbyMap/OpenRecharge");
+        FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/Price") == "50");
+        FreshWorld.Click("UILuaVIPPanel/Vip/Gift/Buy");
+        FreshWorld.RunUntil(() => ErrorBox().Active);
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(80524), ErrorBox().contentLabel.text);
+        FreshWorld.Click("UIMessageBox/Center");
+
+        // The VIP card counts a hundred diamonds: VIP 2.
+        FreshWorld.Click("UILobbyMenu/ConsumePackage");
+        Select("UIConsumePackage", 84008);
+        FreshWorld.Click("UIConsumePackage/Use");
+        FreshWorld.RunUntil(() => NGlobal.MGame.Vip.VipLevel == 2);
+
+        // VIP 1's page: the privileges of each level, VIP 1's pack for 50 diamonds.
+        FreshWorld.Click("UILobbyMap/OpenRecharge");
+        FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/Price") == "50");
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(601), Text("UILuaVIPPanel/Vip/Privileges/Page0/Text"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(602), Text("UILuaVIPPanel/Vip/Privileges/Page1/Text"));
+        Assert.Equal("Gold x1000", Text("UILuaVIPPanel/Vip/Gift/Awards/Row0/Text"));
+        Assert.Equal("Exp Potion x5", Text("UILuaVIPPanel/Vip/Gift/Awards/Row1/Text"));
+        Assert.Equal("Not bought yet", Text("UILuaVIPPanel/Vip/Gift/State"));
+        FreshWorld.Click("UILuaVIPPanel/Vip/Gift/Buy");
+        FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/State") == "Bought");
+        Assert.Equal(diamonds - 50, NGlobal.MGame.playerInfo.Rmb);
+        Assert.Equal(gold + 1000, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(potions + 5, ServerHeld(82001));
+
+        // VIP 2's pack costs 1000 diamonds: too few are left.
+        FreshWorld.Click("UILuaVIPPanel/Vip/Right");
+        FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/Price") == "1000");
+        FreshWorld.Click("UILuaVIPPanel/Vip/Gift/Buy");
+        FreshWorld.RunUntil(() => ErrorBox().Active);
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(2013), ErrorBox().contentLabel.text);
+        Assert.Equal("Not bought yet", Text("UILuaVIPPanel/Vip/Gift/State"));
+        server.Stop();
+    }
+
+    [Fact]
     public void DiamondsChangeIntoGold()
     {
         TcpListener server = FreshWorld.Lobby();
@@ -121,6 +293,12 @@ public class ItemScreenTests
         Assert.Equal(diamonds - 50, NGlobal.MGame.playerInfo.Rmb);
         Assert.Equal("50", Text("UIRMBChangeGold/Table/Row0/Cost/Count"));
         Assert.Equal("5000", Text("UIRMBChangeGold/Table/Row0/Gold/Count"));
+        // The day's second costs the purchase table's second price.
+        FreshWorld.Click("UIRMBChangeGold/Buy");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIRMBChangeGold/Table/Row1"));
+        Assert.Equal(gold + 10000, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(diamonds - 150, NGlobal.MGame.playerInfo.Rmb);
+        Assert.Equal("100", Text("UIRMBChangeGold/Table/Row1/Cost/Count"));
         server.Stop();
     }
 
@@ -152,6 +330,30 @@ public class ItemScreenTests
     }
 
     [Fact]
+    public void TheLottosDiamondPoolIsDrawnAndItsAwardsListed()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+        FreshWorld.Click("UILobbyMap/OpenLottoGame");
+        FreshWorld.RunUntil(() => Text("UILottoGame/Page/Price") == "x1000");
+        FreshWorld.Click("UILottoGame/Right");
+        FreshWorld.RunUntil(() => Text("UILottoGame/Page/Price") == "x100");
+        Assert.False(FreshWorld.Active("UILottoGame/Right"));
+
+        int potions = Held(82001);
+        FreshWorld.Click("UILottoGame/Single");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") == 82001);
+        Assert.Equal(diamonds - 100, NGlobal.MGame.playerInfo.Rmb);
+        Assert.Equal(potions + 1, Held(82001));
+
+        FreshWorld.Click("UIGetLottoAwards/Over/Back");
+        FreshWorld.Click("UILottoGame/RmbRewards");
+        FreshWorld.RunUntil(() => Text("UIShowLottoAwards/Awards/Row1/Text") == "sword x1");
+        Assert.Equal("Exp Potion x1", Text("UIShowLottoAwards/Awards/Row0/Text"));
+        server.Stop();
+    }
+
+    [Fact]
     public void TheWishingWellGivesGoldForDiamonds()
     {
         TcpListener server = FreshWorld.Lobby();
@@ -161,13 +363,14 @@ public class ItemScreenTests
         LuaScriptMgr.Instance.CallLuaFunction("SkipToFunction", 3);
         FreshWorld.RunUntil(() => FreshWorld.Active("UILuaWishingWell/Wishes") && Text("UILuaWishingWell/Wishes/Cost") == "0");
 
-        // The day's first wish is free, the second costs ten diamonds.
+        // The day's first wish is free, the second costs ten diamonds; the gold box shows each one's gold.
         FreshWorld.Click("UILuaWishingWell/Wish");
-        FreshWorld.RunUntil(() => Text("UILuaWishingWell/Wishes/Made") == "1");
+        FreshWorld.RunUntil(() => Text("UILuaWishingWell/Wishes/Made") == "1" && Text("UIGetGoldMessageBox/Gold") == "1000");
         Assert.Equal(gold + 1000, NGlobal.MGame.playerInfo.Gold);
         Assert.Equal("10", Text("UILuaWishingWell/Wishes/Cost"));
+        FreshWorld.Click("UIGetGoldMessageBox/Ok");
         FreshWorld.Click("UILuaWishingWell/Wish");
-        FreshWorld.RunUntil(() => Text("UILuaWishingWell/Wishes/Made") == "2");
+        FreshWorld.RunUntil(() => Text("UILuaWishingWell/Wishes/Made") == "2" && Text("UIGetGoldMessageBox/Gold") == "1500");
         Assert.Equal(gold + 2500, NGlobal.MGame.playerInfo.Gold);
         Assert.Equal(diamonds - 10, NGlobal.MGame.playerInfo.Rmb);
         server.Stop();

@@ -1,2 +1,6 @@
--- The box that offers gold (a Lua view); the C# makes no call of its own into it.
+-- The gold a wish of the wishing well gave (a Lua view, opened by the well's wish with "_gold").
 UIGetGoldMessageBox = {}
+
+function UIGetGoldMessageBox.OpenPanel(self, intent)
+    self:Push("_gold", intent:Value("_gold"))
+end

@@ -17,12 +17,20 @@ function UILuaWishingWell.Show(self)
     self:Push("_wishInfo", info)
 end
 
--- The wish button; the gold it gave shows in the reward box.
+-- The wish button; the gold it gave shows in the gold box.
 UILuaWishingWell.Wish = {}
 
 function UILuaWishingWell.Wish.Event(button)
     NToLuaInterface.RequestUseWishingWell(Gold, function(rewards)
         UILuaWishingWell.Show(UILuaWishingWell.view)
-        NContainerLobby.Instance:OpenRewardInfo(rewards, 0)
+        local gold = 0
+        for i = 0, rewards.Count - 1 do
+            if rewards:get_Item(i).AwardType == Gold then
+                gold = gold + rewards:get_Item(i).AwardCount
+            end
+        end
+        local intent = NIntent.Create()
+        intent:Push("_gold", gold)
+        NContainerLobby.Instance:OverLayerView("UIGetGoldMessageBox", intent)
     end)
 end
