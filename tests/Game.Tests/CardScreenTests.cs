@@ -208,7 +208,7 @@ public class CardScreenTests
         Assert.Equal("1", Shown("UILuaStrengthen/Picked"));
         FreshWorld.Click("UILuaStrengthen/Strengthen");
         FreshWorld.RunUntil(() => Label("UILuaStrengthen/Exp") == "50");
-        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(84003));
+        Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(84009));
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
 
         LogInAgain(server);
