@@ -28,7 +28,7 @@ partial class GameServer
     // After the first two, the card screens' stock: the rest of a hero's equipment, the knight's
     // soul stones, a rune of the first rune line, the rogue's soul stones (enough to call it), rune
     // dust to strengthen runes and unidentified runes to check up.
-    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002, 81004, 84003, 84002 };
+    static readonly int[] ItemIds = { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002, 81004, 84009, 84002 };
     // Their Type column, which the bag sorts them into tabs by.
     static readonly int[] ItemTypes = { 1, 5, 1, 1, 1, 1, 1, 3, 7, 3, 5, 7 };
 
@@ -151,7 +151,6 @@ partial class GameServer
             { "LevelEnd", rpc => LevelEnd(LevelEndRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserIcon", rpc => UpdateUserIcon(UpdateUserIconRequest.ParseFrom(rpc.Message)) },
             { "UpdateUserGuide", rpc => { m_guide = UpdateUserGuideRequest.ParseFrom(rpc.Message).UserGuide; return null; } },
-            { "UseConsumeItem", rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message)) },
             { "EndRoomGame", rpc => Push(rpc, "#EndRoomGameResponse", EndRoomGameResponse.CreateBuilder().SetLevelClear(EndRoomGameRequest.ParseFrom(rpc.Message).LevelClear).Build()) },
         };
         AddPlayerRpcs();
@@ -252,7 +251,7 @@ partial class GameServer
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice())
-            .AddRangeBecomeDailyCount(BecomeCounts())
+            .SetVipInfo(Vip()).AddRangeBecomeDailyCount(BecomeCounts())
             .SetSyncPoint(SyncPoint.CreateBuilder().SetIsNewMail(m_mails.Exists(mail => mail.IsRead == 0))).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;
@@ -341,28 +340,6 @@ partial class GameServer
         m_icon = request.Icon;
         m_iconKuang = request.IconKuang;
         return UpdateUserIconResponse.CreateBuilder().SetResult(true).Build();
-    }
-
-    // Takes the used count off the item; an item the player lacks (or too few of it) fails.
-    UseConsumeItemResponse UseConsumeItem(UseConsumeItemRequest request)
-    {
-        int used = 0;
-        for (int i = 0; i < request.ConsumeItemCountsCount; i++)
-        {
-            used += request.GetConsumeItemCounts(i).Count;
-        }
-        int index = m_items.FindIndex(item => item.Id == request.PlayerItemId);
-        UseConsumeItemResponse.Builder response = UseConsumeItemResponse.CreateBuilder();
-        if (index < 0 || m_items[index].Count < used)
-        {
-            response.Result = 1;
-            return response.Build();
-        }
-        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count - used).Build();
-        response.AddRangeOwnedCardInfo(FeedCards(request, m_items[index].ItemId));
-        response.Result = 0;
-        response.OwnedStuffInfo = m_items[index];
-        return response.Build();
     }
 
     // Takes the gold and diamonds, or refuses when the player has too few.
