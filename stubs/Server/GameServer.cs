@@ -84,11 +84,10 @@ partial class GameServer
     // The player.
     readonly long m_userId = 10001;
     string m_name = "player";
-    // A new player's icon is the knight's, in a starting frame of its own (none of the frames the
-    // frame view offers, so that any of them is a change); the chat's sender data, which the game
-    // splits on "|", needs both.
+    // A new player's icon is the knight's, in the default frame; the chat's sender data, which the
+    // game splits on "|", needs both.
     string m_icon = "icon_knight";
-    string m_iconKuang = "c2bgk0";
+    string m_iconKuang = "c2bgk1";
     int m_level = 10;
     int m_gold = 50000;
     int m_rmb = 500;

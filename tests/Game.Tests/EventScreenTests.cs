@@ -263,7 +263,7 @@ public class EventScreenTests
         Assert.Equal("", input.value);
         Assert.Equal("player", Label("UILuaChat/Panel/Messages/Row0/Sender"));
         Assert.Equal("hello", received[0].Text);
-        Assert.StartsWith("10001|10|player|icon_knight|c2bgk0|", Encoding.UTF8.GetString(received[0].ExtraData));
+        Assert.StartsWith("10001|10|player|icon_knight|c2bgk1|", Encoding.UTF8.GetString(received[0].ExtraData));
 
         GotyeMessage hi = GotyeMessage.CreateTextMessage(new GotyeRoom(1), "hi");
         hi.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a|frame_a|0|||other|0|0"));

@@ -40,7 +40,7 @@ public class ItemScreenTests
     }
 
     // Clicks the bag's cell of the item; the item is then the one shown.
-    static void Select(string bag, int itemId)
+    internal static void Select(string bag, int itemId)
     {
         FreshWorld.RunUntil(() => Cell(bag, itemId) != null);
         Cell(bag, itemId).SendMessage("OnClick");

@@ -107,25 +107,30 @@ public class LobbyScreenTests
     public void IconPictureAndFrameArePickedInTheIconViewAndTheServerKeepsThem()
     {
         TcpListener server = FreshWorld.Lobby();
+        // The new player's frame is the default one; the VIP card opens the VIP frame.
+        FreshWorld.Click("UILobbyMenu/ConsumePackage");
+        ItemScreenTests.Select("UIConsumePackage", 84008);
+        FreshWorld.Click("UIConsumePackage/Use");
+        FreshWorld.RunUntil(() => NGlobal.MGame.Vip.VipLevel > 0);
         FreshWorld.Click("UILobbyPlayer/Head");
         FreshWorld.Click("UIPlayerInfoPanel/ChangeIcon");
         // The archer's picture, the second hero's; the frame sends it.
         FreshWorld.Click("UILuaChangeIcon/Picture2");
         FreshWorld.Click("UILuaChangeIcon/Frames");
-        FreshWorld.Click("UIChangeIconBg/Default");
+        FreshWorld.Click("UIChangeIconBg/Vip");
 
-        FreshWorld.RunUntil(() => NGlobal.MGame.IconKuang == "c2bgk1");
+        FreshWorld.RunUntil(() => NGlobal.MGame.IconKuang == "c2bgk2");
         Assert.Equal("UILuaChangeIcon", NContainerLobby.Instance.TopViewName());
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(561), Text("UITips/Text"));
-        Assert.Equal("c2bgk1", GameObject.Find("UILuaChangeIcon/Head/Frame").GetComponent<UISprite>().spriteName);
-        Assert.Equal("c2bgk1", GameObject.Find("UILobbyPlayer/Head/Frame").GetComponent<UISprite>().spriteName);
+        Assert.Equal("c2bgk2", GameObject.Find("UILuaChangeIcon/Head/Frame").GetComponent<UISprite>().spriteName);
+        Assert.Equal("c2bgk2", GameObject.Find("UILobbyPlayer/Head/Frame").GetComponent<UISprite>().spriteName);
         Assert.Equal(NManagerGame.LoadHeroIcon("icon_archer"), GameObject.Find("UILobbyPlayer/Head/Icon").GetComponent<UITexture>().mainTexture);
 
         FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
         FreshWorld.LogInAsGuest();
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
         Assert.Equal("icon_archer", NGlobal.MGame.IconName);
-        Assert.Equal("c2bgk1", NGlobal.MGame.IconKuang);
+        Assert.Equal("c2bgk2", NGlobal.MGame.IconKuang);
         server.Stop();
     }
 
