@@ -2,8 +2,6 @@
 // summons, runes and talents) and what the player's cards, runes and talents are.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -38,11 +36,16 @@ partial class GameServer
     // purchase (n from 1, as NManagerGame.AddSkillPointGold counts).
     const int BoughtSkillPoints = 10;
     const int SkillPointPurchase = 4;
-    // The codes of the refusals: a locked skill, an item that strengthens no rune.
+    // The codes of the refusals: a locked skill, an item that strengthens no rune, and the game's
+    // own texts: no star above, too few soul stones, no quality above, a slot not equipped, no
+    // skill points left.
     const int SkillLocked = 97201;
     const int NoRuneFood = 97202;
-
-    static NSysItemInfoList s_itemTable;
+    const int StarsFull = 2021;
+    const int NoSoulStones = 2022;
+    const int QualityFull = 2020;
+    const int NotEquipped = 2019;
+    const int NoSkillPoints = 2115;
 
     // The player's skill points, which the login tells, and the purchases of them.
     int m_skillPoints = 10;
@@ -123,18 +126,6 @@ partial class GameServer
         return m_items[index];
     }
 
-    StuffInfo GiveItem(int itemId, int type, int count)
-    {
-        int index = m_items.FindIndex(stuff => stuff.ItemId == itemId);
-        if (index < 0)
-        {
-            m_items.Add(StuffInfo.CreateBuilder().SetId(100 + m_items.Count + 1).SetItemId(itemId).SetType(type).Build());
-            index = m_items.Count - 1;
-        }
-        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
-        return m_items[index];
-    }
-
     // The experience of the potions used on cards (UseConsumeItem): the cards changed.
     List<OwnedCardInfo> FeedCards(UseConsumeItemRequest request, int itemId)
     {
@@ -172,14 +163,14 @@ partial class GameServer
         int stoneId;
         if (star > TopStar)
         {
-            throw new Refused(2021);
+            throw new Refused(StarsFull);
         }
         if (!SoulStones.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < StarStones[star])
         {
-            throw new Refused(2022);
+            throw new Refused(NoSoulStones);
         }
         Pay(StarGold[star], 0);
-        StuffInfo stones = TakeItem(stoneId, StarStones[star], 2022);
+        StuffInfo stones = TakeItem(stoneId, StarStones[star], NoSoulStones);
         m_cards[index] = card.ToBuilder().SetStar(star).Build();
         return StarUpResponse.CreateBuilder().SetOwnedCardInfo(m_cards[index]).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
     }
@@ -197,11 +188,11 @@ partial class GameServer
         int step = Array.IndexOf(Qualities, card.Quality);
         if (step < 0 || step == Qualities.Length - 1)
         {
-            throw new Refused(2020);
+            throw new Refused(QualityFull);
         }
         if (Worn(card).Count < SlotItems.Length)
         {
-            throw new Refused(2019);
+            throw new Refused(NotEquipped);
         }
         m_cards[index] = card.ToBuilder().SetQuality(Qualities[step + 1]).SetEquipedItemSeq(string.Empty).Build();
         return QualityUpResponse.CreateBuilder().SetOwnedCardInfo(m_cards[index]).Build();
@@ -227,7 +218,7 @@ partial class GameServer
             {
                 if (m_skillPoints <= 0)
                 {
-                    throw new Refused(2115);
+                    throw new Refused(NoSkillPoints);
                 }
                 int level = SkillLevel(card, request.GetSkillIndex(i)) + 1;
                 Pay(SkillGold * level, 0);
@@ -278,7 +269,7 @@ partial class GameServer
     SyncSkillPoint SkillPoints()
     {
         return SyncSkillPoint.CreateBuilder().SetSkillPoint(m_skillPoints).SetDailyCurrentCount(m_skillPointBuys)
-            .SetCurrentTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()).Build();
+            .SetCurrentTime(Now()).Build();
     }
 
     BuySkillPointResponse BuySkillPoint()
@@ -304,7 +295,7 @@ partial class GameServer
         {
             return response.SetResult(2).Build();
         }
-        response.OwnedStuffInfo = TakeItem(SlotItems[request.Seq - 1], 1, 2108);
+        response.OwnedStuffInfo = TakeItem(SlotItems[request.Seq - 1], 1, NoItem);
         worn.Add(request.Seq.ToString());
         m_cards[index] = m_cards[index].ToBuilder().SetEquipedItemSeq(string.Join(",", worn)).Build();
         return response.SetResult(0).SetOwnedCardInfo(m_cards[index]).Build();
@@ -320,7 +311,7 @@ partial class GameServer
         {
             if (!worn.Contains(seq.ToString()) && ItemCount(SlotItems[seq - 1]) > 0)
             {
-                response.AddOwnedStuffInfo(TakeItem(SlotItems[seq - 1], 1, 2108));
+                response.AddOwnedStuffInfo(TakeItem(SlotItems[seq - 1], 1, NoItem));
                 response.AddSeq(seq);
                 worn.Add(seq.ToString());
             }
@@ -337,7 +328,7 @@ partial class GameServer
         {
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }
-        StuffInfo stones = TakeItem(stoneId, StarStones[2], 2022);
+        StuffInfo stones = TakeItem(stoneId, StarStones[2], NoSoulStones);
         OwnedCardInfo.Builder card = OwnedCardInfo.CreateBuilder().SetId(m_cards.Count + 1).SetUserId(m_userId)
             .SetActorId(request.Id).SetLevel(1).SetExp(LevelExp(1)).SetStar(1).SetQuality((int)ECardQuality.White);
         m_cards.Add(card.Build());
@@ -365,12 +356,12 @@ partial class GameServer
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }
         RunePutActorResponse.Builder response = RunePutActorResponse.CreateBuilder().SetCardInfo(card);
-        response.AddStuffInfo(TakeItem(request.ItemId, 1, 2116));
+        response.AddStuffInfo(TakeItem(request.ItemId, 1, NoItem));
         Tuple<int, int, int> slot = Tuple.Create(request.OwnerCardId, request.SlotQuality, request.SlotSeq);
         RuneStuffInfo old;
         if (m_runes.TryGetValue(slot, out old))
         {
-            response.AddStuffInfo(GiveItem(old.ItemId, 7, 1));
+            response.AddStuffInfo(AddItem(old.ItemId, 1));
             response.AddReturnItems(CommonItem.CreateBuilder().SetStuffItemId(old.ItemId).SetStuffItemCount(1).Build());
         }
         m_runes[slot] = RuneStuffInfo.CreateBuilder().SetItemId(request.ItemId).SetRank(1).SetExp(0).Build();
@@ -392,7 +383,7 @@ partial class GameServer
         int exp = rune.Exp;
         foreach (CommonItem material in request.ItemInfosList)
         {
-            NSysItemInfo food = ItemTable()[material.StuffItemId];
+            NSysItemInfo food = s_itemRows.Value[material.StuffItemId];
             if (food == null || food.ConsumeType != EConsumeType.ECT_RunefStrengthMaterial)
             {
                 throw new Refused(NoRuneFood);
@@ -400,22 +391,11 @@ partial class GameServer
         }
         foreach (CommonItem material in request.ItemInfosList)
         {
-            response.AddStuffInfo(TakeItem(material.StuffItemId, material.StuffItemCount, 2116));
-            exp += ItemTable()[material.StuffItemId].RuneExpAdd * material.StuffItemCount;
+            response.AddStuffInfo(TakeItem(material.StuffItemId, material.StuffItemCount, NoItem));
+            exp += s_itemRows.Value[material.StuffItemId].RuneExpAdd * material.StuffItemCount;
         }
         m_runes[slot] = rune.ToBuilder().SetExp(exp).SetRank(1 + exp / RuneRankExp).Build();
         return response.SetPlayerInfo(Info()).SetCardInfo(card).SetRuneStuffInfo(m_runes[slot]).Build();
-    }
-
-    static NSysItemInfoList ItemTable()
-    {
-        if (s_itemTable == null)
-        {
-            NSysItemInfoList items = new NSysItemInfoList();
-            items.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/NSysItemInfos.bytes")));
-            s_itemTable = items;
-        }
-        return s_itemTable;
     }
 
     // Checking up unidentified runes (NoCheckupRunes) gives the rune of their line.
@@ -427,8 +407,8 @@ partial class GameServer
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }
         RuneCheckUpResultResponse.Builder response = RuneCheckUpResultResponse.CreateBuilder();
-        response.AddStuffInfos(TakeItem(request.ItemId, request.Num, 2116));
-        response.AddStuffInfos(GiveItem(rune, 7, request.Num));
+        response.AddStuffInfos(TakeItem(request.ItemId, request.Num, NoItem));
+        response.AddStuffInfos(AddItem(rune, request.Num));
         for (int i = 0; i < request.Num; i++)
         {
             response.AddItemIds(rune);

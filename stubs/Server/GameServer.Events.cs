@@ -72,7 +72,7 @@ partial class GameServer
     static MailInfo Mail(int id, string title, string content, MailAttachment attachment, int age)
     {
         MailInfo.Builder mail = MailInfo.CreateBuilder().SetMailId(id).SetId(id).SetTitle(title).SetSenderName("System").SetContent(content);
-        mail.CreateTimeSecond = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - age;
+        mail.CreateTimeSecond = Now() - age;
         if (attachment != null)
         {
             mail.MailAttachment = attachment;
@@ -94,20 +94,6 @@ partial class GameServer
     GetChatRoomInfoResponse ChatRoom()
     {
         return GetChatRoomInfoResponse.CreateBuilder().SetUsername(m_userId.ToString()).SetWorldRoomId(WorldChatRoom).Build();
-    }
-
-    // Gives gold and diamonds, and the items given to their stacks (the changed stacks are added
-    // to changed).
-    void Give(int gold, int rmb, int itemId, int count, List<StuffInfo> changed)
-    {
-        m_gold += gold;
-        m_rmb += rmb;
-        if (count > 0)
-        {
-            int index = m_items.FindIndex(item => item.ItemId == itemId);
-            m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
-            changed.Add(m_items[index]);
-        }
     }
 
     // The sign-in awards of the ranking award table (ranking type 3; rank_up is the sign-ins each
@@ -135,7 +121,7 @@ partial class GameServer
         NSysRankingAward award = SignInAwards().Find(a => a.ID == request.RankingAwardId);
         if (award == null || m_signAll < award.rank_up || m_signAwardsTaken.Contains(award.ID))
         {
-            throw new Refused(203);
+            throw new Refused(NoReward);
         }
         m_signAwardsTaken.Add(award.ID);
         GiveAwards(award.AwardList);
@@ -181,19 +167,17 @@ partial class GameServer
             int index = m_mails.FindIndex(mail => mail.Id == id);
             if (index < 0 || !m_mails[index].HasMailAttachment)
             {
-                throw new Refused(203);
+                throw new Refused(NoReward);
             }
             MailAttachment attachment = m_mails[index].MailAttachment;
             foreach (string currency in attachment.Currency.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] pair = currency.Split(',');
-                int amount = int.Parse(pair[1]);
-                CommonAwardType type = (CommonAwardType)int.Parse(pair[0]);
-                Give(type == CommonAwardType.COMMONAWARD_TYPE_GOLD ? amount : 0, type == CommonAwardType.COMMON_AWARD_TYPE_DIAMOND ? amount : 0, 0, 0, null);
+                GiveAward((CommonAwardType)int.Parse(pair[0]), int.Parse(pair[1]));
             }
             foreach (MailAttachmentItem item in attachment.MailAttachmentItemList)
             {
-                Give(0, 0, item.ItemId, item.ItemCount, changed);
+                changed.Add(AddItem(item.ItemId, item.ItemCount));
             }
             m_mails[index] = m_mails[index].ToBuilder().SetIsRead(1).ClearMailAttachment().Build();
         }
@@ -322,7 +306,7 @@ partial class GameServer
     {
         if (itemId != 1 || m_operRewardTaken)
         {
-            throw new Refused(203);
+            throw new Refused(NoReward);
         }
         m_operRewardTaken = true;
         foreach (CommonItem reward in OperActivity().GetActivityItem(0).RewardList)

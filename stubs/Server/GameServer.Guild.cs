@@ -91,8 +91,7 @@ partial class GameServer
 
     static void Log(Guild guild, GuildLogType type, string name)
     {
-        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        guild.Logs.Add(GuildLog.CreateBuilder().SetLogTime(now).SetLogType(type).SetParam1(name).Build());
+        guild.Logs.Add(GuildLog.CreateBuilder().SetLogTime(Now()).SetLogType(type).SetParam1(name).Build());
     }
 
     static GuildInfo InfoOf(Guild guild)
@@ -313,8 +312,7 @@ partial class GameServer
         }
         if (!m_mercenaries.Exists(mercenary => mercenary.OwnedCardId == request.OwnedCardId))
         {
-            int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            m_mercenaries.Add(MyMercenaryInfo.CreateBuilder().SetOwnedCardId(request.OwnedCardId).SetSendTime(now).Build());
+            m_mercenaries.Add(MyMercenaryInfo.CreateBuilder().SetOwnedCardId(request.OwnedCardId).SetSendTime(Now()).Build());
         }
         return SendMercenaryResponse.CreateBuilder().AddRangeMyMercenaryInfo(m_mercenaries).Build();
     }

@@ -2,15 +2,13 @@
 // VIP gift packs, the lotto and the wishing well; the items' figures as the item table has them.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
 {
     // Text keys of EN.bytes, sent as the code of a refused request.
     const int NoPieces = 460;
-    const int NoItem = 2104;
+    const int NoItem = 2108;
     const int NoWish = 2105;
     const int VipTooLow = 80524;
 
@@ -25,8 +23,10 @@ partial class GameServer
         { EConsumeType.ECT_GODROAD_SHOP_REFRESH, 4 },
         { EConsumeType.ECT_DEMON_SHOP_REFRESH, 6 },
     };
-    static NSysItemInfoList s_itemRows;
-    static NSysVipList s_vipRows;
+    // The item table (NSysItemInfos) and the VIP levels (NSysVip: the recharge each takes, its gift
+    // pack's price and awards).
+    static readonly Lazy<NSysItemInfoList> s_itemRows = new Lazy<NSysItemInfoList>(() => Table<NSysItemInfoList, NSysItemInfo>("NSysItemInfos"));
+    static readonly Lazy<NSysVipList> s_vipRows = new Lazy<NSysVipList>(() => Table<NSysVipList, NSysVip>("NSysVip"));
     // The gold items (ConsumeType ECT_Gold) that the shop sells off.
     static readonly int[] GoldItemIds = { 82002 };
     // Compose: the item made -> the pieces it takes and how many.
@@ -80,35 +80,11 @@ partial class GameServer
         m_rpcs["UseWishingWell"] = rpc => UseWishingWell(UseWishingWellRequest.ParseFrom(rpc.Message));
     }
 
-    // The item's row of the item table (NSysItemInfos), as the client reads it.
-    static NSysItemInfo ItemRow(int itemId)
-    {
-        if (s_itemRows == null)
-        {
-            NSysItemInfoList rows = new NSysItemInfoList();
-            rows.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/NSysItemInfos.bytes")));
-            s_itemRows = rows;
-        }
-        return s_itemRows[itemId];
-    }
-
-    // The VIP levels (NSysVip): the recharge each takes, its gift pack's price and awards.
-    static NSysVipList VipRows()
-    {
-        if (s_vipRows == null)
-        {
-            NSysVipList rows = new NSysVipList();
-            rows.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/NSysVip.bytes")));
-            s_vipRows = rows;
-        }
-        return s_vipRows;
-    }
-
     // The highest VIP level whose recharge the player's diamonds reach.
     VipInfo Vip()
     {
         int level = 0;
-        foreach (NSysVip row in VipRows().ElementList)
+        foreach (NSysVip row in s_vipRows.Value.ElementList)
         {
             if (row.RMB <= m_vipRmb && row.VipLevel > level)
             {
@@ -135,7 +111,7 @@ partial class GameServer
         int index = m_items.FindIndex(item => item.ItemId == itemId);
         if (index < 0)
         {
-            m_items.Add(StuffInfo.CreateBuilder().SetId(++m_nextItemId).SetItemId(itemId).SetType(ItemRow(itemId).Type).SetCount(count).Build());
+            m_items.Add(StuffInfo.CreateBuilder().SetId(++m_nextItemId).SetItemId(itemId).SetType(s_itemRows.Value[itemId].Type).SetCount(count).Build());
             return m_items[m_items.Count - 1];
         }
         m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
@@ -162,7 +138,7 @@ partial class GameServer
         }
         m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count - used).Build();
         response.AddRangeOwnedCardInfo(FeedCards(request, m_items[index].ItemId));
-        NSysItemInfo row = ItemRow(m_items[index].ItemId);
+        NSysItemInfo row = s_itemRows.Value[m_items[index].ItemId];
         int page;
         if (row.ConsumeType == EConsumeType.ECT_COMPETITION_CHALLENGE_ITEM)
         {
@@ -207,7 +183,7 @@ partial class GameServer
             StuffInfo stack = m_items.Find(item => item.ItemId == itemId);
             if (stack != null && stack.Count > 0)
             {
-                m_gold += stack.Count * ItemRow(itemId).SoldGold;
+                m_gold += stack.Count * s_itemRows.Value[itemId].SoldGold;
                 response.AddOwnedStuffInfo(AddItem(itemId, -stack.Count));
             }
         }
@@ -222,7 +198,7 @@ partial class GameServer
         {
             throw new Refused(NoItem);
         }
-        m_gold += request.Count * ItemRow(stack.ItemId).SoldGold;
+        m_gold += request.Count * s_itemRows.Value[stack.ItemId].SoldGold;
         StuffInfo left = AddItem(stack.ItemId, -request.Count);
         return SellPlayerItemResponse.CreateBuilder().SetOwnedStuffInfo(left).SetPlayerInfo(Info()).Build();
     }
@@ -230,7 +206,7 @@ partial class GameServer
     // Exp potions for gold, at five times what they sell for.
     BuyExpConsumeItemResponse BuyExpConsumeItem(BuyExpConsumeItemRequest request)
     {
-        int cost = request.Count * ItemRow(request.ItemId).SoldGold * 5;
+        int cost = request.Count * s_itemRows.Value[request.ItemId].SoldGold * 5;
         Pay(cost, 0);
         StuffInfo stack = AddItem(request.ItemId, request.Count);
         return BuyExpConsumeItemResponse.CreateBuilder().SetStuffInfo(stack).SetPlayerInfo(Info()).Build();
@@ -311,7 +287,7 @@ partial class GameServer
         {
             throw new Refused(VipTooLow);
         }
-        NSysVip pack = VipRows().Vip(request.VipRank);
+        NSysVip pack = s_vipRows.Value.Vip(request.VipRank);
         Pay(0, pack.Buy_SoldRmb);
         foreach (NRewardItemData award in pack.Awards)
         {

@@ -11,10 +11,10 @@ partial class GameServer
     // A level's type is the second digit of its id (110101 ordinary, 120101 elite, 150101 become,
     // 160101 trial), as the levels of NMapInfos are numbered. What a level costs and gives is its
     // row's: heartReq, Gold, Exp (the player's and each hero's) and dropInfo.
-    // Text keys of the refusals: a sweep of a level not won with three stars, a ceremony reward not
-    // to be taken (the game's own "This reward cannot be taken."), too few hearts (the game's own).
+    // Text keys of the refusals: a sweep of a level not won with three stars, a reward not to be
+    // taken (the game's own "This reward cannot be taken."), too few hearts (the game's own).
     const int NotThreeStars = 97500;
-    const int CeremonyNotComplete = 203;
+    const int NoReward = 203;
     const int NoHearts = 2131;
     // The purchase table's type of a bought become try.
     const int BecomePurchase = 10;
@@ -150,7 +150,7 @@ partial class GameServer
             foreach (int[] drop in Drops(map))
             {
                 response.AddDropItem(LevelDropItem.CreateBuilder().SetItemId(drop[0]).SetCount(drop[1]).Build());
-                response.AddOwnedStuffInfo(GiveItem(drop[0], drop[1]));
+                response.AddOwnedStuffInfo(AddItem(drop[0], drop[1]));
             }
         }
         if (m_levels.ContainsKey(levelId))
@@ -158,14 +158,6 @@ partial class GameServer
             response.MapData = m_levels[levelId];
         }
         response.AddRangeOwnedCardInfo(TeamCards());
-    }
-
-    // The held item, with count more of it.
-    StuffInfo GiveItem(int itemId, int count)
-    {
-        int index = m_items.FindIndex(item => item.ItemId == itemId);
-        m_items[index] = m_items[index].ToBuilder().SetCount(m_items[index].Count + count).Build();
-        return m_items[index];
     }
 
     // A level cleared with three stars is played again at once as often as asked, for its row's
@@ -190,7 +182,7 @@ partial class GameServer
         }
         foreach (int[] drop in Drops(map))
         {
-            response.AddOwnedStuffInfo(GiveItem(drop[0], drop[1] * times));
+            response.AddOwnedStuffInfo(AddItem(drop[0], drop[1] * times));
         }
         response.PlayerInfo = Info();
         response.MapData = m_levels[level.LevelId];
@@ -240,19 +232,9 @@ partial class GameServer
         CeremonyState state;
         if (!m_ceremonies.TryGetValue(ceremonyId, out state) || state.State != 1)
         {
-            throw new Refused(CeremonyNotComplete);
+            throw new Refused(NoReward);
         }
-        foreach (NRewardItemData award in s_ceremonyRows.Value[ceremonyId].AwardList)
-        {
-            if (award.AwardType == CommonAwardType.COMMON_AWARD_TYPE_DIAMOND)
-            {
-                m_rmb += award.AwardCount;
-            }
-            else if (award.AwardType == CommonAwardType.COMMONAWARD_TYPE_GOLD)
-            {
-                m_gold += award.AwardCount;
-            }
-        }
+        GiveAwards(s_ceremonyRows.Value[ceremonyId].AwardList);
         m_ceremonies[ceremonyId] = state.ToBuilder().SetState(2).Build();
         return CeremonyGetRewardResponse.CreateBuilder().SetCeremonyState(m_ceremonies[ceremonyId]).Build();
     }

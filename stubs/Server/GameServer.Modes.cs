@@ -681,7 +681,7 @@ partial class GameServer
         }
         end.PlayerInfo = Info();
         end.SyncHeart = Heart();
-        end.SyncCouragePoint = SyncCouragePoint.CreateBuilder().SetDailyCount(5).Build();
+        end.SyncCouragePoint = Courage();
         return MPVELevelEndResponse.CreateBuilder().SetLevelEndResponse(end).Build();
     }
 }

@@ -1,8 +1,7 @@
 // Stand-in for the game server: the player's own RPCs (hearts, courage, a level's daily plays, the
 // name), paid in diamonds at the prices of the purchase table, and the player's exp and level.
+using System;
 using System.Collections.Generic;
-using System.IO;
-using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -16,8 +15,8 @@ partial class GameServer
     const int MaxHeart = 100;
     const int CourageDailyCount = 5;
 
-    static NSysPurchaseList s_purchases;
-    static NPlayerRankInfoList s_ranks;
+    static readonly Lazy<NSysPurchaseList> s_purchases = new Lazy<NSysPurchaseList>(() => Table<NSysPurchaseList, SysPurchaseConfig>("SysPurchaseConfig"));
+    static readonly Lazy<NPlayerRankInfoList> s_ranks = new Lazy<NPlayerRankInfoList>(() => Table<NPlayerRankInfoList, NPlayerRankInfo>("NPlayerRankInfos"));
 
     // A new player has no name of its own until it gives one (at login or through UpdateNickName).
     int m_nickNameCount;
@@ -40,8 +39,7 @@ partial class GameServer
 
     SyncHeart Heart()
     {
-        int now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        return SyncHeart.CreateBuilder().SetHeart(m_heart).SetMaxHeart(MaxHeart).SetDailyCurrentCount(m_heartBuys).SetCurrentTime(now).Build();
+        return SyncHeart.CreateBuilder().SetHeart(m_heart).SetMaxHeart(MaxHeart).SetDailyCurrentCount(m_heartBuys).SetCurrentTime(Now()).Build();
     }
 
     SyncCouragePoint Courage()
@@ -52,26 +50,14 @@ partial class GameServer
     // Takes the price of the count-th purchase of the type, as the purchase table has it.
     void PayPurchase(int type, int count)
     {
-        if (s_purchases == null)
-        {
-            NSysPurchaseList purchases = new NSysPurchaseList();
-            purchases.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/SysPurchaseConfig.bytes")));
-            s_purchases = purchases;
-        }
-        Pay(0, s_purchases.GetPurchase(type, count));
+        Pay(0, s_purchases.Value.GetPurchase(type, count));
     }
 
     // Keeps the exp gained and raises the level to the last row of the player level table reached.
     void AddPlayerExp(int exp)
     {
-        if (s_ranks == null)
-        {
-            NPlayerRankInfoList ranks = new NPlayerRankInfoList();
-            ranks.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources", NConstValue.PlayerRankInfo)));
-            s_ranks = ranks;
-        }
         m_exp += exp;
-        while (s_ranks[m_level + 1] != null && m_exp >= s_ranks[m_level + 1].exp)
+        while (s_ranks.Value[m_level + 1] != null && m_exp >= s_ranks.Value[m_level + 1].exp)
         {
             m_level++;
         }
