@@ -41,7 +41,7 @@ partial class GameServer
     // The gold donated to each member, until he takes it.
     readonly Dictionary<long, int> m_beDonated = new Dictionary<long, int>();
     // When the player's last guild mail went out.
-    DateTime m_guildMailTime = DateTime.MinValue;
+    int m_guildMailTime;
 
     partial void AddGuildRpcs()
     {
@@ -279,10 +279,10 @@ partial class GameServer
     SendGuildMailResponse SendGuildMail(SendGuildMailRequest request)
     {
         MyGuild();
-        int left = GuildMailSeconds - (int)Math.Min(GuildMailSeconds, (DateTime.UtcNow - m_guildMailTime).TotalSeconds);
+        int left = GuildMailSeconds - Math.Min(GuildMailSeconds, Now() - m_guildMailTime);
         if (left == 0)
         {
-            m_guildMailTime = DateTime.UtcNow;
+            m_guildMailTime = Now();
         }
         return SendGuildMailResponse.CreateBuilder().SetToNextSendSecs(left).Build();
     }
