@@ -10,13 +10,6 @@ function OnCardButton(view, name, handler)
     NLuaToUnity.AddUiButtonClickEventHandler(view.GameObjectsMap:get_Item(name), handler)
 end
 
--- A Lua view's button that goes back to the view below.
-function CardBackButton(view)
-    OnCardButton(view, "Back", function()
-        NContainerLobby.Instance:BackView()
-    end)
-end
-
 -- The value of a config row of one value a star ("a/b/c..." for stars 1, 2, 3...); 0 past its end.
 local function ByStar(key, star)
     return NGlobal.SysConfig:GetIntArrayValue(key)[star] or 0

@@ -76,10 +76,9 @@ function RewardItem.Event(self, reward)
     self:Push("_reward", RewardText(reward.AwardType, reward.AwardId, reward.AwardCount))
 end
 
--- An event's reward taken: the answer carries the event alone, so the event table's awards, which
--- the server gave, go to the player's figures here; then they show.
-function EventRewardTaken(event)
-    local awards = NGlobal.SysEvent:GetAwardListById(event.EventId)
+-- The gold and diamonds of a list of awards (NRewardItemData) that the server gave reach the
+-- player's figures, for an answer that carries only the reward's state.
+function AddRewardCurrencies(awards)
     for i = 0, awards.Count - 1 do
         local award = awards:get_Item(i)
         if award.AwardType == 2 then
@@ -88,6 +87,13 @@ function EventRewardTaken(event)
             NGlobal.MGame:SubPlayerRmb(-award.AwardCount)
         end
     end
+end
+
+-- An event's reward taken: the answer carries the event alone, so the event table's awards, which
+-- the server gave, go to the player's figures here; then they show.
+function EventRewardTaken(event)
+    local awards = NGlobal.SysEvent:GetAwardListById(event.EventId)
+    AddRewardCurrencies(awards)
     NContainerLobby.Instance:OpenRewardInfo(awards, 8)
 end
 

@@ -42,13 +42,19 @@ function GuildRowData(button)
     return rows[button.InstanceID]
 end
 
--- Buttons that open a guild screen, or a window over the screen.
+-- Buttons that open a guild screen in the place of the one they sit on (a window over the screen
+-- is LobbyOpen's).
 function GuildScreen(name)
     return { Event = function(self) NContainerLobby.Instance:ReplaceView(name, nil) end }
 end
 
-function GuildWindow(name)
-    return { Event = function(self) NContainerLobby.Instance:OverLayerView(name, nil) end }
+-- A member's row of the guild's member tables: name and role.
+GuildMemberRow = {}
+
+function GuildMemberRow.DrawCell(self, index, member)
+    self:Push("_name", member.Name)
+    self:Push("_role", GuildRoleText(member.GuildRole))
+    GuildRow(self, member)
 end
 
 -- The text the player typed in an input ("View/Input").

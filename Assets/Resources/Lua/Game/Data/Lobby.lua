@@ -40,6 +40,7 @@ function LobbyPlayerBar.Awake(self)
 end
 
 -- Buttons run by Lua (NLuaEventButton: a click calls Event of the table its m_luaClass names).
+-- LobbyOpen.<view> opens the view over the one it sits on, on every screen.
 local function opener(view)
     return { Event = function(self) NContainerLobby.Instance:OverLayerView(view, nil) end }
 end
@@ -53,9 +54,22 @@ LobbyOpen = {
     UIIntroHelper = opener("UIIntroHelper"),
     UIPreviousFunction = opener("UIPreviousFunction"),
     UICeremony = opener("UICeremony"),
+    UICeremonyEndReward = opener("UICeremonyEndReward"),
+    UIBuyExp = opener("UIBuyExp"),
+    UITalentPropDetail = opener("UITalentPropDetail"),
+    UIRuneCheckup = opener("UIRuneCheckup"),
+    UISkipLayerDemonTower = opener("UISkipLayerDemonTower"),
+    UIDemonTowerRankAwards = opener("UIDemonTowerRankAwards"),
+    UICompetitionRankAwards = opener("UICompetitionRankAwards"),
+    UIJunglingSelectActor = opener("UIJunglingSelectActor"),
+    UILuaCreateGuild = opener("UILuaCreateGuild"),
+    UIEditNote = opener("UIEditNote"),
+    UIGuildMemberMail = opener("UIGuildMemberMail"),
+    UIDonateGetRewards = opener("UIDonateGetRewards"),
+    KP_AllMember = opener("KP_AllMember"),
 }
 
--- Closes the view it sits on: the close and back buttons of the Lua-run screens.
+-- Closes the view it sits on: the close and back buttons of every screen.
 LobbyBack = {}
 
 function LobbyBack.Event(self)

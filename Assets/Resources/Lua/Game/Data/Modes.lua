@@ -9,26 +9,6 @@ function OpenDemonTowerPanel()
     end)
 end
 
--- The tower's buttons for the views over it: the skip to the best layer and the layers' boxes.
-DemonTowerSkipButton = {}
-
-function DemonTowerSkipButton.Event(button)
-    NContainerLobby.Instance:OverLayerView("UISkipLayerDemonTower", nil)
-end
-
-DemonTowerAwardsButton = {}
-
-function DemonTowerAwardsButton.Event(button)
-    NContainerLobby.Instance:OverLayerView("UIDemonTowerRankAwards", nil)
-end
-
--- The arena's button for its ranking awards.
-CompetitionAwardsButton = {}
-
-function CompetitionAwardsButton.Event(button)
-    NContainerLobby.Instance:OverLayerView("UICompetitionRankAwards", nil)
-end
-
 -- The online arena's rooms (UIOnLine's PvP buttons): the player makes one and waits in it, or
 -- enters one by its number.
 function MPVPCreateRoom()

@@ -75,13 +75,6 @@ CardPotion = {
     end,
 }
 
--- The experience view's Buy: more potions.
-CardBuyExp = {
-    Event = function(self)
-        NContainerLobby.Instance:OverLayerView("UIBuyExp", nil)
-    end,
-}
-
 -- A card package row's level, for an owned card (the row pushes the hero's "_cardId").
 CardRowLevel = {}
 
@@ -91,13 +84,6 @@ function CardRowLevel.Awake(self)
         self:Push("_level", card ~= nil and "LV." .. card.Level or "")
     end)
 end
-
--- A C# view's Back: the view below.
-CardViewBack = {
-    Event = function(self)
-        NContainerLobby.Instance:BackView()
-    end,
-}
 
 -- Closes its view when the view pushes "_closeView" (the equipment view, once the item is on).
 CardViewClose = {}

@@ -2,10 +2,6 @@
 -- defences and speed, as the server gives them.
 UICardDetail = {}
 
-function UICardDetail.Awake(self)
-    CardBackButton(self)
-end
-
 function UICardDetail.OpenPanel(self, intent)
     local card = NGlobal.MGame.CardInfoPackage:GetOwnedCardInfo(intent:Value("_cardId"))
     self:Push("_name", NManagerGame.QualityNameText(card.Quality, card.ActorId))

@@ -1,7 +1,7 @@
 -- The celebration: its reward of the day (the first of the first-purchase rewards, NSysCeremony
 -- Type 0, not taken yet) with what it gives, taken once its goal is reached, and the way to its end
 -- reward.
-UICeremony = { Take = {}, EndReward = {} }
+UICeremony = { Take = {} }
 
 local Taken = 2
 -- The currencies' names (as NUICurrencyItem names them) by CommonAwardType: diamonds, gold.
@@ -15,19 +15,6 @@ function UICeremony.Awards(ceremony)
         table.insert(awards, NManagerLanguage.TextByKeyAndValue(currencyNames[award.AwardType] or 0) .. " x" .. award.AwardCount)
     end
     return table.concat(awards, ", ")
-end
-
--- A taken reward's currencies reach the player's figures (the server's answer carries only the
--- reward's state); the end reward's view gives its own so.
-function UICeremony.Give(ceremony)
-    for i = 0, ceremony.AwardList.Count - 1 do
-        local award = ceremony.AwardList:get_Item(i)
-        if award.AwardType == 1 then
-            NGlobal.MGame:SubPlayerRmb(-award.AwardCount)
-        elseif award.AwardType == 2 then
-            NGlobal.MGame:SubPlayerGold(-award.AwardCount)
-        end
-    end
 end
 
 function UICeremony.OpenPanel(self, intent)
@@ -57,11 +44,7 @@ end
 function UICeremony.Take.Event(button)
     local ceremony = UICeremony.ceremony
     NToLuaInterface.RequestCeremonyGetReward(ceremony.ID, function(response)
-        UICeremony.Give(ceremony)
+        AddRewardCurrencies(ceremony.AwardList)
         UICeremony.Show(UICeremony.view)
     end)
-end
-
-function UICeremony.EndReward.Event(button)
-    NContainerLobby.Instance:OverLayerView("UICeremonyEndReward", nil)
 end

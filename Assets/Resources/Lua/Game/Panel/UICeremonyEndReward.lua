@@ -1,5 +1,5 @@
 -- The celebration's end reward (NSysCeremony's first Type 1 row) with what it gives, taken once its
--- goal is reached (it opens from UICeremony, whose Awards and Give it uses).
+-- goal is reached (it opens from UICeremony, whose Awards it uses).
 UICeremonyEndReward = { Take = {} }
 
 function UICeremonyEndReward.OpenPanel(self, intent)
@@ -17,7 +17,7 @@ end
 function UICeremonyEndReward.Take.Event(button)
     local ceremony = UICeremonyEndReward.ceremony
     NToLuaInterface.RequestCeremonyGetReward(ceremony.ID, function(response)
-        UICeremony.Give(ceremony)
+        AddRewardCurrencies(ceremony.AwardList)
         UICeremonyEndReward.Show(UICeremonyEndReward.view)
     end)
 end

@@ -31,5 +31,3 @@ function UIGuildList.Apply.Event(self)
         end)
     end)
 end
-
-UIGuildList.Create = GuildWindow("UILuaCreateGuild")

@@ -2,7 +2,7 @@
 -- of the player's first four heroes, with its name and whether it goes; a hero's button takes it
 -- into the team (the first free place) or out of it. The team's power against the power the
 -- jungling asks; confirm goes back to the jungling.
-UIJunglingSelectActor = { Confirm = {} }
+UIJunglingSelectActor = {}
 
 -- JunglingStatus.SELECTED: the hero is in the jungling's team.
 local Selected = 2
@@ -66,8 +66,4 @@ for place = 1, 4 do
             UIJunglingSelectActor.Show()
         end
     }
-end
-
-function UIJunglingSelectActor.Confirm.Event(button)
-    NContainerLobby.Instance:BackView()
 end

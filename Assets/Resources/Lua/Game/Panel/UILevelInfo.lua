@@ -5,11 +5,15 @@ UILevelInfo = { Start = {}, MopUp = {} }
 
 -- The team each kind of level starts with: ordinary and elite levels the dungeon team, become
 -- levels the become team, a trial the practice team of its chapter; online, the co-op team, whose
--- owner makes the room.
-local DungeonTeam = 1
-local CoOpTeam = 2
-local BecomeTeam = 5
+-- owner makes the room (PlayerTeamIndex; the game binds no enum's names to Lua).
+local DungeonTeam = 1   -- PlayerTeamIndex.Dungeon
+local CoOpTeam = 2      -- PlayerTeamIndex.PlayerTeam_Mpve
+local BecomeTeam = 5    -- PlayerTeamIndex.Become
+-- PlayerTeamIndex.PlayerTeam_Practice_Physic, _Magic, _Gold and _Exp, by the trial's chapter.
 local TrialTeams = { 6, 7, 9, 10 }
+-- The kinds of level with a team of their own (LevelType).
+local BecomeLevel = 5   -- LevelType.ELTypeBecome
+local TrialLevel = 6    -- LevelType.ELTypePractice
 
 function UILevelInfo.Awake(self)
     self:RegisterEvent("_UpdataLevelUp", function(key, intent)
@@ -63,9 +67,9 @@ function UILevelInfo.Start.Event(button)
         return
     end
     local team = DungeonTeam
-    if map.type == 5 then
+    if map.type == BecomeLevel then
         team = BecomeTeam
-    elseif map.type == 6 then
+    elseif map.type == TrialLevel then
         team = TrialTeams[map.chapter]
     end
     NToLuaInterface.RequestPlayerTeam(team, false)

@@ -30,12 +30,6 @@ function UILuaAutoJungling.Show()
     view:Push("_junglingLeft", left > 0 and left or 0)
 end
 
-UILuaAutoJungling.Team = {}
-
-function UILuaAutoJungling.Team.Event(button)
-    NContainerLobby.Instance:OverLayerView("UIJunglingSelectActor", nil)
-end
-
 UILuaAutoJungling.Start = {}
 
 function UILuaAutoJungling.Start.Event(button)

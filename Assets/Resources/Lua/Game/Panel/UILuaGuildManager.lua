@@ -2,5 +2,3 @@
 UILuaGuildManager = {}
 UILuaGuildManager.Apply = GuildScreen("UILuaApplyGuid")
 UILuaGuildManager.Members = GuildScreen("UILuaMemberManager")
-UILuaGuildManager.Note = GuildWindow("UIEditNote")
-UILuaGuildManager.Mail = GuildWindow("UIGuildMemberMail")

@@ -14,14 +14,6 @@ end
 
 UILuaMainGuildMember.RefreshPanel = UILuaMainGuildMember.OpenPanel
 
-UILuaMainGuildMember.Row = {}
-
-function UILuaMainGuildMember.Row.DrawCell(self, index, member)
-    self:Push("_name", member.Name)
-    self:Push("_role", GuildRoleText(member.GuildRole))
-    GuildRow(self, member)
-end
-
 UILuaMainGuildMember.Info = {}
 
 function UILuaMainGuildMember.Info.Event(self)
@@ -64,5 +56,3 @@ end
 UILuaMainGuildMember.Log = GuildScreen("UILuaGuildLog")
 UILuaMainGuildMember.Manager = GuildScreen("UILuaGuildManager")
 UILuaMainGuildMember.Mercenary = GuildScreen("UIGuildMercenary")
-UILuaMainGuildMember.Rewards = GuildWindow("UIDonateGetRewards")
-UILuaMainGuildMember.AllMember = GuildWindow("KP_AllMember")

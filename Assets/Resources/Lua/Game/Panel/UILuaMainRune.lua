@@ -4,13 +4,15 @@
 UILuaMainRune = {}
 
 local view, actorId
+-- The slot states (GetSlotState's ERuneSloyState; the game binds no enum's names to Lua) that open
+-- a view of their own.
+local CanPut = 4            -- ERuneSloyState.CanPut
+local HasNoCheckupRune = 5  -- ERuneSloyState.HasNoCheckupRune
+local LackRune = 6          -- ERuneSloyState.LackRune
+local HasPut = 7            -- ERuneSloyState.HasPut
 
 function UILuaMainRune.Awake(self)
     view = self
-    CardBackButton(self)
-    OnCardButton(self, "Checkup", function()
-        NContainerLobby.Instance:OverLayerView("UIRuneCheckup", nil)
-    end)
     for _, quality in ipairs(NGlobal.SysConfig:GetIntArrayValue("runeLineQuality")) do
         for sequence = 1, 5 do
             OnCardButton(self, "Slot" .. quality .. "_" .. sequence, function()
@@ -38,7 +40,7 @@ function UILuaMainRune.Show(id)
         for sequence = 1, 5 do
             local state = runes:GetSlotState(actorId, quality, sequence)
             local text = NManagerLanguage.TextByKeyAndValue("rune_slot_" .. state)
-            if state == 7 then
+            if state == HasPut then
                 local rune = runes:GetRuneInfo(actorId, quality, sequence)
                 text = NManagerLanguage.TextByKeyAndValue("rune_rank", NGlobal.MGame.StuffInfoPackage:GetItemName(rune.ItemId), rune.Rank)
             end
@@ -57,13 +59,13 @@ function UILuaMainRune.OpenSlot(quality, sequence)
     intent:Push("actorId", actorId)
     intent:Push("quality", quality)
     intent:Push("sequence", sequence)
-    if state == 7 then
+    if state == HasPut then
         NContainerLobby.Instance:OverLayerView("UILuaRuneInfo", intent)
-    elseif state == 4 then
+    elseif state == CanPut then
         NContainerLobby.Instance:OverLayerView("UILuaRunePut", intent)
-    elseif state == 5 then
+    elseif state == HasNoCheckupRune then
         NContainerLobby.Instance:OverLayerView("UIRuneCheckup", intent)
-    elseif state == 6 then
+    elseif state == LackRune then
         NContainerLobby.Instance:OpenTips(NManagerLanguage.TextByKeyAndValue("rune_slot_6"))
     else
         NContainerLobby.Instance:OverLayerView("UILuaRuneUnlockTips", intent)

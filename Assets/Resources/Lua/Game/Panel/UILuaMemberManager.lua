@@ -6,14 +6,6 @@ function UILuaMemberManager.OpenPanel(self, intent)
     self:Push("_members", NGlobal.MGame.GuildPackage.GuildMemberList)
 end
 
-UILuaMemberManager.Row = {}
-
-function UILuaMemberManager.Row.DrawCell(self, index, member)
-    self:Push("_name", member.Name)
-    self:Push("_role", GuildRoleText(member.GuildRole))
-    GuildRow(self, member)
-end
-
 -- GuildRole Elder is 1.
 UILuaMemberManager.Elder = {}
 

@@ -5,7 +5,6 @@ require "Game.Panel.UILuaRunePut"
 UILuaRuneCover = {}
 
 function UILuaRuneCover.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Put", function()
         UILuaRunePut.Put(self, NToLuaInterface.RequestCoverRune)
     end)

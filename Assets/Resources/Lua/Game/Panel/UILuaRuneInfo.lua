@@ -5,7 +5,6 @@ UILuaRuneInfo = {}
 local slot
 
 function UILuaRuneInfo.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Strengthen", function()
         NContainerLobby.Instance:OverLayerView("UILuaStrengthen", slot)
     end)

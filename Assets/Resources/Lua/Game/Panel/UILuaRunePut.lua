@@ -6,7 +6,6 @@ UILuaRunePut = {}
 local slot
 
 function UILuaRunePut.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Put", function()
         UILuaRunePut.Put(self, NToLuaInterface.RequestPutRune)
     end)

@@ -2,10 +2,6 @@
 -- quality, and the hero of the slot's bond with its quality, when there is one.
 UILuaRuneUnlockTips = {}
 
-function UILuaRuneUnlockTips.Awake(self)
-    CardBackButton(self)
-end
-
 function UILuaRuneUnlockTips.OpenPanel(self, intent)
     local info = NGlobal.SysRuneOpenSlotList:GetSlotInfo(intent:Value("actorId"), intent:Value("quality"), intent:Value("sequence"))
     self:Push("_level", NManagerLanguage.TextByKeyAndValue("rune_unlock_level", info.UnlockActorLevel))

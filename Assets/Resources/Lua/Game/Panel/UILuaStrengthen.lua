@@ -10,7 +10,6 @@ UILuaStrengthen = {}
 local slot
 
 function UILuaStrengthen.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Add", function()
         local stuffs = NGlobal.MGame.StuffInfoPackage:GetAllStrengthenStuff()
         if stuffs.Count > 0 then

@@ -9,10 +9,6 @@ local Trees = { A = 1, D = 2 }
 
 function UILuaTalent.Awake(self)
     view = self
-    CardBackButton(self)
-    OnCardButton(self, "Detail", function()
-        NContainerLobby.Instance:OverLayerView("UITalentPropDetail", nil)
-    end)
     for letter, tree in pairs(Trees) do
         for row = 1, 3 do
             OnCardButton(self, letter .. row, function()

@@ -7,7 +7,6 @@ UILuaTalentAddPointInfo = {}
 local talentId
 
 function UILuaTalentAddPointInfo.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "AddPoint", function()
         NToLuaInterface.RequestTalentAddPoint(talentId, function()
             UILuaTalentAddPointInfo.Show(self)

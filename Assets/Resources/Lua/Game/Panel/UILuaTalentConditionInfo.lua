@@ -3,10 +3,6 @@ require "Game.Panel.UILuaTalent"
 
 UILuaTalentConditionInfo = {}
 
-function UILuaTalentConditionInfo.Awake(self)
-    CardBackButton(self)
-end
-
 function UILuaTalentConditionInfo.OpenPanel(self, intent)
     local talent = UILuaTalent.SysTalent(intent:Value("talentId"))
     self:Push("_condition", NManagerLanguage.TextByKeyAndValue("talent_condition", talent.TeamLevel))

@@ -7,7 +7,6 @@ UILuaTalentQualityUpInfo = {}
 local talentId
 
 function UILuaTalentQualityUpInfo.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Advance", function()
         NToLuaInterface.RequestTalentAdvanced(talentId, function()
             self:Push("_talent", UILuaTalent.Text(talentId))

@@ -3,10 +3,6 @@ require "Game.Panel.UILuaTalent"
 
 UILuaTalentUp = {}
 
-function UILuaTalentUp.Awake(self)
-    CardBackButton(self)
-end
-
 function UILuaTalentUp.OpenPanel(self, intent)
     self:Push("_talent", UILuaTalent.Text(intent:Value("talentId")))
 end

@@ -5,7 +5,6 @@ UIOneEquipItem = {}
 local actorId
 
 function UIOneEquipItem.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Equip", function()
         local card = NGlobal.MGame.CardInfoPackage:GetOwnedCardInfo(actorId)
         NToLuaInterface.RequestOneKeyEquip(card.Id, function()

@@ -2,10 +2,6 @@
 -- quality now.
 UIQualityUp = {}
 
-function UIQualityUp.Awake(self)
-    CardBackButton(self)
-end
-
 function UIQualityUp.OpenPanel(self, intent)
     local card = NGlobal.MGame.CardInfoPackage:GetOwnedCardInfo(intent:Value("_cardId"))
     self:Push("_name", NManagerGame.QualityNameText(card.Quality, card.ActorId))

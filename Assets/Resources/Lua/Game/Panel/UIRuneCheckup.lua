@@ -5,7 +5,6 @@ UIRuneCheckup = {}
 local stuffId = 0
 
 function UIRuneCheckup.Awake(self)
-    CardBackButton(self)
     OnCardButton(self, "Checkup", function()
         local stuff = NGlobal.MGame.StuffInfoPackage:GetStuffInfo(stuffId)
         if stuff == nil then

@@ -2,10 +2,6 @@
 -- name and its stars now.
 UIStarUp = {}
 
-function UIStarUp.Awake(self)
-    CardBackButton(self)
-end
-
 function UIStarUp.OpenPanel(self, intent)
     local card = NGlobal.MGame.CardInfoPackage:GetOwnedCardInfo(intent:Value("_cardId"))
     self:Push("_name", NManagerGame.QualityNameText(card.Quality, card.ActorId))

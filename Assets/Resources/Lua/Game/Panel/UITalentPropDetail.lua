@@ -3,10 +3,6 @@ require "Game.Panel.UILuaTalent"
 
 UITalentPropDetail = {}
 
-function UITalentPropDetail.Awake(self)
-    CardBackButton(self)
-end
-
 function UITalentPropDetail.OpenPanel(self, intent)
     for letter, tree in pairs({ A = 1, D = 2 }) do
         local ranks, index = 0, 0

@@ -2,10 +2,6 @@
 -- portrait, name and ratings.
 UIUnGainHeroInfo = {}
 
-function UIUnGainHeroInfo.Awake(self)
-    CardBackButton(self)
-end
-
 function UIUnGainHeroInfo.OpenPanel(self, intent)
     self:Push("_actorId", intent:Value("actorId"))
 end
