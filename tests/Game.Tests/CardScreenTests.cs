@@ -262,7 +262,7 @@ public class CardScreenTests
     }
 
     // A new start at the same server and its login: the player's packages as the server fills them.
-    static void LogInAgain(TcpListener server)
+    internal static void LogInAgain(TcpListener server)
     {
         FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
         FreshWorld.LogInAsGuest();
@@ -270,7 +270,7 @@ public class CardScreenTests
     }
 
     // From the lobby's menu, the card package, and the card of that row's info, its model loaded.
-    static void OpenCard(int row)
+    internal static void OpenCard(int row)
     {
         FreshWorld.Click("UILobbyMenu/CardPackage");
         FreshWorld.Click("UICardPackage/Table/Card" + row);

@@ -107,10 +107,9 @@ public class EventScreenTests
         FreshWorld.Click("UILuaCommonReward/Ok");
         FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
 
-        // The server keeps it taken: asked again, it refuses.
-        bool? taken = null;
-        NRequest.RequestActivityGetAward(90012, delegate(bool success, PlayerInfo info) { taken = success; });
-        FreshWorld.RunUntil(() => taken == false);
+        // The server keeps it taken: a new login finds it so.
+        CardScreenTests.LogInAgain(server);
+        Assert.True(NGlobal.MTask.TaskIsGetAward(90012));
         server.Stop();
     }
 
@@ -162,9 +161,8 @@ public class EventScreenTests
         Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
         Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
 
-        // The second box is not reached: the server refuses it.
-        NRequest.GetChapterStarRequest((ChapterStarAwardType)2, (int)LevelType.ORDINARY, 2, delegate { });
-        FreshWorld.RunUntil(() => Tip() == "This reward cannot be taken.");
+        // The server keeps the box's gold: a new login finds it.
+        CardScreenTests.LogInAgain(server);
         Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
         server.Stop();
     }

@@ -82,9 +82,9 @@ static class FreshWorld
 
     /// <summary>
     /// The player reads the notice, logs in through the channel, picks guest, enters the game; a
-    /// new player first types its name ("player").
+    /// new player first types its name.
     /// </summary>
-    public static void LogInAsGuest()
+    public static void LogInAsGuest(string name = "player")
     {
         Click("UILoginNotice/Sure");
         Click("UILoginUI/Login");
@@ -93,7 +93,7 @@ static class FreshWorld
         RunUntil(() => Active("UIInputName") || Application.loadedLevelName != "SLogin");
         if (Active("UIInputName"))
         {
-            GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = "player";
+            GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = name;
             Click("UIInputName/Confirm");
         }
     }

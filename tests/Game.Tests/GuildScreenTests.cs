@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using com.norbelio.common.proto.client;
 using UnityEngine;
 using Xunit;
 
@@ -74,12 +73,12 @@ public class GuildScreenTests
         string name = Shown("UIMercenarySelectActor/Table/Row0/Name");
         FreshWorld.Click("UIMercenarySelectActor/Table/Row0/Send");
         Assert.Equal(name, Shown("UIGuildMercenary/Table/Row0/Name"));
-        // The guild's mercenaries, as the god road asks for them, hold the card.
-        ShowGuildMercenaryResponse answer = null;
-        NRequest.RequestShowGuildMercenary(GuildMercenaryIndex.GODROAD_MER, delegate(ShowGuildMercenaryResponse response) { answer = response; });
-        FreshWorld.RunUntil(() => answer != null);
-        OwnedCardInfo card = NGlobal.MGame.CardInfoPackage.GetOwnedCardInfoById(answer.GetMercenaryInfo(0).OwnedCardInfo.Id);
-        Assert.Equal(name, NGlobal.SysActorList[card.ActorId].Name);
+        // The god road's fight asks for the guild's mercenaries for its team: they hold the card.
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.Click("UILobbyMap/OpenGodRoad");
+        FreshWorld.Click("UILuaGodRoad/Fight");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor") && NGlobal.MGame.godRoadMercenaryInfos.Count == 1);
+        Assert.Equal(name, NGlobal.SysActorList[NGlobal.MGame.godRoadMercenaryInfos[0].OwnedCardInfo.ActorId].Name);
         server.Stop();
     }
 

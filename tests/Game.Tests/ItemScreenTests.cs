@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -359,8 +358,10 @@ public class ItemScreenTests
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
-        // As an item's way to get it leads there (NWayTableCell).
-        LuaScriptMgr.Instance.CallLuaFunction("SkipToFunction", 3);
+        // As the way to a card's stones leads there.
+        CardScreenTests.OpenCard(0);
+        FreshWorld.Click("UICardInfo/StoneWay");
+        FreshWorld.Click("UIGetHeroWay/Ways/Way1");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILuaWishingWell/Wishes") && Text("UILuaWishingWell/Wishes/Cost") == "0");
 
         // The day's first wish is free, the second costs ten diamonds; the gold box shows each one's gold.

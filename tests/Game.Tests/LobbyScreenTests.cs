@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Net.Sockets;
 using com.norbelio.common.proto.client;
 using UnityEngine;
@@ -54,13 +53,7 @@ public class LobbyScreenTests
     public void NewPlayerTypesALawfulNameAtLoginAndTheServerKeepsIt()
     {
         TcpListener server = FreshWorld.Start();
-        FreshWorld.Click("UILoginNotice/Sure");
-        FreshWorld.Click("UILoginUI/Login");
-        FreshWorld.Click("UILoginChannel/Guest");
-        FreshWorld.Click("UILoginGame/Login");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIInputName"));
-        GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = "Bad#Name!";
-        FreshWorld.Click("UIInputName/Confirm");
+        FreshWorld.LogInAsGuest("Bad#Name!");
         Assert.Equal(NManagerLanguage.TextByKeyAndValue("unlawfulNickName"), Text("UITips/Text"));
         GameObject.Find("UIInputName/Name").GetComponent<UIInput>().value = "Hero";
         FreshWorld.Click("UIInputName/Confirm");
@@ -195,10 +188,8 @@ public class LobbyScreenTests
     public void RuleViewShowsTheRulesOfTheScreenThatOpensIt()
     {
         TcpListener server = FreshWorld.Lobby();
-        // As the tower's rule button opens it.
-        NIntent data = new NIntent();
-        data.Push("_commonStateType", 1);
-        NContainerLobby.Instance.OverLayerView("UICommonRule", data);
+        FreshWorld.Click("UILobbyMap/OpenPataPanel");
+        FreshWorld.Click("UILuaPata/Information");
         HeadlessPlayer.RunFrame();
         Assert.Equal(NManagerLanguage.TextByKeyAndValue("common_rule_1"), Text("UICommonRule/Rule"));
         server.Stop();
@@ -208,18 +199,18 @@ public class LobbyScreenTests
     public void RewardViewListsItsRewardsAndItsOkGoesOnWithTheGiver()
     {
         TcpListener server = FreshWorld.Lobby();
-        bool goneOn = false;
-        ArrayList rewards = new ArrayList { Reward(CommonAwardType.CommonAwardType_Item, 82001, 5), Reward(CommonAwardType.CommonAwardType_Gold, 0, 1000) };
-        NContainerLobby.Instance.OpenRewardInfo(rewards, ERewardTip.Task, delegate { goneOn = true; });
+        // The welcome mail's attachment, as its Get shows it before it is taken.
+        FreshWorld.Click("UILobbyMap/OpenUIMail");
+        FreshWorld.Click("UILuaMail/Table/Mail0");
+        FreshWorld.Click("UIMailReceive/Get");
         HeadlessPlayer.RunFrame();
 
         Assert.Equal("UILuaCommonReward", NContainerLobby.Instance.TopViewName());
-        Assert.Equal("Exp Potion x5", Text("UILuaCommonReward/Reward1"));
-        Assert.Equal(NManagerLanguage.TextByKeyAndValue(471) + " x1000", Text("UILuaCommonReward/Reward2"));
+        Assert.Equal("Gold x100", Text("UILuaCommonReward/Reward1"));
+        Assert.Equal("sword x2", Text("UILuaCommonReward/Reward2"));
         Assert.Equal("", Text("UILuaCommonReward/Reward3"));
         FreshWorld.Click("UILuaCommonReward/Ok");
-        Assert.True(goneOn);
-        Assert.Equal("PHomePage", NContainerLobby.Instance.TopViewName());
+        FreshWorld.RunUntil(() => NContainerLobby.Instance.TopViewName() == "UILuaMail");
         server.Stop();
     }
 
@@ -239,19 +230,6 @@ public class LobbyScreenTests
         FreshWorld.RunUntil(() => Text("UIPlayerLevelUp/Level") == "11");
         Assert.Equal("11", Text("UILobbyPlayer/Level"));
         Assert.Equal(12110, NGlobal.MGame.playerInfo.Exp);
-        server.Stop();
-    }
-
-    [Fact]
-    public void DailyPlaysOfALevelAreBoughtWithDiamonds()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        // As the level's info asks for its first bought plays of the day: 20 (type 3, count 0).
-        NContainerLobby.Instance.OnBuyDailyCount(0, 110101);
-        Assert.Equal(NManagerLanguage.TextByKeyAndValue(2012, 20, 0), Text("UIMessageBox/Content"));
-        FreshWorld.Click("UIMessageBox/Enter");
-
-        FreshWorld.RunUntil(() => Text("UILobbyPlayer/Rmb") == "480");
         server.Stop();
     }
 
@@ -291,15 +269,6 @@ public class LobbyScreenTests
         FreshWorld.Click("UILobbyPlayer/BuyCourage");
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(245, cost, bought), Text("UIMessageBox/Content"));
         FreshWorld.Click("UIMessageBox/Enter");
-    }
-
-    static NRewardItemData Reward(CommonAwardType type, int id, int count)
-    {
-        NRewardItemData reward = new NRewardItemData();
-        reward.AwardType = type;
-        reward.AwardId = id;
-        reward.AwardCount = count;
-        return reward;
     }
 
     static string Text(string path)

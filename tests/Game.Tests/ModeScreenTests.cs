@@ -354,7 +354,7 @@ public class ModeScreenTests : IDisposable
         // The stand-in's heroes are all down, and their shots struck the player's.
         Assert.Equal(0f, NGlobal.MPhase.CurDefenceHP);
         Assert.True(NGlobal.MPhase.CurAttackHP < 3750);
-        NContainerGame.Instance.transform.Find("UIAnylizeData").SendMessage("Back2Lobby");
+        FreshWorld.Click("UIAnylizeData/Back2Lobby");
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish && Top("PHomePage"));
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
         server.Stop();
@@ -421,7 +421,7 @@ public class ModeScreenTests : IDisposable
     {
         RunUntil(() => Shown("UIAnylizeData"));
         Assert.True(Shown("UIWin"));
-        NContainerGame.Instance.transform.Find("UIAnylizeData").SendMessage("Back2Lobby");
+        FreshWorld.Click("UIAnylizeData/Back2Lobby");
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish && Top(view));
         HeadlessPlayer.RunFrame();
     }
