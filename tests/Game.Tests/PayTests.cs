@@ -11,10 +11,10 @@ public class PayTests
         // The player reads the notice: the login view that opens clears the guest mark of an
         // earlier login, and the player logs in with an account (a guest is asked to bind one).
         FreshWorld.Click("UILoginNotice/Sure");
-        NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
         bool loggedIn = false;
         NRequest.Login("buyer", delegate { loggedIn = true; });
         FreshWorld.RunUntil(() => loggedIn);
+        NContainerLobby lobby = FreshWorld.OpenLobbyWithItems();
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
 
         // The VIP panel as the lobby map's recharge button opens it, its products listed, then the
