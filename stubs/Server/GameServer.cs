@@ -250,7 +250,7 @@ partial class GameServer
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice())
-            .SetVipInfo(Vip()).AddRangeBecomeDailyCount(BecomeCounts())
+            .SetVipInfo(Vip()).AddRangeBecomeDailyCount(BecomeCounts()).SetChapterStarAwardData(SyncChapterStarAwardData.CreateBuilder().AddRangeDatas(m_starBoxes))
             .SetSyncPoint(SyncPoint.CreateBuilder().SetIsNewMail(m_mails.Exists(mail => mail.IsRead == 0))).Build();
         response.TaskInfos = TaskStates();
         response.IsOpenChat = true;

@@ -161,9 +161,12 @@ public class EventScreenTests
         Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
         Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
 
-        // The server keeps the box's gold: a new login finds it.
+        // The server keeps the box taken and its gold: a new login finds them.
         CardScreenTests.LogInAgain(server);
         Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
+        FreshWorld.Click("UILobbyMap/OpenLevelMap");
+        FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "1/3");
+        Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
         server.Stop();
     }
 
