@@ -254,6 +254,7 @@ public class ItemScreenTests
         Select("UIConsumePackage", 84008);
         FreshWorld.Click("UIConsumePackage/Use");
         FreshWorld.RunUntil(() => NGlobal.MGame.Vip.VipLevel == 2);
+        FreshWorld.RunUntil(() => Text("UILobbyPlayer/Vip") == "2");
 
         // VIP 1's page: the privileges of each level, VIP 1's pack for 50 diamonds.
         FreshWorld.Click("UILobbyMap/OpenRecharge");
