@@ -149,7 +149,8 @@ public class EventScreenTests
 
         // Won (past its fast rounds), 2-1 gives chapter 2 a star: its first box (1 star, 150 gold)
         // can be taken.
-        WinLevel(2);
+        FreshWorld.WinLevel(2);
+        FreshWorld.Click("UIProfit/Close");
         FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "1/3");
         int gold = NGlobal.MGame.playerInfo.Gold;
         FreshWorld.Click("UILevelMap/StarBox/Box");
@@ -228,7 +229,8 @@ public class EventScreenTests
         // Level 1-2 (Pve_Finish_ID) won: the first purchase follows the profit panel, and closes to
         // the map.
         FreshWorld.Click("UILobbyMap/OpenLevelMap");
-        WinLevel(1);
+        FreshWorld.WinLevel(1);
+        FreshWorld.Click("UIProfit/Close");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIFirstPurchases/Events/Event0") && Label("UIFirstPurchases/Events/Event0/Name") == "First Purchase");
         Assert.Equal("Gold x1000", Label("UIFirstPurchases/Events/Event0/Rewards"));
         Assert.False(FreshWorld.Active("UILevelMap"));
@@ -317,22 +319,6 @@ public class EventScreenTests
     {
         FreshWorld.RunUntil(() => View(view) != null && View(view).Value(key) != null);
         return View(view).Value(key);
-    }
-
-    // The level of that row of the map, won by the battle's auto attack, and back on the map.
-    static void WinLevel(int row)
-    {
-        FreshWorld.Click("UILevelMap/Levels/Level" + row);
-        FreshWorld.Click("UILevelInfo/Start");
-        FreshWorld.Click("UISelectActor/Go");
-        FreshWorld.RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
-        FreshWorld.Click("UIPlayerControl/Auto");
-        for (int i = 0; i < 30000 && !FreshWorld.Active("UIAnylizeData"); i++)
-        {
-            HeadlessPlayer.RunFrame();
-        }
-        FreshWorld.Click("UIAnylizeData/Back2Lobby");
-        FreshWorld.Click("UIProfit/Close");
     }
 
     // The rows of the open ranking list.

@@ -98,6 +98,25 @@ static class FreshWorld
         }
     }
 
+    /// <summary>
+    /// The level of that row of the level map, won by the battle's auto attack, and back in the
+    /// lobby (the profit panel on top).
+    /// </summary>
+    public static void WinLevel(int row)
+    {
+        Click("UILevelMap/Levels/Level" + row);
+        Click("UILevelInfo/Start");
+        Click("UISelectActor/Go");
+        RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
+        Click("UIPlayerControl/Auto");
+        for (int i = 0; i < 30000 && !Active("UIAnylizeData"); i++)
+        {
+            HeadlessPlayer.RunFrame();
+        }
+        Click("UIAnylizeData/Back2Lobby");
+        RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+    }
+
     public static void Click(string button)
     {
         RunUntil(() => Active(button));

@@ -218,13 +218,14 @@ public class LobbyScreenTests
     public void LevelUpViewOpensBackInTheLobbyAfterTheBattleWhoseExpCrossesTheLevel()
     {
         TcpListener server = FreshWorld.Lobby();
-        // The player is 30 exp short of level 11 (NPlayerRankInfos); Dark Woods gives 20.
+        // The player is 30 exp short of level 11 (NPlayerRankInfos); Dark Woods (the map's third row)
+        // gives 20.
         FreshWorld.Click("UILobbyMap/OpenLevelMap");
-        WinDarkWoods();
+        FreshWorld.WinLevel(2);
         Assert.Equal("UIProfit", NContainerLobby.Instance.TopViewName());
         Assert.Equal("10", Text("UILobbyPlayer/Level"));
         FreshWorld.Click("UIProfit/Close");
-        WinDarkWoods();
+        FreshWorld.WinLevel(2);
 
         Assert.Equal("UIPlayerLevelUp", NContainerLobby.Instance.TopViewName());
         FreshWorld.RunUntil(() => Text("UIPlayerLevelUp/Level") == "11");
@@ -246,22 +247,6 @@ public class LobbyScreenTests
         Assert.Equal("9000", GameObject.Find("UIIpHost/Port").GetComponent<UIInput>().value);
         Assert.Equal("local", Text("UIIpHost/Server/Label"));
         server.Stop();
-    }
-
-    // From the level map, Dark Woods (110201) is played with auto battle and won, back to the lobby.
-    static void WinDarkWoods()
-    {
-        FreshWorld.Click("UILevelMap/Levels/Level2");
-        FreshWorld.Click("UILevelInfo/Start");
-        FreshWorld.Click("UISelectActor/Go");
-        FreshWorld.RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
-        FreshWorld.Click("UIPlayerControl/Auto");
-        for (int i = 0; i < 30000 && !FreshWorld.Active("UIAnylizeData"); i++)
-        {
-            HeadlessPlayer.RunFrame();
-        }
-        FreshWorld.Click("UIAnylizeData/Back2Lobby");
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
     }
 
     static void BuyCourage(int cost, int bought)
