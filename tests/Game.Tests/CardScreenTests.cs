@@ -185,7 +185,7 @@ public class CardScreenTests
         FreshWorld.RunUntil(() => Label("UILuaMainRune/Slot10_1") == "Strength Rune rank 1");
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
 
-        LogInAgain(server);
+        FreshWorld.LogIn(server);
         Assert.Equal(83002, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).ItemId);
         server.Stop();
     }
@@ -211,7 +211,7 @@ public class CardScreenTests
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(84009));
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
 
-        LogInAgain(server);
+        FreshWorld.LogIn(server);
         Assert.Equal(50, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).TotalExp);
         server.Stop();
     }
@@ -256,17 +256,9 @@ public class CardScreenTests
         Assert.Equal("Attack LV.2 Q1", Label("UILuaTalent/A1"));
         Assert.Equal(49900, NGlobal.MGame.playerInfo.Gold);
 
-        LogInAgain(server);
+        FreshWorld.LogIn(server);
         Assert.Equal(2, NGlobal.MGame.TalentPackage.GetPlayerTalentInfoBySysTalentID(1).Rank);
         server.Stop();
-    }
-
-    // A new start at the same server and its login: the player's packages as the server fills them.
-    internal static void LogInAgain(TcpListener server)
-    {
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
-        FreshWorld.LogInAsGuest();
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
     }
 
     // From the lobby's menu, the card package, and the card of that row's info, its model loaded.

@@ -108,7 +108,7 @@ public class EventScreenTests
         FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100);
 
         // The server keeps it taken: a new login finds it so.
-        CardScreenTests.LogInAgain(server);
+        FreshWorld.LogIn(server);
         Assert.True(NGlobal.MTask.TaskIsGetAward(90012));
         server.Stop();
     }
@@ -163,7 +163,7 @@ public class EventScreenTests
         Assert.False(FreshWorld.Active("UILevelMap/StarBox/Box"));
 
         // The server keeps the box taken and its gold: a new login finds them.
-        CardScreenTests.LogInAgain(server);
+        FreshWorld.LogIn(server);
         Assert.Equal(gold + 150, NGlobal.MGame.playerInfo.Gold);
         FreshWorld.Click("UILobbyMap/OpenLevelMap");
         FreshWorld.RunUntil(() => Label("UILevelMap/StarBox/Count") == "1/3");

@@ -74,10 +74,19 @@ static class FreshWorld
     public static TcpListener Lobby(bool arenaPlayer = false)
     {
         TcpListener server = Program.Listen(0, arenaPlayer);
+        LogIn(server);
+        return server;
+    }
+
+    /// <summary>
+    /// The game started at that server (again, at one that keeps the player of an earlier start),
+    /// the guest logged in and the lobby loaded.
+    /// </summary>
+    public static void LogIn(TcpListener server)
+    {
         Start("127.0.0.1:" + Port(server));
         LogInAsGuest();
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
-        return server;
     }
 
     /// <summary>

@@ -29,9 +29,7 @@ public class IntroTests
 
         // A new login replays the guide the server kept: the opening battle and the lobby intro
         // are done, so the lobby opens and shows no guide.
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
-        FreshWorld.LogInAsGuest();
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        FreshWorld.LogIn(server);
         RunFrames(10);
         Assert.Equal("1002,,50,,", NGlobal.MIntro.Compress());
         Assert.False(FreshWorld.Active("UIGuide"));

@@ -123,9 +123,7 @@ public class LevelScreenTests : IDisposable
         FreshWorld.Click("UILevelInfo/MopUp");
         FreshWorld.RunUntil(() => Label("UILevelInfo/Count") == "2/3");
 
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(m_server));
-        FreshWorld.LogInAsGuest();
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        FreshWorld.LogIn(m_server);
         Assert.Equal(1, NGlobal.MGame.LevelDataByLevelId(120101).DailyCount);
         Assert.Equal(480, NGlobal.MGame.playerInfo.Rmb);
     }

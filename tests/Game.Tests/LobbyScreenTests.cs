@@ -61,9 +61,7 @@ public class LobbyScreenTests
         Assert.Equal("Hero", Text("UILobbyPlayer/Name"));
 
         // The next login finds the named player and goes straight to the lobby.
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
-        FreshWorld.LogInAsGuest();
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        FreshWorld.LogIn(server);
         Assert.Equal("Hero", NGlobal.MGame.playerInfo.NickName);
         Assert.Equal(1, NGlobal.MGame.playerInfo.NickNameCount);
         server.Stop();
@@ -119,9 +117,7 @@ public class LobbyScreenTests
         Assert.Equal("c2bgk2", GameObject.Find("UILobbyPlayer/Head/Frame").GetComponent<UISprite>().spriteName);
         Assert.Equal(NManagerGame.LoadHeroIcon("icon_archer"), GameObject.Find("UILobbyPlayer/Head/Icon").GetComponent<UITexture>().mainTexture);
 
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
-        FreshWorld.LogInAsGuest();
-        FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+        FreshWorld.LogIn(server);
         Assert.Equal("icon_archer", NGlobal.MGame.IconName);
         Assert.Equal("c2bgk2", NGlobal.MGame.IconKuang);
         server.Stop();
