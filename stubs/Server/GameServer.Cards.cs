@@ -329,10 +329,34 @@ partial class GameServer
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }
         StuffInfo stones = TakeItem(stoneId, StarStones[2], NoSoulStones);
-        OwnedCardInfo.Builder card = OwnedCardInfo.CreateBuilder().SetId(m_cards.Count + 1).SetUserId(m_userId)
-            .SetActorId(request.Id).SetLevel(1).SetExp(LevelExp(1)).SetStar(1).SetQuality((int)ECardQuality.White);
+        return CallCardResponse.CreateBuilder().SetOwnedCardInfo(AddCard(request.Id, 1)).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
+    }
+
+    // A new card of that hero, white and of one star, at that level, with its figures and power.
+    OwnedCardInfo AddCard(int actorId, int level)
+    {
+        OwnedCardInfo.Builder card = OwnedCardInfo.CreateBuilder();
+        card.Id = m_cards.Count + 1;
+        card.UserId = m_userId;
+        card.ActorId = actorId;
+        card.Level = level;
+        card.Star = 1;
+        card.Quality = (int)ECardQuality.White;
+        card.Exp = LevelExp(level);
+        int index = Array.IndexOf(ActorIds, actorId);
+        float[] figures = index >= 0 ? ActorFigures[index] : new float[6];
+        card.Blood = figures[0];
+        card.PhysicalAttack = figures[1];
+        card.MagicAttack = figures[2];
+        card.PhysicalDefence = figures[3];
+        card.MagicDefence = figures[4];
+        card.Speed = figures[5];
+        // A plain power from the figures: a tenth of the health, the attacks and the defences.
+        card.FightNum = (int)(figures[0] / 10 + figures[1] + figures[2] + figures[3] + figures[4]);
+        // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).
+        for (int mode = 0; mode < 3; mode++) card.AddOwnedCardInfoHpMp(OwnedCardInfoHpMp.CreateBuilder().SetHp(1).Build());
         m_cards.Add(card.Build());
-        return CallCardResponse.CreateBuilder().SetOwnedCardInfo(m_cards[m_cards.Count - 1]).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
+        return m_cards[m_cards.Count - 1];
     }
 
     // The runes in the slots (OwnerCardId is the hero's actor id, as the client keeps them).

@@ -102,28 +102,9 @@ partial class GameServer
     public GameServer(int port)
     {
         m_port = port;
-        for (int i = 0; i < ActorIds.Length; i++)
+        foreach (int actorId in ActorIds)
         {
-            OwnedCardInfo.Builder card = OwnedCardInfo.CreateBuilder();
-            card.Id = i + 1;
-            card.UserId = m_userId;
-            card.ActorId = ActorIds[i];
-            card.Level = m_level;
-            card.Star = 1;
-            card.Quality = (int)ECardQuality.White;
-            card.Exp = LevelExp(m_level);
-            float[] figures = ActorFigures[i];
-            card.Blood = figures[0];
-            card.PhysicalAttack = figures[1];
-            card.MagicAttack = figures[2];
-            card.PhysicalDefence = figures[3];
-            card.MagicDefence = figures[4];
-            card.Speed = figures[5];
-            // A plain power from the figures: a tenth of the health, the attacks and the defences.
-            card.FightNum = (int)(figures[0] / 10 + figures[1] + figures[2] + figures[3] + figures[4]);
-            // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).
-            for (int mode = 0; mode < 3; mode++) card.AddOwnedCardInfoHpMp(OwnedCardInfoHpMp.CreateBuilder().SetHp(1).Build());
-            m_cards.Add(card.Build());
+            AddCard(actorId, m_level);
         }
         // The game splits a team's card ids on ';'.
         m_teamCardIds = string.Join(";", m_cards.ConvertAll(card => card.Id.ToString()));
