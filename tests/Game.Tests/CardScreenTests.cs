@@ -71,6 +71,9 @@ public class CardScreenTests
         FreshWorld.RunUntil(() => Label("UIAddExp/Table/Card1/Level") == "LV.16");
         FreshWorld.RunUntil(() => NGlobal.MGame.StuffInfoPackage.ItemCount(82001) == 0);
         AssertServerCard(10002, card => card.Level == 16 && card.Exp == 13000);
+        // The archer's info open beneath shows it too.
+        FreshWorld.RunUntil(() => Label("UICardInfo/Level") == "LV.16");
+        Assert.Equal("200/1650", Label("UICardInfo/Exp"));
         server.Stop();
     }
 
