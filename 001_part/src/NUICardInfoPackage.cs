@@ -57,6 +57,8 @@ public class NUICardInfoPackage : NUIWidgetToggle{
 		uiCardInfo.EquipFinish();
 		FillEquipItems();
 		SetQualityUpBtnState();
+		// The skills a new quality opens.
+		uiCardInfo.Push("_skillInit", null);
 	}
 	
 	/// <summary>

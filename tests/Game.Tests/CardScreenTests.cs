@@ -120,6 +120,9 @@ public class CardScreenTests
     {
         TcpListener server = FreshWorld.Lobby();
         OpenCard(0);
+        FreshWorld.Click("UICardInfo/Tabs/Skill");
+        Assert.Equal("Locked", Shown("UICardInfo/Skill/F"));
+        FreshWorld.Click("UICardInfo/Tabs/Equip");
         // Every slot's item is held: the button equips them all, then raises the quality.
         Assert.Equal("Equip All", Shown("UICardInfo/Equip/QualityUp/Label"));
         FreshWorld.Click("UICardInfo/Equip/QualityUp");
@@ -130,6 +133,9 @@ public class CardScreenTests
         // Back on the card: the Green slots are empty again, their items held.
         FreshWorld.Click("UIQualityUp/Back");
         Assert.Equal("Equip All", Label("UICardInfo/Equip/QualityUp/Label"));
+        // Green opens the F skill.
+        FreshWorld.Click("UICardInfo/Tabs/Skill");
+        Assert.Equal("LV.0", Label("UICardInfo/Skill/F"));
         AssertServerCard(10001, card => card.Quality == 20 && card.EquipedItemSeq == "");
         server.Stop();
     }
