@@ -18,7 +18,7 @@ partial class GameServer
     static readonly int[] StarGold = { 0, 0, 1000, 2000, 4000, 8000 };
     const int TopStar = 5;
     static readonly Dictionary<int, int> PotionExp = new Dictionary<int, int> { { 82001, 2000 } };
-    static readonly Dictionary<int, int> SoulStones = new Dictionary<int, int> { { 10001, 81001 }, { 10004, 81004 } };
+    static readonly Dictionary<int, int> SoulStones = new Dictionary<int, int> { { 10001, 81001 }, { 10002, 81002 }, { 10003, 81003 }, { 10004, 81004 } };
     static readonly int[] Qualities = { 10, 20, 21, 30, 31, 32, 40, 41, 42, 43, 50 };
     const int SkillGold = 100;
     const int TalentPointGold = 100;

@@ -248,8 +248,23 @@ public class CardScreenTests
         Assert.Equal("x10", Shown("UIGetHeroWay/Count"));
         Assert.Equal("Forest Edge", Shown("UIGetHeroWay/Ways/Way0/Level/Name"));
         Assert.Equal("Wishing Well", Shown("UIGetHeroWay/Ways/Way1/Function/Name"));
+        Assert.Equal("Chapter 1", Label("UIGetHeroWay/Ways/Way0/Level/Section"));
         FreshWorld.Click("UIGetHeroWay/Ways/Way1");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILuaWishingWell"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void TheMagesWayListsItsStoneAndJumpsToItsLevel()
+    {
+        TcpListener server = FreshWorld.Lobby();
+        OpenCard(2);
+        FreshWorld.Click("UICardInfo/StoneWay");
+        Assert.Equal("Mage Soulstone", Shown("UIGetHeroWay/Stone"));
+        Assert.Equal("Dark Woods", Shown("UIGetHeroWay/Ways/Way0/Level/Name"));
+        Assert.Equal("Chapter 2", Label("UIGetHeroWay/Ways/Way0/Level/Section"));
+        FreshWorld.Click("UIGetHeroWay/Ways/Way0");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILevelMap"));
         server.Stop();
     }
 
