@@ -42,6 +42,10 @@ public class CardScreenTests
         Assert.Equal("Rogue", Label("UICardPackage/Table/Card3/Hero/Name"));
         Assert.Equal("LV.1", Label("UICardPackage/Table/Card3/Level"));
         AssertServerCard(10004, card => card.Star == 1);
+        // Its info shows the power of its figures: the rogue's row's health and attack.
+        FreshWorld.Click("UIGetNewActor/Close");
+        OpenCard(3);
+        Assert.Equal("205", Label("UICardInfo/Power"));
         server.Stop();
     }
 
