@@ -41,10 +41,12 @@ partial class GameServer
     // purchase (n from 1, as NManagerGame.AddSkillPointGold counts).
     const int BoughtSkillPoints = 10;
     const int SkillPointPurchase = 4;
-    // The codes of the refusals: a locked skill, an item that strengthens no rune, and the game's
+    // The codes of the refusals: a locked skill, a skill at its card's level (which it stays at
+    // most at, NDataCardPackage.CardCanAddSkill), an item that strengthens no rune, and the game's
     // own texts: no star above, too few soul stones, no quality above, a slot not equipped, no
     // skill points left.
     const int SkillLocked = 97201;
+    const int SkillAtCardLevel = 97204;
     const int NoRuneFood = 97202;
     const int StarsFull = 2021;
     const int NoSoulStones = 2022;
@@ -226,6 +228,10 @@ partial class GameServer
                     throw new Refused(NoSkillPoints);
                 }
                 int level = SkillLevel(card, request.GetSkillIndex(i)) + 1;
+                if (level > card.Level)
+                {
+                    throw new Refused(SkillAtCardLevel);
+                }
                 Pay(SkillGold * level, 0);
                 m_skillPoints--;
                 SetSkillLevel(card, request.GetSkillIndex(i), level);

@@ -181,6 +181,10 @@ public class CardScreenTests
         FreshWorld.RunUntil(() => Label("UICardInfo/Skill/Points") == "10");
         Assert.Equal(490, NGlobal.MGame.playerInfo.Rmb);
         Assert.Equal(1, NGlobal.MGame.syncSkill.DailyCurrentCount);
+        // A is at the knight's level 10: it goes no higher.
+        FreshWorld.Click("UICardInfo/Skill/A/Up");
+        Assert.Equal("A skill cannot rise above its hero's level.", Label("UITips/Text"));
+        AssertServerCard(10001, card => card.Skill1Level == 10);
         server.Stop();
     }
 

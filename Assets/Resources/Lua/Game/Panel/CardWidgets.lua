@@ -3,7 +3,8 @@
 -- The skill tab of the card info (UICardInfo), which keeps the card the view shows: when the view
 -- pushes "_skillInit" (for each card it shows) it shows each skill's level, or that it is still
 -- locked, and the player's skill points. An open skill's button raises it one level at the server,
--- and the tab shows the card as it comes back; with no points left, it offers to buy them.
+-- and the tab shows the card as it comes back; with no points left, it offers to buy them; a skill
+-- at the card's level goes no higher.
 CardSkills = {}
 
 -- ESkillType by the letter of the skill's row.
@@ -43,7 +44,12 @@ for letter, skillType in pairs(SkillTypes) do
                 CardSkills.BuyPoints()
                 return
             end
+            -- A skill stays at most at the card's level (NDataCardPackage.CardCanAddSkill).
             local card = cards:GetOwnedCardInfo(actorId)
+            if cards:SkillLevelByType(card, skillType) >= card.Level then
+                NContainerLobby.Instance:OpenTips(NManagerLanguage.TextByKeyAndValue(97204))
+                return
+            end
             NToLuaInterface.RequestSkillUp(card.Id, cards:SkillLevelIndexByType(skillType), 1, CardSkills.Show)
         end,
     }
