@@ -11,8 +11,9 @@ partial class GameServer
     // that the player has: id, count and state (0 in progress, 1 complete, 2 taken).
     static readonly int[][] Tasks = { new[] { 90011, 3, 1 }, new[] { 90012, 0, 0 }, new[] { 90002, 0, 0 } };
     // The player's events: id, event id (of the event table, NSysEvent, which has the event's type,
-    // goal and awards) and the player's progress (PlayerEvent's Target).
-    static readonly int[][] Events = { new[] { 1, 95001, 1 }, new[] { 2, 95002, 0 }, new[] { 3, 95003, 1 }, new[] { 4, 95004, 1 } };
+    // goal and awards) and the player's progress (PlayerEvent's Target); the eight days' (type
+    // OPEN_EVENT) progress is the days the player has logged in.
+    static readonly int[][] Events = { new[] { 1, 95001, 1 }, new[] { 2, 95002, 0 }, new[] { 3, 95003, 0 }, new[] { 4, 95004, 0 } };
     // The other players of the tower's ranking: id, name and the best layer each has cleared.
     static readonly object[][] TowerClimbers = { new object[] { 20021, "Aldric", 5 }, new object[] { 20022, "Brenna", 2 } };
     // The world chat room of every player.
@@ -27,6 +28,9 @@ partial class GameServer
     readonly Dictionary<int, PlayerEvent> m_events = new Dictionary<int, PlayerEvent>();
     readonly List<ChapterStarAwardData> m_starBoxes = new List<ChapterStarAwardData>();
     bool m_operRewardTaken;
+    // The days the player has logged in, and the clock's day of the last login.
+    int m_loginDays;
+    int m_loginDay = -1;
 
     partial void AddEventRpcs()
     {
@@ -80,6 +84,27 @@ partial class GameServer
         return mail.Build();
     }
 
+    // A login on a later day of the clock than the last one counts a day more logged in, which the
+    // eight days' events count, and today's sign-in is still to be made.
+    void CountLoginDay()
+    {
+        int today = Now() / 86400;
+        if (today == m_loginDay)
+        {
+            return;
+        }
+        m_loginDay = today;
+        m_loginDays++;
+        m_signedToday = false;
+        foreach (PlayerEvent e in m_events.Values.ToList())
+        {
+            if (e.Type == (int)EventType.OPEN_EVENT)
+            {
+                m_events[e.Id] = e.ToBuilder().SetTarget(m_loginDays).Build();
+            }
+        }
+    }
+
     // What the lobby learns of the sign-in at login: days signed this month, today, and in all.
     SyncRegisterDays RegisterDays()
     {
@@ -124,8 +149,7 @@ partial class GameServer
             throw new Refused(NoReward);
         }
         m_signAwardsTaken.Add(award.ID);
-        GiveAwards(award.AwardList);
-        return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+        return RewardRankingAwardResponse.CreateBuilder().SetRes(GiveAwards(award.AwardList)).Build();
     }
 
     // Today's day of the month register table (day n is row n), once a day: the row's awards.
@@ -184,7 +208,7 @@ partial class GameServer
         return AcceptMailResponse.CreateBuilder().SetPlayerInfo(Info()).AddRangeOwnedStuffInfo(changed).Build();
     }
 
-    // A complete task's gold, once; any other task (unknown, in progress, taken) is refused.
+    // A complete task's awards, once; any other task (unknown, in progress, taken) is refused.
     ActivityGetRewardResponse TaskReward(int id)
     {
         ActivityGetRewardResponse.Builder response = ActivityGetRewardResponse.CreateBuilder();
@@ -196,9 +220,10 @@ partial class GameServer
             return response.Build();
         }
         m_tasks[id] = state.ToBuilder().SetState(2).Build();
-        GiveAwards(Table<NSysActivityInfoList, NSysActivityList>("NSysActivity")[id].AwardList);
+        CommonRewardRes reward = GiveAwards(Table<NSysActivityInfoList, NSysActivityList>("NSysActivity")[id].AwardList);
         response.Result = ActivityErrorCode.SUCCESS_AC;
-        response.PlayerInfo = Info();
+        response.PlayerInfo = reward.PlayerInfo;
+        response.AddRangeStuffInfos(reward.OwnedStuffInfoList);
         response.ActivityState = m_tasks[id];
         return response.Build();
     }
@@ -286,18 +311,19 @@ partial class GameServer
         return response.SetResult(ActivityErrorCode.SUCCESS_AC).SetPlayerEvent(m_events[id]).Build();
     }
 
-    // The add-up purchase that gives a hero: a day's purchases of 100 diamonds give the first.
+    // The add-up purchase that gives a hero: a day's purchases of 100 diamonds give the first. The
+    // player's purchases of the day are none, as pay answers unpaid.
     static SyncEventContinueDay PurchaseGetHero()
     {
-        SyncEventContinueDay0 item = SyncEventContinueDay0.CreateBuilder().SetId(1).SetDayIndex(1).SetTodayPurchaseValue(100)
+        SyncEventContinueDay0 item = SyncEventContinueDay0.CreateBuilder().SetId(1).SetDayIndex(1).SetTodayPurchaseValue(0)
             .AddGetReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.TeamMember).SetStuffItemId(ActorIds[2]).SetStuffItemCount(1).Build()).Build();
         return SyncEventContinueDay.CreateBuilder().SetCaption("Top up, get a hero").SetTitle("Add-up purchase").AddItems(item).Build();
     }
 
-    // One operation activity: reach level 1, for 50 diamonds.
+    // One operation activity: reach level 1, for 50 diamonds; it counts the player's level.
     OperActivityInfo OperActivity()
     {
-        OperActivityItem item = OperActivityItem.CreateBuilder().SetId(1).SetActivityType((int)ActivityType.AC_LEVEL).SetTargetCount(1).SetCurrentCount(1).SetIsGotReward(m_operRewardTaken)
+        OperActivityItem item = OperActivityItem.CreateBuilder().SetId(1).SetActivityType((int)ActivityType.AC_LEVEL).SetTargetCount(1).SetCurrentCount(m_level).SetIsGotReward(m_operRewardTaken)
             .AddReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.COMMON_AWARD_TYPE_DIAMOND).SetStuffItemCount(50).Build()).Build();
         return OperActivityInfo.CreateBuilder().SetId(1).SetCaption("Welcome").SetTitle("Log in").AddActivityItem(item).Build();
     }
@@ -309,10 +335,11 @@ partial class GameServer
             throw new Refused(NoReward);
         }
         m_operRewardTaken = true;
+        CommonRewardRes.Builder data = CommonRewardRes.CreateBuilder();
         foreach (CommonItem reward in OperActivity().GetActivityItem(0).RewardList)
         {
-            GiveAward(reward.AwardType, reward.StuffItemCount);
+            GiveAward(reward.AwardType, reward.StuffItemCount, reward.StuffItemId, data);
         }
-        return GetOperActivityRewardsResponse.CreateBuilder().SetData(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
+        return GetOperActivityRewardsResponse.CreateBuilder().SetData(data.SetPlayerInfo(Info())).Build();
     }
 }

@@ -234,8 +234,10 @@ partial class GameServer
         return DemonTowerBoxRewardResponse.CreateBuilder().SetRes(Tower()).SetRewards(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
-    // The gold and diamonds of an award; the modes' tables name no other.
-    void GiveAward(CommonAwardType type, int count)
+    // Pays an award of the type: gold, diamonds, exp to the player, count of the item (id) to the
+    // bag, the hero (id) as a new card as CallCard makes one unless the player holds it. The stack
+    // or card it changed goes to the answer's reward, where one is given.
+    void GiveAward(CommonAwardType type, int count, int id = 0, CommonRewardRes.Builder reward = null)
     {
         if (type == CommonAwardType.COMMONAWARD_TYPE_GOLD)
         {
@@ -245,14 +247,38 @@ partial class GameServer
         {
             m_rmb += count;
         }
+        else if (type == CommonAwardType.COMMONAWARD_TYPE_EXP)
+        {
+            AddPlayerExp(count);
+        }
+        else if (type == CommonAwardType.CommonAwardType_Item)
+        {
+            StuffInfo stack = AddItem(id, count);
+            if (reward != null)
+            {
+                reward.AddOwnedStuffInfo(stack);
+            }
+        }
+        else if (type == CommonAwardType.TeamMember && !m_cards.Exists(card => card.ActorId == id))
+        {
+            OwnedCardInfo card = AddCard(id, 1);
+            if (reward != null)
+            {
+                reward.AddOwnedCardInfo(card);
+            }
+        }
     }
 
-    void GiveAwards(IEnumerable awards)
+    // Pays the awards (NRewardItemData); the answer's reward: the player after them and the stacks
+    // and cards they changed.
+    CommonRewardRes GiveAwards(IEnumerable awards)
     {
+        CommonRewardRes.Builder reward = CommonRewardRes.CreateBuilder();
         foreach (NRewardItemData award in awards)
         {
-            GiveAward(award.AwardType, award.AwardCount);
+            GiveAward(award.AwardType, award.AwardCount, award.AwardId, reward);
         }
+        return reward.SetPlayerInfo(Info()).Build();
     }
 
     // The team the mode keeps under its index.
@@ -421,7 +447,7 @@ partial class GameServer
 
     static int Now()
     {
-        return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + DaysAheadForTests * 86400;
     }
 
     OpenCompetitionResponse OpenCompetition()

@@ -12,8 +12,12 @@ using com.norbelio.common.proto.client;
 /// Each part of the game keeps its handlers in its own file (GameServer.Cards.cs...), which adds
 /// them to the table in its Add...Rpcs.
 /// </summary>
-partial class GameServer
+public partial class GameServer
 {
+    // For tests only, never called by the game: the days that the clock (Now) runs ahead of today,
+    // as for a player who comes back that much later. Each new server starts on today.
+    public static int DaysAheadForTests;
+
     // Rows of the config tables: actors of NSysActor (heroes of NHeroInfo), items of NSysItemInfo.
     static readonly int[] ActorIds = { 10001, 10002, 10003 };
     // The figures the server works out for each card of ActorIds (health and attack as the
@@ -102,6 +106,7 @@ partial class GameServer
     public GameServer(int port)
     {
         m_port = port;
+        DaysAheadForTests = 0;
         foreach (int actorId in ActorIds)
         {
             AddCard(actorId, m_level);
@@ -210,6 +215,7 @@ partial class GameServer
             m_name = name;
             m_nickNameCount = 1;
         }
+        CountLoginDay();
         LoginResponse.Builder response = LoginResponse.CreateBuilder();
         response.PlayerInfo = Info();
         response.SyncHeart = Heart();

@@ -185,8 +185,9 @@ public class EventScreenTests
         Assert.True(FreshWorld.Active("UIAllActivityPanel/Pages/Page1/Got"));
         Assert.Equal(new[] { before.Gold + 100, before.Rmb + 5 }, new[] { NGlobal.MGame.playerInfo.Gold, NGlobal.MGame.playerInfo.Rmb });
 
-        // The operation activity's item: reached, its 50 diamonds.
-        Assert.Equal("1/1", Label("UIAllActivityPanel/Oper/Item0/Count"));
+        // The operation activity's item, reach level 1: the player's level 10 reaches it; its 50
+        // diamonds.
+        Assert.Equal("10/1", Label("UIAllActivityPanel/Oper/Item0/Count"));
         FreshWorld.Click("UIAllActivityPanel/Oper/Item0/Take");
         FreshWorld.Click("UILuaCommonReward/Ok");
         Assert.Equal(before.Rmb + 55, NGlobal.MGame.playerInfo.Rmb);
@@ -200,6 +201,16 @@ public class EventScreenTests
         FreshWorld.Click("UIAllActivityPanel/Pages/Page2/Events/Event1/Take");
         FreshWorld.RunUntil(() => Tip() == "This event's reward cannot be taken.");
         Assert.Equal(before.Gold + 100, NGlobal.MGame.playerInfo.Gold);
+
+        // Logged in again the next day: the second day is reached, its 300 gold taken.
+        GameServer.DaysAheadForTests = 1;
+        FreshWorld.LogIn(server);
+        FreshWorld.Click("UILobbyMap/OpenMainActivityPanel");
+        FreshWorld.Click("UIAllActivityPanel/Tabs/Tab2");
+        FreshWorld.RunUntil(() => Label("UIAllActivityPanel/Pages/Page2/Events/Event1/Progress") == "2/2");
+        FreshWorld.Click("UIAllActivityPanel/Pages/Page2/Events/Event1/Take");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        Assert.Equal(before.Gold + 400, NGlobal.MGame.playerInfo.Gold);
         server.Stop();
     }
 
@@ -219,7 +230,8 @@ public class EventScreenTests
 
         // The add-up purchase: its offer, and its first day's box with the hero.
         FreshWorld.Click("UILobbyMap/OpenAddUpPurchasesGetHeroPanel");
-        FreshWorld.RunUntil(() => Label("UIAddUpPutchaseGetHero/Caption") == "Top up, get a hero");
+        // Bought that day: the player's purchases, none (pay answers unpaid).
+        FreshWorld.RunUntil(() => Label("UIAddUpPutchaseGetHero/Caption") == "Top up, get a hero" && Label("UIAddUpPutchaseGetHero/Days/Day0/Value") == "0");
         FreshWorld.Click("UIAddUpPutchaseGetHero/Days/Day0/Box");
         FreshWorld.RunUntil(() => Label("UILuaDayPurchaseBoxShow/Rewards") == "Hero x1");
         Assert.Equal("Day 1", Label("UILuaDayPurchaseBoxShow/Day"));
