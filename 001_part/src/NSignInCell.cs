@@ -27,9 +27,9 @@ public class NSignInCell : MonoBehaviour
     }
 
     /// <summary>
-    /// Signs the day; once the server gave its reward the day counts as signed today, the sign-in
-    /// view's count of days and its added-up reward show the new counts, and the lobby's sign-in
-    /// marker is worked out again.
+    /// Signs the day; once the server gave its reward the day counts as signed today, an added-up
+    /// award that this sign-in reaches waits to be taken, the sign-in view's count of days and its
+    /// added-up reward show the new counts, and the lobby's sign-in marker is worked out again.
     /// </summary>
     public void OnClick()
     {
@@ -39,6 +39,11 @@ public class NSignInCell : MonoBehaviour
             package.SignInDays = NGlobal.SysMonthRgister[m_registerId].AwardDay;
             package.SignTimes++;
             package.SignInAll++;
+            int awardId = NGlobal.SysRankingAwardList.AddSignInAwardByCount(package.SignInAll);
+            if (awardId > 0)
+            {
+                package.SignInRewardIDs.Add(awardId);
+            }
             Event(m_registerId);
             NForestRoot.Broadcast("_signInTimesLabel", package.SignInDays);
             NForestRoot.Broadcast("_accumulativeSignIn");

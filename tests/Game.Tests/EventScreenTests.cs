@@ -33,6 +33,29 @@ public class EventScreenTests
         days.CellByToday().SendMessage("OnClick");
         FreshWorld.RunUntil(() => Tip() == "You have already signed in today.");
         Assert.Equal(gold + 50, NGlobal.MGame.playerInfo.Gold);
+
+        // Back on each of the next two days: the third sign-in reaches the added-up award, which
+        // shows at once, with the lobby's marker, and is taken in the open panel.
+        for (int day = 1; day <= 2; day++)
+        {
+            GameServer.DaysAheadForTests = day;
+            FreshWorld.LogIn(server);
+            FreshWorld.Click("UILobbyMap/OpenSignInPanel");
+            FreshWorld.RunUntil(() => FreshWorld.Active("UISignIn/Table/Row0"));
+            days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
+            FreshWorld.RunUntil(() => days.CellByToday() != null);
+            days.CellByToday().SendMessage("OnClick");
+        }
+        FreshWorld.RunUntil(() => Label("UISignIn/Added/Count") == "3/3");
+        Assert.True(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
+        Assert.Equal("Exp Potion x1", Label("UISignIn/Added/Reward1/Text"));
+        gold = NGlobal.MGame.playerInfo.Gold;
+        int potions = NGlobal.MGame.StuffInfoPackage.ItemCount(82001);
+        FreshWorld.Click("UISignIn/Added");
+        FreshWorld.Click("UILuaCommonReward/Ok");
+        FreshWorld.RunUntil(() => Label("UISignIn/Added/Count") == "3/7");
+        Assert.Equal(new[] { gold + 300, potions + 1 }, new[] { NGlobal.MGame.playerInfo.Gold, NGlobal.MGame.StuffInfoPackage.ItemCount(82001) });
+        Assert.False(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
         server.Stop();
     }
 
