@@ -437,64 +437,64 @@ public class NContainerLobby : NViewContainerBase {
         InitFunctionMap();
         listActors.Clear();
 
-        // Everything below, including loading, the push handler, the base panels, the timers and
-        // the chat, runs only when the stored background-music setting is on and a music source is
-        // set.
+        // The music plays only when the stored background-music setting is on and a music source
+        // is set; the loading, the push handler, the base panels, the timers and the chat run
+        // whatever it is.
         bool pushValue = NGlobal.MGame.PopSetValue(JpushType.JpushBackGroundMusic);
         if (pushValue && musicSource != null) {
             string path = NConstValue.AudioBGM + "/" + musicSourceName;
             this.musicSource.clip = NManagerResources2.Load<AudioClip>(path);
             this.musicSource.volume = 1f;
             musicSource.Play();
-
-            NIntent intent = new NIntent();
-            intent.Push("LoadingLobby", true);
-            intent.Push("LoadingType", 1);
-            this.OpenLoading(intent);
-            NGlobal.MGame.BecomePackage.GetData(null);
-
-            // The server sends sync flags for new mail and new competition. Only the first result
-            // is parsed, and the flags are kept only when the message carries a SyncPoint.
-            NGlobal.MNet.RegisterPush("#SocketSyncPointPush", (name, results) => {
-                PickUpMsg pickup = PickUpMsg.ParseFrom(results[0]);
-                if (pickup.HasSyncPoint) {
-                    SyncPoint sync = pickup.SyncPoint;
-                    NGlobal.MGame.MailPackage.sync_isNewMail = sync.IsNewMail;
-                    NGlobal.MGame.sync_isNewCompetition = sync.IsNewCompetition;
-                }
-            }, NManagerNet.ENetType.Lobby);
-
-            // The order matters: the map goes first, then the player bar, then the menu, so each
-            // is layered on top of the one before.
-            this.OverLayerView("UILobbyMap");
-            this.OverLayerView("UILobbyPlayer");
-            this.OverLayerView("UILobbyMenu");
-
-            this.SetHomePagePoint();
-            NGlobal.MGame.IsOnline = false;
-            NGlobal.MGame.MPVEPackage.multiStatus = MultiPlayStatus.MPS_NONE;
-
-            this.OverNight();
-            NGlobal.MTimerEvent.StartWorker();
-
-            gameObject.AddComponent<NSkillPoint>();
-            if(NGlobal.MGame.IsOpenChat){
-                // The chat SDK is set up once per game session, using the global flag, even if the
-                // lobby is loaded again. The chat panel itself is built again each time.
-                if (!NGlobal.MGame.HasInitGotyeSDK) {
-                    LuaScriptMgr.Instance.DoFile(NConstValue.LuaChatPath, false);
-                    NChatSDKController.LoginSdk();
-                    NGlobal.MGame.HasInitGotyeSDK = true;
-                }
-                GameObject obj = RegisterViewBaseByPerfabPath("UI/Lobby/Lua/UILuaChat", Vector3.zero, 3301, EViewAnchorSide.EAS_CENTER);
-                m_chatUI = obj.GetComponent<NLuaViewBase>();
-                m_chatUI.gameObject.SetActive(true);
-                m_chatUI.forestTree.Open();
-                // The chat panel is opened so that its Lua side is ready, then closed at once, so
-                // it starts hidden.
-                LuaScriptMgr.Instance.CallOjectLuaFunction(m_chatUI, "CloseChatUI");
-            } 
         }
+
+        NIntent intent = new NIntent();
+        intent.Push("LoadingLobby", true);
+        intent.Push("LoadingType", 1);
+        this.OpenLoading(intent);
+        NGlobal.MGame.BecomePackage.GetData(null);
+
+        // The server sends sync flags for new mail and new competition. Only the first result
+        // is parsed, and the flags are kept only when the message carries a SyncPoint.
+        NGlobal.MNet.RegisterPush("#SocketSyncPointPush", (name, results) => {
+            PickUpMsg pickup = PickUpMsg.ParseFrom(results[0]);
+            if (pickup.HasSyncPoint) {
+                SyncPoint sync = pickup.SyncPoint;
+                NGlobal.MGame.MailPackage.sync_isNewMail = sync.IsNewMail;
+                NGlobal.MGame.sync_isNewCompetition = sync.IsNewCompetition;
+            }
+        }, NManagerNet.ENetType.Lobby);
+
+        // The order matters: the map goes first, then the player bar, then the menu, so each
+        // is layered on top of the one before.
+        this.OverLayerView("UILobbyMap");
+        this.OverLayerView("UILobbyPlayer");
+        this.OverLayerView("UILobbyMenu");
+
+        this.SetHomePagePoint();
+        NGlobal.MGame.IsOnline = false;
+        NGlobal.MGame.MPVEPackage.multiStatus = MultiPlayStatus.MPS_NONE;
+
+        this.OverNight();
+        NGlobal.MTimerEvent.StartWorker();
+
+        gameObject.AddComponent<NSkillPoint>();
+        if(NGlobal.MGame.IsOpenChat){
+            // The chat SDK is set up once per game session, using the global flag, even if the
+            // lobby is loaded again. The chat panel itself is built again each time.
+            if (!NGlobal.MGame.HasInitGotyeSDK) {
+                LuaScriptMgr.Instance.DoFile(NConstValue.LuaChatPath, false);
+                NChatSDKController.LoginSdk();
+                NGlobal.MGame.HasInitGotyeSDK = true;
+            }
+            GameObject obj = RegisterViewBaseByPerfabPath("UI/Lobby/Lua/UILuaChat", Vector3.zero, 3301, EViewAnchorSide.EAS_CENTER);
+            m_chatUI = obj.GetComponent<NLuaViewBase>();
+            m_chatUI.gameObject.SetActive(true);
+            m_chatUI.forestTree.Open();
+            // The chat panel is opened so that its Lua side is ready, then closed at once, so
+            // it starts hidden.
+            LuaScriptMgr.Instance.CallOjectLuaFunction(m_chatUI, "CloseChatUI");
+        } 
     }
 
     protected override void OnDestroy() {

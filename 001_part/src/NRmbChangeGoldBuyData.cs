@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
+using com.norbelio.common.proto.client;
 
 
 
@@ -60,11 +61,12 @@ public class NRmbChangeGoldBuyData : NTableData
         m_tableView.UpdateDrawCell();
     }
 
-    // The buy button: gold for diamonds, at the price of the day's next purchase.
+    // The buy button: gold for diamonds, at the price of the day's next purchase (the day's
+    // purchases as the login and each purchase sync them).
     public void OnClickBuy()
     {
-        List<NBuyGoldData> bought = NGlobal.MGame.rmbChangeGoldPackage.List_buyGoldData;
-        NRequest.RmbChangeGoldRequest(false, NGlobal.MGame.SysPurchaseCost(2, bought == null ? 1 : bought.Count + 1), 1);
+        SyncBuyGold bought = NGlobal.MGame.rmbChangeGoldPackage.GetData() as SyncBuyGold;
+        NRequest.RmbChangeGoldRequest(false, NGlobal.MGame.SysPurchaseCost(2, (bought == null ? 0 : bought.DailyCurrentCount) + 1), 1);
     }
 
     public override int CellCount()

@@ -46,6 +46,8 @@ public class NUIShop : NViewBase
     void UpdataPanel( bool isNewOpen, ShowShopItemsResponse res )
     {
         shopItemRes = res;
+        // The offers are bought on the page shown (NShopItem reads it from the panel data).
+        PushOfPanelData("shopPageType", shopType);
         // This also re-reads the refresh item count, so after an item refresh the smaller stack is
         // shown.
         SetShopTitleBg(shopType);

@@ -1,7 +1,10 @@
 // Stand-in for the game server: the items' RPCs — use, compose, sell, the shop, gold for diamonds,
-// VIP gift packs, the lotto and the wishing well; the items' figures as the item table has them.
+// VIP gift packs, the VIP shop, the lotto and the wishing well; the items' figures as the item
+// table has them.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -11,6 +14,16 @@ partial class GameServer
     const int NoItem = 2108;
     const int NoWish = 2105;
     const int VipTooLow = 80524;
+    const int GiftPackTaken = 97302;
+    // The currencies the shop pages other than gold and diamonds are paid in, and the text of too
+    // few of each, as the shop names them.
+    static readonly Dictionary<CommonAwardType, int> TooFew = new Dictionary<CommonAwardType, int>
+    {
+        { CommonAwardType.CAT_COMPETITION, 2026 },
+        { CommonAwardType.CAT_REINCARNATIONAWARD, 2059 },
+        { CommonAwardType.CAT_SUPERROAD, 2062 },
+        { CommonAwardType.CAT_PATA, 2068 },
+    };
 
     // The purchase type of SysPurchaseConfig that gold for diamonds pays.
     const int GoldPurchase = 2;
@@ -23,28 +36,41 @@ partial class GameServer
         { EConsumeType.ECT_GODROAD_SHOP_REFRESH, 4 },
         { EConsumeType.ECT_DEMON_SHOP_REFRESH, 6 },
     };
-    // The item table (NSysItemInfos) and the VIP levels (NSysVip: the recharge each takes, its gift
-    // pack's price and awards).
+    // The item table (NSysItemInfos), the VIP levels (NSysVip: the recharge each takes, its gift
+    // pack's price and awards) and what each lotto pool gives (Lotto_Award_Notice, by LottoType).
     static readonly Lazy<NSysItemInfoList> s_itemRows = new Lazy<NSysItemInfoList>(() => Table<NSysItemInfoList, NSysItemInfo>("NSysItemInfos"));
     static readonly Lazy<NSysVipList> s_vipRows = new Lazy<NSysVipList>(() => Table<NSysVipList, NSysVip>("NSysVip"));
+    static readonly Lazy<NLottoAwardNoticeList> s_lottoAwards = new Lazy<NLottoAwardNoticeList>(() => Table<NLottoAwardNoticeList, NLottoAwardNotice>("Lotto_Award_Notice"));
     // The gold items (ConsumeType ECT_Gold) that the shop sells off.
     static readonly int[] GoldItemIds = { 82002 };
     // Compose: the item made -> the pieces it takes and how many.
     static readonly Dictionary<int, int[]> Recipes = new Dictionary<int, int[]> { { 80002, new[] { 81012, 2 } } };
-    // The shop pool (NSysShopPool ids) of each page: pool id -> price; the page's currency.
+    // The shop pool (NSysShopPool ids) of each page (ShopPageType): pool id -> price, in the
+    // page's currency.
     static readonly Dictionary<int, int[]> ShopPrices = new Dictionary<int, int[]>
     {
         { 1, new[] { 1, 200, 2, 100000 } },
+        { 2, new[] { 1, 20, 2, 100 } },
+        { 3, new[] { 1, 20, 2, 100 } },
+        { 4, new[] { 1, 20, 2, 100 } },
         { 5, new[] { 1, 30 } },
+        { 6, new[] { 1, 20, 2, 100 } },
+    };
+    // The currency of each page, from page 1.
+    static readonly CommonAwardType[] ShopCurrencies =
+    {
+        CommonAwardType.CAT_GOLD, CommonAwardType.CAT_COMPETITION, CommonAwardType.CAT_REINCARNATIONAWARD,
+        CommonAwardType.CAT_SUPERROAD, CommonAwardType.CAT_MONEY, CommonAwardType.CAT_PATA,
     };
     static readonly Dictionary<int, int> ShopPoolItems = new Dictionary<int, int> { { 1, 82001 }, { 2, 80001 } };
     // The gold a purchase of gold for diamonds gives.
     const int GoldPerBuy = 5000;
     // A paid refresh of a shop's stock, in diamonds.
     const int ShopRefreshPrice = 20;
-    // The wishing well of gold (NSysWishingWell type 2): the price and gold of each wish of a day.
-    static readonly int[] WishCosts = { 0, 10, 20 };
-    static readonly int[] WishGold = { 1000, 1500, 2000 };
+    // The wishing well's type of wish that gives gold (NSysWishingWell Type).
+    const int GoldWish = 2;
+    // How long the VIP shop stays open once the VIP level opens it.
+    const int VipShopSecs = 24 * 3600;
 
     readonly HashSet<int> m_shopBought = new HashSet<int>();
     readonly Dictionary<int, int> m_wishes = new Dictionary<int, int>();
@@ -54,6 +80,14 @@ partial class GameServer
     int m_shopRefreshes;
     // The diamonds the player's VIP level counts (the VIP table's RMB column).
     int m_vipRmb;
+    // The player's arena, rebirth, god road and tower coins, which their shop pages take.
+    readonly Dictionary<CommonAwardType, int> m_coins = new Dictionary<CommonAwardType, int>
+    {
+        { CommonAwardType.CAT_COMPETITION, 500 },
+        { CommonAwardType.CAT_REINCARNATIONAWARD, 500 },
+        { CommonAwardType.CAT_SUPERROAD, 500 },
+        { CommonAwardType.CAT_PATA, 500 },
+    };
 
     partial void AddItemRpcs()
     {
@@ -61,9 +95,8 @@ partial class GameServer
         AddItem(81012, 4);
         AddItem(82002, 3);
         AddItem(84001, 1);
-        // An arena ticket and a VIP card.
+        // An arena ticket.
         AddItem(84007, 1);
-        AddItem(84008, 1);
         m_rpcs["UseConsumeItem"] = rpc => UseConsumeItem(UseConsumeItemRequest.ParseFrom(rpc.Message));
         m_rpcs["ComposeItem"] = rpc => ComposeItem(ComposeItemRequest.ParseFrom(rpc.Message));
         m_rpcs["SellGoldItem"] = rpc => SellGoldItem();
@@ -75,9 +108,43 @@ partial class GameServer
         m_rpcs["BuyGold"] = rpc => BuyGold();
         m_rpcs["SyncVipGiftPacks"] = rpc => SyncVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
         m_rpcs["BuyVipGiftPacks"] = rpc => BuyVipGiftPacks(BuyVipGiftPacksRequest.ParseFrom(rpc.Message));
+        m_rpcs["VipShopShow"] = rpc => VipShopShowResponse.CreateBuilder().SetEndSecs(VipShop().EndSecs).Build();
         m_rpcs["Lotto"] = rpc => Lotto(LottoRequest.ParseFrom(rpc.Message));
         m_rpcs["GetWishingWellInfo"] = rpc => GetWishingWellInfoResponse.CreateBuilder().AddRangeWishingWellInfo(Wishes()).Build();
         m_rpcs["UseWishingWell"] = rpc => UseWishingWell(UseWishingWellRequest.ParseFrom(rpc.Message));
+    }
+
+    /// <summary>
+    /// A test's own call: the player has paid the recharge that the VIP table's level takes.
+    /// </summary>
+    public void GiveVip(int level)
+    {
+        m_vipRmb = s_vipRows.Value.Vip(level).RMB;
+    }
+
+    // The player's coins of the shop pages.
+    void CoinsOf(PlayerInfo.Builder info)
+    {
+        info.CompetitionGold = m_coins[CommonAwardType.CAT_COMPETITION];
+        info.BecomeGold = m_coins[CommonAwardType.CAT_REINCARNATIONAWARD];
+        info.GodGold = m_coins[CommonAwardType.CAT_SUPERROAD];
+        info.DemonTowerGold = m_coins[CommonAwardType.CAT_PATA];
+    }
+
+    // The rows of a config table that no NData class reads (the config, the wishing well), as the
+    // game's NCSVHelper reads them.
+    static List<NCSVElement> Rows(string name)
+    {
+        return NCSVHelper.ReadTable(File.ReadAllText(Path.Combine(UnityEngine.Application.dataPath, "Resources/Text/" + name + ".bytes")));
+    }
+
+    // The VIP shop is open from the VIP level of the config's vip_shop_vipLv_limit, as the VIP
+    // privileges say.
+    SyncVipShop VipShop()
+    {
+        NCSVElement limit = Rows("config").Find(row => NCSVHelper.ReadOneTag<string>("Key", row, "") == "vip_shop_vipLv_limit");
+        bool open = Vip().VipLevel >= NCSVHelper.ReadOneTag<int>("Value", limit, 0);
+        return SyncVipShop.CreateBuilder().SetEndSecs(open ? VipShopSecs : 0).Build();
     }
 
     // The highest VIP level whose recharge the player's diamonds reach.
@@ -218,7 +285,7 @@ partial class GameServer
         int[] prices;
         if (ShopPrices.TryGetValue(request.PageType, out prices))
         {
-            CommonAwardType currency = request.PageType == (int)ShopPageType.VIP_SHOP ? CommonAwardType.CAT_MONEY : CommonAwardType.CAT_GOLD;
+            CommonAwardType currency = ShopCurrencies[request.PageType - 1];
             for (int i = 0; i < prices.Length; i += 2)
             {
                 ShopItems.Builder item = ShopItems.CreateBuilder().SetSysShopId(prices[i]).SetItemId(prices[i]);
@@ -232,10 +299,12 @@ partial class GameServer
         return response.Build();
     }
 
-    // A paid refresh renews the page's stock: what was bought there is on sale again.
+    // A paid refresh renews the page's stock: what was bought there is on sale again. The shop and
+    // VIP pages take diamonds for it, the others their coins.
     BuyToRefreshShopItemsResponse BuyToRefreshShopItems(BuyToRefreshShopItemsRequest request)
     {
-        Pay(0, ShopRefreshPrice);
+        CommonAwardType currency = ShopCurrencies[request.PageType - 1];
+        PayIn(currency == CommonAwardType.CAT_GOLD ? CommonAwardType.CAT_MONEY : currency, ShopRefreshPrice);
         m_shopRefreshes++;
         m_shopBought.RemoveWhere(offer => offer / 100 == request.PageType);
         ShowShopItemsRequest page = ShowShopItemsRequest.CreateBuilder().SetPageType(request.PageType).Build();
@@ -252,13 +321,30 @@ partial class GameServer
         {
             throw new Refused(NoItem);
         }
-        bool diamonds = request.PageType == (int)ShopPageType.VIP_SHOP;
-        Pay(diamonds ? 0 : prices[offer + 1], diamonds ? prices[offer + 1] : 0);
+        PayIn(ShopCurrencies[request.PageType - 1], prices[offer + 1]);
         m_shopBought.Add(request.PageType * 100 + request.SysShopId);
         CommonRewardRes.Builder reward = CommonRewardRes.CreateBuilder();
         reward.AddOwnedStuffInfo(AddItem(ShopPoolItems[request.SysShopId], 1));
         reward.PlayerInfo = Info();
         return BuyShopItemResponse.CreateBuilder().SetBuyShopItem(reward).Build();
+    }
+
+    // Takes the price in the currency: gold, diamonds or a shop page's coins.
+    void PayIn(CommonAwardType currency, int price)
+    {
+        int coins;
+        if (!m_coins.TryGetValue(currency, out coins))
+        {
+            Pay(currency == CommonAwardType.CAT_GOLD ? price : 0, currency == CommonAwardType.CAT_MONEY ? price : 0);
+        }
+        else if (coins < price)
+        {
+            throw new Refused(TooFew[currency]);
+        }
+        else
+        {
+            m_coins[currency] = coins - price;
+        }
     }
 
     // The day's n-th purchase costs the purchase table's n-th price.
@@ -270,18 +356,28 @@ partial class GameServer
         BuyGoldResponse.Builder response = BuyGoldResponse.CreateBuilder();
         response.AddBuyGold(com.norbelio.common.proto.server.BuyGold.CreateBuilder().SetGetGold(GoldPerBuy).SetComboNum(1).Build());
         response.PlayerInfo = Info();
-        response.SyncBuyGold = SyncBuyGold.DefaultInstance;
+        response.SyncBuyGold = GoldBuys();
         return response.Build();
     }
 
+    // The purchases of gold made today, which the login and each purchase tell the client.
+    SyncBuyGold GoldBuys()
+    {
+        return SyncBuyGold.CreateBuilder().SetDailyCurrentCount(m_goldBuys).Build();
+    }
+
     // One digit per VIP level from 1: 1 once its pack is bought. A pack of a level the player has
-    // reached costs the VIP table's price and gives its awards.
+    // reached costs the VIP table's price and gives its awards, once.
     BuyVipGiftPacksResponse BuyVipGiftPacks(BuyVipGiftPacksRequest request)
     {
         int index = request.VipRank - 1;
-        if (index < 0 || index >= m_giftPacks.Length || m_giftPacks[index] == '1')
+        if (index < 0 || index >= m_giftPacks.Length)
         {
             throw new Refused(NoItem);
+        }
+        if (m_giftPacks[index] == '1')
+        {
+            throw new Refused(GiftPackTaken);
         }
         if (request.VipRank > Vip().VipLevel)
         {
@@ -289,23 +385,15 @@ partial class GameServer
         }
         NSysVip pack = s_vipRows.Value.Vip(request.VipRank);
         Pay(0, pack.Buy_SoldRmb);
-        foreach (NRewardItemData award in pack.Awards)
-        {
-            if (award.AwardType == CommonAwardType.COMMONAWARD_TYPE_GOLD)
-            {
-                m_gold += award.AwardCount;
-            }
-            else if (award.AwardType == CommonAwardType.CommonAwardType_Item)
-            {
-                AddItem(award.AwardId, award.AwardCount);
-            }
-        }
+        GiveAwards(pack.Awards);
         m_giftPacks = m_giftPacks.Substring(0, index) + "1" + m_giftPacks.Substring(index + 1);
         return BuyVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
     }
 
-    // A draw gives exp potions and swords in turn, one a draw; gold draws cost gold, the others
-    // diamonds, the free ones nothing.
+    // A draw gives the awards of its pool's list (Lotto_Award_Notice) in turn, one a draw: an item
+    // to the bag, a hero as a new card, or, held already, as its soul stones (the item table's
+    // stone that composes it, as many as it takes); gold draws cost gold, the others diamonds, the
+    // free ones nothing.
     LottoResponse Lotto(LottoRequest request)
     {
         LottoRPCType type = request.LottoRPCType;
@@ -314,14 +402,30 @@ partial class GameServer
         LottoAwards pool = LottoPools()[type <= LottoRPCType.LottoGoldTen ? 0 : 1];
         int price = free ? 0 : (ten ? pool.TenPrice : pool.SinglePrice);
         Pay(pool.LottoType == LottoType.LottoGold ? price : 0, pool.LottoType == LottoType.LottoGold ? 0 : price);
+        ArrayList awards = s_lottoAwards.Value.GetShowLottoAwardsByType((int)pool.LottoType);
         LottoResponse.Builder response = LottoResponse.CreateBuilder();
         for (int i = 0; i < (ten ? 10 : 1); i++)
         {
-            int itemId = i % 2 == 0 ? 82001 : 80001;
-            response.AddLottoStuff(LevelDropItem.CreateBuilder().SetItemId(itemId).SetCount(1).Build());
-            AddItem(itemId, 1);
+            NRewardItemData award = (NRewardItemData)awards[i % awards.Count];
+            if (award.AwardType == CommonAwardType.CommonAwardType_Item)
+            {
+                response.AddLottoStuff(LevelDropItem.CreateBuilder().SetItemId(award.AwardId).SetCount(award.AwardCount).Build());
+                response.AddStuffInfo(AddItem(award.AwardId, award.AwardCount));
+                continue;
+            }
+            ShowNewCard.Builder shown = ShowNewCard.CreateBuilder().SetActorId(award.AwardId);
+            NSysItemInfo stone = s_itemRows.Value.ElementList.Find(row => row.ItemType == EItemType.EST_GhostStone && row.ComposeToOne() == award.AwardId);
+            if (!m_cards.Exists(card => card.ActorId == award.AwardId))
+            {
+                response.AddOwnedCardInfo(AddCard(award.AwardId, 1));
+            }
+            else if (stone != null)
+            {
+                response.AddStuffInfo(AddItem(stone.ID, stone.ChipReq));
+                shown.StoneValue = stone.ChipReq;
+            }
+            response.AddShowNewCard(shown.Build());
         }
-        response.AddRangeStuffInfo(m_items.FindAll(item => item.ItemId == 82001 || item.ItemId == 80001));
         response.PlayerInfo = Info();
         response.SecsToGoldFree = 3600;
         response.SecsToRmbFreeSecs = 3600;
@@ -338,20 +442,24 @@ partial class GameServer
         return wishes;
     }
 
-    // The day's next wish of gold: its price in diamonds, its gold.
+    // The day's next wish of gold: its price in diamonds (CostDiamon) and its gold (Count), as the
+    // wishing well's table has the wish of that number.
     UseWishingWellResponse UseWishingWell(UseWishingWellRequest request)
     {
         int made;
         m_wishes.TryGetValue((int)request.Type, out made);
-        if (request.Type != CommonAwardType.CAT_GOLD || made >= WishCosts.Length)
+        NCSVElement wish = Rows("NSysWishingWell").Find(row => NCSVHelper.ReadOneTag<int>("Type", row, 0) == GoldWish && NCSVHelper.ReadOneTag<int>("Times", row, 0) == made + 1);
+        if (request.Type != CommonAwardType.CAT_GOLD || wish == null)
         {
             throw new Refused(NoWish);
         }
-        Pay(0, WishCosts[made]);
-        m_gold += WishGold[made];
+        CurrencyOnceExchangeInfo figures = new CurrencyOnceExchangeInfo();
+        NCSVHelper.ReadColumns(figures, wish);
+        Pay(0, figures.CostDiamon);
+        m_gold += figures.Count;
         m_wishes[(int)request.Type] = made + 1;
         UseWishingWellResponse.Builder response = UseWishingWellResponse.CreateBuilder();
-        response.AddReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.CAT_GOLD).SetStuffItemCount(WishGold[made]).Build());
+        response.AddReward(CommonItem.CreateBuilder().SetAwardType(CommonAwardType.CAT_GOLD).SetStuffItemCount(figures.Count).Build());
         response.PlayerInfo = Info();
         return response.Build();
     }

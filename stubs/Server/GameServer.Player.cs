@@ -12,7 +12,6 @@ partial class GameServer
     const int CouragePurchase = 8;
     // A rename after the first name costs what NContainerLobby.OnChangePlayerName asks for.
     const int RenameCost = 100;
-    const int MaxHeart = 100;
     const int CourageDailyCount = 5;
 
     static readonly Lazy<NSysPurchaseList> s_purchases = new Lazy<NSysPurchaseList>(() => Table<NSysPurchaseList, SysPurchaseConfig>("SysPurchaseConfig"));
@@ -23,7 +22,7 @@ partial class GameServer
     // The player's exp counted from the start, as the player level table counts it: thirty short
     // of level 11, two won levels away.
     int m_exp = 12070;
-    int m_heart = MaxHeart;
+    int m_heart;
     int m_heartBuys;
     int m_courageBuys;
     // Level id -> plays bought today.
@@ -31,10 +30,18 @@ partial class GameServer
 
     partial void AddPlayerRpcs()
     {
+        // A new player's hearts fill its level's bar.
+        m_heart = MaxHeart;
         m_rpcs["BuyHeart"] = rpc => BuyHeart();
         m_rpcs["BuyCouragePoint"] = rpc => BuyCouragePoint();
         m_rpcs["BuyLevelPlayNum"] = rpc => BuyLevelPlayNum(BuyLevelPlayNumRequest.ParseFrom(rpc.Message));
         m_rpcs["UpdateNickName"] = rpc => UpdateNickName(UpdateNickNameRequest.ParseFrom(rpc.Message));
+    }
+
+    // The hearts a bar of the player's level holds, as the player level table has it.
+    int MaxHeart
+    {
+        get { return s_ranks.Value[m_level].heart_Max; }
     }
 
     SyncHeart Heart()

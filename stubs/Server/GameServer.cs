@@ -231,9 +231,10 @@ partial class GameServer
         lotto.AddRangeLottoAwards(LottoPools()).SetSecsToGoldFree(3600).SetSecsToRmbFreeSecs(3600);
         CommonUserDataResponse.Builder response = CommonUserDataResponse.CreateBuilder();
         response.ConfigInfos = SyncConfigResponse.CreateBuilder().SetSyncLottoTime(lotto).SetRegisterDays(RegisterDays()).SetPracticeParameter(Practice())
-            .SetVipInfo(Vip()).AddRangeBecomeDailyCount(BecomeCounts()).SetChapterStarAwardData(SyncChapterStarAwardData.CreateBuilder().AddRangeDatas(m_starBoxes))
+            .SetVipInfo(Vip()).SetSyncBuyGold(GoldBuys()).AddRangeBecomeDailyCount(BecomeCounts()).SetChapterStarAwardData(SyncChapterStarAwardData.CreateBuilder().AddRangeDatas(m_starBoxes))
             .SetSyncPoint(SyncPoint.CreateBuilder().SetIsNewMail(m_mails.Exists(mail => mail.IsRead == 0))).Build();
         response.TaskInfos = TaskStates();
+        response.SyncVipShop = VipShop();
         response.IsOpenChat = true;
         response.ChatRoomInfo = ChatRoom();
         response.StuffInfos = StuffInfoListResponse.CreateBuilder().AddRangeOwnedStuffInfo(m_items).Build();
@@ -300,6 +301,7 @@ partial class GameServer
         info.Rmb = m_rmb;
         info.CompetitionMaxRanking = m_arenaBest;
         GuildOf(info);
+        CoinsOf(info);
         return info.Build();
     }
 

@@ -28,9 +28,10 @@ public static class Program
     /// <summary>
     /// Starts serving on 127.0.0.1 at the port (0: any free one) on a background thread; the
     /// listener tells the port. With arenaPlayer, the player is one who has reached the online
-    /// arena (GameServer.ReachOnlineArena).
+    /// arena (GameServer.ReachOnlineArena); with vipLevel, one who has paid for that VIP level
+    /// (GameServer.GiveVip), as only a test's own call may pay.
     /// </summary>
-    public static TcpListener Listen(int port, bool arenaPlayer = false)
+    public static TcpListener Listen(int port, bool arenaPlayer = false, int vipLevel = 0)
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
@@ -40,6 +41,7 @@ public static class Program
         {
             server.ReachOnlineArena();
         }
+        server.GiveVip(vipLevel);
         Thread accept = new Thread(() =>
         {
             try

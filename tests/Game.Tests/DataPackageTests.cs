@@ -20,7 +20,7 @@ public class DataPackageTests
         FreshWorld.RunUntil(() => complete);
 
         List<StuffInfo> kept = (List<StuffInfo>)stuff.GetData();
-        Assert.Equal(new[] { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002, 81004, 84009, 84002, 81012, 82002, 84001, 84007, 84008 }, kept.ConvertAll(item => item.ItemId));
+        Assert.Equal(new[] { 80001, 82001, 80002, 80003, 80004, 80005, 80006, 81001, 83002, 81004, 84009, 84002, 81012, 82002, 84001, 84007 }, kept.ConvertAll(item => item.ItemId));
         Assert.Equal(10, stuff.ItemCount(82001));
         Assert.Equal(0, stuff.ItemCount(81011));
         Assert.Equal("Exp Potion", stuff.GetItemName(82001));

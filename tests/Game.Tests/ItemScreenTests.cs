@@ -87,6 +87,10 @@ public class ItemScreenTests
         FreshWorld.Click("UIAddExp/Table/Card0/Add");
         FreshWorld.RunUntil(() => Text("UIAddExp/Table/Card0/Level") == "LV.11" && Held(82001) == 9);
         Assert.Equal(9, ServerHeld(82001));
+        // A potion bought from there reaches the consumables behind it.
+        FreshWorld.Click("UIAddExp/Buy");
+        FreshWorld.Click("UIBuyExp/Buy");
+        FreshWorld.RunUntil(() => Text("UIConsumePackage/Selected/Info/Item/Count") == "10");
 
         // The ticket, after the arena's question: the arena has six fights left today, not five.
         Select("UIConsumePackage", 84007);
@@ -224,7 +228,18 @@ public class ItemScreenTests
         FreshWorld.Click("UIShop/Right");
         FreshWorld.RunUntil(() => Text("UIShop/Title") == "Arena Shop");
         Assert.Equal("x0", Text("UIShop/Ticket/Count"));
-        FreshWorld.Click("UIShop/Left");
+        // Each page lists its offers in its own coins: the arena's potion takes 20 arena coins.
+        int potions = Held(82001);
+        FreshWorld.RunUntil(() => Text("UIShop/Table/Row0/Item1/Price") == "20");
+        FreshWorld.Click("UIShop/Table/Row0/Item1");
+        FreshWorld.RunUntil(() => Held(82001) == potions + 1);
+        Assert.Equal(480, NGlobal.MGame.playerInfo.CompetitionGold);
+        foreach (string page in new[] { "Rebirth Shop", "God Road Shop", "Tower Shop" })
+        {
+            FreshWorld.Click("UIShop/Right");
+            FreshWorld.RunUntil(() => Text("UIShop/Title") == page && Text("UIShop/Table/Row0/Item1/Price") == "20");
+        }
+        FreshWorld.Click("UIShop/Right");
         FreshWorld.RunUntil(() => Text("UIShop/Title") == "Shop");
         Assert.Equal("x1", Text("UIShop/Ticket/Count"));
 
@@ -235,28 +250,28 @@ public class ItemScreenTests
     }
 
     [Fact]
-    public void AVipCardRaisesTheVipLevelAndAReachedLevelsGiftPackIsBought()
+    public void ANewPlayerHasNoVipAndAPaidLevelsGiftPackIsBoughtOnce()
     {
+        // A new player is VIP 0 and holds no VIP card: no VIP shop, and VIP 1's pack is refused.
         TcpListener server = FreshWorld.Lobby();
-        int gold = NGlobal.MGame.playerInfo.Gold;
-        int diamonds = NGlobal.MGame.playerInfo.Rmb;
-        int potions = Held(82001);
-        // A new player has no VIP level: VIP 1's pack is refused.
+        Assert.Equal(0, NGlobal.MGame.Vip.VipLevel);
+        Assert.Equal(0, Held(84008));
+        Assert.False(FreshWorld.Active("UILobbyMap/OpenUIVipShop"));
         FreshWorld.Click("UILobbyMap/OpenRecharge");
         FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/Price") == "50");
         FreshWorld.Click("UILuaVIPPanel/Vip/Gift/Buy");
         FreshWorld.RunUntil(() => ErrorBox().Active);
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(80524), ErrorBox().contentLabel.text);
-        FreshWorld.Click("UIMessageBox/Center");
+        server.Stop();
 
-        // The VIP card counts a hundred diamonds: VIP 2.
-        FreshWorld.Click("UILobbyMenu/ConsumePackage");
-        Select("UIConsumePackage", 84008);
-        FreshWorld.Click("UIConsumePackage/Use");
-        FreshWorld.RunUntil(() => NGlobal.MGame.Vip.VipLevel == 2);
-        FreshWorld.RunUntil(() => Text("UILobbyPlayer/Vip") == "2");
+        // A player who has paid for VIP 2 (the test's own call).
+        server = Program.Listen(0, vipLevel: 2);
+        FreshWorld.LogIn(server);
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+        Assert.Equal("2", Text("UILobbyPlayer/Vip"));
 
-        // VIP 1's page: the privileges of each level, VIP 1's pack for 50 diamonds.
+        // VIP 1's page: the privileges of each level, VIP 1's pack for 50 diamonds, bought once.
         FreshWorld.Click("UILobbyMap/OpenRecharge");
         FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/Price") == "50");
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(601), Text("UILuaVIPPanel/Vip/Privileges/Page0/Text"));
@@ -268,7 +283,10 @@ public class ItemScreenTests
         FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/State") == "Bought");
         Assert.Equal(diamonds - 50, NGlobal.MGame.playerInfo.Rmb);
         Assert.Equal(gold + 1000, NGlobal.MGame.playerInfo.Gold);
-        Assert.Equal(potions + 5, ServerHeld(82001));
+        FreshWorld.Click("UILuaVIPPanel/Vip/Gift/Buy");
+        FreshWorld.RunUntil(() => ErrorBox().Active);
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(97302), ErrorBox().contentLabel.text);
+        FreshWorld.Click("UIMessageBox/Center");
 
         // VIP 2's pack costs 1000 diamonds: too few are left.
         FreshWorld.Click("UILuaVIPPanel/Vip/Right");
@@ -277,6 +295,22 @@ public class ItemScreenTests
         FreshWorld.RunUntil(() => ErrorBox().Active);
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(2013), ErrorBox().contentLabel.text);
         Assert.Equal("Not bought yet", Text("UILuaVIPPanel/Vip/Gift/State"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void TheVipShopShowsFromTheVipLevelThatOpensItAndSellsForDiamonds()
+    {
+        TcpListener server = Program.Listen(0, vipLevel: 1);
+        FreshWorld.LogIn(server);
+        int diamonds = NGlobal.MGame.playerInfo.Rmb;
+        int potions = Held(82001);
+        FreshWorld.Click("UILobbyMap/OpenUIVipShop");
+        FreshWorld.RunUntil(() => Text("UIShop/Title") == "VIP Shop" && Text("UIShop/Table/Row0/Item0/Price") == "30");
+        Assert.Equal("Exp Potion", Text("UIShop/Table/Row0/Item0/Name"));
+        FreshWorld.Click("UIShop/Table/Row0/Item0");
+        FreshWorld.RunUntil(() => Held(82001) == potions + 1);
+        Assert.Equal(diamonds - 30, NGlobal.MGame.playerInfo.Rmb);
         server.Stop();
     }
 
@@ -299,33 +333,32 @@ public class ItemScreenTests
         Assert.Equal(gold + 10000, NGlobal.MGame.playerInfo.Gold);
         Assert.Equal(diamonds - 150, NGlobal.MGame.playerInfo.Rmb);
         Assert.Equal("100", Text("UIRMBChangeGold/Table/Row1/Cost/Count"));
+
+        // After a new login the day's third is asked and taken at the third price.
+        FreshWorld.LogIn(server);
+        FreshWorld.Click("UILobbyPlayer/OnBuyGold_Btn");
+        FreshWorld.Click("UIRMBChangeGold/Buy");
+        FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 15000);
+        int third = NGlobal.MGame.SysPurchaseCost(2, 3);
+        Assert.Equal(diamonds - 150 - third, NGlobal.MGame.playerInfo.Rmb);
+        FreshWorld.RunUntil(() => Text("UIRMBChangeGold/Table/Row0/Cost/Count") == third.ToString());
         server.Stop();
     }
 
     [Fact]
-    public void LottoDrawsShowTheirAwardsAndTakeTheirPrice()
+    public void AGoldDrawGivesTheGoldPoolsHeroForGold()
     {
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
         FreshWorld.Click("UILobbyMap/OpenLottoGame");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILottoGame/Page/Price") && Text("UILottoGame/Page/Price") == "x1000");
         Assert.Equal("x9000", Text("UILottoGame/Page/TenPrice"));
+        Assert.Equal("Gold Draw", Text("UILottoGame/Page/Title"));
 
-        int potions = Held(82001);
+        // The gold pool's list (Lotto_Award_Notice type 1) is the mage.
         FreshWorld.Click("UILottoGame/Single");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") == 82001);
+        FreshWorld.RunUntil(() => Text("UIGetNewActor/Name") == "Mage");
         Assert.Equal(gold - 1000, NGlobal.MGame.playerInfo.Gold);
-        Assert.Equal(potions + 1, Held(82001));
-
-        FreshWorld.Click("UIGetLottoAwards/Over/Back");
-        FreshWorld.Click("UILottoGame/Ten");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over"));
-        for (int i = 0; i < 10; i++)
-        {
-            Assert.True(Award("Ten/Award" + i) == 82001 || Award("Ten/Award" + i) == 80001);
-        }
-        Assert.Equal(gold - 10000, NGlobal.MGame.playerInfo.Gold);
-        Assert.Equal(potions + 6, Held(82001));
         server.Stop();
     }
 
@@ -339,7 +372,9 @@ public class ItemScreenTests
         FreshWorld.Click("UILottoGame/Right");
         FreshWorld.RunUntil(() => Text("UILottoGame/Page/Price") == "x100");
         Assert.False(FreshWorld.Active("UILottoGame/Right"));
+        Assert.Equal("Diamond Draw - first ten-draw", Text("UILottoGame/Page/Title"));
 
+        // The pool's list (Lotto_Award_Notice type 2) starts with the potion.
         int potions = Held(82001);
         FreshWorld.Click("UILottoGame/Single");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") == 82001);

@@ -28,7 +28,7 @@ public class LevelScreenTests : IDisposable
 
         // Orc Camp's row: 6 hearts, 120 gold, 25 exp, a shield (80002); it has one wave.
         StartLevel(110102);
-        Assert.Equal(94, NGlobal.MGame.syncHeart.Heart);
+        Assert.Equal(64, NGlobal.MGame.syncHeart.Heart);
         FreshWorld.RunUntil(() => Label("UIDropReward/PhaseLabel") == "Chapter 1-Orc Camp - Wave 1/1");
         FreshWorld.Click("UIPlayerControl/Auto");
         FinishBattle("UIWin");
@@ -94,7 +94,7 @@ public class LevelScreenTests : IDisposable
         Assert.Equal(1, NGlobal.MGame.LevelDataByLevelId(110102).DailyCount);
         Assert.Equal(gold + 120, NGlobal.MGame.playerInfo.Gold);
         Assert.Equal(shields + 1, NGlobal.MGame.StuffInfoPackage.ItemCount(80002));
-        Assert.Equal(94, NGlobal.MGame.syncHeart.Heart);
+        Assert.Equal(64, NGlobal.MGame.syncHeart.Heart);
     }
 
     /// <summary>

@@ -5,15 +5,17 @@ using Xunit;
 
 public class LobbyScreenTests
 {
-    // The server's player starts with 500 diamonds.
+    // The server's player starts with 500 diamonds, and the hearts of a level 10 player's bar
+    // (NPlayerRankInfos); this one has paid for VIP 2 (the test's own call), which buys hearts.
     [Fact]
     public void PlayerBarBuysAHeartBarWithDiamondsAndShowsTheNewFigures()
     {
-        TcpListener server = FreshWorld.Lobby();
+        TcpListener server = Program.Listen(0, vipLevel: 2);
+        FreshWorld.LogIn(server);
         Assert.Equal("player", Text("UILobbyPlayer/Name"));
         Assert.Equal("10", Text("UILobbyPlayer/Level"));
         Assert.Equal("500", Text("UILobbyPlayer/Rmb"));
-        Assert.Equal("100/100", Text("UILobbyPlayer/Heart"));
+        Assert.Equal("70/70", Text("UILobbyPlayer/Heart"));
 
         // The first heart bar of the day costs 10 (SysPurchaseConfig, type 1, count 0).
         FreshWorld.Click("UILobbyPlayer/OnBuyHeart_Btn");
@@ -21,7 +23,7 @@ public class LobbyScreenTests
         FreshWorld.Click("UIMessageBox/Enter");
 
         FreshWorld.RunUntil(() => Text("UILobbyPlayer/Rmb") == "490");
-        Assert.Equal("200/100", Text("UILobbyPlayer/Heart"));
+        Assert.Equal("140/70", Text("UILobbyPlayer/Heart"));
         Assert.Equal(1, NGlobal.MGame.syncHeart.DailyCurrentCount);
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(2134), Text("UITips/Text"));
         server.Stop();
@@ -97,12 +99,9 @@ public class LobbyScreenTests
     [Fact]
     public void IconPictureAndFrameArePickedInTheIconViewAndTheServerKeepsThem()
     {
-        TcpListener server = FreshWorld.Lobby();
-        // The new player's frame is the default one; the VIP card opens the VIP frame.
-        FreshWorld.Click("UILobbyMenu/ConsumePackage");
-        ItemScreenTests.Select("UIConsumePackage", 84008);
-        FreshWorld.Click("UIConsumePackage/Use");
-        FreshWorld.RunUntil(() => NGlobal.MGame.Vip.VipLevel > 0);
+        // A player who has paid for VIP 1 (the test's own call), which opens the VIP frame.
+        TcpListener server = Program.Listen(0, vipLevel: 1);
+        FreshWorld.LogIn(server);
         FreshWorld.Click("UILobbyPlayer/Head");
         FreshWorld.Click("UIPlayerInfoPanel/ChangeIcon");
         // The archer's picture, the second hero's; the frame sends it.
@@ -143,9 +142,19 @@ public class LobbyScreenTests
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(534), Text("UIPlayerSetting/HeartPush/State"));
         Assert.Equal(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JPUSH_HEART_RECOVER);
 
+        // With the music off, the next login's lobby loads and plays none.
+        FreshWorld.Click("UIPlayerSetting/Music");
+        Assert.Equal(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushBackGroundMusic);
+        FreshWorld.LogIn(server);
+        Assert.Null(NContainerLobby.Instance.musicSource.clip);
+
         // Back on, as the other tests expect the player's settings.
+        FreshWorld.Click("UILobbyMenu/Setting");
+        HeadlessPlayer.RunFrame();
+        FreshWorld.Click("UIPlayerSetting/Music");
         FreshWorld.Click("UIPlayerSetting/Sound");
         FreshWorld.Click("UIPlayerSetting/HeartPush");
+        Assert.NotEqual(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushBackGroundMusic);
         Assert.NotEqual(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushSound);
         Assert.NotEqual(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JPUSH_HEART_RECOVER);
         server.Stop();
@@ -227,6 +236,10 @@ public class LobbyScreenTests
         FreshWorld.RunUntil(() => Text("UIPlayerLevelUp/Level") == "11");
         Assert.Equal("11", Text("UILobbyPlayer/Level"));
         Assert.Equal(12110, NGlobal.MGame.playerInfo.Exp);
+        // Level 11's bar of hearts, and not the top level, as the player level table and the
+        // config (playerMaxLevel) have them.
+        Assert.EndsWith("/71", Text("UILobbyPlayer/Heart"));
+        Assert.False(NGlobal.MGame.GamePackage.PlayerInfoFullLevel);
         server.Stop();
     }
 

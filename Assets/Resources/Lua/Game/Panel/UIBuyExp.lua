@@ -1,6 +1,7 @@
 -- Buys experience potions (the experience view's Buy): how many the player has of the potion that
--- the config table names for this screen (buyExpItemId), and Buy gets one more. Back shows the
--- experience view again with the potions held now.
+-- the config table names for this screen (buyExpItemId), and Buy gets one more, which reaches the
+-- open views as the other item answers do. Back shows the experience view again with the potions
+-- held now.
 UIBuyExp = {}
 
 local function ItemId()
@@ -14,6 +15,8 @@ function UIBuyExp.Awake(self)
     end)
     OnCardButton(self, "Buy", function()
         NToLuaInterface.RequestBuyItem(ItemId(), 1, function()
+            NForestRoot.Broadcast("_stuffUpdate", nil)
+            NForestRoot.Broadcast("_playerInfoUpdate", nil)
             UIBuyExp.OpenPanel(self)
         end)
     end)
