@@ -88,6 +88,8 @@ public class NPracticeState : NPVEState
         {
             NRequest.PracticeLevelEnd(eBR, sMD5, iBossHPRatio, iBossHPCount, (LevelEndData pData) =>
             {
+                // A trial played takes one of its tries of the day, as a sweep does.
+                NGlobal.MGame.PracticeModifyCount(1);
                 ExitLevel(pData);
             });
         });

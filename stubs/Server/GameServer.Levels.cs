@@ -12,10 +12,14 @@ partial class GameServer
     // 160101 trial), as the levels of NMapInfos are numbered. What a level costs and gives is its
     // row's: heartReq, Gold, Exp (the player's and each hero's) and dropInfo.
     // Text keys of the refusals: a sweep of a level not won with three stars, a reward not to be
-    // taken (the game's own "This reward cannot be taken."), too few hearts (the game's own).
+    // taken (the game's own "This reward cannot be taken."), too few hearts (the game's own), a
+    // trial with no try left today (the game's own "No tries left today.").
     const int NotThreeStars = 97500;
     const int NoReward = 203;
     const int NoHearts = 2131;
+    const int NoTries = 423;
+    // A trial's tries a day.
+    const int PracticeTries = 3;
     // The purchase table's type of a bought become try.
     const int BecomePurchase = 10;
 
@@ -49,8 +53,7 @@ partial class GameServer
             .SetSyncHeart(TakeHearts(BecomeStartRequest.ParseFrom(rpc.Message).SysLevelId, 1)).AddRangeOwnedCardInfo(TeamCards()).Build();
         m_rpcs["BecomeEnd"] = rpc => BecomeEnd(BecomeEndRequest.ParseFrom(rpc.Message));
         m_rpcs["BuyBecomePlayNum"] = rpc => BuyBecomePlayNum(BuyBecomePlayNumRequest.ParseFrom(rpc.Message).BecomeId);
-        m_rpcs["PracticeLevelStart"] = rpc => PracticeLevelStartResponse.CreateBuilder().SetLevelStartResponse(LevelStartResponse.CreateBuilder()
-            .SetSyncHeart(TakeHearts(PracticeLevelStartRequest.ParseFrom(rpc.Message).SysLevelId, 1)).AddRangeOwnedCardInfo(TeamCards())).Build();
+        m_rpcs["PracticeLevelStart"] = rpc => PracticeLevelStart(PracticeLevelStartRequest.ParseFrom(rpc.Message).SysLevelId);
         m_rpcs["PracticeLevelEnd"] = rpc => PracticeLevelEnd(PracticeLevelEndRequest.ParseFrom(rpc.Message));
         m_rpcs["CeremonyGetReward"] = rpc => CeremonyGetReward(CeremonyGetRewardRequest.ParseFrom(rpc.Message).SysCeremonyId);
     }
@@ -80,8 +83,8 @@ partial class GameServer
     // Every trial is open today, with three tries each, less those played.
     PracticeParameter Practice()
     {
-        return PracticeParameter.CreateBuilder().SetPhysicOpen(true).SetPhysicMaxCount(3).SetMagicOpen(true).SetMagicMaxCount(3)
-            .SetGoldOpen(true).SetGoldMaxCount(3).SetExpOpen(true).SetExpMaxCount(3).SetPhysicCount(m_practiceCounts[1])
+        return PracticeParameter.CreateBuilder().SetPhysicOpen(true).SetPhysicMaxCount(PracticeTries).SetMagicOpen(true).SetMagicMaxCount(PracticeTries)
+            .SetGoldOpen(true).SetGoldMaxCount(PracticeTries).SetExpOpen(true).SetExpMaxCount(PracticeTries).SetPhysicCount(m_practiceCounts[1])
             .SetMagicCount(m_practiceCounts[2]).SetGoldCount(m_practiceCounts[3]).SetExpCount(m_practiceCounts[4]).Build();
     }
 
@@ -204,6 +207,17 @@ partial class GameServer
         BecomeDailyCount count = BecomeCount(request.SysBecomeID);
         m_becomeCounts[count.BecomeId] = count.ToBuilder().SetBecomeDailyCount_(count.BecomeDailyCount_ + 1).Build();
         return BecomeEndResponse.CreateBuilder().SetLevelEndResponse(end).SetBecomeDailyCount(m_becomeCounts[count.BecomeId]).Build();
+    }
+
+    // A trial with a try left today starts, for its row's hearts.
+    PracticeLevelStartResponse PracticeLevelStart(int levelId)
+    {
+        if (m_practiceCounts[s_maps.Value[levelId].chapter] >= PracticeTries)
+        {
+            throw new Refused(NoTries);
+        }
+        return PracticeLevelStartResponse.CreateBuilder().SetLevelStartResponse(LevelStartResponse.CreateBuilder()
+            .SetSyncHeart(TakeHearts(levelId, 1)).AddRangeOwnedCardInfo(TeamCards())).Build();
     }
 
     PracticeLevelEndResponse PracticeLevelEnd(PracticeLevelEndRequest request)

@@ -247,22 +247,31 @@ public class LevelScreenTests : IDisposable
     }
 
     /// <summary>
-    /// A trial played uses one of its tries at the server: the next login shows two left.
+    /// Each trial played (given up) takes one of its three tries, on its screens at once; with
+    /// none left the difficulty is shut, and the server refuses the start that it no longer sends.
     /// </summary>
     [Fact]
-    public void ATrialPlayedUsesATryThatTheServerKeeps()
+    public void ATrialsTriesGoDownAsItIsPlayedAndOneWithNoneLeftIsRefused()
     {
         m_server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMap/OpenTrial");
+        for (int i = 0; i < 3; i++)
+        {
+            FreshWorld.Click("UITrial/Physic");
+            Assert.Equal(string.Format("{0}/3", 3 - i), Label("UIDifficultySelect/Labels/CountNum"));
+            FreshWorld.Click("UIDifficultySelect/Levels/Level0");
+            FreshWorld.Click("UILevelInfo/Start");
+            GiveUp();
+            FreshWorld.Click("UIProfit/Close");
+            FreshWorld.RunUntil(() => Label("UITrial/Physic/Explain") == string.Format("[603d30]Tries today:  {0}/3", 2 - i));
+        }
         FreshWorld.Click("UITrial/Physic");
         FreshWorld.Click("UIDifficultySelect/Levels/Level0");
-        FreshWorld.Click("UILevelInfo/Start");
-        GiveUp();
+        Assert.Equal("No tries left today.", Label("UITips/Text"));
 
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(m_server));
-        FreshWorld.LogInAsGuest();
-        FreshWorld.Click("UILobbyMap/OpenTrial");
-        FreshWorld.RunUntil(() => Label("UITrial/Physic/Explain") == "[603d30]Tries today:  2/3");
+        NRequest.PracticeLevelStart("1;2;3;", 0, PlayerTeamIndex.Dungeon);
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal("No tries left today.", Label("UIMessageBox/Content"));
     }
 
     [Fact]
