@@ -216,6 +216,7 @@ public class NUIAnylizeData : NViewBase {
         for (int iIndex = 0; iIndex < pActorIcons.Length; ++iIndex) {
             if (pDataList.Count > iIndex) {
                 pActorIcons[iIndex].SetActorInfo(pDataList[iIndex].ID.ToString(), pDataList[iIndex].Quality, pDataList[iIndex].Star, pDataList[iIndex].Level);
+                pActorIcons[iIndex].SetHeroName(pDataList[iIndex].ID);
                 pActorIcons[iIndex].gameObject.SetActive(true);
             } else {
                 pActorIcons[iIndex].gameObject.SetActive(false);

@@ -342,6 +342,7 @@ public class NUIPanelProfit : NViewBase
 		TreeRoot.Push("_expShow",null);
 		PlayerInfo item = NGlobal.MGame.playerInfo;
 		playerLevel.text = string.Format("{0}",item.Level);
+		playerExpLabel.text = string.Format("EXP +{0}", tempData.accountExpAdd);
 		
 		//人员隐藏
 		for(int i = 0 ; i < actorIcons.Length ; ++i)
@@ -485,6 +486,7 @@ public class NUIPanelProfit : NViewBase
 			NHeroInfo actor = NGlobal.HeroInfoList[item.ActorId];
 			
 			actorIcons[i].SetActorInfo(actor.UIIcon , item.Quality , item.Star , item.Level);
+			actorIcons[i].SetHeroName(item.ActorId);
 			// Exp bars animate only on an offline win outside PvP and extra boss levels. The score
 			// bonus level animates them even on a loss, and its icons are never grayed.
 			if(endData.result && levelType != LevelType.LEVEL_PVP && !endData.online && levelType != LevelType.LEVEL_EXTRA_BOSS)

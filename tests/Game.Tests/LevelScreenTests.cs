@@ -32,14 +32,17 @@ public class LevelScreenTests : IDisposable
         FreshWorld.RunUntil(() => Label("UIDropReward/PhaseLabel") == "Chapter 1-Orc Camp - Wave 1/1");
         FreshWorld.Click("UIPlayerControl/Auto");
         FinishBattle("UIWin");
+        Assert.Equal("Knight", Label("UIAnylizeData/Middle/Icon0/Name"));
         FreshWorld.Click("UIAnylizeData/Back2Lobby");
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
 
-        // The panel counts up the gold won, shows the team with its exp and the box of the drop;
-        // the arena's side and the nightmare's reward stay hidden.
+        // The panel counts up the gold won, shows the team with its names and exp, the player's exp
+        // and the box of the drop; the arena's side and the nightmare's reward stay hidden.
         Assert.True(NContainerLobby.Instance.ProfitWin());
         FreshWorld.RunUntil(() => Label("UIProfit/Reward/Gold/Number") == "120");
         Assert.Equal("EXP +25", Label("UIProfit/Exp/Label0"));
+        Assert.Equal("EXP +25", Label("UIProfit/Exp/PlayerExp"));
+        Assert.Equal("Archer", Label("UIProfit/Exp/Actor1/Name"));
         Assert.True(FreshWorld.Active("UIProfit/Exp/Actor2"));
         Assert.Equal(80002, GameObject.Find("UIProfit/Reward/Stuffs/ProfitStuff0").GetComponent<NUIProfitStuff>().m_stuff.Id);
         Assert.False(FreshWorld.Active("UIProfit/Reward/Stuffs/ProfitStuff1"));
