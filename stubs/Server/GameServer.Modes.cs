@@ -21,10 +21,12 @@ partial class GameServer
     const int ArenaNoRival = 7608;
     const int ArenaNoAward = 7609;
     const int MpvpNoRoom = 7610;
+    const int JunglingNoTeam = 7611;
 
-    // The demon tower: the layer to climb (1 for a player who has cleared none), the best layer
-    // cleared, and the layer the player's last climb reached (the client's LastDemonTowerLayer),
-    // up to which the skip clears the tower at once.
+    // The demon tower: the layer to climb (1 for a player who has cleared none today), the best
+    // layer cleared, and the layer the player's last climb reached (the client's
+    // LastDemonTowerLayer; 2 on an earlier day, and higher once a climb passes it), up to which the
+    // skip clears the tower at once.
     int m_towerLayer = 1;
     int m_towerPoint;
     int m_towerLast = 2;
@@ -77,7 +79,8 @@ partial class GameServer
     readonly List<int> m_mpvpPicks = new List<int>();
     // The co-op room the player makes: the stand-in's player comes in at once and is in the game
     // with the player; its heroes stay out of the owner's team, which plays the room's level. The
-    // rooms open: the stand-in's player's own, on the become level, and the player's once made.
+    // rooms open: the stand-in's player's own, on the become level, whose game the player plays
+    // with its own team once in, and the player's once made.
     const long MpveMateId = RivalId + 40;
     const int MpveLevelId = 150101;
     readonly List<RoomGameInfo> m_rooms = new List<RoomGameInfo>();
@@ -176,7 +179,7 @@ partial class GameServer
         m_rpcs["DismissMPVPRoom"] = rpc => { m_mpvpRoom = null; return null; };
         m_rpcs["RoomGameList"] = rpc => RoomGameListResponse.CreateBuilder().AddRangeRoomGameInfo(m_rooms).Build();
         m_rpcs["CreateRoom"] = rpc => CreateRoom(rpc, CreateRoomRequest.ParseFrom(rpc.Message).LevelId);
-        m_rpcs["EnterRoom"] = rpc => EnterRoom(EnterRoomRequest.ParseFrom(rpc.Message).RoomId);
+        m_rpcs["EnterRoom"] = rpc => EnterRoom(rpc, EnterRoomRequest.ParseFrom(rpc.Message).RoomId);
         m_rpcs["DismissRoom"] = rpc => { CloseRoom(); return null; };
         m_rpcs["StartRoomGame"] = rpc => StartRoomGameResponse.CreateBuilder().SetStartRoomGamePush(RoomStart()).Build();
         m_rpcs["MPVELevelStart"] = rpc => MPVELevelStartResponse.CreateBuilder()
@@ -194,12 +197,14 @@ partial class GameServer
         return SyncDemonTowerResponse.CreateBuilder().SetLayer(m_towerLayer).SetDemonPoint(m_towerPoint).Build();
     }
 
-    // A cleared layer is the player's best and the next one is the one to climb.
+    // A cleared layer is the player's best and the next one is the one to climb; past the last
+    // climb's layer, it is the layer the climb has reached.
     DemonTowerEndResponse DemonTowerEnd(DemonTowerEndRequest request)
     {
         if (request.LevelClear)
         {
             m_towerPoint = m_towerLayer;
+            m_towerLast = Math.Max(m_towerLast, m_towerPoint);
             m_towerLayer++;
         }
         return DemonTowerEndResponse.CreateBuilder().AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_DemonTower)).SetPlayerInfo(Info()).SetRes(Tower()).Build();
@@ -388,11 +393,16 @@ partial class GameServer
         return null;
     }
 
+    // A team goes out jungling; the client sends it only with its four places filled (else empty).
     StartJunglingResponse StartJungling()
     {
         if (m_junglingStatus == JunglingStatus.JUNGLING)
         {
             throw new Refused(JunglingOut);
+        }
+        if (TeamCards(TeamIds(JunglingTeamId)).Count == 0)
+        {
+            throw new Refused(JunglingNoTeam);
         }
         m_junglingStart = Now();
         m_junglingEnd = m_junglingStart + JunglingSeconds;
@@ -623,17 +633,18 @@ partial class GameServer
         m_rooms.RemoveAll(room => room.Owner.UserId == m_userId);
     }
 
-    // The player enters another's open room: its owner first, then the player with its co-op team.
-    EnterRoomResponse EnterRoom(string roomId)
+    // The player enters another's open room with its co-op team set: its owner first, then the
+    // player. The stand-in's owner starts the room's game at once, as its start push tells a guest.
+    EnterRoomResponse EnterRoom(Rpc rpc, string roomId)
     {
         RoomGameInfo room = m_rooms.Find(open => open.RoomId == roomId && open.Owner.UserId != m_userId);
         if (room == null)
         {
             throw new Refused(MpvpNoRoom);
         }
-        RoomUserInfoPush users = RoomUserInfoPush.CreateBuilder().AddRoomUserInfo(MpveMate())
-            .AddRoomUserInfo(RoomUser(m_userId, ModeTeam(PlayerTeamIndex.RandomMPVE_PT))).Build();
-        return EnterRoomResponse.CreateBuilder().SetRoomUserInfoPush(users).Build();
+        RoomUserInfo[] users = { MpveMate(), RoomUser(m_userId, ModeTeam(PlayerTeamIndex.RandomMPVE_PT)) };
+        rpc.Push("#StartRoomGamePush", StartRoomGamePush.CreateBuilder().AddRangeRoomUserInfo(users).Build());
+        return EnterRoomResponse.CreateBuilder().SetRoomUserInfoPush(RoomUserInfoPush.CreateBuilder().AddRangeRoomUserInfo(users)).Build();
     }
 
     // The start is told to the owner by its answer; the room's push goes to the others.
@@ -667,7 +678,8 @@ partial class GameServer
         return null;
     }
 
-    // A won co-op level gives the owner the level's gold (its NMapInfos row); the room's game is over.
+    // A won co-op level gives the player (owner or guest) the level's gold (its NMapInfos row); the
+    // room's game is over.
     MPVELevelEndResponse MPVELevelEnd(MPVELevelEndRequest request)
     {
         CloseRoom();

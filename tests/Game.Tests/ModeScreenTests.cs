@@ -47,6 +47,10 @@ public class ModeScreenTests : IDisposable
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7601), Label("UIMessageBox/Content"));
     }
 
+    /// <summary>
+    /// The skip clears the layers up to the last climb's (2, an earlier day's); the climb goes on
+    /// past it, and the next login offers the layer it reached, with nothing left to skip.
+    /// </summary>
     [Fact]
     public void DemonTowerSkipClearsTheLayersUpToTheLastClimbsOnce()
     {
@@ -59,9 +63,15 @@ public class ModeScreenTests : IDisposable
         FreshWorld.RunUntil(() => Top("UILuaPata"));
         Assert.Equal("2", Label("UILuaPata/History"));
         Assert.Equal(3, NGlobal.MGame.PataPackage.curLayer);
+        FreshWorld.Click("UILuaPata/Fight");
+        PlayTeam("UILuaPata");
+        Assert.Equal("3", Label("UILuaPata/History"));
 
-        // The server climbs on from there: nothing is left to skip.
+        FreshWorld.LogIn(m_server);
+        Open("UILobbyMap/OpenPataPanel", "UILuaPata");
         Open("UILuaPata/Skip", "UISkipLayerDemonTower");
+        Assert.Equal("4", Label("UISkipLayerDemonTower/From"));
+        Assert.Equal("3", Label("UISkipLayerDemonTower/To"));
         FreshWorld.Click("UISkipLayerDemonTower/Skip");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7602), Label("UIMessageBox/Content"));
@@ -148,20 +158,34 @@ public class ModeScreenTests : IDisposable
         Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
     }
 
+    /// <summary>
+    /// A player with four heroes: the jungling's team, one short after its first hero is taken
+    /// out, shows its power back on the jungling and is refused; whole again, it goes out and
+    /// brings its gold back.
+    /// </summary>
     [Fact]
     public void JunglingTeamGoesOutAndBringsItsGoldBack()
     {
+        TcpListener server = FreshWorld.Lobby(arenaPlayer: true);
         Open("UILobbyMap/OpenAutoJungling", "UILuaAutoJungling");
         Assert.Equal(Text("jungling_ready"), Label("UILuaAutoJungling/State"));
+        Assert.Equal("880", Label("UILuaAutoJungling/Power"));
         Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
         Assert.Equal("Knight", Label("UIJunglingSelectActor/Hero1/Name"));
         Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
         FreshWorld.Click("UIJunglingSelectActor/Hero1");
         Assert.Equal(Text("jungling_hero_out"), Label("UIJunglingSelectActor/Hero1/In"));
-        FreshWorld.Click("UIJunglingSelectActor/Hero1");
-        Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
-        FreshWorld.Click("UIJunglingSelectActor/Confirm");
+        Open("UIJunglingSelectActor/Confirm", "UILuaAutoJungling");
+        Assert.Equal("640", Label("UILuaAutoJungling/Power"));
+        FreshWorld.Click("UILuaAutoJungling/Start");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
+        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7611), Label("UIMessageBox/Content"));
+        FreshWorld.Click("UIMessageBox/Center");
 
+        Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
+        FreshWorld.Click("UIJunglingSelectActor/Hero1");
+        Open("UIJunglingSelectActor/Confirm", "UILuaAutoJungling");
+        Assert.Equal("880", Label("UILuaAutoJungling/Power"));
         FreshWorld.Click("UILuaAutoJungling/Start");
         FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_out"));
         // The stand-in's jungling takes a second.
@@ -172,6 +196,7 @@ public class ModeScreenTests : IDisposable
         Assert.Equal(50100, NGlobal.MGame.playerInfo.Gold);
         FreshWorld.Click("UILuaCommonReward/Ok");
         FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_free"));
+        server.Stop();
     }
 
     [Fact]
@@ -272,8 +297,8 @@ public class ModeScreenTests : IDisposable
     /// <summary>
     /// A co-op room made on the become map: its level's info starts the team as the room's owner
     /// (online, the info asks for the co-op team), the team of
-    /// two makes the room, the stand-in's player comes in, the owner starts and the room's level
-    /// is played; the result leads back to the online menu.
+    /// two makes the room, the stand-in's player comes in; left and made again, the owner starts
+    /// and the room's level is played; the result leads back to the online menu.
     /// </summary>
     [Fact]
     public void CoOpRoomIsMadeTheStandInComesInAndItsLevelIsPlayed()
@@ -292,6 +317,13 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UISelectActor/Slot2");
         FreshWorld.Click("UISelectActor/Go");
 
+        FreshWorld.RunUntil(() => Top("UIOnLineTeam") && Label("UIOnLineTeam/Members") == "2");
+        // Leave dismisses the room: back on the team, the player is in no room; its Go makes
+        // another.
+        FreshWorld.Click("UIOnLineTeam/Leave");
+        FreshWorld.RunUntil(() => Top("UISelectActor"));
+        Assert.Equal("", NGlobal.MGame.RoomID);
+        FreshWorld.Click("UISelectActor/Go");
         FreshWorld.RunUntil(() => Top("UIOnLineTeam") && Label("UIOnLineTeam/Members") == "2");
         NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UIOnLineTeam/Start");
@@ -376,10 +408,11 @@ public class ModeScreenTests : IDisposable
 
     /// <summary>
     /// The stand-in's player's room is listed; its row opens the co-op team as a guest, whose Go
-    /// enters the room, where its owner is.
+    /// enters the room, where its owner is and starts the room's game: the guest plays its level
+    /// with its team to the end, and is given the level's gold.
     /// </summary>
     [Fact]
-    public void OnlineTeamPanelListsTheOpenRoomsAndARowEntersItsRoom()
+    public void OnlineTeamPanelListsTheOpenRoomsAndARowEntersItsRoomWhoseGameIsPlayed()
     {
         Open("UILobbyMap/OpenOnLine", "UIOnLine");
         Open("UIOnLine/TeamPanel/Enter", "UIOnLineSelectRoom");
@@ -392,13 +425,16 @@ public class ModeScreenTests : IDisposable
         FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor/Point2")
             && GameObject.Find("UISelectActor/Point2").GetComponent<NEventHeroPlay>().actorid == 10003);
         FreshWorld.Click("UISelectActor/Slot2");
+        int gold = NGlobal.MGame.playerInfo.Gold;
+        NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UISelectActor/Go");
 
-        FreshWorld.RunUntil(() => Top("UIOnLineTeam"));
-        HeadlessPlayer.RunFrame();
-        Assert.Equal("2", Label("UIOnLineTeam/Members"));
+        RunUntil(() => Shown("UIAnylizeData"));
         Assert.False(NGlobal.MGame.MPVEPackage.IsRoomer);
         Assert.Equal(20041, NGlobal.MGame.MPVEPackage.RoomerId);
+        Assert.Equal(new[] { 10001, 10002 }, NGlobal.MBattleField.AttackIDs);
+        WinAndGoBack("UIProfit");
+        Assert.Equal(gold + NGlobal.MapInfoList[150101].Gold, NGlobal.MGame.playerInfo.Gold);
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 -- The jungling's team (UI/Lobby/Lua/UIJunglingSelectActor, over the jungling): a button for each
 -- of the player's first four heroes, with its name and whether it goes; a hero's button takes it
 -- into the team (the first free place) or out of it. The team's power against the power the
--- jungling asks; confirm goes back to the jungling.
+-- jungling asks; confirm goes back to the jungling, which shows the team's power.
 UIJunglingSelectActor = {}
 
 -- JunglingStatus.SELECTED: the hero is in the jungling's team.
@@ -66,4 +66,11 @@ for place = 1, 4 do
             UIJunglingSelectActor.Show()
         end
     }
+end
+
+UIJunglingSelectActor.Confirm = {}
+
+function UIJunglingSelectActor.Confirm.Event(button)
+    NContainerLobby.Instance:BackView()
+    UILuaAutoJungling.Show()
 end
