@@ -269,6 +269,7 @@ public class ItemScreenTests
         FreshWorld.LogIn(server);
         int gold = NGlobal.MGame.playerInfo.Gold;
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
+        int potions = Held(82001);
         Assert.Equal("2", Text("UILobbyPlayer/Vip"));
 
         // VIP 1's page: the privileges of each level, VIP 1's pack for 50 diamonds, bought once.
@@ -283,6 +284,7 @@ public class ItemScreenTests
         FreshWorld.RunUntil(() => Text("UILuaVIPPanel/Vip/Gift/State") == "Bought");
         Assert.Equal(diamonds - 50, NGlobal.MGame.playerInfo.Rmb);
         Assert.Equal(gold + 1000, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(potions + 5, ServerHeld(82001));
         FreshWorld.Click("UILuaVIPPanel/Vip/Gift/Buy");
         FreshWorld.RunUntil(() => ErrorBox().Active);
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(97302), ErrorBox().contentLabel.text);
