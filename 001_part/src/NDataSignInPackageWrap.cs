@@ -2,8 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Exposes NDataSignInPackage to Lua, with NDataPackage as its base: scripts read the days signed
-/// this month, the sign-ins of today and the sign-ins in all (the lobby map's sign-in marker).
+/// Exposes NDataSignInPackage to Lua, with NDataPackage as its base: scripts read the sign-ins of
+/// today and the sign-ins in all (the lobby map's sign-in marker).
 /// </summary>
 public class NDataSignInPackageWrap
 {
@@ -18,7 +18,6 @@ public class NDataSignInPackageWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("SignInDays", get_SignInDays, null),
 			new LuaField("SignTimes", get_SignTimes, null),
 			new LuaField("SignInAll", get_SignInAll, null),
 		};
@@ -31,12 +30,6 @@ public class NDataSignInPackageWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_SignInDays(IntPtr L)
-	{
-		return Get(L, package => package.SignInDays);
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
