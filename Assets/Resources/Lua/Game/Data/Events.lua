@@ -44,7 +44,8 @@ end
 local rewardNames = { [1] = 472, [2] = 471, [3] = 467, [11] = 97400, [44] = 468 }
 local itemAward = 39
 
--- A reward's name, with its count when it has one: "Gold x100".
+-- A reward's name, with its count when it has one: "Gold x100". Every list of rewards that the
+-- screens show names them so.
 function RewardText(awardType, id, count)
     local name
     if awardType == itemAward then
@@ -58,14 +59,22 @@ function RewardText(awardType, id, count)
     return name
 end
 
--- The rewards of a list (NRewardItemData), one after another.
-function RewardsText(rewards)
+-- The count rewards of a list, one after another: reward(i) gives the type, id and count of the
+-- i-th (from 0).
+function RewardListText(count, reward)
     local texts = {}
-    for i = 0, rewards.Count - 1 do
-        local reward = rewards:get_Item(i)
-        texts[#texts + 1] = RewardText(reward.AwardType, reward.AwardId, reward.AwardCount)
+    for i = 0, count - 1 do
+        texts[#texts + 1] = RewardText(reward(i))
     end
     return table.concat(texts, ", ")
+end
+
+-- The rewards of a list (NRewardItemData), one after another.
+function RewardsText(rewards)
+    return RewardListText(rewards.Count, function(i)
+        local reward = rewards:get_Item(i)
+        return reward.AwardType, reward.AwardId, reward.AwardCount
+    end)
 end
 
 -- A reward (NRewardItemData) that a view's C# hands to a Lua widget (a leaf with a tree of its
@@ -74,6 +83,13 @@ RewardItem = {}
 
 function RewardItem.Event(self, reward)
     self:Push("_reward", RewardText(reward.AwardType, reward.AwardId, reward.AwardCount))
+end
+
+-- The same in a list's row (NLuaTableCell), under "_award".
+AwardRow = {}
+
+function AwardRow.DrawCell(self, index, award)
+    self:Push("_award", RewardText(award.AwardType, award.AwardId, award.AwardCount))
 end
 
 -- The gold and diamonds of a list of awards (NRewardItemData) that the server gave reach the
@@ -100,7 +116,6 @@ end
 -- A row of a list of events (an activity page of a type's events, the first purchase, the eight
 -- days): the event's name, progress and rewards, and Take, or Got once its reward is taken.
 EventRow = { Take = {} }
-local eventRows = {}
 
 function EventRow.DrawCell(self, index, event)
     local row = NGlobal.SysEvent:GetItemById(event.EventId)
@@ -108,13 +123,11 @@ function EventRow.DrawCell(self, index, event)
     self:Push("_progress", event.Target .. "/" .. row.Target)
     self:Push("_rewards", RewardsText(row.AwardList))
     self:Push("_accepted", event.IsAccept)
-    for _, button in ipairs(self.LuaScripts) do
-        eventRows[button.InstanceID] = { cell = self, event = event }
-    end
+    GuildRow(self, { cell = self, event = event })
 end
 
 function EventRow.Take.Event(button)
-    local row = eventRows[button.InstanceID]
+    local row = GuildRowData(button)
     NToLuaInterface.RequestGetEventRewards(row.event.Id, function(response)
         row.cell:Push("_accepted", true)
         EventRewardTaken(row.event)

@@ -1,5 +1,5 @@
 -- The guild: the global function the C# calls (the lobby map's guild button), and what the guild's
--- screens share.
+-- screens share; other screens' lists use their tables and rows too.
 
 -- The page of the player's guild, or the guilds he may join or found. It takes the place of the
 -- guild screen it is opened from (TapView), so Back never returns to a guild he has left or to

@@ -57,48 +57,20 @@ function VipGiftPack.Show(self)
 end
 
 -- The answer brings only the packs' states: the price paid and the gold given are taken into the
--- player's figures here, and the items asked for again.
+-- player's figures here (AddRewardCurrencies), and the items asked for again.
 VipGiftPack.Buy = {}
 
 function VipGiftPack.Buy.Event(self)
     local level = NGlobal.MGame.TramsVipLevel
     NToLuaInterface.RequestBuyVipGiftPacks(level, function(response)
         NGlobal.MGame:SubPlayerRmb(NGlobal.VipList:Vip(level).Buy_SoldRmb)
-        local awards = NGlobal.VipList:GetVipAwards(level)
-        for i = 0, awards.Count - 1 do
-            local award = awards:get_Item(i)
-            if award.AwardType == 2 then
-                NGlobal.MGame:SubPlayerGold(-award.AwardCount)
-            end
-        end
+        AddRewardCurrencies(NGlobal.VipList:GetVipAwards(level))
         NGlobal.MGame.StuffInfoPackage:LoadData(function()
             NForestRoot.Broadcast("_stuffUpdate", nil)
         end)
         NForestRoot.Broadcast("_playerInfoUpdate", nil)
         VipGiftPack.Show(self.LuaScripts[1])
     end)
-end
-
--- A reward's line: the item's, the hero's or the currency's name, and the count; AwardRow shows
--- it in a list's row.
-local currencyNames = { [1] = 472, [2] = 471, [3] = 467, [44] = 468 }
-
-function AwardText(award)
-    local name
-    if award.AwardType == 39 then
-        name = NGlobal.SysItemInfoList:GetItemByIndex(award.AwardId).Name
-    elseif award.AwardType == 11 then
-        name = NManagerLanguage.TextByKeyAndValue(tostring(NUtils.NumberOffset(award.AwardId, 1) + award.AwardId))
-    else
-        name = NManagerLanguage.TextByKeyAndValue(currencyNames[award.AwardType] or 0)
-    end
-    return name .. " x" .. award.AwardCount
-end
-
-AwardRow = {}
-
-function AwardRow.DrawCell(self, index, award)
-    self:Push("_award", AwardText(award))
 end
 
 -- What the lotto's pool (1 gold, 2 diamonds, 3 VIP) may give.

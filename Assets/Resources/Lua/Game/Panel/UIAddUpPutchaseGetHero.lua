@@ -17,18 +17,15 @@ function UIAddUpPutchaseGetHero.OpenPanel(self, intent)
 end
 
 UIAddUpPutchaseGetHero.Day = { Box = {} }
-local days = {}
 
 function UIAddUpPutchaseGetHero.Day.DrawCell(self, index, day)
     self:Push("_day", NManagerLanguage.TextByKeyAndValue(97401, day.DayIndex))
     self:Push("_value", day.TodayPurchaseValue)
-    for _, button in ipairs(self.LuaScripts) do
-        days[button.InstanceID] = day
-    end
+    GuildRow(self, day)
 end
 
 function UIAddUpPutchaseGetHero.Day.Box.Event(button)
     local intent = NIntent.Create()
-    intent:Push("_dayBox", days[button.InstanceID])
+    intent:Push("_dayBox", GuildRowData(button))
     NContainerLobby.Instance:OverLayerView("UILuaDayPurchaseBoxShow", intent)
 end

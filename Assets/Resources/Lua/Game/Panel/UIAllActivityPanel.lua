@@ -66,20 +66,17 @@ end
 -- An operation activity's item: its activity's title, its progress and rewards, and Take, or Got
 -- once taken (the answer's rewards reach the player's figures as the request applies them).
 UIAllActivityPanel.OperRow = { Take = {} }
-local operRows = {}
 
 function UIAllActivityPanel.OperRow.DrawCell(self, index, item)
     self:Push("_title", operTitles[item.Id])
     self:Push("_count", item.CurrentCount .. "/" .. item.TargetCount)
     self:Push("_rewards", RewardsText(item.Rewards))
     self:Push("_taken", item.IsGotReward)
-    for _, button in ipairs(self.LuaScripts) do
-        operRows[button.InstanceID] = { cell = self, item = item }
-    end
+    GuildRow(self, { cell = self, item = item })
 end
 
 function UIAllActivityPanel.OperRow.Take.Event(button)
-    local row = operRows[button.InstanceID]
+    local row = GuildRowData(button)
     NToLuaInterface.RequestGetOperActivityRewards(row.item.Id, function(response)
         row.cell:Push("_taken", true)
         NContainerLobby.Instance:OpenRewardInfo(row.item.Rewards, 8)

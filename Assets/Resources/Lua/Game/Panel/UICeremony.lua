@@ -4,18 +4,6 @@
 UICeremony = { Take = {} }
 
 local Taken = 2
--- The currencies' names (as NUICurrencyItem names them) by CommonAwardType: diamonds, gold.
-local currencyNames = { [1] = 472, [2] = 471 }
-
--- A row's awards as one line ("Diamonds x60"); the end reward's view shows its own so.
-function UICeremony.Awards(ceremony)
-    local awards = {}
-    for i = 0, ceremony.AwardList.Count - 1 do
-        local award = ceremony.AwardList:get_Item(i)
-        table.insert(awards, NManagerLanguage.TextByKeyAndValue(currencyNames[award.AwardType] or 0) .. " x" .. award.AwardCount)
-    end
-    return table.concat(awards, ", ")
-end
 
 function UICeremony.OpenPanel(self, intent)
     UICeremony.view = self
@@ -37,14 +25,20 @@ function UICeremony.Show(self)
         ceremony = NGlobal.SysCeremonyList:GetItemByIndex(i)
     end
     UICeremony.ceremony = shown
-    self:Push("_ceremonyReward", UICeremony.Awards(shown))
+    self:Push("_ceremonyReward", RewardsText(shown.AwardList))
     self:Push("_ceremonyTaken", NGlobal.MGame.CeremonyPackage:GetCeremonyState(shown.ID) == Taken)
 end
 
-function UICeremony.Take.Event(button)
-    local ceremony = UICeremony.ceremony
+-- Takes the reward of a ceremony screen (UICeremony or UICeremonyEndReward: its ceremony, view and
+-- Show): the answer carries no reward, so its currencies reach the player's figures here.
+function UICeremony.TakeReward(screen)
+    local ceremony = screen.ceremony
     NToLuaInterface.RequestCeremonyGetReward(ceremony.ID, function(response)
         AddRewardCurrencies(ceremony.AwardList)
-        UICeremony.Show(UICeremony.view)
+        screen.Show(screen.view)
     end)
+end
+
+function UICeremony.Take.Event(button)
+    UICeremony.TakeReward(UICeremony)
 end

@@ -3,9 +3,6 @@
 -- view first.
 UILuaCommonReward = {}
 
--- The texts of the currencies' names (as NUICurrencyItem names them).
-local currencyNames = { [1] = 472, [2] = 471, [3] = 467, [44] = 468 }
-local itemAward = 39
 local lines = 4
 
 function UILuaCommonReward.OpenPanel(self, intent)
@@ -15,13 +12,7 @@ function UILuaCommonReward.OpenPanel(self, intent)
         local text = ""
         if i <= rewards.Count then
             local reward = rewards:get_Item(i - 1)
-            local name
-            if reward.AwardType == itemAward then
-                name = NGlobal.SysItemInfoList:GetItemByIndex(reward.AwardId).Name
-            else
-                name = NManagerLanguage.TextByKeyAndValue(currencyNames[reward.AwardType] or 0)
-            end
-            text = name .. " x" .. reward.AwardCount
+            text = RewardText(reward.AwardType, reward.AwardId, reward.AwardCount)
         end
         self:Push("_reward" .. i, text)
     end

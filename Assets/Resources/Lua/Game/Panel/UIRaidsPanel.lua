@@ -3,9 +3,8 @@
 -- and exp, then its drops (the map row's Gold, Exp and dropInfo, as the server gives them).
 UIRaidsPanel = {}
 
--- The texts of the currencies' names (as NUICurrencyItem names them).
-local goldName = 471
-local expName = 467
+-- The award types (CommonAwardType) of gold, exp and items.
+local gold, exp, item = 2, 3, 39
 local lines = 4
 
 function UIRaidsPanel.OpenPanel(self, intent)
@@ -13,12 +12,9 @@ function UIRaidsPanel.OpenPanel(self, intent)
     local map = NGlobal.MapInfoList:GetItemByIndex(levelId)
     self:Push("_raidsName", map.Name)
     self:Push("_raidsCount", NGlobal.MGame:LevelDataByLevelId(levelId).DailyCount)
-    local rewards = {
-        NManagerLanguage.TextByKeyAndValue(goldName) .. " x" .. map.Gold,
-        NManagerLanguage.TextByKeyAndValue(expName) .. " x" .. map.Exp,
-    }
-    for item, count in string.gmatch(map.dropInfo, "(%d+):(%d+)") do
-        table.insert(rewards, NGlobal.SysItemInfoList:GetItemByIndex(tonumber(item)).Name .. " x" .. count)
+    local rewards = { RewardText(gold, 0, map.Gold), RewardText(exp, 0, map.Exp) }
+    for id, count in string.gmatch(map.dropInfo, "(%d+):(%d+)") do
+        table.insert(rewards, RewardText(item, tonumber(id), tonumber(count)))
     end
     for i = 1, lines do
         self:Push("_raidsReward" .. i, rewards[i] or "")
