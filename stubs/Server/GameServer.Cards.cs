@@ -20,10 +20,8 @@ partial class GameServer
     static readonly Dictionary<int, int> PotionExp = new Dictionary<int, int> { { 82001, 2000 } };
     static readonly Dictionary<int, int> SoulStones = new Dictionary<int, int> { { 10001, 81001 }, { 10002, 81002 }, { 10003, 81003 }, { 10004, 81004 } };
     // The heroes' rows, which name a card's health and attack (NSysActor DefaultBlood and
-    // DefaultAttack), and the defences and speed of a hero beyond ActorFigures, in its order
-    // (no table names them; health and attack are the row's).
-    static readonly Lazy<NSysActorList> s_actorRows = new Lazy<NSysActorList>(() => Table<NSysActorList, NSysActor>("NSysActorInfos"));
-    static readonly float[] PlainFigures = { 0, 0, 0, 10, 10, 12 };
+    // DefaultAttack).
+    static readonly Lazy<NSysActorList> s_actorRows = Table<NSysActorList, NSysActor>("NSysActorInfos");
     static readonly int[] Qualities = { 10, 20, 21, 30, 31, 32, 40, 41, 42, 43, 50 };
     const int SkillGold = 100;
     const int TalentPointGold = 100;
@@ -356,15 +354,15 @@ partial class GameServer
         card.Exp = LevelExp(level);
         NSysActor row = s_actorRows.Value[actorId];
         int index = Array.IndexOf(ActorIds, actorId);
-        float[] figures = index >= 0 ? ActorFigures[index] : PlainFigures;
+        float[] figures = ActorFigures[index >= 0 ? index : ActorIds.Length];
         // A sorceress's attack (its Type) is magic.
         bool magic = row.Type == (int)EClassType.Sorceress;
         card.Blood = row.DefaultBlood;
         card.PhysicalAttack = magic ? 0 : row.DefaultAttack;
         card.MagicAttack = magic ? row.DefaultAttack : 0;
-        card.PhysicalDefence = figures[3];
-        card.MagicDefence = figures[4];
-        card.Speed = figures[5];
+        card.PhysicalDefence = figures[0];
+        card.MagicDefence = figures[1];
+        card.Speed = figures[2];
         // A plain power from the figures: a tenth of the health, the attacks and the defences.
         card.FightNum = (int)(card.Blood / 10 + card.PhysicalAttack + card.MagicAttack + card.PhysicalDefence + card.MagicDefence);
         // Full health, no power, in the tower, god road and cloister teams (the team picker reads them).

@@ -1,5 +1,6 @@
 // Stand-in for the game server: sign-in, mail, tasks, rankings, star boxes, events and operation
 // activities, from the few of each that the server keeps for its player.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Google.ProtocolBuffers;
@@ -18,6 +19,13 @@ partial class GameServer
     static readonly object[][] TowerClimbers = { new object[] { 20021, "Aldric", 5 }, new object[] { 20022, "Brenna", 2 } };
     // The world chat room of every player.
     const long WorldChatRoom = 1;
+    // The tables of the events, the ranking awards (the sign-in's and the arena's), the month's
+    // sign-in days, the tasks and the chapters' star boxes.
+    static readonly Lazy<NSysEvent> s_eventRows = Table<NSysEvent, NSysEventList>("NSysEvent");
+    static readonly Lazy<NSysRankingAwardList> s_rankingAwards = Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward");
+    static readonly Lazy<NSysMonthRegisterList> s_signInDays = Table<NSysMonthRegisterList, NSysMonthRegister>("NSysMonthRegister");
+    static readonly Lazy<NSysActivityInfoList> s_taskRows = Table<NSysActivityInfoList, NSysActivityList>("NSysActivity");
+    static readonly Lazy<NSysChapterStarAwardList> s_starBoxRows = Table<NSysChapterStarAwardList, NSysChapterStarAward>("NSysChapterStarAward");
 
     int m_signDays;
     bool m_signedToday;
@@ -45,10 +53,9 @@ partial class GameServer
         {
             m_tasks[task[0]] = ActivityState.CreateBuilder().SetSysActivityId(task[0]).SetCount(task[1]).SetState(task[2]).Build();
         }
-        NSysEvent events = Table<NSysEvent, NSysEventList>("NSysEvent");
         foreach (int[] e in Events)
         {
-            NSysEventList row = events.GetItemById(e[1]);
+            NSysEventList row = s_eventRows.Value.GetItemById(e[1]);
             m_events[e[0]] = PlayerEvent.CreateBuilder().SetId(e[0]).SetEventId(e[1]).SetType(row.type).SetSubType(row.Sub_Type).SetTarget(e[2]).SetIsVisible(true).Build();
         }
         m_rpcs["SyncRankingAward"] = rpc => SyncRankingAward(SyncRankingAwardRequest.ParseFrom(rpc.Message));
@@ -125,7 +132,7 @@ partial class GameServer
     // needs) reached and not yet taken.
     static List<NSysRankingAward> SignInAwards()
     {
-        return Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward").GetRankingAwardByType((int)RankingType.RT_SIGNIN);
+        return s_rankingAwards.Value.GetRankingAwardByType((int)RankingType.RT_SIGNIN);
     }
 
     SyncRankingAwardResponse SyncRankingAward(SyncRankingAwardRequest request)
@@ -167,7 +174,7 @@ partial class GameServer
         m_signedToday = true;
         m_signDays++;
         m_signAll++;
-        GiveAwards(Table<NSysMonthRegisterList, NSysMonthRegister>("NSysMonthRegister")[registerId].AwardList);
+        GiveAwards(s_signInDays.Value[registerId].AwardList);
         return response.SetRegisterErrorCode(RegisterErrorCode.NONE_REGISTER_ERROR).SetPlayerInfo(Info()).Build();
     }
 
@@ -220,7 +227,7 @@ partial class GameServer
             return response.Build();
         }
         m_tasks[id] = state.ToBuilder().SetState(2).Build();
-        CommonRewardRes reward = GiveAwards(Table<NSysActivityInfoList, NSysActivityList>("NSysActivity")[id].AwardList);
+        CommonRewardRes reward = GiveAwards(s_taskRows.Value[id].AwardList);
         response.Result = ActivityErrorCode.SUCCESS_AC;
         response.PlayerInfo = reward.PlayerInfo;
         response.AddRangeStuffInfos(reward.OwnedStuffInfoList);
@@ -230,23 +237,21 @@ partial class GameServer
 
     // After the act's own answer, each task in progress of that type (the activity table's Type)
     // counts it, and is complete at its Target.
-    void MoveTask(string act, ActivityType type, System.Func<Rpc, bool> done)
+    void MoveTask(string act, ActivityType type, Func<Rpc, bool> done)
     {
-        System.Func<Rpc, IMessageLite> answer = m_rpcs[act];
-        m_rpcs[act] = rpc =>
+        WrapRpc(act, (rpc, answer) =>
         {
             IMessageLite message = answer(rpc);
-            NSysActivityInfoList tasks = Table<NSysActivityInfoList, NSysActivityList>("NSysActivity");
             foreach (ActivityState state in done(rpc) ? m_tasks.Values.ToList() : new List<ActivityState>())
             {
-                NSysActivityList task = tasks[state.SysActivityId];
+                NSysActivityList task = s_taskRows.Value[state.SysActivityId];
                 if (state.State == 0 && task.Type == (int)type)
                 {
                     m_tasks[state.SysActivityId] = state.ToBuilder().SetCount(state.Count + 1).SetState(state.Count + 1 >= task.Target ? 1 : 0).Build();
                 }
             }
             return message;
-        };
+        });
     }
 
     // A ranking (RankingType): the arena's by the rankings the arena keeps (the player's and its
@@ -284,7 +289,7 @@ partial class GameServer
     GetChapterStarAwardResponse StarBox(GetChapterStarAwardRequest request)
     {
         GetChapterStarAwardResponse.Builder response = GetChapterStarAwardResponse.CreateBuilder();
-        NSysChapterStarAward box = Table<NSysChapterStarAwardList, NSysChapterStarAward>("NSysChapterStarAward").GetSingleChapterStarAward(request.Chapter, (int)request.LevelType, (int)request.Type);
+        NSysChapterStarAward box = s_starBoxRows.Value.GetSingleChapterStarAward(request.Chapter, (int)request.LevelType, (int)request.Type);
         int stars = m_levels.Values.Where(level => level.LevelId / 10000 % 10 == (int)request.LevelType && level.LevelId / 100 % 100 == request.Chapter).Sum(level => level.Star);
         if (box == null || stars < box.Star_Req || m_starBoxes.Exists(taken => taken.Chapter == request.Chapter && taken.EliteOrCommon == (int)request.LevelType && taken.StarAwardType == (int)request.Type))
         {
@@ -301,7 +306,7 @@ partial class GameServer
     {
         GetPlayerEventRewardResponse.Builder response = GetPlayerEventRewardResponse.CreateBuilder();
         PlayerEvent e;
-        NSysEventList row = m_events.TryGetValue(id, out e) ? Table<NSysEvent, NSysEventList>("NSysEvent").GetItemById(e.EventId) : null;
+        NSysEventList row = m_events.TryGetValue(id, out e) ? s_eventRows.Value.GetItemById(e.EventId) : null;
         if (row == null || e.IsAccept || e.Target < row.Target)
         {
             return response.SetResult(ActivityErrorCode.NO_SATISFIED_CONDITION).Build();

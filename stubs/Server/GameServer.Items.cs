@@ -4,7 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -37,10 +37,13 @@ partial class GameServer
         { EConsumeType.ECT_DEMON_SHOP_REFRESH, 6 },
     };
     // The item table (NSysItemInfos), the VIP levels (NSysVip: the recharge each takes, its gift
-    // pack's price and awards) and what each lotto pool gives (Lotto_Award_Notice, by LottoType).
-    static readonly Lazy<NSysItemInfoList> s_itemRows = new Lazy<NSysItemInfoList>(() => Table<NSysItemInfoList, NSysItemInfo>("NSysItemInfos"));
-    static readonly Lazy<NSysVipList> s_vipRows = new Lazy<NSysVipList>(() => Table<NSysVipList, NSysVip>("NSysVip"));
-    static readonly Lazy<NLottoAwardNoticeList> s_lottoAwards = new Lazy<NLottoAwardNoticeList>(() => Table<NLottoAwardNoticeList, NLottoAwardNotice>("Lotto_Award_Notice"));
+    // pack's price and awards), what each lotto pool gives (Lotto_Award_Notice, by LottoType), the
+    // config's settings (Key, Value) and the wishing well's wishes.
+    static readonly Lazy<NSysItemInfoList> s_itemRows = Table<NSysItemInfoList, NSysItemInfo>("NSysItemInfos");
+    static readonly Lazy<NSysVipList> s_vipRows = Table<NSysVipList, NSysVip>("NSysVip");
+    static readonly Lazy<NLottoAwardNoticeList> s_lottoAwards = Table<NLottoAwardNoticeList, NLottoAwardNotice>("Lotto_Award_Notice");
+    static readonly Lazy<List<NCSVElement>> s_configRows = Rows("config");
+    static readonly Lazy<List<NCSVElement>> s_wishRows = Rows("NSysWishingWell");
     // The gold items (ConsumeType ECT_Gold) that the shop sells off.
     static readonly int[] GoldItemIds = { 82002 };
     // Compose: the item made -> the pieces it takes and how many.
@@ -80,14 +83,9 @@ partial class GameServer
     int m_shopRefreshes;
     // The diamonds the player's VIP level counts (the VIP table's RMB column).
     int m_vipRmb;
-    // The player's arena, rebirth, god road and tower coins, which their shop pages take.
-    readonly Dictionary<CommonAwardType, int> m_coins = new Dictionary<CommonAwardType, int>
-    {
-        { CommonAwardType.CAT_COMPETITION, 500 },
-        { CommonAwardType.CAT_REINCARNATIONAWARD, 500 },
-        { CommonAwardType.CAT_SUPERROAD, 500 },
-        { CommonAwardType.CAT_PATA, 500 },
-    };
+    // The player's coins of each currency of TooFew (arena, rebirth, god road and tower), which
+    // their shop pages take.
+    readonly Dictionary<CommonAwardType, int> m_coins = TooFew.Keys.ToDictionary(currency => currency, currency => 500);
 
     partial void AddItemRpcs()
     {
@@ -131,18 +129,11 @@ partial class GameServer
         info.DemonTowerGold = m_coins[CommonAwardType.CAT_PATA];
     }
 
-    // The rows of a config table that no NData class reads (the config, the wishing well), as the
-    // game's NCSVHelper reads them.
-    static List<NCSVElement> Rows(string name)
-    {
-        return NCSVHelper.ReadTable(File.ReadAllText(Path.Combine(UnityEngine.Application.dataPath, "Resources/Text/" + name + ".bytes")));
-    }
-
     // The VIP shop is open from the VIP level of the config's vip_shop_vipLv_limit, as the VIP
     // privileges say.
     SyncVipShop VipShop()
     {
-        NCSVElement limit = Rows("config").Find(row => NCSVHelper.ReadOneTag<string>("Key", row, "") == "vip_shop_vipLv_limit");
+        NCSVElement limit = s_configRows.Value.Find(row => NCSVHelper.ReadOneTag<string>("Key", row, "") == "vip_shop_vipLv_limit");
         bool open = Vip().VipLevel >= NCSVHelper.ReadOneTag<int>("Value", limit, 0);
         return SyncVipShop.CreateBuilder().SetEndSecs(open ? VipShopSecs : 0).Build();
     }
@@ -448,7 +439,7 @@ partial class GameServer
     {
         int made;
         m_wishes.TryGetValue((int)request.Type, out made);
-        NCSVElement wish = Rows("NSysWishingWell").Find(row => NCSVHelper.ReadOneTag<int>("Type", row, 0) == GoldWish && NCSVHelper.ReadOneTag<int>("Times", row, 0) == made + 1);
+        NCSVElement wish = s_wishRows.Value.Find(row => NCSVHelper.ReadOneTag<int>("Type", row, 0) == GoldWish && NCSVHelper.ReadOneTag<int>("Times", row, 0) == made + 1);
         if (request.Type != CommonAwardType.CAT_GOLD || wish == null)
         {
             throw new Refused(NoWish);

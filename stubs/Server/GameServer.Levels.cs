@@ -2,8 +2,6 @@
 // starts, the ceremony rewards).
 using System;
 using System.Collections.Generic;
-using System.IO;
-using UnityEngine;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -24,9 +22,9 @@ partial class GameServer
     const int BecomePurchase = 10;
 
     // The config tables the client holds, read with its own table classes.
-    static readonly Lazy<NMapInfoList> s_maps = new Lazy<NMapInfoList>(() => Table<NMapInfoList, NMapInfo>("NMapInfos"));
-    static readonly Lazy<NSysCeremonyList> s_ceremonyRows = new Lazy<NSysCeremonyList>(() => Table<NSysCeremonyList, NSysCeremony>("NSysCeremony"));
-    static readonly Lazy<NSysBecomeConfigList> s_becomes = new Lazy<NSysBecomeConfigList>(() => Table<NSysBecomeConfigList, NSysBecomeConfig>("SysBecomeConfig"));
+    static readonly Lazy<NMapInfoList> s_maps = Table<NMapInfoList, NMapInfo>("NMapInfos");
+    static readonly Lazy<NSysCeremonyList> s_ceremonyRows = Table<NSysCeremonyList, NSysCeremony>("NSysCeremony");
+    static readonly Lazy<NSysBecomeConfigList> s_becomes = Table<NSysBecomeConfigList, NSysBecomeConfig>("SysBecomeConfig");
 
     // The player has cleared the first chapter and its elite level with three stars.
     readonly Dictionary<int, LevelData> m_levels = new Dictionary<int, LevelData>
@@ -70,14 +68,6 @@ partial class GameServer
             }
         }
         return response.Build();
-    }
-
-    // A config table the client holds, read from its file with the game's own table class.
-    static T Table<T, TRow>(string name) where T : NData<TRow>, new() where TRow : NDataElement, new()
-    {
-        T table = new T();
-        table.Load(File.ReadAllText(Path.Combine(Application.dataPath, "Resources/Text/" + name + ".bytes")));
-        return table;
     }
 
     // Every trial is open today, with three tries each, less those played.
@@ -129,11 +119,12 @@ partial class GameServer
     /// <summary>
     /// What a level's end gives: a win takes a try of the day and its stars (three within the
     /// row's fastClean rounds, as NContainerGame.Is3Star counts them, else one; the best stay), and
-    /// gives the row's gold, exp to the player and the team, and its drops; the team's cards come
-    /// back either way.
+    /// gives the row's gold, exp to the player and the team, and its drops; the team's cards, the
+    /// player and the hearts come back either way.
     /// </summary>
-    void LevelRewards(int levelId, bool won, int rounds, LevelEndResponse.Builder response)
+    LevelEndResponse.Builder LevelRewards(int levelId, bool won, int rounds)
     {
+        LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder().SetResult(won);
         if (won)
         {
             NMapInfo map = s_maps.Value[levelId];
@@ -161,6 +152,9 @@ partial class GameServer
             response.MapData = m_levels[levelId];
         }
         response.AddRangeOwnedCardInfo(TeamCards());
+        response.PlayerInfo = Info();
+        response.SyncHeart = Heart();
+        return response;
     }
 
     // A level cleared with three stars is played again at once as often as asked, for its row's
@@ -200,10 +194,7 @@ partial class GameServer
 
     BecomeEndResponse BecomeEnd(BecomeEndRequest request)
     {
-        LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder().SetResult(request.LevelClear);
-        LevelRewards(request.SysLevelId, request.LevelClear, request.ClearCount, end);
-        end.PlayerInfo = Info();
-        end.SyncHeart = Heart();
+        LevelEndResponse.Builder end = LevelRewards(request.SysLevelId, request.LevelClear, request.ClearCount);
         BecomeDailyCount count = BecomeCount(request.SysBecomeID);
         m_becomeCounts[count.BecomeId] = count.ToBuilder().SetBecomeDailyCount_(count.BecomeDailyCount_ + 1).Build();
         return BecomeEndResponse.CreateBuilder().SetLevelEndResponse(end).SetBecomeDailyCount(m_becomeCounts[count.BecomeId]).Build();
@@ -222,10 +213,7 @@ partial class GameServer
 
     PracticeLevelEndResponse PracticeLevelEnd(PracticeLevelEndRequest request)
     {
-        LevelEndResponse.Builder end = LevelEndResponse.CreateBuilder().SetResult(request.LevelClear);
-        LevelRewards(request.SysLevelId, request.LevelClear, request.ClearCount, end);
-        end.PlayerInfo = Info();
-        end.SyncHeart = Heart();
+        LevelEndResponse.Builder end = LevelRewards(request.SysLevelId, request.LevelClear, request.ClearCount);
         m_practiceCounts[s_maps.Value[request.SysLevelId].chapter]++;
         return PracticeLevelEndResponse.CreateBuilder().SetLevelEndResponse(end).Build();
     }

@@ -22,6 +22,10 @@ partial class GameServer
     const int ArenaNoAward = 7609;
     const int MpvpNoRoom = 7610;
     const int JunglingNoTeam = 7611;
+    // The tables of the demon tower's layers, the cloister's drops and the jungling's grades.
+    static readonly Lazy<NSysDemonTowerList> s_towerRows = Table<NSysDemonTowerList, NSysDemonTower>("NSysDemonTower");
+    static readonly Lazy<NSysCloisterDropItemList> s_cloisterDrops = Table<NSysCloisterDropItemList, NSysCloisterDropItem>("NSysCloisterDropItem");
+    static readonly Lazy<NSysAutoJunglingList> s_junglingRows = Table<NSysAutoJunglingList, NSysAutoJungling>("NSysAutoJunglingConfig");
 
     // The demon tower: the layer to climb (1 for a player who has cleared none today), the best
     // layer cleared, and the layer the player's last climb reached (the client's
@@ -147,27 +151,13 @@ partial class GameServer
         m_rpcs["EndCompetition"] = rpc => EndCompetition(EndCompetitionRequest.ParseFrom(rpc.Message));
         m_rpcs["CompetitionHistoryList"] = rpc => CompetitionHistoryListResponse.CreateBuilder().AddRangeCompetitionHistory(m_arenaHistory).Build();
         // The arena's ranking awards here; the other rankings' awards stay with the handlers before.
-        Func<Rpc, IMessageLite> otherSync;
-        m_rpcs.TryGetValue("SyncRankingAward", out otherSync);
-        m_rpcs["SyncRankingAward"] = rpc =>
-        {
-            if (SyncRankingAwardRequest.ParseFrom(rpc.Message).RankingType == RankingType.RT_ARENA)
-            {
-                return ArenaAwards();
-            }
-            return otherSync != null ? otherSync(rpc) : null;
-        };
-        Func<Rpc, IMessageLite> otherAwards;
-        m_rpcs.TryGetValue("RewardRankingAward", out otherAwards);
-        m_rpcs["RewardRankingAward"] = rpc =>
+        WrapRpc("SyncRankingAward", (rpc, other) =>
+            SyncRankingAwardRequest.ParseFrom(rpc.Message).RankingType == RankingType.RT_ARENA ? ArenaAwards() : other(rpc));
+        WrapRpc("RewardRankingAward", (rpc, other) =>
         {
             RewardRankingAwardRequest request = RewardRankingAwardRequest.ParseFrom(rpc.Message);
-            if (request.RankingType == RankingType.RT_ARENA)
-            {
-                return ArenaAward(request.RankingAwardId);
-            }
-            return otherAwards != null ? otherAwards(rpc) : null;
-        };
+            return request.RankingType == RankingType.RT_ARENA ? ArenaAward(request.RankingAwardId) : other(rpc);
+        });
         m_rpcs["CreateMPVPRoom"] = rpc => CreateMPVPRoom(rpc);
         m_rpcs["EnterMPVPRoom"] = rpc => EnterMPVPRoom(rpc, EnterMPVPRoomRequest.ParseFrom(rpc.Message).RoomId);
         m_rpcs["SyncMPVPCards"] = rpc => SyncMPVPCards();
@@ -231,7 +221,7 @@ partial class GameServer
             throw new Refused(TowerNoBox);
         }
         m_towerBoxes.Add(layer);
-        foreach (string award in Table<NSysDemonTowerList, NSysDemonTower>("NSysDemonTower").GetDemonTowerAwards(layer))
+        foreach (string award in s_towerRows.Value.GetDemonTowerAwards(layer))
         {
             string[] part = award.Split(':');
             GiveAward((CommonAwardType)int.Parse(part[0]), int.Parse(part[2]));
@@ -374,7 +364,7 @@ partial class GameServer
             {
                 m_cloister[index + 1] = m_cloister[index + 1].ToBuilder().SetState(RuneItemState.UNLOCKED).Build();
             }
-            NSysCloisterDropItem drop = Table<NSysCloisterDropItemList, NSysCloisterDropItem>("NSysCloisterDropItem").GetDropItem(m_cloisterRank, m_cloister[index].ResetTime);
+            NSysCloisterDropItem drop = s_cloisterDrops.Value.GetDropItem(m_cloisterRank, m_cloister[index].ResetTime);
             if (drop != null)
             {
                 GiveAwards(drop.AwardList);
@@ -451,7 +441,7 @@ partial class GameServer
         {
             power += card.FightNum;
         }
-        GiveAwards(Table<NSysAutoJunglingList, NSysAutoJungling>("NSysAutoJunglingConfig").GetAutoJungling(JunglingId, power).Award);
+        GiveAwards(s_junglingRows.Value.GetAutoJungling(JunglingId, power).Award);
         return RewardJunglingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 
@@ -527,7 +517,7 @@ partial class GameServer
     SyncRankingAwardResponse ArenaAwards()
     {
         SyncRankingAwardResponse.Builder awards = SyncRankingAwardResponse.CreateBuilder();
-        foreach (NSysRankingAward award in Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward").GetRankingAwardByType((int)RankingType.RT_ARENA))
+        foreach (NSysRankingAward award in s_rankingAwards.Value.GetRankingAwardByType((int)RankingType.RT_ARENA))
         {
             if (m_arenaBest <= award.rank_down && !m_arenaAwardsTaken.Contains(award.ID))
             {
@@ -544,7 +534,7 @@ partial class GameServer
             throw new Refused(ArenaNoAward);
         }
         m_arenaAwardsTaken.Add(id);
-        GiveAwards(Table<NSysRankingAwardList, NSysRankingAward>("NSysRankingAward")[id].AwardList);
+        GiveAwards(s_rankingAwards.Value[id].AwardList);
         return RewardRankingAwardResponse.CreateBuilder().SetRes(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).Build();
     }
 

@@ -14,8 +14,8 @@ partial class GameServer
     const int RenameCost = 100;
     const int CourageDailyCount = 5;
 
-    static readonly Lazy<NSysPurchaseList> s_purchases = new Lazy<NSysPurchaseList>(() => Table<NSysPurchaseList, SysPurchaseConfig>("SysPurchaseConfig"));
-    static readonly Lazy<NPlayerRankInfoList> s_ranks = new Lazy<NPlayerRankInfoList>(() => Table<NPlayerRankInfoList, NPlayerRankInfo>("NPlayerRankInfos"));
+    static readonly Lazy<NSysPurchaseList> s_purchases = Table<NSysPurchaseList, SysPurchaseConfig>("SysPurchaseConfig");
+    static readonly Lazy<NPlayerRankInfoList> s_ranks = Table<NPlayerRankInfoList, NPlayerRankInfo>("NPlayerRankInfos");
 
     // A new player has no name of its own until it gives one (at login or through UpdateNickName).
     int m_nickNameCount;

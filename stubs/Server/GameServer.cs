@@ -1,6 +1,7 @@
 // Stand-in for the game server: the RPC table and the one player it keeps in memory.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Google.ProtocolBuffers;
 using com.norbelio.common.proto.client;
 
@@ -20,14 +21,15 @@ public partial class GameServer
 
     // Rows of the config tables: actors of NSysActor (heroes of NHeroInfo), items of NSysItemInfo.
     static readonly int[] ActorIds = { 10001, 10002, 10003 };
-    // The figures the server works out for each card of ActorIds (health and attack as the
-    // actor's NSysActor row; speed in field units a second): health, physical attack, magic
-    // attack, physical defence, magic defence, speed.
+    // A card's figures that no table names (its health and attack are its NSysActor row's): physical
+    // defence, magic defence and speed (in field units a second), for each hero of ActorIds, then
+    // for any other hero.
     static readonly float[][] ActorFigures =
     {
-        new float[] { 1200, 80, 0, 30, 10, 12 },
-        new float[] { 900, 95, 0, 15, 10, 14 },
-        new float[] { 800, 0, 110, 10, 20, 13 },
+        new float[] { 30, 10, 12 },
+        new float[] { 15, 10, 14 },
+        new float[] { 10, 20, 13 },
+        new float[] { 10, 10, 12 },
     };
     // After the first two, the card screens' stock: the rest of a hero's equipment, the knight's
     // soul stones, a rune of the first rune line, the rogue's soul stones (enough to call it), rune
@@ -199,6 +201,40 @@ public partial class GameServer
         }
     }
 
+    // Puts a handler around the one another part gave the RPC: around answers the request, given
+    // that handler (which answers the default when there is none).
+    void WrapRpc(string name, Func<Rpc, Func<Rpc, IMessageLite>, IMessageLite> around)
+    {
+        Func<Rpc, IMessageLite> other;
+        m_rpcs.TryGetValue(name, out other);
+        m_rpcs[name] = rpc => around(rpc, other ?? (request => null));
+    }
+
+    // A config table the client holds, read once, when first asked for, from its file with the
+    // game's own table class.
+    static Lazy<T> Table<T, TRow>(string name) where T : NData<TRow>, new() where TRow : NDataElement, new()
+    {
+        return new Lazy<T>(() =>
+        {
+            T table = new T();
+            table.Load(TableText(name));
+            return table;
+        });
+    }
+
+    // The rows of a config table that no NData class reads (the config, the wishing well: the
+    // game's NSysConfig and NSysWishingWellList take them from the client's resources), as the
+    // game's NCSVHelper reads them, once.
+    static Lazy<List<NCSVElement>> Rows(string name)
+    {
+        return new Lazy<List<NCSVElement>>(() => NCSVHelper.ReadTable(TableText(name)));
+    }
+
+    static string TableText(string name)
+    {
+        return File.ReadAllText(Path.Combine(UnityEngine.Application.dataPath, "Resources/Text/" + name + ".bytes"));
+    }
+
     // The request's own answer is the default; the push carries the news.
     static IMessageLite Push(Rpc rpc, string name, IMessageLite message)
     {
@@ -284,13 +320,7 @@ public partial class GameServer
     // The result the game reports is taken as it is and echoed back.
     LevelEndResponse LevelEnd(LevelEndRequest request)
     {
-        LevelEndResponse.Builder response = LevelEndResponse.CreateBuilder();
-        response.Result = request.LevelClear;
-        LevelRewards(request.LevelId, request.LevelClear, request.ClearCount, response);
-        response.PlayerInfo = Info();
-        response.SyncHeart = Heart();
-        response.SyncCouragePoint = Courage();
-        return response.Build();
+        return LevelRewards(request.LevelId, request.LevelClear, request.ClearCount).SetSyncCouragePoint(Courage()).Build();
     }
 
     PlayerInfo Info()
