@@ -189,7 +189,7 @@ public class CardScreenTests
     }
 
     [Fact]
-    public void RuneGoesIntoASlotAndTheServerKeepsIt()
+    public void RuneGoesIntoASlotIsStrengthenedWithRuneDustOnlyAndTheServerKeepsIt()
     {
         TcpListener server = FreshWorld.Lobby();
         // The knight, the first hero with a rune to put: its slot 1 of line 10 takes the rune.
@@ -202,20 +202,6 @@ public class CardScreenTests
         FreshWorld.RunUntil(() => Label("UILuaMainRune/Slot10_1") == "Strength Rune rank 1");
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
 
-        FreshWorld.LogIn(server);
-        Assert.Equal(83002, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).ItemId);
-        server.Stop();
-    }
-
-    [Fact]
-    public void RuneIsStrengthenedWithRuneDustOnly()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        FreshWorld.Click("UILobbyMap/OpenRunePanel");
-        FreshWorld.Click("UILuaMainRune/Slot10_1");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaRunePut/Runes/Row0/Item0"));
-        FreshWorld.Click("UILuaRunePut/Put");
-        FreshWorld.RunUntil(() => Label("UILuaMainRune/Slot10_1") == "Strength Rune rank 1");
         FreshWorld.Click("UILuaMainRune/Slot10_1");
         FreshWorld.Click("UILuaRuneInfo/Strengthen");
         FreshWorld.Click("UILuaStrengthen/Strengthen");
@@ -229,6 +215,7 @@ public class CardScreenTests
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
 
         FreshWorld.LogIn(server);
+        Assert.Equal(83002, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).ItemId);
         Assert.Equal(50, NGlobal.MGame.RunePackage.GetRuneInfo(10001, 10, 1).TotalExp);
         server.Stop();
     }
@@ -244,21 +231,6 @@ public class CardScreenTests
         Assert.Equal("Strength Rune", Shown("UIGetCheckupResult/Rune"));
         Assert.Equal(9, NGlobal.MGame.StuffInfoPackage.ItemCount(84002));
         Assert.Equal(11, NGlobal.MGame.StuffInfoPackage.ItemCount(83002));
-        server.Stop();
-    }
-
-    [Fact]
-    public void TheWayToTheStonesListsTheirLevelAndJumpsToTheWishingWell()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        OpenCard(0);
-        FreshWorld.Click("UICardInfo/StoneWay");
-        Assert.Equal("x10", Shown("UIGetHeroWay/Count"));
-        Assert.Equal("Forest Edge", Shown("UIGetHeroWay/Ways/Way0/Level/Name"));
-        Assert.Equal("Wishing Well", Shown("UIGetHeroWay/Ways/Way1/Function/Name"));
-        Assert.Equal("Chapter 1", Label("UIGetHeroWay/Ways/Way0/Level/Section"));
-        FreshWorld.Click("UIGetHeroWay/Ways/Way1");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UILuaWishingWell"));
         server.Stop();
     }
 
@@ -304,10 +276,7 @@ public class CardScreenTests
     // The player's cards asked for again, as the game asks for them.
     static void AssertServerCard(int actorId, Predicate<OwnedCardInfo> kept)
     {
-        bool loaded = false;
-        NGlobal.MGame.CardInfoPackage.LoadData(delegate { loaded = true; });
-        FreshWorld.RunUntil(() => loaded);
-        Assert.True(kept(NGlobal.MGame.CardInfoPackage.GetOwnedCardInfo(actorId)));
+        Assert.True(kept(FreshWorld.Reloaded(NGlobal.MGame.CardInfoPackage).GetOwnedCardInfo(actorId)));
     }
 
     // The label's text once its leaf has started and shown what the view pushed.

@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
@@ -15,6 +14,11 @@ public class EventScreenTests
     public void TodayIsSignedForItsRewardOnceADayAndTheCountsShowIt()
     {
         TcpListener server = FreshWorld.Lobby();
+        // Today's sign-in and the trials' tries wait on the map's markers; the lotto's free draw
+        // is an hour off.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
+        Assert.True(FreshWorld.Active("UILobbyMap/OpenTrial/Point"));
+        Assert.False(FreshWorld.Active("UILobbyMap/OpenLottoGame/Point"));
         FreshWorld.Click("UILobbyMap/OpenSignInPanel");
         FreshWorld.RunUntil(() => FreshWorld.Active("UISignIn/Table"));
         NSignInTableData days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
@@ -33,6 +37,9 @@ public class EventScreenTests
         days.CellByToday().SendMessage("OnClick");
         FreshWorld.RunUntil(() => Tip() == "You have already signed in today.");
         Assert.Equal(gold + 50, NGlobal.MGame.playerInfo.Gold);
+        // Back on the map, signed and short of the added-up award: no marker.
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenSignInPanel") && !FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
 
         // Back on each of the next two days: the third sign-in reaches the added-up award, which
         // shows at once, with the lobby's marker, and is taken in the open panel.
@@ -64,6 +71,7 @@ public class EventScreenTests
     {
         TcpListener server = FreshWorld.Lobby();
         NContainerLobby lobby = NContainerLobby.Instance;
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenUIMail/Point"));
         int gold = NGlobal.MGame.playerInfo.Gold;
         int items = NGlobal.MGame.StuffInfoPackage.ItemCount(80001);
 
@@ -77,9 +85,14 @@ public class EventScreenTests
         Assert.Equal("System", Label("UIMailReceive/Sender"));
         Assert.Equal("Welcome to the game! Here is a gift to start with.", mail.m_conentLabel.text);
         Assert.Equal("2", mail.GetComponentsInChildren<NUIWidgetStuff>(true)[0].m_pCount.text);
+        // The reward view shows the attachment before it is taken; its Ok goes on with the mail.
         FreshWorld.Click("UIMailReceive/Get");
+        HeadlessPlayer.RunFrame();
+        Assert.Equal("UILuaCommonReward", lobby.TopViewName());
+        Assert.Equal(new[] { "Gold x100", "sword x2", "" }, new[] { 1, 2, 3 }.Select(i => Label("UILuaCommonReward/Reward" + i)));
         FreshWorld.Click("UILuaCommonReward/Ok");
         FreshWorld.RunUntil(() => NGlobal.MGame.playerInfo.Gold == gold + 100 && !FreshWorld.Active("UIMailReceive"));
+        Assert.Equal("UILuaMail", lobby.TopViewName());
         Assert.Equal(items + 2, NGlobal.MGame.StuffInfoPackage.ItemCount(80001));
         Assert.Equal("Reward received.", Tip());
 
@@ -89,8 +102,10 @@ public class EventScreenTests
         FreshWorld.Click("UIMailReceive/Close");
         FreshWorld.RunUntil(() => !FreshWorld.Active("UIMailReceive") && NGlobal.MGame.MailPackage.MailDataById(2).m_isRead == 1);
 
-        // The mailbox asked again: the server keeps both read, the welcome with nothing more to take.
+        // Both read, the map's marker is gone; the mailbox asked again: the server keeps both
+        // read, the welcome with nothing more to take.
         FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenUIMail") && !FreshWorld.Active("UILobbyMap/OpenUIMail/Point"));
         FreshWorld.Click("UILobbyMap/OpenUIMail");
         FreshWorld.RunUntil(() => NGlobal.MGame.MailPackage.MailDataById(1).m_mailAttachment.MailAttachmentItemCount == 0);
         Assert.Equal(new[] { 1, 1 }, new[] { 1, 2 }.Select(id => NGlobal.MGame.MailPackage.MailDataById(id).m_isRead));
@@ -310,50 +325,6 @@ public class EventScreenTests
         Assert.Equal("other", Label("UILuaChat/Panel/Messages/Row1/Sender"));
         other.Logout();
         server.Stop();
-    }
-
-    [Fact]
-    public void LobbyMarkersShowWhatWaits()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        // Unread mail, today's sign-in and the trials' tries wait; the lotto's free draw is an hour off.
-        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenUIMail/Point") && FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
-        Assert.True(FreshWorld.Active("UILobbyMap/OpenTrial/Point"));
-        Assert.False(FreshWorld.Active("UILobbyMap/OpenLottoGame/Point"));
-
-        // Signed in, and the mails read: back on the map, their markers are gone.
-        FreshWorld.Click("UILobbyMap/OpenSignInPanel");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UISignIn/Table/Row0"));
-        NSignInTableData days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
-        FreshWorld.RunUntil(() => days.CellByToday() != null);
-        days.CellByToday().SendMessage("OnClick");
-        FreshWorld.RunUntil(() => NGlobal.MGame.SignInPackage.SignTimes == 1);
-        FreshWorld.Click("UILobbyMenu/HomePage");
-        FreshWorld.Click("UILobbyMap/OpenUIMail");
-        FreshWorld.Click("UILuaMail/Table/Mail1");
-        FreshWorld.Click("UIMailReceive/Close");
-        FreshWorld.Click("UILuaMail/Table/Mail0");
-        FreshWorld.Click("UIMailReceive/Get");
-        FreshWorld.Click("UILuaCommonReward/Ok");
-        FreshWorld.RunUntil(() => !FreshWorld.Active("UIMailReceive"));
-        FreshWorld.Click("UILobbyMenu/HomePage");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenUIMail") && !FreshWorld.Active("UILobbyMap/OpenUIMail/Point"));
-        Assert.False(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
-        server.Stop();
-    }
-
-    // The open Lua view of that name.
-    static NLuaViewBase View(string name)
-    {
-        GameObject view = GameObject.Find(name);
-        return view != null ? view.GetComponent<NLuaViewBase>() : null;
-    }
-
-    // The value that the open Lua view of that name shows under the key, once it is there.
-    static object Shown(string view, string key)
-    {
-        FreshWorld.RunUntil(() => View(view) != null && View(view).Value(key) != null);
-        return View(view).Value(key);
     }
 
     // The rows of the open ranking list.

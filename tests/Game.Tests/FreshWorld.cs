@@ -69,11 +69,11 @@ static class FreshWorld
     /// <summary>
     /// From the start to the lobby as a player gets there: the guest login, then the lobby loaded;
     /// with arenaPlayer, at a server whose player has reached the online arena (four heroes of blue
-    /// quality).
+    /// quality); with vipLevel, whose player has paid for that VIP level (the test's own call).
     /// </summary>
-    public static TcpListener Lobby(bool arenaPlayer = false)
+    public static TcpListener Lobby(bool arenaPlayer = false, int vipLevel = 0)
     {
-        TcpListener server = Program.Listen(0, arenaPlayer);
+        TcpListener server = Program.Listen(0, arenaPlayer, vipLevel);
         LogIn(server);
         return server;
     }
@@ -116,14 +116,33 @@ static class FreshWorld
         Click("UILevelMap/Levels/Level" + row);
         Click("UILevelInfo/Start");
         Click("UISelectActor/Go");
-        RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
-        Click("UIPlayerControl/Auto");
+        AutoAttack();
         for (int i = 0; i < 30000 && !Active("UIAnylizeData"); i++)
         {
             HeadlessPlayer.RunFrame();
         }
         Click("UIAnylizeData/Back2Lobby");
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
+    }
+
+    /// <summary>
+    /// The battle's Auto pressed once the battle has reached its attack.
+    /// </summary>
+    public static void AutoAttack()
+    {
+        RunUntil(() => NContainerGame.Instance != null && NGlobal.BFTurnState.BFTState == EBFTState.EBFTS_Attack);
+        Click("UIPlayerControl/Auto");
+    }
+
+    /// <summary>
+    /// The package's data asked of the server again, as the game asks for it, and kept.
+    /// </summary>
+    public static T Reloaded<T>(T package) where T : NDataPackage
+    {
+        bool loaded = false;
+        package.LoadData(delegate { loaded = true; });
+        RunUntil(() => loaded);
+        return package;
     }
 
     public static void Click(string button)

@@ -5,16 +5,6 @@ using Xunit;
 public class GuildScreenTests
 {
     [Fact]
-    public void GuildListOpensFromTheLobby()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        FreshWorld.Click("UILobbyMap/OpenGuildPanel");
-        Assert.Equal("Night Wolves", Shown("UIGuildList/Table/Row0/Name"));
-        Assert.Equal("1", Shown("UIGuildList/Table/Row0/Count"));
-        server.Stop();
-    }
-
-    [Fact]
     public void FoundedGuildShowsItsMembersAndLog()
     {
         TcpListener server = FreshWorld.Lobby();
@@ -64,7 +54,7 @@ public class GuildScreenTests
     }
 
     [Fact]
-    public void CardSentAsMercenaryIsOfferedToTheGuild()
+    public void CardSentAsMercenaryIsOfferedToTheGuildAndTakenBack()
     {
         TcpListener server = FreshWorld.Lobby();
         CreateGuild();
@@ -79,6 +69,13 @@ public class GuildScreenTests
         FreshWorld.Click("UILuaGodRoad/Fight");
         FreshWorld.RunUntil(() => FreshWorld.Active("UISelectActor") && NGlobal.MGame.godRoadMercenaryInfos.Count == 1);
         Assert.Equal(name, NGlobal.SysActorList[NGlobal.MGame.godRoadMercenaryInfos[0].OwnedCardInfo.ActorId].Name);
+
+        // Taken back from the guild's page: the list, asked for again, no longer holds it.
+        FreshWorld.Click("UILobbyMenu/HomePage");
+        FreshWorld.Click("UILobbyMap/OpenGuildPanel");
+        FreshWorld.Click("UILuaMainGuildMember/Mercenary");
+        FreshWorld.Click("UIGuildMercenary/Table/Row0/TakeBack");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIGuildMercenary/Table/Row0"));
         server.Stop();
     }
 
@@ -130,20 +127,6 @@ public class GuildScreenTests
     }
 
     [Fact]
-    public void SentMercenaryIsTakenBack()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        CreateGuild();
-        FreshWorld.Click("UILuaMainGuildMember/Mercenary");
-        FreshWorld.Click("UIGuildMercenary/Send");
-        FreshWorld.Click("UIMercenarySelectActor/Table/Row0/Send");
-        FreshWorld.Click("UIGuildMercenary/Table/Row0/TakeBack");
-        // The list, asked for again, no longer holds it.
-        FreshWorld.RunUntil(() => !FreshWorld.Active("UIGuildMercenary/Table/Row0"));
-        server.Stop();
-    }
-
-    [Fact]
     public void DonatedGoldJoinsThePlayersGold()
     {
         TcpListener server = FreshWorld.Lobby();
@@ -172,10 +155,12 @@ public class GuildScreenTests
     }
 
     [Fact]
-    public void ApplyingToAGuildThatTakesAllJoinsIt()
+    public void GuildListOpensFromTheLobbyAndApplyingToAGuildThatTakesAllJoinsIt()
     {
         TcpListener server = FreshWorld.Lobby();
         FreshWorld.Click("UILobbyMap/OpenGuildPanel");
+        Assert.Equal("Night Wolves", Shown("UIGuildList/Table/Row0/Name"));
+        Assert.Equal("1", Shown("UIGuildList/Table/Row0/Count"));
         FreshWorld.Click("UIGuildList/Table/Row0/Apply");
         Assert.Equal("Night Wolves", Shown("UILuaMainGuildMember/Name"));
         Assert.Equal("player", Shown("UILuaMainGuildMember/Table/Row1/Name"));

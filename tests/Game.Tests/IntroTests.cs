@@ -45,8 +45,7 @@ public class IntroTests
         FreshWorld.Click(GuidedButton);
         FreshWorld.RunUntil(() => FreshWorld.Active("UIGuide/Force/Mask"));
 
-        FreshWorld.Start("127.0.0.1:" + FreshWorld.Port(server));
-        FreshWorld.LogInAsGuest();
+        FreshWorld.LogIn(server);
         FreshWorld.RunUntil(() => FreshWorld.Active("UIGuide/Force/Hand"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(700001), GuideText());
         Assert.False(NGlobal.MIntro.IsCompleted(1001));

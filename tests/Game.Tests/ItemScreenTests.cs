@@ -19,10 +19,7 @@ public class ItemScreenTests
     // The items as the server keeps them, asked for again.
     static int ServerHeld(int itemId)
     {
-        bool loaded = false;
-        NGlobal.MGame.StuffInfoPackage.LoadData(delegate { loaded = true; });
-        FreshWorld.RunUntil(() => loaded);
-        return Held(itemId);
+        return FreshWorld.Reloaded(NGlobal.MGame.StuffInfoPackage).ItemCount(itemId);
     }
 
     // The cell of the bag's table that shows the item, or null.
@@ -265,8 +262,7 @@ public class ItemScreenTests
         server.Stop();
 
         // A player who has paid for VIP 2 (the test's own call).
-        server = Program.Listen(0, vipLevel: 2);
-        FreshWorld.LogIn(server);
+        server = FreshWorld.Lobby(vipLevel: 2);
         int gold = NGlobal.MGame.playerInfo.Gold;
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
         int potions = Held(82001);
@@ -303,8 +299,7 @@ public class ItemScreenTests
     [Fact]
     public void TheVipShopShowsFromTheVipLevelThatOpensItAndSellsForDiamonds()
     {
-        TcpListener server = Program.Listen(0, vipLevel: 1);
-        FreshWorld.LogIn(server);
+        TcpListener server = FreshWorld.Lobby(vipLevel: 1);
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
         int potions = Held(82001);
         FreshWorld.Click("UILobbyMap/OpenUIVipShop");
@@ -391,14 +386,19 @@ public class ItemScreenTests
     }
 
     [Fact]
-    public void TheWishingWellGivesGoldForDiamonds()
+    public void TheWayToTheStonesListsTheirLevelAndItsWishingWellGivesGoldForDiamonds()
     {
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
         int diamonds = NGlobal.MGame.playerInfo.Rmb;
-        // As the way to a card's stones leads there.
+        // As the way to a card's stones leads there: the knight's ten stones, the level that drops
+        // them and the well.
         CardScreenTests.OpenCard(0);
         FreshWorld.Click("UICardInfo/StoneWay");
+        FreshWorld.RunUntil(() => Text("UIGetHeroWay/Count") == "x10");
+        FreshWorld.RunUntil(() => Text("UIGetHeroWay/Ways/Way0/Level/Name") == "Forest Edge");
+        FreshWorld.RunUntil(() => Text("UIGetHeroWay/Ways/Way1/Function/Name") == "Wishing Well");
+        Assert.Equal("Chapter 1", Text("UIGetHeroWay/Ways/Way0/Level/Section"));
         FreshWorld.Click("UIGetHeroWay/Ways/Way1");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILuaWishingWell/Wishes") && Text("UILuaWishingWell/Wishes/Cost") == "0");
 

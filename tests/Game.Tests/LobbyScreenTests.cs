@@ -10,8 +10,7 @@ public class LobbyScreenTests
     [Fact]
     public void PlayerBarBuysAHeartBarWithDiamondsAndShowsTheNewFigures()
     {
-        TcpListener server = Program.Listen(0, vipLevel: 2);
-        FreshWorld.LogIn(server);
+        TcpListener server = FreshWorld.Lobby(vipLevel: 2);
         Assert.Equal("player", Text("UILobbyPlayer/Name"));
         Assert.Equal("10", Text("UILobbyPlayer/Level"));
         Assert.Equal("500", Text("UILobbyPlayer/Rmb"));
@@ -100,8 +99,7 @@ public class LobbyScreenTests
     public void IconPictureAndFrameArePickedInTheIconViewAndTheServerKeepsThem()
     {
         // A player who has paid for VIP 1 (the test's own call), which opens the VIP frame.
-        TcpListener server = Program.Listen(0, vipLevel: 1);
-        FreshWorld.LogIn(server);
+        TcpListener server = FreshWorld.Lobby(vipLevel: 1);
         FreshWorld.Click("UILobbyPlayer/Head");
         FreshWorld.Click("UIPlayerInfoPanel/ChangeIcon");
         // The archer's picture, the second hero's; the frame sends it.
@@ -197,25 +195,6 @@ public class LobbyScreenTests
         FreshWorld.Click("UILuaPata/Information");
         HeadlessPlayer.RunFrame();
         Assert.Equal(NManagerLanguage.TextByKeyAndValue("common_rule_1"), Text("UICommonRule/Rule"));
-        server.Stop();
-    }
-
-    [Fact]
-    public void RewardViewListsItsRewardsAndItsOkGoesOnWithTheGiver()
-    {
-        TcpListener server = FreshWorld.Lobby();
-        // The welcome mail's attachment, as its Get shows it before it is taken.
-        FreshWorld.Click("UILobbyMap/OpenUIMail");
-        FreshWorld.Click("UILuaMail/Table/Mail0");
-        FreshWorld.Click("UIMailReceive/Get");
-        HeadlessPlayer.RunFrame();
-
-        Assert.Equal("UILuaCommonReward", NContainerLobby.Instance.TopViewName());
-        Assert.Equal("Gold x100", Text("UILuaCommonReward/Reward1"));
-        Assert.Equal("sword x2", Text("UILuaCommonReward/Reward2"));
-        Assert.Equal("", Text("UILuaCommonReward/Reward3"));
-        FreshWorld.Click("UILuaCommonReward/Ok");
-        FreshWorld.RunUntil(() => NContainerLobby.Instance.TopViewName() == "UILuaMail");
         server.Stop();
     }
 

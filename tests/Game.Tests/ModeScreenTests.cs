@@ -9,7 +9,8 @@ using Xunit;
 /// <summary>
 /// The lobby's modes, each from its map button: the demon tower, the god road, the cloister, the
 /// jungling, the arena and the online rooms. A fight goes through the team screen, is played by
-/// the battle's auto attack, and its statistics lead back to the lobby.
+/// the battle's auto attack (online, which has none, by the player's touch), and its statistics
+/// lead back to the lobby.
 /// </summary>
 public class ModeScreenTests : IDisposable
 {
@@ -152,10 +153,7 @@ public class ModeScreenTests : IDisposable
         Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
         Assert.Equal(Text("cloister_open"), Label("UILuaCloisterInfo/State"));
         // The server took them: the next answer that carries the player says so.
-        bool synced = false;
-        NGlobal.MGame.CloisterPackage.LoadData(() => synced = true);
-        FreshWorld.RunUntil(() => synced);
-        Assert.Equal(2, NGlobal.MGame.CloisterPackage.GetItemByRank(1).ResetTime);
+        Assert.Equal(2, FreshWorld.Reloaded(NGlobal.MGame.CloisterPackage).GetItemByRank(1).ResetTime);
     }
 
     /// <summary>
@@ -222,11 +220,11 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UISelectActor/Go");
         FreshWorld.RunUntil(() => Top("UIPVPPanel"));
 
-        // The attack team, as it was, for the duel with the rival ranked 10, then the duel.
+        // The attack team, as it was, for the duel with the rival ranked 10, then the duel, which
+        // the arena plays by AI on both sides.
         FreshWorld.Click("UIPVPPanel/Tab0");
         FreshWorld.Click("UIPVPPanel/Competitors/Rival2");
         FreshWorld.RunUntil(() => Top("UISelectActor"));
-        NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UISelectActor/Go");
         RunUntil(() => Shown("UIAnylizeData"));
         Assert.Equal(new[] { 10001, 10002, 10003 }, NGlobal.MBattleField.AttackIDs);
@@ -250,21 +248,6 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UICompetitionRankAwards/Take");
         FreshWorld.RunUntil(() => Label("UICompetitionRankAwards/Taken") == Text("competition_award_taken"));
         Assert.Equal(550, NGlobal.MGame.playerInfo.Rmb);
-        FreshWorld.Click("UICompetitionRankAwards/Take");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
-        Assert.Equal(NManagerLanguage.TextByKeyAndValue(7609), Label("UIMessageBox/Content"));
-    }
-
-    /// <summary>
-    /// At rank 11 the awards screen shows the next award, which is not there to take yet.
-    /// </summary>
-    [Fact]
-    public void ArenaAwardNotReachedIsRefused()
-    {
-        Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
-        Open("UIPVPPanel/Awards", "UICompetitionRankAwards");
-        Assert.Equal("50", Label("UICompetitionRankAwards/Diamonds"));
-
         FreshWorld.Click("UICompetitionRankAwards/Take");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7609), Label("UIMessageBox/Content"));
@@ -325,9 +308,8 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("", NGlobal.MGame.RoomID);
         FreshWorld.Click("UISelectActor/Go");
         FreshWorld.RunUntil(() => Top("UIOnLineTeam") && Label("UIOnLineTeam/Members") == "2");
-        NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UIOnLineTeam/Start");
-        RunUntil(() => Shown("UIAnylizeData"));
+        ShootUntilTheEnd();
         Assert.Equal(EGameType.EGT_MPVE, NGlobal.MBattleField.LevelSceneData.gameType);
         WinAndGoBack("UIProfit");
 
@@ -378,9 +360,8 @@ public class ModeScreenTests : IDisposable
         Assert.Equal("3750", Label("UILuaAPVPSelectActor/OwnerHP"));
         Assert.Equal("1249", Label("UILuaAPVPSelectActor/GuestHP"));
 
-        NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UILuaAPVPSelectActor/Fight");
-        RunUntil(() => Shown("UIAnylizeData"));
+        ShootUntilTheEnd();
         Assert.Equal(EGameType.EGT_MPVP, NGlobal.MBattleField.LevelSceneData.gameType);
         Assert.True(Shown("UIWin"));
         // The stand-in's heroes are all down, and their shots struck the player's.
@@ -426,15 +407,33 @@ public class ModeScreenTests : IDisposable
             && GameObject.Find("UISelectActor/Point2").GetComponent<NEventHeroPlay>().actorid == 10003);
         FreshWorld.Click("UISelectActor/Slot2");
         int gold = NGlobal.MGame.playerInfo.Gold;
-        NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UISelectActor/Go");
 
-        RunUntil(() => Shown("UIAnylizeData"));
+        ShootUntilTheEnd();
         Assert.False(NGlobal.MGame.MPVEPackage.IsRoomer);
         Assert.Equal(20041, NGlobal.MGame.MPVEPackage.RoomerId);
         Assert.Equal(new[] { 10001, 10002 }, NGlobal.MBattleField.AttackIDs);
         WinAndGoBack("UIProfit");
         Assert.Equal(gold + NGlobal.MapInfoList[150101].Gold, NGlobal.MGame.playerInfo.Gold);
+    }
+
+    /// <summary>
+    /// An online battle shows no Auto: on each turn that gives the player the control, its touch
+    /// shoots the active hero, aimed as the auto attack aims, until the statistics show.
+    /// </summary>
+    private static void ShootUntilTheEnd()
+    {
+        Vector2 press = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        RunUntil(() =>
+        {
+            NActorHero hero = NGlobal.MPhase != null ? NGlobal.MPhase.ActiveActor as NActorHero : null;
+            if (hero != null && hero.CurState == EActorState.EAS_Idle && NGlobal.GestureIngame.OnPress(press))
+            {
+                NGlobal.GestureIngame.OnMove(press + NGlobal.MAI.DoAI(hero) * NGlobal.ParameterInfo.ShowArrowStrength);
+                NGlobal.GestureIngame.OnRelease();
+            }
+            return Shown("UIAnylizeData");
+        });
     }
 
     /// <summary>
@@ -444,8 +443,8 @@ public class ModeScreenTests : IDisposable
     private static void PlayTeam(string view)
     {
         FreshWorld.RunUntil(() => Top("UISelectActor"));
-        NGlobal.MGame.AutoAttack = true;
         FreshWorld.Click("UISelectActor/Go");
+        FreshWorld.AutoAttack();
         WinAndGoBack(view);
     }
 
