@@ -52,8 +52,8 @@ public class EventScreenTests
             days = NContainerLobby.Instance.GetComponentsInChildren<NSignInTableData>(false)[0];
             FreshWorld.RunUntil(() => days.CellByToday() != null);
             days.CellByToday().SendMessage("OnClick");
+            FreshWorld.RunUntil(() => Label("UISignIn/Added/Count") == (day + 1) + "/3");
         }
-        FreshWorld.RunUntil(() => Label("UISignIn/Added/Count") == "3/3");
         Assert.True(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
         Assert.Equal("Exp Potion x1", Label("UISignIn/Added/Reward1/Text"));
         gold = NGlobal.MGame.playerInfo.Gold;
@@ -271,7 +271,7 @@ public class EventScreenTests
         // Bought that day: the player's purchases, none (pay answers unpaid).
         FreshWorld.RunUntil(() => Label("UIAddUpPutchaseGetHero/Caption") == "Top up, get a hero" && Label("UIAddUpPutchaseGetHero/Days/Day0/Value") == "0");
         FreshWorld.Click("UIAddUpPutchaseGetHero/Days/Day0/Box");
-        FreshWorld.RunUntil(() => Label("UILuaDayPurchaseBoxShow/Rewards") == "Hero x1");
+        FreshWorld.RunUntil(() => Label("UILuaDayPurchaseBoxShow/Rewards") == "Mage x1");
         Assert.Equal("Day 1", Label("UILuaDayPurchaseBoxShow/Day"));
         FreshWorld.Click("UILuaDayPurchaseBoxShow/Close");
         FreshWorld.Click("UIAddUpPutchaseGetHero/Close");

@@ -70,6 +70,7 @@ public class ItemScreenTests
         Assert.False(FreshWorld.Active("UIStuffPackage/Use"));
         FreshWorld.Click("UIStuffPackage/Buttons/Detail");
         FreshWorld.RunUntil(() => Text("UIDetailsinformation/Info/Name") == "Gold Nugget");
+        Assert.Equal(new[] { "Sells for gold.", "3" }, new[] { Text("UIDetailsinformation/Info/Desc"), Text("UIDetailsinformation/Info/Item/Count") });
         server.Stop();
     }
 

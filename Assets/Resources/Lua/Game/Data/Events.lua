@@ -39,10 +39,11 @@ function GetRewardItemCurrentCount(reward)
     return NGlobal.MGame.StuffInfoPackage:ItemCount(reward.AwardId)
 end
 
--- The texts of the currencies' names (as NUICurrencyItem names them), the hero's, and the award
--- type of items.
-local rewardNames = { [1] = 472, [2] = 471, [3] = 467, [11] = 97400, [44] = 468 }
+-- The texts of the currencies' names (as NUICurrencyItem names them), and the award types of
+-- items and heroes.
+local rewardNames = { [1] = 472, [2] = 471, [3] = 467, [44] = 468 }
 local itemAward = 39
+local heroAward = 11
 
 -- A reward's name, with its count when it has one: "Gold x100". Every list of rewards that the
 -- screens show names them so.
@@ -50,6 +51,8 @@ function RewardText(awardType, id, count)
     local name
     if awardType == itemAward then
         name = NGlobal.SysItemInfoList:GetItemByIndex(id).Name
+    elseif awardType == heroAward then
+        name = NManagerLanguage.TextByKeyAndValue(tostring(NUtils.NumberOffset(id, 1) + id))
     else
         name = NManagerLanguage.TextByKeyAndValue(rewardNames[awardType] or 0)
     end
