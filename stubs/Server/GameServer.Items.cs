@@ -65,7 +65,8 @@ partial class GameServer
         CommonAwardType.CAT_GOLD, CommonAwardType.CAT_COMPETITION, CommonAwardType.CAT_REINCARNATIONAWARD,
         CommonAwardType.CAT_SUPERROAD, CommonAwardType.CAT_MONEY, CommonAwardType.CAT_PATA,
     };
-    static readonly Dictionary<int, int> ShopPoolItems = new Dictionary<int, int> { { 1, 82001 }, { 2, 80001 } };
+    // The item that each shop pool id sells (NSysShopPool).
+    static readonly Lazy<NSysShopPool> s_shopPool = Table<NSysShopPool, NSysShopPoolList>("NSysShopPool");
     // The gold a purchase of gold for diamonds gives.
     const int GoldPerBuy = 5000;
     // A paid refresh of a shop's stock, in diamonds.
@@ -315,7 +316,7 @@ partial class GameServer
         PayIn(ShopCurrencies[request.PageType - 1], prices[offer + 1]);
         m_shopBought.Add(request.PageType * 100 + request.SysShopId);
         CommonRewardRes.Builder reward = CommonRewardRes.CreateBuilder();
-        reward.AddOwnedStuffInfo(AddItem(ShopPoolItems[request.SysShopId], 1));
+        reward.AddOwnedStuffInfo(AddItem(s_shopPool.Value[request.SysShopId].shop_Item_ID, 1));
         reward.PlayerInfo = Info();
         return BuyShopItemResponse.CreateBuilder().SetBuyShopItem(reward).Build();
     }

@@ -85,6 +85,10 @@ public class ItemScreenTests
         FreshWorld.Click("UIAddExp/Table/Card0/Add");
         FreshWorld.RunUntil(() => Text("UIAddExp/Table/Card0/Level") == "LV.11" && Held(82001) == 9);
         Assert.Equal(9, ServerHeld(82001));
+        // Back leaves it for the consumables.
+        FreshWorld.Click("UIAddExp/Back");
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIAddExp") && FreshWorld.Active("UIConsumePackage"));
+        FreshWorld.Click("UIConsumePackage/Use");
         // A potion bought from there reaches the consumables behind it.
         FreshWorld.Click("UIAddExp/Buy");
         FreshWorld.Click("UIBuyExp/Buy");
@@ -226,16 +230,28 @@ public class ItemScreenTests
         FreshWorld.Click("UIShop/Right");
         FreshWorld.RunUntil(() => Text("UIShop/Title") == "Arena Shop");
         Assert.Equal("x0", Text("UIShop/Ticket/Count"));
-        // Each page lists its offers in its own coins: the arena's potion takes 20 arena coins.
+        // Each page lists its offers in its own coins, shown with the player's count of them: the
+        // arena's potion takes 20 of the 500 arena coins.
         int potions = Held(82001);
         FreshWorld.RunUntil(() => Text("UIShop/Table/Row0/Item1/Price") == "20");
+        Assert.Equal("500", Text("UIShop/Coins/Count"));
         FreshWorld.Click("UIShop/Table/Row0/Item1");
         FreshWorld.RunUntil(() => Held(82001) == potions + 1);
         Assert.Equal(480, NGlobal.MGame.playerInfo.CompetitionGold);
-        foreach (string page in new[] { "Rebirth Shop", "God Road Shop", "Tower Shop" })
+        Assert.Equal("480", Text("UIShop/Coins/Count"));
+        // With no ticket of their own, the other pages ask a paid refresh in their own coins.
+        foreach (string[] page in new[]
+        {
+            new[] { "Rebirth Shop", "Refresh the fusion shop for 20 fusion coins? Refreshed today: 0." },
+            new[] { "God Road Shop", "Refresh the god road shop for 20 god road coins? Refreshed today: 0." },
+            new[] { "Tower Shop", "Refresh the tower shop for 20 tower coins? Refreshed today: 0." },
+        })
         {
             FreshWorld.Click("UIShop/Right");
-            FreshWorld.RunUntil(() => Text("UIShop/Title") == page && Text("UIShop/Table/Row0/Item1/Price") == "20");
+            FreshWorld.RunUntil(() => Text("UIShop/Title") == page[0] && Text("UIShop/Table/Row0/Item1/Price") == "20");
+            FreshWorld.Click("UIShop/Refresh");
+            Assert.Equal(page[1], Text("UIMessageBox/Content"));
+            FreshWorld.Click("UIMessageBox/Cancel");
         }
         FreshWorld.Click("UIShop/Right");
         FreshWorld.RunUntil(() => Text("UIShop/Title") == "Shop");
