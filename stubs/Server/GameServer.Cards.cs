@@ -10,10 +10,9 @@ partial class GameServer
     // experience (50 a level squared), NPlayerRankInfo's highest card level (the player's level
     // and 10), config.bytes' stones and gold for each star (starUpStone, starUpGold),
     // NSysItemInfo's experience potion (ConsumeValue) and soul stones (ComposeIdList), the quality
-    // steps of NManagerGame.QualityLastId, NSkillRankInfo's gold (100 a skill level),
-    // NSysTalentAttrInfo's gold for a talent point and a talent's quality (LevelUpDict,
-    // QualityUpDict), NSysRuneAttr's rune experience (100 a rank) and NDataCardPackage's skill
-    // unlock qualities (SkillUnlock).
+    // steps of NManagerGame.QualityLastId, NSysTalentAttrInfo's gold for a talent point and a
+    // talent's quality (LevelUpDict, QualityUpDict), NSysRuneAttr's rune experience (100 a rank)
+    // and NDataCardPackage's skill unlock qualities (SkillUnlock).
     static readonly int[] StarStones = { 0, 0, 10, 20, 40, 80 };
     static readonly int[] StarGold = { 0, 0, 1000, 2000, 4000, 8000 };
     const int TopStar = 5;
@@ -22,15 +21,16 @@ partial class GameServer
     // The heroes' rows, which name a card's health and attack (NSysActor DefaultBlood and
     // DefaultAttack).
     static readonly Lazy<NSysActorList> s_actorRows = Table<NSysActorList, NSysActor>("NSysActorInfos");
+    // The equipment that each hero wears in its slots at each quality, and the gold of each skill
+    // level.
+    static readonly Lazy<NActorItemConfigList> s_slotRows = Table<NActorItemConfigList, NActorItemConfig>("NActorItemConfig");
+    static readonly Lazy<NSkillRankInfoList> s_skillRanks = Table<NSkillRankInfoList, NSkillRankInfo>("NSkillRankInfos");
     static readonly int[] Qualities = { 10, 20, 21, 30, 31, 32, 40, 41, 42, 43, 50 };
-    const int SkillGold = 100;
     const int TalentPointGold = 100;
     const int TalentQualityGold = 500;
     const int RuneRankExp = 100;
     // The card quality from which each skill (SkillNLevel index 1 to 4: A, F, J, P) is open.
     static readonly int[] SkillUnlockQualities = { (int)ECardQuality.White, (int)ECardQuality.Green, (int)ECardQuality.Blue, (int)ECardQuality.Purple };
-    // Every hero wears these in its slots 1 to 6 at White and Green quality (NActorItemConfig).
-    static readonly int[] SlotItems = { 80001, 80002, 80003, 80004, 80005, 80006 };
     // The talents of NSysTalentInfo (SysTalentID).
     static readonly int[] TalentIds = { 1, 2, 3 };
     // The unidentified rune of the first line and the rune its check-up gives.
@@ -185,6 +185,12 @@ partial class GameServer
         return new List<string>((card.EquipedItemSeq ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
     }
 
+    // The card's slots at its quality: each one's item and number.
+    static List<ConfigValue> Slots(OwnedCardInfo card)
+    {
+        return s_slotRows.Value.GetValue(card.ActorId, card.Quality) ?? new List<ConfigValue>();
+    }
+
     // A card wearing all its equipment goes up a quality, which takes the equipment.
     QualityUpResponse QualityUp(QualityUpRequest request)
     {
@@ -195,7 +201,7 @@ partial class GameServer
         {
             throw new Refused(QualityFull);
         }
-        if (Worn(card).Count < SlotItems.Length)
+        if (Worn(card).Count < Slots(card).Count)
         {
             throw new Refused(NotEquipped);
         }
@@ -230,7 +236,7 @@ partial class GameServer
                 {
                     throw new Refused(SkillAtCardLevel);
                 }
-                Pay(SkillGold * level, 0);
+                Pay(s_skillRanks.Value[level].Gold, 0);
                 m_skillPoints--;
                 SetSkillLevel(card, request.GetSkillIndex(i), level);
             }
@@ -296,7 +302,8 @@ partial class GameServer
         int index = CardIndex(request.PlayerActorId);
         List<string> worn = Worn(m_cards[index]);
         EquipItemResponse.Builder response = EquipItemResponse.CreateBuilder();
-        if (request.Seq < 1 || request.Seq > SlotItems.Length || ItemCount(SlotItems[request.Seq - 1]) == 0)
+        ConfigValue slot = Slots(m_cards[index]).Find(row => row.seq == request.Seq);
+        if (slot == null || ItemCount(slot.itemid) == 0)
         {
             return response.SetResult(1).Build();
         }
@@ -304,7 +311,7 @@ partial class GameServer
         {
             return response.SetResult(2).Build();
         }
-        response.OwnedStuffInfo = TakeItem(SlotItems[request.Seq - 1], 1, NoItem);
+        response.OwnedStuffInfo = TakeItem(slot.itemid, 1, NoItem);
         worn.Add(request.Seq.ToString());
         m_cards[index] = m_cards[index].ToBuilder().SetEquipedItemSeq(string.Join(",", worn)).Build();
         return response.SetResult(0).SetOwnedCardInfo(m_cards[index]).Build();
@@ -316,13 +323,13 @@ partial class GameServer
         int index = CardIndex(request.PlayerActorId);
         List<string> worn = Worn(m_cards[index]);
         OnePieceEquipItemResponse.Builder response = OnePieceEquipItemResponse.CreateBuilder();
-        for (int seq = 1; seq <= SlotItems.Length; seq++)
+        foreach (ConfigValue slot in Slots(m_cards[index]))
         {
-            if (!worn.Contains(seq.ToString()) && ItemCount(SlotItems[seq - 1]) > 0)
+            if (!worn.Contains(slot.seq.ToString()) && ItemCount(slot.itemid) > 0)
             {
-                response.AddOwnedStuffInfo(TakeItem(SlotItems[seq - 1], 1, NoItem));
-                response.AddSeq(seq);
-                worn.Add(seq.ToString());
+                response.AddOwnedStuffInfo(TakeItem(slot.itemid, 1, NoItem));
+                response.AddSeq(slot.seq);
+                worn.Add(slot.seq.ToString());
             }
         }
         m_cards[index] = m_cards[index].ToBuilder().SetEquipedItemSeq(string.Join(",", worn)).Build();

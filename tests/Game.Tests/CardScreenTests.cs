@@ -46,6 +46,9 @@ public class CardScreenTests
         FreshWorld.Click("UIGetNewActor/Close");
         OpenCard(3);
         Assert.Equal("205", Label("UICardInfo/Power"));
+        // The rogue has its slots: the button puts on each one's item.
+        FreshWorld.Click("UICardInfo/Equip/QualityUp");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Equip/QualityUp/Label") == "Quality Up");
         server.Stop();
     }
 
@@ -141,6 +144,22 @@ public class CardScreenTests
         FreshWorld.Click("UICardInfo/Tabs/Skill");
         Assert.Equal("LV.0", Label("UICardInfo/Skill/F"));
         AssertServerCard(10001, card => card.Quality == 20 && card.EquipedItemSeq == "");
+        // Each quality has its slots: the card rises on to Purple +3, beyond which the game's
+        // button raises it no further.
+        FreshWorld.Click("UICardInfo/Tabs/Equip");
+        foreach (string quality in new[] { "Green +1", "Blue", "Blue +1", "Blue +2", "Purple", "Purple +1", "Purple +2", "Purple +3" })
+        {
+            FreshWorld.Click("UICardInfo/Equip/QualityUp");
+            FreshWorld.RunUntil(() => Label("UICardInfo/Equip/QualityUp/Label") == "Quality Up");
+            FreshWorld.Click("UICardInfo/Equip/QualityUp");
+            FreshWorld.RunUntil(() => FreshWorld.Active("UIQualityUp") && Label("UIQualityUp/Quality") == quality);
+            FreshWorld.Click("UIQualityUp/Back");
+        }
+        FreshWorld.Click("UICardInfo/Equip/QualityUp");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Equip/QualityUp/Label") == "Quality Up");
+        FreshWorld.Click("UICardInfo/Equip/QualityUp");
+        Assert.Equal("This quality cannot rise yet.", Label("UITips/Text"));
+        AssertServerCard(10001, card => card.Quality == 43);
         server.Stop();
     }
 
@@ -185,6 +204,14 @@ public class CardScreenTests
         FreshWorld.Click("UICardInfo/Skill/A/Up");
         Assert.Equal("A skill cannot rise above its hero's level.", Label("UITips/Text"));
         AssertServerCard(10001, card => card.Skill1Level == 10);
+        // A potion takes the knight to level 11, and A to 11 for its rank's gold: 1200 after the
+        // 5500 of ranks 1 to 10.
+        FreshWorld.Click("UICardInfo/Potion");
+        FreshWorld.Click("UIAddExp/Table/Card0/Add");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Level") == "LV.11");
+        FreshWorld.Click("UICardInfo/Skill/A/Up");
+        FreshWorld.RunUntil(() => Label("UICardInfo/Skill/A") == "LV.11");
+        Assert.Equal(43300, NGlobal.MGame.playerInfo.Gold);
         server.Stop();
     }
 
@@ -245,6 +272,9 @@ public class CardScreenTests
         Assert.Equal("Chapter 2", Label("UIGetHeroWay/Ways/Way0/Level/Section"));
         FreshWorld.Click("UIGetHeroWay/Ways/Way0");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILevelMap"));
+        // Won, the level gives the stone.
+        FreshWorld.WinLevel(2);
+        Assert.Equal(1, NGlobal.MGame.StuffInfoPackage.ItemCount(81003));
         server.Stop();
     }
 

@@ -26,7 +26,8 @@ public class LevelScreenTests : IDisposable
         int gold = NGlobal.MGame.playerInfo.Gold;
         int shields = NGlobal.MGame.StuffInfoPackage.ItemCount(80002);
 
-        // Orc Camp's row: 6 hearts, 120 gold, 25 exp, a shield (80002); it has one wave.
+        // Orc Camp's row: 6 hearts, 120 gold, 25 exp, a shield (80002) and an archer's soul stone
+        // (81002); it has one wave.
         StartLevel(110102);
         Assert.Equal(64, NGlobal.MGame.syncHeart.Heart);
         FreshWorld.RunUntil(() => Label("UIDropReward/PhaseLabel") == "Chapter 1-Orc Camp - Wave 1/1");
@@ -37,7 +38,7 @@ public class LevelScreenTests : IDisposable
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
 
         // The panel counts up the gold won, shows the team with its names and exp, the player's exp
-        // and the box of the drop; the arena's side and the nightmare's reward stay hidden.
+        // and the boxes of the drops; the arena's side and the nightmare's reward stay hidden.
         Assert.True(NContainerLobby.Instance.ProfitWin());
         FreshWorld.RunUntil(() => Label("UIProfit/Reward/Gold/Number") == "120");
         Assert.Equal("EXP +25", Label("UIProfit/Exp/Label0"));
@@ -45,7 +46,8 @@ public class LevelScreenTests : IDisposable
         Assert.Equal("Archer", Label("UIProfit/Exp/Actor1/Name"));
         Assert.True(FreshWorld.Active("UIProfit/Exp/Actor2"));
         Assert.Equal(80002, GameObject.Find("UIProfit/Reward/Stuffs/ProfitStuff0").GetComponent<NUIProfitStuff>().m_stuff.Id);
-        Assert.False(FreshWorld.Active("UIProfit/Reward/Stuffs/ProfitStuff1"));
+        Assert.Equal(81002, GameObject.Find("UIProfit/Reward/Stuffs/ProfitStuff1").GetComponent<NUIProfitStuff>().m_stuff.Id);
+        Assert.False(FreshWorld.Active("UIProfit/Reward/Stuffs/ProfitStuff2"));
         Assert.False(FreshWorld.Active("UIProfit/Pvp/LoseShow"));
         Assert.False(FreshWorld.Active("UIProfit/Reward/Become"));
         // The player holds what the server gave.
@@ -90,9 +92,9 @@ public class LevelScreenTests : IDisposable
         FreshWorld.Click("UILevelInfo/MopUp");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIRaidsPanel") && Label("UIRaidsPanel/Name") == "Orc Camp");
 
-        // The sweep gave Orc Camp's row: 120 gold, 25 exp and a shield, for 6 hearts.
+        // The sweep gave Orc Camp's row: 120 gold, 25 exp, a shield and a soul stone, for 6 hearts.
         Assert.Equal("1", Label("UIRaidsPanel/Count"));
-        Assert.Equal(new[] { "Gold x120", "Experience x25", "shield x1", "" },
+        Assert.Equal(new[] { "Gold x120", "Experience x25", "shield x1", "Archer Soulstone x1" },
             new[] { Label("UIRaidsPanel/Reward1"), Label("UIRaidsPanel/Reward2"), Label("UIRaidsPanel/Reward3"), Label("UIRaidsPanel/Reward4") });
         Assert.Equal(1, NGlobal.MGame.LevelDataByLevelId(110102).DailyCount);
         Assert.Equal(gold + 120, NGlobal.MGame.playerInfo.Gold);
