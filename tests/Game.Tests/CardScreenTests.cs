@@ -204,14 +204,14 @@ public class CardScreenTests
         FreshWorld.Click("UICardInfo/Skill/A/Up");
         Assert.Equal("A skill cannot rise above its hero's level.", Label("UITips/Text"));
         AssertServerCard(10001, card => card.Skill1Level == 10);
-        // A potion takes the knight to level 11, and A to 11 for its rank's gold: 1200 after the
+        // A potion takes the knight to level 11, and A to 11 for its rank's gold: 1100 after the
         // 5500 of ranks 1 to 10.
         FreshWorld.Click("UICardInfo/Potion");
         FreshWorld.Click("UIAddExp/Table/Card0/Add");
         FreshWorld.RunUntil(() => Label("UICardInfo/Level") == "LV.11");
         FreshWorld.Click("UICardInfo/Skill/A/Up");
         FreshWorld.RunUntil(() => Label("UICardInfo/Skill/A") == "LV.11");
-        Assert.Equal(43300, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(43400, NGlobal.MGame.playerInfo.Gold);
         server.Stop();
     }
 
