@@ -2,6 +2,7 @@
 // summons, runes and talents) and what the player's cards, runes and talents are.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using com.norbelio.common.proto.client;
 
 partial class GameServer
@@ -18,7 +19,9 @@ partial class GameServer
     static readonly int[] StarGold = { 0, 0, 1000, 2000, 4000, 8000 };
     const int TopStar = 5;
     static readonly Dictionary<int, int> PotionExp = new Dictionary<int, int> { { 82001, 2000 } };
-    static readonly Dictionary<int, int> SoulStones = new Dictionary<int, int> { { 10001, 81001 }, { 10002, 81002 }, { 10003, 81003 }, { 10004, 81004 } };
+    // The heroes' soul stones: the item table's stone (EST_GhostStone) by the hero it composes.
+    static readonly Lazy<Dictionary<int, int>> s_soulStones = new Lazy<Dictionary<int, int>>(() => s_itemRows.Value.ElementList
+        .FindAll(row => row.ItemType == EItemType.EST_GhostStone).ToDictionary(row => row.ComposeToOne(), row => row.ID));
     // The heroes' rows, which name a card's health and attack (NSysActor DefaultBlood and
     // DefaultAttack).
     static readonly Lazy<NSysActorList> s_actorRows = Table<NSysActorList, NSysActor>("NSysActorInfos");
@@ -92,7 +95,7 @@ partial class GameServer
     CardInfoListResponse CardInfoList()
     {
         CardInfoListResponse.Builder response = CardInfoListResponse.CreateBuilder().AddRangeOwnedCardInfo(m_cards);
-        foreach (KeyValuePair<int, int> stone in SoulStones)
+        foreach (KeyValuePair<int, int> stone in s_soulStones.Value)
         {
             if (m_cards.Find(card => card.ActorId == stone.Key) == null)
             {
@@ -170,7 +173,7 @@ partial class GameServer
         {
             throw new Refused(StarsFull);
         }
-        if (!SoulStones.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < StarStones[star])
+        if (!s_soulStones.Value.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < StarStones[star])
         {
             throw new Refused(NoSoulStones);
         }
@@ -333,7 +336,7 @@ partial class GameServer
     CallCardResponse CallCard(CallCardRequest request)
     {
         int stoneId;
-        if (!SoulStones.TryGetValue(request.Id, out stoneId) || m_cards.Exists(card => card.ActorId == request.Id))
+        if (!s_soulStones.Value.TryGetValue(request.Id, out stoneId) || m_cards.Exists(card => card.ActorId == request.Id))
         {
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }

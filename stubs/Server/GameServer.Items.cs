@@ -381,10 +381,12 @@ partial class GameServer
         return BuyVipGiftPacksResponse.CreateBuilder().SetVipGiftPacks(m_giftPacks).Build();
     }
 
-    // A draw gives the awards of its pool's list (Lotto_Award_Notice) in turn, one a draw: an item
-    // to the bag, a hero as a new card, or, held already, as its soul stones (the item table's
-    // stone that composes it, as many as it takes); gold draws cost gold, the others diamonds, the
-    // free ones nothing.
+    // The lotto's chance, of a fixed seed so that a server's draws come the same on every run.
+    readonly Random m_lottoLuck = new Random(1);
+
+    // A draw gives awards of its pool's list (Lotto_Award_Notice) picked by chance, one a draw, as
+    // GiveAward pays them; a hero shows with the soul stones it came as. Gold draws cost gold, the
+    // others diamonds, the free ones nothing.
     LottoResponse Lotto(LottoRequest request)
     {
         LottoRPCType type = request.LottoRPCType;
@@ -395,28 +397,21 @@ partial class GameServer
         Pay(pool.LottoType == LottoType.LottoGold ? price : 0, pool.LottoType == LottoType.LottoGold ? 0 : price);
         ArrayList awards = s_lottoAwards.Value.GetShowLottoAwardsByType((int)pool.LottoType);
         LottoResponse.Builder response = LottoResponse.CreateBuilder();
+        CommonRewardRes.Builder given = CommonRewardRes.CreateBuilder();
         for (int i = 0; i < (ten ? 10 : 1); i++)
         {
-            NRewardItemData award = (NRewardItemData)awards[i % awards.Count];
+            NRewardItemData award = (NRewardItemData)awards[m_lottoLuck.Next(awards.Count)];
+            int stones = GiveAward(award.AwardType, award.AwardCount, award.AwardId, given);
             if (award.AwardType == CommonAwardType.CommonAwardType_Item)
             {
                 response.AddLottoStuff(LevelDropItem.CreateBuilder().SetItemId(award.AwardId).SetCount(award.AwardCount).Build());
-                response.AddStuffInfo(AddItem(award.AwardId, award.AwardCount));
-                continue;
             }
-            ShowNewCard.Builder shown = ShowNewCard.CreateBuilder().SetActorId(award.AwardId);
-            NSysItemInfo stone = s_itemRows.Value.ElementList.Find(row => row.ItemType == EItemType.EST_GhostStone && row.ComposeToOne() == award.AwardId);
-            if (!m_cards.Exists(card => card.ActorId == award.AwardId))
+            else
             {
-                response.AddOwnedCardInfo(AddCard(award.AwardId, 1));
+                response.AddShowNewCard(ShowNewCard.CreateBuilder().SetActorId(award.AwardId).SetStoneValue(stones).Build());
             }
-            else if (stone != null)
-            {
-                response.AddStuffInfo(AddItem(stone.ID, stone.ChipReq));
-                shown.StoneValue = stone.ChipReq;
-            }
-            response.AddShowNewCard(shown.Build());
         }
+        response.AddRangeStuffInfo(given.OwnedStuffInfoList).AddRangeOwnedCardInfo(given.OwnedCardInfoList);
         response.PlayerInfo = Info();
         response.SecsToGoldFree = 3600;
         response.SecsToRmbFreeSecs = 3600;

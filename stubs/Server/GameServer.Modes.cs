@@ -230,10 +230,12 @@ partial class GameServer
     }
 
     // Pays an award of the type: gold, diamonds, exp to the player, count of the item (id) to the
-    // bag, the hero (id) as a new card as CallCard makes one unless the player holds it. The stack
-    // or card it changed goes to the answer's reward, where one is given.
-    void GiveAward(CommonAwardType type, int count, int id = 0, CommonRewardRes.Builder reward = null)
+    // bag, the hero (id) as a new card as CallCard makes one or, held already, as its soul stones
+    // (the item table's stone that composes it, as many as it takes). The stack or card it changed
+    // goes to the answer's reward, where one is given; it returns the soul stones a held hero gave.
+    int GiveAward(CommonAwardType type, int count, int id = 0, CommonRewardRes.Builder reward = null)
     {
+        int stoneId;
         if (type == CommonAwardType.COMMONAWARD_TYPE_GOLD)
         {
             m_gold += count;
@@ -262,6 +264,12 @@ partial class GameServer
                 reward.AddOwnedCardInfo(card);
             }
         }
+        else if (type == CommonAwardType.TeamMember && s_soulStones.Value.TryGetValue(id, out stoneId))
+        {
+            GiveAward(CommonAwardType.CommonAwardType_Item, s_itemRows.Value[stoneId].ChipReq, stoneId, reward);
+            return s_itemRows.Value[stoneId].ChipReq;
+        }
+        return 0;
     }
 
     // Pays the awards (NRewardItemData); the answer's reward: the player after them and the stacks

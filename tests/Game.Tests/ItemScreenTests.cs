@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
@@ -344,19 +345,23 @@ public class ItemScreenTests
     }
 
     [Fact]
-    public void AGoldDrawGivesTheGoldPoolsHeroForGold()
+    public void AGoldDrawGivesTheHeldMageAsItsSoulStonesForGold()
     {
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
+        int stones = Held(81003);
         FreshWorld.Click("UILobbyMap/OpenLottoGame");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILottoGame/Page/Price") && Text("UILottoGame/Page/Price") == "x1000");
         Assert.Equal("x9000", Text("UILottoGame/Page/TenPrice"));
         Assert.Equal("Gold Draw", Text("UILottoGame/Page/Title"));
 
-        // The gold pool's list (Lotto_Award_Notice type 1) is the mage.
+        // The gold pool's list (Lotto_Award_Notice type 1) is the mage, whom the player holds: it
+        // comes as the ten stones that compose it (the item table's ChipReq), and shows so.
         FreshWorld.Click("UILottoGame/Single");
         FreshWorld.RunUntil(() => Text("UIGetNewActor/Name") == "Mage");
+        Assert.Equal("A 1-star hero you own: it turns into 10 soul stones.", Text("UIGetNewActor/Real"));
         Assert.Equal(gold - 1000, NGlobal.MGame.playerInfo.Gold);
+        Assert.Equal(stones + 10, Held(81003));
         server.Stop();
     }
 
@@ -372,12 +377,23 @@ public class ItemScreenTests
         Assert.False(FreshWorld.Active("UILottoGame/Right"));
         Assert.Equal("Diamond Draw - first ten-draw", Text("UILottoGame/Page/Title"));
 
-        // The pool's list (Lotto_Award_Notice type 2) starts with the potion.
-        int potions = Held(82001);
+        // A single draw picks from the pool's list (Lotto_Award_Notice type 2) by chance: over the
+        // draws the diamonds pay for, both the potion and the sword come to the bag.
+        int held = Held(82001) + Held(80001);
+        int draws = 1;
         FreshWorld.Click("UILottoGame/Single");
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") == 82001);
-        Assert.Equal(diamonds - 100, NGlobal.MGame.playerInfo.Rmb);
-        Assert.Equal(potions + 1, Held(82001));
+        FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") != 0);
+        HashSet<int> drawn = new HashSet<int> { Award("Once/Award") };
+        for (; drawn.Count < 2 && draws < 5; draws++)
+        {
+            FreshWorld.Click("UIGetLottoAwards/Over/Again");
+            FreshWorld.RunUntil(() => !FreshWorld.Active("UIGetLottoAwards/Over"));
+            FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") != 0);
+            drawn.Add(Award("Once/Award"));
+        }
+        Assert.Equal(new HashSet<int> { 82001, 80001 }, drawn);
+        Assert.Equal(diamonds - 100 * draws, NGlobal.MGame.playerInfo.Rmb);
+        Assert.Equal(held + draws, Held(82001) + Held(80001));
 
         FreshWorld.Click("UIGetLottoAwards/Over/Back");
         FreshWorld.Click("UILottoGame/RmbRewards");
