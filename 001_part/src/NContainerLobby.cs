@@ -437,15 +437,18 @@ public class NContainerLobby : NViewContainerBase {
         InitFunctionMap();
         listActors.Clear();
 
-        // The music plays only when the stored background-music setting is on and a music source
-        // is set; the loading, the push handler, the base panels, the timers and the chat run
-        // whatever it is.
+        // The music's clip is loaded whenever a music source is set, so that switching the music
+        // on in the settings plays it; it plays at once only when the stored background-music
+        // setting is on. The loading, the push handler, the base panels, the timers and the chat
+        // run whatever it is.
         bool pushValue = NGlobal.MGame.PopSetValue(JpushType.JpushBackGroundMusic);
-        if (pushValue && musicSource != null) {
+        if (musicSource != null) {
             string path = NConstValue.AudioBGM + "/" + musicSourceName;
             this.musicSource.clip = NManagerResources2.Load<AudioClip>(path);
             this.musicSource.volume = 1f;
-            musicSource.Play();
+            if (pushValue) {
+                musicSource.Play();
+            }
         }
 
         NIntent intent = new NIntent();

@@ -340,11 +340,8 @@ partial class GameServer
             throw new Refused(NoReward);
         }
         m_operRewardTaken = true;
-        CommonRewardRes.Builder data = CommonRewardRes.CreateBuilder();
-        foreach (CommonItem reward in OperActivity().GetActivityItem(0).RewardList)
-        {
-            GiveAward(reward.AwardType, reward.StuffItemCount, reward.StuffItemId, data);
-        }
-        return GetOperActivityRewardsResponse.CreateBuilder().SetData(data.SetPlayerInfo(Info())).Build();
+        IEnumerable<NRewardItemData> rewards = OperActivity().GetActivityItem(0).RewardList.Select(reward =>
+            new NRewardItemData { AwardType = reward.AwardType, AwardId = reward.StuffItemId, AwardCount = reward.StuffItemCount });
+        return GetOperActivityRewardsResponse.CreateBuilder().SetData(GiveAwards(rewards)).Build();
     }
 }

@@ -200,9 +200,14 @@ partial class GameServer
         return UpdateGuildRoleResponse.CreateBuilder().SetResult(true).Build();
     }
 
+    // The leader can't be removed: the answer says so (Result false), as the client reads it.
     RemoveGuildMemberResponse RemoveGuildMember(RemoveGuildMemberRequest request)
     {
         int index = MemberIndex(request.MemberUserId);
+        if (m_guild.Members[index].GuildRole == GuildRole.Leader)
+        {
+            return RemoveGuildMemberResponse.CreateBuilder().SetResult(false).Build();
+        }
         Log(m_guild, GuildLogType.RemoveMem, m_guild.Members[index].Name);
         m_guild.Members.RemoveAt(index);
         return RemoveGuildMemberResponse.CreateBuilder().SetResult(true).Build();

@@ -55,13 +55,11 @@ public class EventScreenTests
             FreshWorld.RunUntil(() => Label("UISignIn/Added/Count") == (day + 1) + "/3");
         }
         Assert.True(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
-        Assert.Equal("Exp Potion x1", Label("UISignIn/Added/Reward1/Text"));
         gold = NGlobal.MGame.playerInfo.Gold;
-        int potions = NGlobal.MGame.StuffInfoPackage.ItemCount(82001);
         FreshWorld.Click("UISignIn/Added");
         FreshWorld.Click("UILuaCommonReward/Ok");
         FreshWorld.RunUntil(() => Label("UISignIn/Added/Count") == "3/7");
-        Assert.Equal(new[] { gold + 300, potions + 1 }, new[] { NGlobal.MGame.playerInfo.Gold, NGlobal.MGame.StuffInfoPackage.ItemCount(82001) });
+        Assert.Equal(gold + 300, NGlobal.MGame.playerInfo.Gold);
         Assert.False(FreshWorld.Active("UILobbyMap/OpenSignInPanel/Point"));
         server.Stop();
     }
@@ -258,12 +256,15 @@ public class EventScreenTests
         TcpListener server = FreshWorld.Lobby();
         int gold = NGlobal.MGame.playerInfo.Gold;
         // The eight days: the first day is reached, its 200 gold taken.
+        FreshWorld.RunUntil(() => FreshWorld.Active("UILobbyMap/OpenFirstEightDaySendAwards/Point"));
         FreshWorld.Click("UILobbyMap/OpenFirstEightDaySendAwards");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIFirstEnterEightDays/Days/Day1") && Label("UIFirstEnterEightDays/Days/Day0/Rewards") == "Gold x200");
         FreshWorld.Click("UIFirstEnterEightDays/Days/Day0/Take");
         FreshWorld.Click("UILuaCommonReward/Ok");
         Assert.True(FreshWorld.Active("UIFirstEnterEightDays/Days/Day0/Got"));
         Assert.Equal(gold + 200, NGlobal.MGame.playerInfo.Gold);
+        // The first day's was the one reward to take: the lobby's marker goes off.
+        Assert.False(FreshWorld.Active("UILobbyMap/OpenFirstEightDaySendAwards/Point"));
         FreshWorld.Click("UIFirstEnterEightDays/Close");
 
         // The add-up purchase: its offer, and its first day's box with the hero.

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
@@ -30,11 +32,14 @@ public class GuildScreenTests
         Assert.Equal("Cid", Shown("UILuaMemberManager/Table/Row1/Name"));
         FreshWorld.Click("UILuaMemberManager/Table/Row1/Elder");
         FreshWorld.RunUntil(() => Text("UILuaMemberManager/Table/Row1/Role") == "Elder");
+        // The leader presses Remove on his own row: the server keeps him.
+        FreshWorld.Click("UILuaMemberManager/Table/Row0/Remove");
         // Back on the guild page, which asks the server again.
         FreshWorld.Click("UILuaMemberManager/Back");
         FreshWorld.Click("UILuaGuildManager/Back");
         FreshWorld.RunUntil(() => FreshWorld.Active("UILuaMainGuildMember/Table/Row1/Role")
             && Text("UILuaMainGuildMember/Table/Row1/Role") == "Elder");
+        Assert.Equal("Leader", Text("UILuaMainGuildMember/Table/Row0/Role"));
         server.Stop();
     }
 
@@ -149,6 +154,15 @@ public class GuildScreenTests
         TcpListener server = FreshWorld.Lobby();
         CreateGuild();
         FreshWorld.Click("UILuaMainGuildMember/Manager");
+        // Back before the note's answer comes: the answer, when the wait ends, logs no error.
+        FreshWorld.Click("UILuaGuildManager/Note");
+        FreshWorld.Click("UIEditNote/Back");
+        TextWriter errors = Console.Error;
+        StringWriter log = new StringWriter();
+        Console.SetError(log);
+        FreshWorld.RunUntil(() => !FreshWorld.Active("UIWaiting"));
+        Console.SetError(errors);
+        Assert.Equal("", log.ToString());
         FreshWorld.Click("UILuaGuildManager/Note");
         FreshWorld.RunUntil(() => GameObject.Find("UIEditNote/Note").GetComponent<UIInput>().value == "We hunt at night.");
         server.Stop();

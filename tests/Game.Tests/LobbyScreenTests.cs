@@ -140,16 +140,17 @@ public class LobbyScreenTests
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(534), Text("UIPlayerSetting/HeartPush/State"));
         Assert.Equal(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JPUSH_HEART_RECOVER);
 
-        // With the music off, the next login's lobby loads and plays none.
+        // With the music off, the next login's lobby plays none; switched back on, it plays the
+        // lobby's music.
         FreshWorld.Click("UIPlayerSetting/Music");
         Assert.Equal(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushBackGroundMusic);
         FreshWorld.LogIn(server);
-        Assert.Null(NContainerLobby.Instance.musicSource.clip);
 
         // Back on, as the other tests expect the player's settings.
         FreshWorld.Click("UILobbyMenu/Setting");
         HeadlessPlayer.RunFrame();
         FreshWorld.Click("UIPlayerSetting/Music");
+        Assert.NotNull(NContainerLobby.Instance.musicSource.clip);
         FreshWorld.Click("UIPlayerSetting/Sound");
         FreshWorld.Click("UIPlayerSetting/HeartPush");
         Assert.NotEqual(0, PlayerPrefs.GetInt(NConstValue.kSetKey) & (int)JpushType.JpushBackGroundMusic);

@@ -109,8 +109,11 @@ function AddRewardCurrencies(awards)
 end
 
 -- An event's reward taken: the answer carries the event alone, so the event table's awards, which
--- the server gave, go to the player's figures here; then they show.
+-- the server gave, go to the player's figures here; then they show. The request has put the taken
+-- event in the activity package; the eight days' marker follows it.
 function EventRewardTaken(event)
+    local package = NGlobal.MGame.ActivityPackage
+    package.IsPointForType2 = package:GetLocalEventPointForType2()
     local awards = NGlobal.SysEvent:GetAwardListById(event.EventId)
     AddRewardCurrencies(awards)
     NContainerLobby.Instance:OpenRewardInfo(awards, 8)

@@ -1,9 +1,11 @@
 -- The note of the player's guild: as the guild has it, then as he typed it.
 UIEditNote = {}
 
+-- The input is found while the view is open: the answer may come after Back has closed it.
 function UIEditNote.OpenPanel(self, intent)
+    local note = NLuaToUnity.FindGameObjectAsComponent("UIEditNote/Note", "UIInput")
     NToLuaInterface.RequestGuildPage(function(info)
-        NLuaToUnity.FindGameObjectAsComponent("UIEditNote/Note", "UIInput").value = info.Note
+        note.value = info.Note
     end)
 end
 
