@@ -29,11 +29,11 @@ partial class GameServer
 
     // The demon tower: the layer to climb (1 for a player who has cleared none today), the best
     // layer cleared, and the layer the player's last climb reached (the client's
-    // LastDemonTowerLayer; 2 on an earlier day, and higher once a climb passes it), up to which the
-    // skip clears the tower at once.
+    // LastDemonTowerLayer; 0 for a new player, who has climbed nothing), up to which the skip
+    // clears the tower at once.
     int m_towerLayer = 1;
     int m_towerPoint;
-    int m_towerLast = 2;
+    int m_towerLast;
     // The layers whose box the player has taken; a box gives its layer's award (NSysDemonTower).
     readonly List<int> m_towerBoxes = new List<int>();
     // The god road: the gold of each stage's box (no table of the client names it), the stage
@@ -188,28 +188,29 @@ partial class GameServer
     }
 
     // A cleared layer is the player's best and the next one is the one to climb; past the last
-    // climb's layer, it is the layer the climb has reached.
+    // climb's layer, it is the layer the climb has reached. The top layer (the table's last row)
+    // stays the one to climb once cleared: the client finds no level past it.
     DemonTowerEndResponse DemonTowerEnd(DemonTowerEndRequest request)
     {
         if (request.LevelClear)
         {
             m_towerPoint = m_towerLayer;
             m_towerLast = Math.Max(m_towerLast, m_towerPoint);
-            m_towerLayer++;
+            m_towerLayer = Math.Min(m_towerLayer + 1, s_towerRows.Value.ElementList.Count);
         }
         return DemonTowerEndResponse.CreateBuilder().AddRangeOwnedCardInfo(ModeTeam(PlayerTeamIndex.PTI_DemonTower)).SetPlayerInfo(Info()).SetRes(Tower()).Build();
     }
 
-    // The layers from the one to climb up to the last climb's are cleared at once; their boxes are
+    // The layers past the best cleared up to the last climb's are cleared at once; their boxes are
     // there to take.
     DemonTowerSkipLayerResponse DemonTowerSkipLayer()
     {
-        if (m_towerLayer > m_towerLast)
+        if (m_towerPoint >= m_towerLast)
         {
             throw new Refused(TowerNoSkip);
         }
         m_towerPoint = Math.Max(m_towerPoint, m_towerLast);
-        m_towerLayer = m_towerLast + 1;
+        m_towerLayer = Math.Min(m_towerLast + 1, s_towerRows.Value.ElementList.Count);
         return DemonTowerSkipLayerResponse.CreateBuilder().SetRewards(CommonRewardRes.CreateBuilder().SetPlayerInfo(Info())).SetRes(Tower()).Build();
     }
 
@@ -607,10 +608,10 @@ partial class GameServer
     }
 
     // A player who has reached the online arena, which asks four heroes of blue quality or better:
-    // the rogue (health and attack as its NSysActor row) joins the three, and all four are blue.
+    // the rogue joins the three, and all four are blue.
     public void ReachOnlineArena()
     {
-        m_cards.Add(m_cards[1].ToBuilder().SetId(m_cards.Count + 1).SetActorId(RogueId).SetBlood(850).SetPhysicalAttack(100).Build());
+        AddCard(RogueId, m_level);
         for (int i = 0; i < m_cards.Count; i++)
         {
             m_cards[i] = m_cards[i].ToBuilder().SetQuality((int)ECardQuality.Blue).Build();

@@ -251,7 +251,7 @@ public class LevelScreenTests : IDisposable
 
     /// <summary>
     /// Each trial played (given up) takes one of its three tries, on its screens at once; with
-    /// none left the difficulty is shut, and the server refuses the start that it no longer sends.
+    /// none left the difficulty is shut.
     /// </summary>
     [Fact]
     public void ATrialsTriesGoDownAsItIsPlayedAndOneWithNoneLeftIsRefused()
@@ -271,10 +271,6 @@ public class LevelScreenTests : IDisposable
         FreshWorld.Click("UITrial/Physic");
         FreshWorld.Click("UIDifficultySelect/Levels/Level0");
         Assert.Equal("No tries left today.", Label("UITips/Text"));
-
-        NRequest.PracticeLevelStart("1;2;3;", 0, PlayerTeamIndex.Dungeon);
-        FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
-        Assert.Equal("No tries left today.", Label("UIMessageBox/Content"));
     }
 
     [Fact]

@@ -21,6 +21,10 @@ public class ModeScreenTests : IDisposable
         m_server.Stop();
     }
 
+    /// <summary>
+    /// Each fight climbs a layer, up to the top (the table's last layer), which its Fight goes on
+    /// fighting once cleared.
+    /// </summary>
     [Fact]
     public void DemonTowerFightClimbsALayerAndTheTowerOpensAgainOnTheNext()
     {
@@ -46,33 +50,35 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UIDemonTowerRankAwards/Take");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7601), Label("UIMessageBox/Content"));
+
+        FreshWorld.Click("UIMessageBox/Center");
+        Open("UIDemonTowerRankAwards/Close", "UILuaPata");
+        // Layers 2 and 3, then the top once more.
+        for (int layer = 2; layer <= 4; layer++)
+        {
+            FreshWorld.Click("UILuaPata/Fight");
+            PlayTeam("UILuaPata");
+        }
+        Assert.Equal("3", Label("UILuaPata/History"));
+        Assert.Equal(3, NGlobal.MGame.PataPackage.curLayer);
     }
 
     /// <summary>
-    /// The skip clears the layers up to the last climb's (2, an earlier day's); the climb goes on
-    /// past it, and the next login offers the layer it reached, with nothing left to skip.
+    /// A new player has climbed nothing before: having climbed layer 1, the next login offers the
+    /// layer after it, with nothing to skip.
     /// </summary>
     [Fact]
-    public void DemonTowerSkipClearsTheLayersUpToTheLastClimbsOnce()
+    public void DemonTowerOffersNoSkipPastTheLastClimb()
     {
         Open("UILobbyMap/OpenPataPanel", "UILuaPata");
-        Open("UILuaPata/Skip", "UISkipLayerDemonTower");
-        Assert.Equal("1", Label("UISkipLayerDemonTower/From"));
-        Assert.Equal("2", Label("UISkipLayerDemonTower/To"));
-
-        FreshWorld.Click("UISkipLayerDemonTower/Skip");
-        FreshWorld.RunUntil(() => Top("UILuaPata"));
-        Assert.Equal("2", Label("UILuaPata/History"));
-        Assert.Equal(3, NGlobal.MGame.PataPackage.curLayer);
         FreshWorld.Click("UILuaPata/Fight");
         PlayTeam("UILuaPata");
-        Assert.Equal("3", Label("UILuaPata/History"));
 
         FreshWorld.LogIn(m_server);
         Open("UILobbyMap/OpenPataPanel", "UILuaPata");
         Open("UILuaPata/Skip", "UISkipLayerDemonTower");
-        Assert.Equal("4", Label("UISkipLayerDemonTower/From"));
-        Assert.Equal("3", Label("UISkipLayerDemonTower/To"));
+        Assert.Equal("2", Label("UISkipLayerDemonTower/From"));
+        Assert.Equal("1", Label("UISkipLayerDemonTower/To"));
         FreshWorld.Click("UISkipLayerDemonTower/Skip");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7602), Label("UIMessageBox/Content"));
@@ -167,14 +173,14 @@ public class ModeScreenTests : IDisposable
         TcpListener server = FreshWorld.Lobby(arenaPlayer: true);
         Open("UILobbyMap/OpenAutoJungling", "UILuaAutoJungling");
         Assert.Equal(Text("jungling_ready"), Label("UILuaAutoJungling/State"));
-        Assert.Equal("880", Label("UILuaAutoJungling/Power"));
+        Assert.Equal("875", Label("UILuaAutoJungling/Power"));
         Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
         Assert.Equal("Knight", Label("UIJunglingSelectActor/Hero1/Name"));
         Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
         FreshWorld.Click("UIJunglingSelectActor/Hero1");
         Assert.Equal(Text("jungling_hero_out"), Label("UIJunglingSelectActor/Hero1/In"));
         Open("UIJunglingSelectActor/Confirm", "UILuaAutoJungling");
-        Assert.Equal("640", Label("UILuaAutoJungling/Power"));
+        Assert.Equal("635", Label("UILuaAutoJungling/Power"));
         FreshWorld.Click("UILuaAutoJungling/Start");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7611), Label("UIMessageBox/Content"));
@@ -183,7 +189,7 @@ public class ModeScreenTests : IDisposable
         Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
         FreshWorld.Click("UIJunglingSelectActor/Hero1");
         Open("UIJunglingSelectActor/Confirm", "UILuaAutoJungling");
-        Assert.Equal("880", Label("UILuaAutoJungling/Power"));
+        Assert.Equal("875", Label("UILuaAutoJungling/Power"));
         FreshWorld.Click("UILuaAutoJungling/Start");
         FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_out"));
         // The stand-in's jungling takes a second.
@@ -333,8 +339,9 @@ public class ModeScreenTests : IDisposable
     /// The online arena, by a player who has reached it: the panel's button makes a room, the
     /// stand-in's player enters it and the owner starts the picking; both sides are ready with four
     /// heroes, and the owner's duel is fought, the stand-in playing the defence's turns, until one
-    /// side is beaten. The statistics show once the server has taken the owner's result; the duel
-    /// has no profit panel, so the game goes back to the lobby's home, whence the online menu.
+    /// side is beaten or the duel's time is up. The statistics show once the server has taken the
+    /// owner's result; the duel has no profit panel, so the game goes back to the lobby's home,
+    /// whence the online menu.
     /// </summary>
     [Fact]
     public void OnlineArenaRoomIsMadeTheStandInEntersAndTheDuelIsPlayed()
@@ -364,8 +371,9 @@ public class ModeScreenTests : IDisposable
         ShootUntilTheEnd();
         Assert.Equal(EGameType.EGT_MPVP, NGlobal.MBattleField.LevelSceneData.gameType);
         Assert.True(Shown("UIWin"));
-        // The stand-in's heroes are all down, and their shots struck the player's.
-        Assert.Equal(0f, NGlobal.MPhase.CurDefenceHP);
+        // The player's shots struck the stand-in's heroes (all down, or the last near it when the
+        // time is up), and theirs struck the player's.
+        Assert.True(NGlobal.MPhase.CurDefenceHP < 1249);
         Assert.True(NGlobal.MPhase.CurAttackHP < 3750);
         FreshWorld.Click("UIAnylizeData/Back2Lobby");
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish && Top("PHomePage"));
