@@ -92,7 +92,8 @@ partial class GameServer
     }
 
     // A login on a later day of the clock than the last one counts a day more logged in, which the
-    // eight days' events count, and today's sign-in is still to be made.
+    // eight days' events count; today's sign-in is still to be made, and the demon tower is climbed
+    // from its first layer again, which the skip clears up to the last climb's.
     void CountLoginDay()
     {
         int today = Now() / 86400;
@@ -103,6 +104,8 @@ partial class GameServer
         m_loginDay = today;
         m_loginDays++;
         m_signedToday = false;
+        m_towerLayer = 1;
+        m_towerPoint = 0;
         foreach (PlayerEvent e in m_events.Values.ToList())
         {
             if (e.Type == (int)EventType.OPEN_EVENT)

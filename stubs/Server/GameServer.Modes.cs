@@ -74,7 +74,7 @@ partial class GameServer
     // The online arena's room: the one the player made (its number is the player's id), which
     // the stand-in's player enters at once, or the stand-in's own (its number is its player's id),
     // which the player may enter; and the heroes the player is ready with (the stand-in's player
-    // fields the same heroes at a third of their health, so that the player's four beat them
+    // fields the same heroes at a quarter of their health, so that the player's four beat them
     // within the duel's time).
     const long MpvpRivalId = RivalId + 30;
     const int RogueId = 10004;
@@ -580,7 +580,7 @@ partial class GameServer
         response.RoomOwnerInfo = m_mpvpOwner ? SimplePlayer() : MpvpRival();
         response.RoomGuestInfo = m_mpvpOwner ? MpvpRival() : SimplePlayer();
         List<OwnedCardInfo> mine = m_cards.FindAll(card => m_mpvpPicks.Contains(card.Id));
-        List<OwnedCardInfo> rivals = mine.ConvertAll(card => card.ToBuilder().SetUserId(MpvpRivalId).SetBlood(card.Blood / 3).Build());
+        List<OwnedCardInfo> rivals = mine.ConvertAll(card => card.ToBuilder().SetUserId(MpvpRivalId).SetBlood(card.Blood / 4).Build());
         response.AddRangeRoomOwnerCards(m_mpvpOwner ? mine : rivals);
         response.AddRangeRoomGuestCards(m_mpvpOwner ? rivals : mine);
         return response.Build();

@@ -65,10 +65,11 @@ public class ModeScreenTests : IDisposable
 
     /// <summary>
     /// A new player has climbed nothing before: having climbed layer 1, the next login offers the
-    /// layer after it, with nothing to skip.
+    /// layer after it, with nothing to skip; the next day's climbs from layer 1, which the skip
+    /// clears up to the last climb's.
     /// </summary>
     [Fact]
-    public void DemonTowerOffersNoSkipPastTheLastClimb()
+    public void DemonTowerSkipsNoFurtherThanTheLastClimb()
     {
         Open("UILobbyMap/OpenPataPanel", "UILuaPata");
         FreshWorld.Click("UILuaPata/Fight");
@@ -82,6 +83,17 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UISkipLayerDemonTower/Skip");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7602), Label("UIMessageBox/Content"));
+
+        GameServer.DaysAheadForTests = 1;
+        FreshWorld.LogIn(m_server);
+        Open("UILobbyMap/OpenPataPanel", "UILuaPata");
+        Open("UILuaPata/Skip", "UISkipLayerDemonTower");
+        Assert.Equal("1", Label("UISkipLayerDemonTower/From"));
+        Assert.Equal("1", Label("UISkipLayerDemonTower/To"));
+        FreshWorld.Click("UISkipLayerDemonTower/Skip");
+        FreshWorld.RunUntil(() => Top("UILuaPata"));
+        Assert.Equal("1", Label("UILuaPata/History"));
+        Assert.Equal(2, NGlobal.MGame.PataPackage.curLayer);
     }
 
     [Fact]
@@ -339,9 +351,8 @@ public class ModeScreenTests : IDisposable
     /// The online arena, by a player who has reached it: the panel's button makes a room, the
     /// stand-in's player enters it and the owner starts the picking; both sides are ready with four
     /// heroes, and the owner's duel is fought, the stand-in playing the defence's turns, until one
-    /// side is beaten or the duel's time is up. The statistics show once the server has taken the
-    /// owner's result; the duel has no profit panel, so the game goes back to the lobby's home,
-    /// whence the online menu.
+    /// side is beaten. The statistics show once the server has taken the owner's result; the duel
+    /// has no profit panel, so the game goes back to the lobby's home, whence the online menu.
     /// </summary>
     [Fact]
     public void OnlineArenaRoomIsMadeTheStandInEntersAndTheDuelIsPlayed()
@@ -365,15 +376,14 @@ public class ModeScreenTests : IDisposable
         HeadlessPlayer.RunFrame();
         // The four heroes' health, and the stand-in's same heroes at a third of theirs.
         Assert.Equal("3750", Label("UILuaAPVPSelectActor/OwnerHP"));
-        Assert.Equal("1249", Label("UILuaAPVPSelectActor/GuestHP"));
+        Assert.Equal("937", Label("UILuaAPVPSelectActor/GuestHP"));
 
         FreshWorld.Click("UILuaAPVPSelectActor/Fight");
         ShootUntilTheEnd();
         Assert.Equal(EGameType.EGT_MPVP, NGlobal.MBattleField.LevelSceneData.gameType);
         Assert.True(Shown("UIWin"));
-        // The player's shots struck the stand-in's heroes (all down, or the last near it when the
-        // time is up), and theirs struck the player's.
-        Assert.True(NGlobal.MPhase.CurDefenceHP < 1249);
+        // The stand-in's heroes are all down, and their shots struck the player's.
+        Assert.Equal(0f, NGlobal.MPhase.CurDefenceHP);
         Assert.True(NGlobal.MPhase.CurAttackHP < 3750);
         FreshWorld.Click("UIAnylizeData/Back2Lobby");
         RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish && Top("PHomePage"));
