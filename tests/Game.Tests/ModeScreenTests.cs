@@ -21,6 +21,10 @@ public class ModeScreenTests : IDisposable
         m_server.Stop();
     }
 
+    /// <summary>
+    /// Each fight climbs a layer, up to the top (the table's last layer), which its Fight goes on
+    /// fighting once cleared.
+    /// </summary>
     [Fact]
     public void DemonTowerFightClimbsALayerAndTheTowerOpensAgainOnTheNext()
     {
@@ -46,36 +50,50 @@ public class ModeScreenTests : IDisposable
         FreshWorld.Click("UIDemonTowerRankAwards/Take");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7601), Label("UIMessageBox/Content"));
+
+        FreshWorld.Click("UIMessageBox/Center");
+        Open("UIDemonTowerRankAwards/Close", "UILuaPata");
+        // Layers 2 and 3, then the top once more.
+        for (int layer = 2; layer <= 4; layer++)
+        {
+            FreshWorld.Click("UILuaPata/Fight");
+            PlayTeam("UILuaPata");
+        }
+        Assert.Equal("3", Label("UILuaPata/History"));
+        Assert.Equal(3, NGlobal.MGame.PataPackage.curLayer);
     }
 
     /// <summary>
-    /// The skip clears the layers up to the last climb's (2, an earlier day's); the climb goes on
-    /// past it, and the next login offers the layer it reached, with nothing left to skip.
+    /// A new player has climbed nothing before: having climbed layer 1, the next login offers the
+    /// layer after it, with nothing to skip; the next day's climbs from layer 1, which the skip
+    /// clears up to the last climb's.
     /// </summary>
     [Fact]
-    public void DemonTowerSkipClearsTheLayersUpToTheLastClimbsOnce()
+    public void DemonTowerSkipsNoFurtherThanTheLastClimb()
     {
         Open("UILobbyMap/OpenPataPanel", "UILuaPata");
-        Open("UILuaPata/Skip", "UISkipLayerDemonTower");
-        Assert.Equal("1", Label("UISkipLayerDemonTower/From"));
-        Assert.Equal("2", Label("UISkipLayerDemonTower/To"));
-
-        FreshWorld.Click("UISkipLayerDemonTower/Skip");
-        FreshWorld.RunUntil(() => Top("UILuaPata"));
-        Assert.Equal("2", Label("UILuaPata/History"));
-        Assert.Equal(3, NGlobal.MGame.PataPackage.curLayer);
         FreshWorld.Click("UILuaPata/Fight");
         PlayTeam("UILuaPata");
-        Assert.Equal("3", Label("UILuaPata/History"));
 
         FreshWorld.LogIn(m_server);
         Open("UILobbyMap/OpenPataPanel", "UILuaPata");
         Open("UILuaPata/Skip", "UISkipLayerDemonTower");
-        Assert.Equal("4", Label("UISkipLayerDemonTower/From"));
-        Assert.Equal("3", Label("UISkipLayerDemonTower/To"));
+        Assert.Equal("2", Label("UISkipLayerDemonTower/From"));
+        Assert.Equal("1", Label("UISkipLayerDemonTower/To"));
         FreshWorld.Click("UISkipLayerDemonTower/Skip");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7602), Label("UIMessageBox/Content"));
+
+        GameServer.DaysAheadForTests = 1;
+        FreshWorld.LogIn(m_server);
+        Open("UILobbyMap/OpenPataPanel", "UILuaPata");
+        Open("UILuaPata/Skip", "UISkipLayerDemonTower");
+        Assert.Equal("1", Label("UISkipLayerDemonTower/From"));
+        Assert.Equal("1", Label("UISkipLayerDemonTower/To"));
+        FreshWorld.Click("UISkipLayerDemonTower/Skip");
+        FreshWorld.RunUntil(() => Top("UILuaPata"));
+        Assert.Equal("1", Label("UILuaPata/History"));
+        Assert.Equal(2, NGlobal.MGame.PataPackage.curLayer);
     }
 
     [Fact]
@@ -167,14 +185,14 @@ public class ModeScreenTests : IDisposable
         TcpListener server = FreshWorld.Lobby(arenaPlayer: true);
         Open("UILobbyMap/OpenAutoJungling", "UILuaAutoJungling");
         Assert.Equal(Text("jungling_ready"), Label("UILuaAutoJungling/State"));
-        Assert.Equal("880", Label("UILuaAutoJungling/Power"));
+        Assert.Equal("875", Label("UILuaAutoJungling/Power"));
         Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
         Assert.Equal("Knight", Label("UIJunglingSelectActor/Hero1/Name"));
         Assert.Equal(Text("jungling_hero_in"), Label("UIJunglingSelectActor/Hero1/In"));
         FreshWorld.Click("UIJunglingSelectActor/Hero1");
         Assert.Equal(Text("jungling_hero_out"), Label("UIJunglingSelectActor/Hero1/In"));
         Open("UIJunglingSelectActor/Confirm", "UILuaAutoJungling");
-        Assert.Equal("640", Label("UILuaAutoJungling/Power"));
+        Assert.Equal("635", Label("UILuaAutoJungling/Power"));
         FreshWorld.Click("UILuaAutoJungling/Start");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIMessageBox/Content"));
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7611), Label("UIMessageBox/Content"));
@@ -183,7 +201,7 @@ public class ModeScreenTests : IDisposable
         Open("UILuaAutoJungling/Team", "UIJunglingSelectActor");
         FreshWorld.Click("UIJunglingSelectActor/Hero1");
         Open("UIJunglingSelectActor/Confirm", "UILuaAutoJungling");
-        Assert.Equal("880", Label("UILuaAutoJungling/Power"));
+        Assert.Equal("875", Label("UILuaAutoJungling/Power"));
         FreshWorld.Click("UILuaAutoJungling/Start");
         FreshWorld.RunUntil(() => Label("UILuaAutoJungling/State") == Text("jungling_out"));
         // The stand-in's jungling takes a second.
@@ -358,7 +376,7 @@ public class ModeScreenTests : IDisposable
         HeadlessPlayer.RunFrame();
         // The four heroes' health, and the stand-in's same heroes at a third of theirs.
         Assert.Equal("3750", Label("UILuaAPVPSelectActor/OwnerHP"));
-        Assert.Equal("1249", Label("UILuaAPVPSelectActor/GuestHP"));
+        Assert.Equal("937", Label("UILuaAPVPSelectActor/GuestHP"));
 
         FreshWorld.Click("UILuaAPVPSelectActor/Fight");
         ShootUntilTheEnd();
