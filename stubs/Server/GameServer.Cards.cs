@@ -14,10 +14,7 @@ partial class GameServer
     // steps of NManagerGame.QualityLastId, NSysTalentAttrInfo's gold for a talent point and a
     // talent's quality (LevelUpDict, QualityUpDict), NSysRuneAttr's rune experience (100 a rank)
     // and NDataCardPackage's skill unlock qualities (SkillUnlock).
-    static readonly int[] StarStones = { 0, 0, 10, 20, 40, 80 };
-    static readonly int[] StarGold = { 0, 0, 1000, 2000, 4000, 8000 };
     const int TopStar = 5;
-    static readonly Dictionary<int, int> PotionExp = new Dictionary<int, int> { { 82001, 2000 } };
     // The heroes' soul stones: the item table's stone (EST_GhostStone) by the hero it composes.
     static readonly Lazy<Dictionary<int, int>> s_soulStones = new Lazy<Dictionary<int, int>>(() => s_itemRows.Value.ElementList
         .FindAll(row => row.ItemType == EItemType.EST_GhostStone).ToDictionary(row => row.ComposeToOne(), row => row.ID));
@@ -100,7 +97,7 @@ partial class GameServer
             if (m_cards.Find(card => card.ActorId == stone.Key) == null)
             {
                 response.AddWantedCardInfo(WantedCardInfo.CreateBuilder().SetId(stone.Key).SetActorId(stone.Key)
-                    .SetStar(1).SetGhostStone(StarStones[2]).SetHaveStone(ItemCount(stone.Value)).SetIsShow(true).Build());
+                    .SetStar(1).SetGhostStone(StarFigure("starUpStone", 2)).SetHaveStone(ItemCount(stone.Value)).SetIsShow(true).Build());
             }
         }
         return response.Build();
@@ -138,11 +135,12 @@ partial class GameServer
     List<OwnedCardInfo> FeedCards(UseConsumeItemRequest request, int itemId)
     {
         List<OwnedCardInfo> fed = new List<OwnedCardInfo>();
-        int exp;
-        if (!PotionExp.TryGetValue(itemId, out exp))
+        NSysItemInfo potion = s_itemRows.Value[itemId];
+        if (potion.ConsumeType != EConsumeType.ECT_Exp)
         {
             return fed;
         }
+        int exp = potion.ConsumeValue;
         int topLevel = m_level + 10;
         foreach (ConsumeItemCount used in request.ConsumeItemCountsList)
         {
@@ -173,12 +171,12 @@ partial class GameServer
         {
             throw new Refused(StarsFull);
         }
-        if (!s_soulStones.Value.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < StarStones[star])
+        if (!s_soulStones.Value.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < StarFigure("starUpStone", star))
         {
             throw new Refused(NoSoulStones);
         }
-        Pay(StarGold[star], 0);
-        StuffInfo stones = TakeItem(stoneId, StarStones[star], NoSoulStones);
+        Pay(StarFigure("starUpGold", star), 0);
+        StuffInfo stones = TakeItem(stoneId, StarFigure("starUpStone", star), NoSoulStones);
         m_cards[index] = card.ToBuilder().SetStar(star).Build();
         return StarUpResponse.CreateBuilder().SetOwnedCardInfo(m_cards[index]).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
     }
@@ -339,6 +337,12 @@ partial class GameServer
         return response.SetOwnedCardInfo(m_cards[index]).SetPlayerInfo(Info()).Build();
     }
 
+    // The config's figure for the star (starUpStone, starUpGold: one a star, from the first).
+    static int StarFigure(string key, int star)
+    {
+        return int.Parse(Config(key).Split('/')[star - 1]);
+    }
+
     // A hero not owned yet (the request names it by its actor id) joins for its soul stones.
     CallCardResponse CallCard(CallCardRequest request)
     {
@@ -347,7 +351,7 @@ partial class GameServer
         {
             throw new Refused((int)RpcErrorCode.INVALID_PROTOCOL);
         }
-        StuffInfo stones = TakeItem(stoneId, StarStones[2], NoSoulStones);
+        StuffInfo stones = TakeItem(stoneId, StarFigure("starUpStone", 2), NoSoulStones);
         return CallCardResponse.CreateBuilder().SetOwnedCardInfo(AddCard(request.Id, 1)).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
     }
 

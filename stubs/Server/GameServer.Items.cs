@@ -134,9 +134,14 @@ partial class GameServer
     // privileges say.
     SyncVipShop VipShop()
     {
-        NCSVElement limit = s_configRows.Value.Find(row => NCSVHelper.ReadOneTag<string>("Key", row, "") == "vip_shop_vipLv_limit");
-        bool open = Vip().VipLevel >= NCSVHelper.ReadOneTag<int>("Value", limit, 0);
+        bool open = Vip().VipLevel >= int.Parse(Config("vip_shop_vipLv_limit"));
         return SyncVipShop.CreateBuilder().SetEndSecs(open ? VipShopSecs : 0).Build();
+    }
+
+    // The value of the config's key.
+    static string Config(string key)
+    {
+        return NCSVHelper.ReadOneTag<string>("Value", s_configRows.Value.Find(row => NCSVHelper.ReadOneTag<string>("Key", row, "") == key), "");
     }
 
     // The highest VIP level whose recharge the player's diamonds reach.
