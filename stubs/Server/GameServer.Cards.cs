@@ -171,12 +171,13 @@ partial class GameServer
         {
             throw new Refused(StarsFull);
         }
-        if (!s_soulStones.Value.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < StarFigure("starUpStone", star))
+        int needed = StarFigure("starUpStone", star);
+        if (!s_soulStones.Value.TryGetValue(card.ActorId, out stoneId) || ItemCount(stoneId) < needed)
         {
             throw new Refused(NoSoulStones);
         }
         Pay(StarFigure("starUpGold", star), 0);
-        StuffInfo stones = TakeItem(stoneId, StarFigure("starUpStone", star), NoSoulStones);
+        StuffInfo stones = TakeItem(stoneId, needed, NoSoulStones);
         m_cards[index] = card.ToBuilder().SetStar(star).Build();
         return StarUpResponse.CreateBuilder().SetOwnedCardInfo(m_cards[index]).SetOwnedStuffInfo(stones).SetPlayerInfo(Info()).Build();
     }
