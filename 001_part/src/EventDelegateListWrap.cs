@@ -1179,7 +1179,7 @@ public class EventDelegateListWrap
 					func.PCall(func_param_oldtop, 2);
 					object[] objs = func.PopValues(func_param_oldtop);
 					func.EndPCall(func_param_oldtop);
-					return (System.Int32)objs[0];
+					return Math.Sign((System.Double)objs[0]);
 				};
 			}
 			
