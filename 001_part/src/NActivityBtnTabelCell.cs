@@ -41,12 +41,16 @@ public class NActivityBtnTabelCell : NTableCell2
         // Uses the first event of this type for the name, the template and the pushed data, so the
         // type needs at least one event. The button image is ActivityBtnPath followed by the type
         // and ".png". Template 2 gets the type, 1 and 3 get the event, and 4 gets its id. Other
-        // template ids push nothing.
+        // template ids push nothing. Only the selected type pushes its template data.
         playerEvent.Clear();
         playerEvent = NGlobal.MGame.ActivityPackage.GetPlayerEventListByType(m_type);
         NSysEventList sysEvent = NGlobal.SysEvent[playerEvent[0].EventId];
         m_btnName.text = sysEvent.Event_Name.ToString();
         m_btnBg.mainTexture = NManagerResources2.Load<Texture>(string.Format("{0}{1}.png", NConstValue.ActivityBtnPath, m_type));
+        if (m_type != m_treeRoot.Value<int>("_eventType"))
+        {
+            return;
+        }
         if (sysEvent.Template_Id.Equals(1))
         {
             m_treeRoot.Push("_template_1", playerEvent[0]);
