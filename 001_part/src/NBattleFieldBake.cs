@@ -630,7 +630,8 @@ public sealed class NBattleFieldBake : MonoBehaviour
     IEnumerator BakeModel(Dictionary<string, int> pCurModelDict)
     {
         // The counter is reset per stage. PreBakePVE and PreBakePVP wait until it equals
-        // m_iSumModelBake, so a prefab that fails to load leaves them waiting.
+        // m_iSumModelBake, so a prefab that fails to load still counts its instances; it leaves
+        // the baseline, as none of them is in m_pBakeModelDict for CullModel.
         m_iCurModelBake = 0;
         foreach (KeyValuePair<string, int> kvp in pCurModelDict)
         {
@@ -638,6 +639,8 @@ public sealed class NBattleFieldBake : MonoBehaviour
             if (pPrefab == null)
             {
                 NDebug.LogError("Can not get ModelPrefab : {0}!", kvp.Key);
+                m_iCurModelBake += kvp.Value;
+                m_pLastModelDict.Remove(kvp.Key);
                 continue;
             }
             for (int i = 0; i < kvp.Value; ++i)
