@@ -572,9 +572,7 @@ public class ChatPlayerInfo
         ChatPlayerInfo result = new ChatPlayerInfo();
         try
         {
-            string[] userStringAndMark = str.Split(new string[] { "|||" }, StringSplitOptions.RemoveEmptyEntries);
-            string userString = userStringAndMark[0];
-            string[] userInfo = userString.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] userInfo = str.Split(new char[] { '|' }, StringSplitOptions.None);
             result.UserId = long.Parse(userInfo[0]);
             result.Level = int.Parse(userInfo[1]);
             result.NickName = userInfo[2];
