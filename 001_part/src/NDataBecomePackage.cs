@@ -78,6 +78,7 @@ public class NDataBecomePackage : NDataPackage
     {
         //清除小红点
         m_isPoint = false;
+        m_emegentList.Clear();
         NSyncTimer timer = NGlobal.MGame.syncTimer;
         int curTime = NGlobal.MGame.ServerTime();
         for (int i = 0; i < m_becomeList.Count; i++)
@@ -117,6 +118,7 @@ public class NDataBecomePackage : NDataPackage
                     item_bb.Point = 1;
                 }
                 m_becomeList[i] = item_bb.Build();
+                m_emegentList.Add(m_becomeList[i]);
             }
             else
             {
