@@ -74,7 +74,7 @@ public class NDataGamePackage : NDataPackage
             int result = 0;
             for (int i = 0; i < 4; i++)
             {
-                if (GetPushTag((EFirstPushState)i))
+                if (m_pushTag[i])
                 {
                     // Each bit is set at most once, so XOR acts like OR here. Result is the
                     // inverse of InitPushTag.
