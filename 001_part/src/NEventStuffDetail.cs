@@ -29,8 +29,8 @@ public class NEventStuffDetail : NTreeLeafData
         int itemId = data.Value<int>("_dataId");
         NDebug.Log("itemId : {0}", itemId);
         StuffInfo stuffInfo = NGlobal.MGame.StuffInfoPackage.GetStuffInfo(itemId);
-        // Unlike the button leaf, a missing stuff record is not checked here.
-        NSysItemInfo sysItemInfo = NGlobal.SysItemInfoList[stuffInfo.ItemId];
+        // With no stuff record, the item id itself is used to look up the item data.
+        NSysItemInfo sysItemInfo = NGlobal.SysItemInfoList[stuffInfo != null ? stuffInfo.ItemId : itemId];
         if (isEquipmentItem)
         {
             EquipmentItem(sysItemInfo);
