@@ -231,7 +231,10 @@ class NGotyeListeners : ChatListener, GotyeListener, LoginListener, PlayListener
     public void onPlayStart(GotyeStatusCode code, GotyeMessage message)
     {
         // 暂定背景音乐
-        NContainerLobby.Instance.PauseAndContinueBackGroundMusic(true, true);
+        if (NContainerLobby.Instance != null)
+        {
+            NContainerLobby.Instance.PauseAndContinueBackGroundMusic(true, true);
+        }
     }
 
     public void onPlayStop()
