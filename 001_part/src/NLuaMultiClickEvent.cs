@@ -13,6 +13,7 @@ public class NLuaMultiClickEvent : MonoBehaviour
 
 	LuaFunction luafunction = null;
 	LuaTable luaObject;
+	UIEventListener.VoidDelegate clickDelegate = null;
 
 	[ContextMenu("Execute")]
 	private void FindIcons()
@@ -30,7 +31,8 @@ public class NLuaMultiClickEvent : MonoBehaviour
 	{
 		luaObject = lobject;
 		luafunction = function;
-		UIEventListener.Get(this.gameObject).onClick += new UIEventListener.VoidDelegate((_obj) =>
+		if (clickDelegate == null)
+		UIEventListener.Get(this.gameObject).onClick += clickDelegate = new UIEventListener.VoidDelegate((_obj) =>
 			{
 				if (luafunction != null)
 					luafunction.Call(luaObject);
