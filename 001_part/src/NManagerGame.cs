@@ -743,7 +743,7 @@ public class NManagerGame
         ranges.Add(NRange.CreateRange(6, 10, 100));
         ranges.Add(NRange.CreateRange(11, 20, 200));
         ranges.Add(NRange.CreateRange(21, 30, 400));
-        ranges.Add(NRange.CreateRange(31, 40, 1000));
+        ranges.Add(NRange.CreateRange(31, 50, 1000));
         ranges.Add(NRange.CreateRange(51, 70, 2000));
         ranges.Add(NRange.CreateRange(71, 100, 4000));
         ranges.Add(NRange.CreateRange(101, int.MaxValue, 10000));
