@@ -36,6 +36,7 @@ public class NManagerResources2 : MonoBehaviour
     {
         public NManagerResources2.SPathData PathData;
         public Callback<Object> LoadCallback;
+        public Type LoadType = typeof(Object);
 
         public SLoadData()
         {
@@ -431,6 +432,7 @@ public class NManagerResources2 : MonoBehaviour
             {
                 callback(resource as T);
             }));
+        data.LoadType = typeof(T);
 
         m_handleQueue.Push(data);
     }
@@ -439,7 +441,7 @@ public class NManagerResources2 : MonoBehaviour
     {
         SLoadData loadData = data as SLoadData;
         StartCoroutine(
-            _LoadAsyncImpl(loadData.PathData, (Object resource) => 
+            _LoadAsyncImpl(loadData.PathData, loadData.LoadType, (Object resource) => 
                 {
                     // Callback runs first, then the record is cleared, popped from the handle
                     // queue and recycled; recycling earlier could let a reused record change
@@ -452,12 +454,12 @@ public class NManagerResources2 : MonoBehaviour
                 }));
     }
 
-    private IEnumerator _LoadAsyncImpl(SPathData pathData, Callback<Object> callback)
+    private IEnumerator _LoadAsyncImpl(SPathData pathData, Type loadType, Callback<Object> callback)
     {
         switch (pathData.PathType)
         {
             case EPathType.Resources:
-                ResourceRequest request = Resources.LoadAsync(pathData.ResName);
+                ResourceRequest request = Resources.LoadAsync(pathData.ResName, loadType);
                 yield return request;
                 callback(request.asset);
                 break;

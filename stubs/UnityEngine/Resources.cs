@@ -55,7 +55,12 @@ namespace UnityEngine
 
         public static ResourceRequest LoadAsync(string path)
         {
-            ResourceRequest request = new ResourceRequest(Load(path));
+            return LoadAsync(path, typeof(Object));
+        }
+
+        public static ResourceRequest LoadAsync(string path, Type systemTypeInstance)
+        {
+            ResourceRequest request = new ResourceRequest(Load(path, systemTypeInstance));
             request.m_doneFrame = Time.frameCount + 1;
             return request;
         }
