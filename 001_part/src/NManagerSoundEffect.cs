@@ -90,6 +90,10 @@ public class NManagerSoundEffect : MonoBehaviour {
     {
         // A type not listed in the inspector has no entry here.
         SoundClip soundClip = usuallyIntent.Value<SoundClip>(type);
+        if (soundClip == null)
+        {
+            return null;
+        }
         if(soundClip.clip != null)
         {
             return soundClip.clip;
