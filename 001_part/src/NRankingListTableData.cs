@@ -9,8 +9,8 @@ public class NRankingListTableData : NTableData
     private List<com.norbelio.common.proto.client.Competitor> competitorList = new List<com.norbelio.common.proto.client.Competitor>();
 
     /// <summary>
-    /// A null or empty response leaves an empty list. UpdateData passes null, so it clears the
-    /// board.
+    /// A null or empty response leaves an empty list. UpdateData passes its received data
+    /// through.
     /// </summary>
     public override void InitData(object data)
     {
@@ -49,7 +49,7 @@ public class NRankingListTableData : NTableData
     public override void UpdateData(object data)
     { 
         NDebug.Log("updateData ...");
-        InitData(null);
+        InitData(data);
         m_tableView.UpdateDrawCell();
     }
 
