@@ -57,7 +57,7 @@ public partial class NRequest {
                 // Each owned stuff entry is written into the package and also collected for the
                 // result screen, so both see the same reply data.
                 List<StuffInfo> ownedStuffInfo = new List<StuffInfo>();
-                for(int i=0; i<response.DropItemCount; i++) {
+                for(int i=0; i<response.OwnedStuffInfoCount; i++) {
 					NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.GetOwnedStuffInfo(i));
                     ownedStuffInfo.Add(response.GetOwnedStuffInfo(i));   
                 }
@@ -128,7 +128,7 @@ public partial class NRequest {
              data.levelDropItem = levelInfo;
 
              List<StuffInfo> ownedStuffInfo = new List<StuffInfo>();
-             for(int i=0; i<response.DropItemCount; i++) {
+             for(int i=0; i<response.OwnedStuffInfoCount; i++) {
 				 NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.GetOwnedStuffInfo(i));
                  ownedStuffInfo.Add(response.GetOwnedStuffInfo(i));   
              }
@@ -209,7 +209,7 @@ public partial class NRequest {
              data.levelDropItem = levelInfo;
 
              List<StuffInfo> ownedStuffInfo = new List<StuffInfo>();
-             for(int i=0; i<response.LevelEndResponse.DropItemCount; i++) {
+             for(int i=0; i<response.LevelEndResponse.OwnedStuffInfoCount; i++) {
 				 NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.LevelEndResponse.GetOwnedStuffInfo(i));
                  ownedStuffInfo.Add(response.LevelEndResponse.GetOwnedStuffInfo(i));   
              }
