@@ -287,9 +287,9 @@ public partial class NRequest
       MailResponse wMessageList = MailResponse.ParseFrom(results[0]);
 
       NGlobal.MGame.MailPackage.ReceiveMail(wMessageList);
-      // callback defaults to null but is called without a check. Calling Mail() with no argument
-      // therefore throws when the response arrives.
-      callback();
+      // callback defaults to null, so it is called only when one was passed.
+      if (callback != null)
+        callback();
       
     });
     
