@@ -11,7 +11,7 @@ public partial class NRequest
 {
 	static void BuyGoldRequest_2(int count, Callback recoverAction = null)
 	{
-		var combo = Math.Min(NGlobal.MGame.rmbChangeGoldPackage.List_buyGoldData.Count-1,0);
+		var combo = Math.Max(NGlobal.MGame.rmbChangeGoldPackage.List_buyGoldData.Count-1,0);
 		NGlobal.MGame.rmbChangeGoldPackage.SetCostPrice((float)NGlobal.MGame.rmbChangeGoldPackage.List_buyGoldData[combo].costPrice);
 		BuyGold.Builder tmpBuyGold = BuyGold.CreateBuilder ();
 		tmpBuyGold.BuyGoldCount = count;
