@@ -415,7 +415,7 @@ public partial class NRequest
         builder.TeamId = teamid;
         // Two chained calls: the team must be saved before CloisterStart is sent, and the local
         // team is set only after the server accepts it. On a non-zero error from either call
-        // CloseWait is never reached, so the wait view stays open.
+        // NNetErrorImpl has already closed the wait view and shown the error; no fight starts.
         NManagerNet.Instance.SendMessage("UpdatePlayerTeam", new DelegateRPC((int error, NRpcParams results) =>
         {
             if (error == 0)
