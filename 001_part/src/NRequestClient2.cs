@@ -538,11 +538,7 @@ public partial class NRequest {
     {
         var builderStart = StartJunglingRequest.CreateBuilder();
         builderStart.JunglingId = junglingid;
-        NGlobal.MNet.SendMessage("StartJungling", (resultsstart) =>
-        {
-            var builder = StartJunglingRequest.CreateBuilder();
-            builder.JunglingId = junglingid;
-            NGlobal.MNet.SendMessage("StartJungling", (results) =>
+        NGlobal.MNet.SendMessage("StartJungling", (results) =>
             {
 
 
@@ -555,8 +551,7 @@ public partial class NRequest {
                 callback();
                 NGlobal.MBehavior.StarJungling();
 
-            }, builder.Build());
-        }, builderStart.Build());
+            }, builderStart.Build());
         
     }
 
