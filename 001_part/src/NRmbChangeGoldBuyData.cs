@@ -34,7 +34,7 @@ public class NRmbChangeGoldBuyData : NTableData
         m_tableView.TableChange();
 
         //添加拓展数据
-        if(addList != null && childList.Count>1)
+        if(addList != null && childList != null && childList.Count>1)
         {
             StartCoroutine(CrontabAction(addList.Count));
         }
