@@ -75,7 +75,7 @@ public class NShopTabelData : NTableData
     public override void UpdateData(object data)
     {
         NDebug.Log("updateData ...");
-        InitData(null);
+        InitData(data ?? m_cloneDatas);
         this.m_tableView.UpdateDrawCell();
     }
 
