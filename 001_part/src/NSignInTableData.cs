@@ -75,7 +75,7 @@ public class NSignInTableData : NTableData
             // Day index 12 lands in row 2, slot 2.
             NSignInTableCell cell = m_tableView.UseCellByIndex(index / 5) as NSignInTableCell;
 
-            NSignInCell signCell = cell.SignCellByIndex(index % 5);
+            NSignInCell signCell = cell != null ? cell.SignCellByIndex(index % 5) : null;
 
             if (signCell != null)
             {
