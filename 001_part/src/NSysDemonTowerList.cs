@@ -80,7 +80,7 @@ public class NSysDemonTowerList : NData<NSysDemonTower>
             {
                 // The bound is checked against VipList. VipAwardList is built with one entry per
                 // VipList entry, so the two counts agree once Parse has run.
-                if (vipLevel >= item.VipList.Count || vipLevel <= 0)
+                if (vipLevel > item.VipList.Count || vipLevel <= 0)
                 {
                     return null;
                 }
