@@ -56,7 +56,7 @@ public class NTemplate2ListTableData : NTableData
     public override void UpdateData(object data)
     {
         NDebug.Log("updateData ...");
-        InitData(null);
+        InitData(m_type);
 
         m_tableView.UpdateDrawCell();
     }
