@@ -53,7 +53,7 @@ public class NTemplate4ListTableData : NTableData
     public override void UpdateData(object data)
     {
         NDebug.Log("updateData ...");
-        InitData(null);
+        InitData(m_eventId);
 
         m_tableView.UpdateDrawCell();
     }
