@@ -357,7 +357,10 @@ public class NUIAnylizeData : NViewBase {
         float fMaxDefenceValue = 0;
         SingleInitByData(m_pDefenceStatisticDataDict, ref pDefenceList, ref fMaxDefenceValue);
 
-        // In PVE each side is scaled to its own maximum and only the defence list is sorted;
+        pAttackList.Sort((x, y) => -x.Num.CompareTo(y.Num));
+        pDefenceList.Sort((x, y) => -x.Num.CompareTo(y.Num));
+
+        // In PVE each side is scaled to its own maximum and the defence list puts the boss first;
         // otherwise both sides share one maximum so bars compare across teams.
         if (m_bPVEState) {
             OrderByBossFirst(ref pDefenceList);

@@ -33,7 +33,7 @@ public class LevelScreenTests : IDisposable
         FreshWorld.RunUntil(() => Label("UIDropReward/PhaseLabel") == "Chapter 1-Orc Camp - Wave 1/1");
         FreshWorld.Click("UIPlayerControl/Auto");
         FinishBattle("UIWin");
-        Assert.Equal("Knight", Label("UIAnylizeData/Middle/Icon0/Name"));
+        Assert.Equal("Mage", Label("UIAnylizeData/Middle/Icon0/Name"));
         FreshWorld.Click("UIAnylizeData/Back2Lobby");
         FreshWorld.RunUntil(() => NContainerLobby.Instance != null && NContainerLobby.Instance.LoadFinish);
 
