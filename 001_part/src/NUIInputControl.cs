@@ -100,7 +100,7 @@ public class NUIInputControl : NViewBase
         }
         else
         {
-            line.gameObject.SetActive(false);
+            line.gameObject.SetActive(true);
             line.SetDimensions(line.width, (int)distance * 2 - 32);
             line.transform.localPosition = dir;
             line.transform.localRotation = UnityEngine.Quaternion.FromToRotation(UnityEngine.Vector3.up, dir);
