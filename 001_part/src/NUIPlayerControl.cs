@@ -75,17 +75,26 @@ public class NUIPlayerControl : NViewBase
         get { return NGlobal.SysConfig.GetIntConfigValue("mpve_real_chat_send_cd"); }
     }
 
+    private List<OwnedCardInfo> SideCardInfo()
+    {
+        LevelSceneData levelSceneData = NGlobal.MBattleField.LevelSceneData;
+        if (NGlobal.MBattleField.BattleFieldState.ThisActorSide == ActorSide.Player)
+        {
+            return levelSceneData.playerCardInfo;
+        }
+        return levelSceneData.enemyPlayerCardInfo;
+    }
+
     /// <summary>
-    /// Assumes listPlayerItem[i] matches playerCardInfo[i]; this holds only while OpenPanel skips
-    /// no empty slots, since skipped slots shift the two lists apart. Returns null when no item
-    /// matches.
+    /// Matches each item through its CurrentItemIndex in the card list of this client's side.
+    /// Returns null when no item matches.
     /// </summary>
     public GameObject PlayerItemObjectByActorId(int actorId)
     {
-        LevelSceneData levelSceneData = NGlobal.MBattleField.LevelSceneData;
+        List<OwnedCardInfo> cardInfo = SideCardInfo();
         for (int i = 0; i < listPlayerItem.Count; i++)
         {
-            if (levelSceneData.playerCardInfo[i].ActorId == actorId)
+            if (cardInfo[listPlayerItem[i].CurrentItemIndex].ActorId == actorId)
             {
                 return listPlayerItem[i].gameObject;
             }
@@ -99,11 +108,10 @@ public class NUIPlayerControl : NViewBase
     public int CurrentActorId()
     {
         int id = -1;
-        if (m_CurrentIndex < listPlayerItem.Count && m_CurrentIndex >= 0)
+        List<OwnedCardInfo> cardInfo = SideCardInfo();
+        if (m_CurrentIndex < cardInfo.Count && m_CurrentIndex >= 0)
         {
-            int turnIndex = listPlayerItem[m_CurrentIndex].CurrentItemIndex;
-            LevelSceneData levelSceneData = NGlobal.MBattleField.LevelSceneData;
-            id = levelSceneData.playerCardInfo[turnIndex].ActorId;
+            id = cardInfo[m_CurrentIndex].ActorId;
         }
         NDebug.Log(ELogFilter.Tim, "CurrentActorId : {0}, m_currentIndex : {1}", id, m_CurrentIndex);
         return id;
@@ -116,10 +124,10 @@ public class NUIPlayerControl : NViewBase
     public bool ActorSkillCdEmpty(int actorId)
     {
         bool isCdEmpty = false;
-        LevelSceneData levelSceneData = NGlobal.MBattleField.LevelSceneData;
+        List<OwnedCardInfo> cardInfo = SideCardInfo();
         for (int i = 0; i < listPlayerItem.Count; i++)
         {
-            if (levelSceneData.playerCardInfo[i].ActorId == actorId)
+            if (cardInfo[listPlayerItem[i].CurrentItemIndex].ActorId == actorId)
             {
                 NPlayerItem item = listPlayerItem[i];
                 if (item.heroOk.gameObject.activeSelf)
@@ -134,7 +142,7 @@ public class NUIPlayerControl : NViewBase
 
     public void SyncUseSkill(int index)
     {
-        listPlayerItem[index].SyncSkill();
+        listPlayerItem.Find(item => item.CurrentItemIndex == index).SyncSkill();
     }
 
     public override void OpenPanel(NIntent panelData)
@@ -518,7 +526,7 @@ public class NUIPlayerControl : NViewBase
             m_CurrentIndex = index;
             for (int i = 0; i < listPlayerItem.Count; i++)
             {
-                if (i.Equals(index))
+                if (listPlayerItem[i].CurrentItemIndex.Equals(index))
                 {
                     listPlayerItem[i].SetCurrentState(true);
                 }
@@ -582,7 +590,7 @@ public class NUIPlayerControl : NViewBase
     {
         for (int i = 0; i < listPlayerItem.Count; i++)
         {
-            if (index.Equals(i))
+            if (index.Equals(listPlayerItem[i].CurrentItemIndex))
             {
                 listPlayerItem[i].ChangeSkillCd = cd;
             }
