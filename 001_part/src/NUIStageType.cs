@@ -17,12 +17,15 @@ public class NUIStageType : NViewBase
     public GameObject[] bosscomes;
 
     /// <summary>
-    /// Every call first cancels pending Invokes, so a new banner cuts off the timed close of the
-    /// one before. Turn banners are skipped during auto attack.
+    /// Every banner that is shown first cancels pending Invokes, and its own CloseAll then closes the
+    /// one before as well. Turn banners are skipped during auto attack.
     /// </summary>
     public void SetActiveByStage(EStageState _stageSate)
     {
-        CancelInvoke();
+        if (!NGlobal.MGame.AutoAttack || !(_stageSate.Equals(EStageState.ESS_TurnAttack) || _stageSate.Equals(EStageState.ESS_TurnDefence)))
+        {
+            CancelInvoke();
+        }
         if (_stageSate.Equals(EStageState.ESS_TurnAttack))
         {
             if (NGlobal.MGame.AutoAttack)
@@ -97,8 +100,7 @@ public class NUIStageType : NViewBase
         {
             m_myTurn.gameObject.SetActive(true);
             m_myTurn.animation.Play();
-            // Uses its own close method because CloseAll does not touch m_myTurn.
-            Invoke("CloseMyTurn", 5f);
+            Invoke("CloseAll", 5f);
         }
     }
 
@@ -160,11 +162,6 @@ public class NUIStageType : NViewBase
         }
     }
 
-    private void CloseMyTurn()
-    {
-        m_myTurn.gameObject.SetActive(false);
-    }
-
     private void CloseAll()
     {
         m_bossCmPanel.gameObject.SetActive(false);
@@ -174,5 +171,6 @@ public class NUIStageType : NViewBase
         m_enemyPanel.gameObject.SetActive(false);
         m_boosLeavePanel.gameObject.SetActive(false);
         m_nextLabel.gameObject.SetActive(false);
+        m_myTurn.gameObject.SetActive(false);
     }
 }
