@@ -62,10 +62,13 @@ public class NUITweenColor : MonoBehaviour {
 		if(duration <= 0.0f) {
 			enabled = false;
 		}
+		if(enabled && autoPlay) {
+			Play();
+		}
 	}
 	
 	/// <summary>
-	/// autoPlay runs without Play, so realDuration stays 0 until Play sets it.
+	/// autoPlay calls Play from Start, so realDuration is set before the first Update.
 	/// </summary>
 	private void Update() {
 		if(autoPlay || play) {
