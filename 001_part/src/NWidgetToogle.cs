@@ -23,8 +23,11 @@ public class NWidgetToogle : NUIWidgetToggle
 
     protected override void TabChanged(int iCurrentTab)
     {
-        // Has no null check on m_treeRoot, unlike Start.
-        m_treeRoot.Push(m_tabChangeKey, iCurrentTab);
+        // Null check on m_treeRoot, as in Start.
+        if (m_treeRoot != null)
+        {
+            m_treeRoot.Push(m_tabChangeKey, iCurrentTab);
+        }
     }
 
 	protected void TreeData (string eventKey, System.Object data)
