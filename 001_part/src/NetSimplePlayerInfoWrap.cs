@@ -1087,9 +1087,8 @@ public class NetSimplePlayerInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
-		// This method, ParseDelimitedFrom and CreateBuilder have no try/catch, so a malformed
-		// message or bad argument throws straight out of the Lua callback instead of becoming a
-		// pending exception.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		
 		// Overloads are chosen by argument count first and then by the runtime type of argument 1,
@@ -1160,6 +1159,12 @@ public class NetSimplePlayerInfoWrap
 		
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SimplePlayerInfo.ParseFrom");
 		return 0;
+		}
+		catch(System.Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	
 	/// <summary>
@@ -1169,6 +1174,8 @@ public class NetSimplePlayerInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		
 		// Unlike ParseFrom, the argument types are not tested here; GetNetObject is relied on to
@@ -1191,6 +1198,12 @@ public class NetSimplePlayerInfoWrap
 		
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SimplePlayerInfo.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(System.Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
