@@ -117,8 +117,12 @@ public class UILottoGame : NViewBase
     {
         pData.Clear();
         SyncLottoTimeResponse response = NGlobal.MGame.LottoPackage.GetData(null) as SyncLottoTimeResponse;
-        // This throws if the lotto response has not arrived yet, because the cast result would be
-        // null.
+        // The cast result is null if the lotto response has not arrived yet; the cache then stays
+        // empty.
+        if (response == null)
+        {
+            return;
+        }
         for (int i = 0; i < response.LottoAwardsCount; i++)
         {
             pData.Add(response.GetLottoAwards(i));
