@@ -80,6 +80,8 @@ public class UISelectActor : NViewBase
     public List<MercenaryInfo> mercenaryList;
 
     List<GameObject> renderModel = new List<GameObject>();
+    // Per-slot counter bumped on every delete so a pending creation can tell it is stale.
+    List<int> modelVersion = new List<int>();
     /// <summary>
     /// Order matters here: playerteam must be set before CheckMercenary and CheckFreeze, and
     /// SelectIds must be parsed before DirtyData reads them to place heroes.
@@ -114,8 +116,7 @@ public class UISelectActor : NViewBase
     }
 
     /// <summary>
-    /// Only slots holding a model are deleted, since Delete3DActor dereferences the stored model
-    /// and would throw on an empty slot.
+    /// Only slots holding a model are deleted.
     /// </summary>
     public override void ClosePanel()
     {
@@ -233,6 +234,7 @@ public class UISelectActor : NViewBase
             {
                 selectActors[i].m_selectActor = this;
                 renderModel.Add(null);
+                modelVersion.Add(0);
             }
         }
 
@@ -391,9 +393,10 @@ public class UISelectActor : NViewBase
                                 foreach (KeyValuePair<int, NTableCell> pair in cells)
                                 {
                                     NSelectActorTableCell tablecell = pair.Value as NSelectActorTableCell;
-                                    cancel = tablecell.CheckCancelSelect(ownedInfo.Id);
-                                    if (null != cancel)
+                                    Transform found = tablecell.CheckCancelSelect(ownedInfo.Id);
+                                    if (null != found)
                                     {
+                                        cancel = found;
                                         break;
                                     }
                                 }
@@ -445,6 +448,7 @@ public class UISelectActor : NViewBase
     public IEnumerator Create3DActor(int point, int actorId)
     {
         NContainerLobby.Instance.RunWait();
+        int version = modelVersion[point];
 
         if (!NContainerLobby.Instance.Have3DActor(actorId, true))
         {
@@ -465,6 +469,13 @@ public class UISelectActor : NViewBase
 
         yield return new WaitForSeconds(0.2f);
 
+        if (version != modelVersion[point])
+        {
+            NContainerLobby.Instance.Delete3DActor(pInstance);
+            NContainerLobby.Instance.CloseWait();
+            yield break;
+        }
+
         pInstance.transform.localPosition = Vector3.zero;
         pInstance.transform.localRotation = Quaternion.AngleAxis(180f, new Vector3(0f, 1f, 0f));
 
@@ -484,7 +495,11 @@ public class UISelectActor : NViewBase
     /// <param name="delPoint"></param>
     private void Delete3DActor(int delPoint)
     {
-        NContainerLobby.Instance.Delete3DActor(renderModel[delPoint].gameObject);
+        modelVersion[delPoint]++;
+        if (renderModel[delPoint] != null)
+        {
+            NContainerLobby.Instance.Delete3DActor(renderModel[delPoint].gameObject);
+        }
         renderModel[delPoint] = null;
         m_heroPlay[delPoint].AnimationController = null;
         m_heroPlay[delPoint].actorid = 0;
@@ -593,9 +608,10 @@ public class UISelectActor : NViewBase
                             foreach (KeyValuePair<int, NTableCell> pair in cells)
                             {
                                 NSelectActorTableCell tablecell = pair.Value as NSelectActorTableCell;
-                                cancel = tablecell.CheckCancelSelect(ownedinfo.Id);
-                                if (null != cancel)
+                                Transform found = tablecell.CheckCancelSelect(ownedinfo.Id);
+                                if (null != found)
                                 {
+                                    cancel = found;
                                     break;
                                 }
                             }
