@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net.Sockets;
 using LuaInterface;
 using Xunit;
@@ -7,7 +8,7 @@ public class LuaTests
     // A script on the game's Lua state; the container's message box has no class table of its
     // own, so it finds its members in the table of its base, NViewBase.
     const string Script = @"
-local box = ...
+local box, delegates, first, second = ...
 local login = NContainerLogin.Instance
 login:OverLayerView('UILoginChannel', nil)
 box._OpenSoundEffect = true
@@ -16,6 +17,8 @@ local intent = NIntent.Create()
 intent:Push('hp', 30)
 local pushed, pushError = pcall(intent.PushDouble, intent, 'hp', 'thirty')
 local made, newError = pcall(NIntent.New, 1)
+local rank = { [first] = 2, [second] = 1 }
+delegates:Sort(function(a, b) return rank[a] - rank[b] end)
 return login:TopViewName(), box.Active, intent:Value('hp'), pushed, pushError, made, newError
 ";
 
@@ -26,7 +29,10 @@ return login:TopViewName(), box.Active, intent:Value('hp'), pushed, pushError, m
         NUIMessageBox box = NViewContainerBase.Instance.GetComponentsInChildren<NUIMessageBox>(true)[0];
 
         LuaFunction chunk = (LuaFunction)LuaScriptMgr.Instance.CallLuaFunction("load", Script)[0];
-        object[] results = chunk.Call(box);
+        EventDelegate first = new EventDelegate();
+        EventDelegate second = new EventDelegate();
+        List<EventDelegate> delegates = new List<EventDelegate> { first, second };
+        object[] results = chunk.Call(box, delegates, first, second);
 
         Assert.Equal("UILoginChannel", results[0]);
         Assert.Equal(box.Active, results[1]);
@@ -39,6 +45,8 @@ return login:TopViewName(), box.Active, intent:Value('hp'), pushed, pushError, m
         Assert.Contains("FormatException", (string)results[4]);
         Assert.Equal(false, results[5]);
         Assert.Contains("invalid arguments to method: NIntent.New", (string)results[6]);
+        // The script's comparison, a Lua number, ordered the list.
+        Assert.Equal(new[] { second, first }, delegates);
         server.Stop();
     }
 }
