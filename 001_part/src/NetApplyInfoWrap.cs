@@ -648,11 +648,10 @@ public class NetApplyInfoWrap
 		// Overloads are picked by argument count and then by runtime type, in the order listed.
 		// The ICodedInputStream check comes before the Stream check, and byte[] comes before
 		// ByteString.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
-        // ParseFrom and the other methods without try/catch let parse exceptions propagate out of
-        // the callback instead of setting a pending Lua exception. A malformed payload therefore
-        // fails differently here than in the getters.
         if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
             Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -721,11 +720,19 @@ public class NetApplyInfoWrap
             return 0;
         }
 		
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
         // ParseDelimitedFrom reads a varint length prefix followed by that many bytes, so several
@@ -751,6 +758,12 @@ public class NetApplyInfoWrap
             LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.ApplyInfo.ParseDelimitedFrom");
             return 0;
         }       
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
