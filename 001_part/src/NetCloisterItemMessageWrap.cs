@@ -580,6 +580,8 @@ public class NetCloisterItemMessageWrap
 		// Arguments are matched by count and then by type, and the first branch that matches wins.
 		// A new overload must go in a place where an earlier branch cannot already claim its
 		// arguments.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// A one-argument call is tried as a coded stream, then a Stream, then a byte array, then a
@@ -653,6 +655,12 @@ public class NetCloisterItemMessageWrap
 		}
 
 		return 0;
+		}
+		catch (Exception e)
+		{
+				LuaScriptMgr.Instance.lua.SetPendingException(e);
+				return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -660,6 +668,8 @@ public class NetCloisterItemMessageWrap
 	{
 		// This method dispatches on argument count alone. GetNetObject does the type checking of
 		// the stream and the registry.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -683,6 +693,12 @@ public class NetCloisterItemMessageWrap
 		}
 
 		return 0;
+		}
+		catch (Exception e)
+		{
+				LuaScriptMgr.Instance.lua.SetPendingException(e);
+				return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
