@@ -373,6 +373,8 @@ public class NetCommonItemWrap
     {
         // The argument count and the types at each index pick the ParseFrom overload; the branches
         // are tried in order and the first match wins.
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
         CommonItem result;
 
@@ -426,11 +428,19 @@ public class NetCommonItemWrap
 
         LuaScriptMgr.PushObject(L, result);
         return 1;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     private static int ParseDelimitedFrom(IntPtr L)
     {
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
 
         // One argument reads a length-prefixed message from the stream; two arguments also take an
@@ -454,6 +464,12 @@ public class NetCommonItemWrap
 
         LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.CommonItem.ParseDelimitedFrom");
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
