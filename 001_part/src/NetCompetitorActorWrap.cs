@@ -670,13 +670,14 @@ public class NetCompetitorActorWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are chosen by argument count and then by the Lua-side type check, first match
 		// wins. Keep ICodedInputStream ahead of Stream and byte[] ahead of ByteString in this
 		// order, because moving a broader check earlier would send arguments to a different
-		// ParseFrom overload. This method has no try/catch, so a parse exception is not turned
-		// into a pending exception the way the getters do it.
+		// ParseFrom overload.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -745,11 +746,19 @@ public class NetCompetitorActorWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.CompetitorActor.ParseFrom");
 			return 0;
 		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Unlike ParseFrom, the argument types are not checked before dispatch, so a wrong type
@@ -772,6 +781,12 @@ public class NetCompetitorActorWrap
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.CompetitorActor.ParseDelimitedFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
