@@ -1512,6 +1512,8 @@ public class NetCompetitorWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are tried in order and the first type check that passes wins, so a value that
@@ -1583,11 +1585,19 @@ public class NetCompetitorWrap
 		// a Lua error naming the method.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.Competitor.ParseFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads here are chosen by argument count alone. A first argument that is not a Stream
@@ -1611,6 +1621,12 @@ public class NetCompetitorWrap
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.Competitor.ParseDelimitedFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
