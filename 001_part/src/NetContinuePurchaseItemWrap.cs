@@ -597,11 +597,10 @@ public class NetContinuePurchaseItemWrap
 		// ParseFrom has several overloads, so the argument count and runtime types choose one.
 		// Order matters: the first matching check wins, so an argument accepted by more than one
 		// check always goes to the earlier overload.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
-		// Unlike the instance methods, ParseFrom and the other static entry points have no
-		// try/catch. A malformed payload therefore throws out of the callback instead of being
-		// recorded as a pending exception.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -678,6 +677,12 @@ public class NetContinuePurchaseItemWrap
 		// or a number as the only argument.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.ContinuePurchaseItem.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -686,6 +691,8 @@ public class NetContinuePurchaseItemWrap
 		// ParseDelimitedFrom selects only on the argument count. The stream and registry types are
 		// enforced by GetNetObject, which fails on a mismatched type instead of falling through to
 		// the error below.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -706,6 +713,12 @@ public class NetContinuePurchaseItemWrap
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.ContinuePurchaseItem.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
