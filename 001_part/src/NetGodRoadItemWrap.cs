@@ -549,14 +549,11 @@ public class NetGodRoadItemWrap
 		}
 	}
 	
-	/// <summary>
-	/// Unlike the other methods, the ParseFrom, ParseDelimitedFrom and CreateBuilder bodies have no
-	/// try/catch. An exception from parsing malformed bytes is not turned into a pending exception
-	/// here.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		
 		// Overloads are chosen by argument count first and then by the Lua-side type, tried in
@@ -633,11 +630,19 @@ public class NetGodRoadItemWrap
 		}
 		
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		
 		// Only the count is checked here. GetNetObject does the type check, so a wrong type fails
@@ -666,6 +671,12 @@ public class NetGodRoadItemWrap
 		}
 		
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
