@@ -725,6 +725,8 @@ public class NetGodRoadResponseWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// The overloads are tried in a fixed order and the first type match wins, so a value that
@@ -793,16 +795,22 @@ public class NetGodRoadResponseWrap
 			return 1;
 		}
 
-		// Reached only when the argument count or types fit none of the branches above; this
-		// dispatcher has no try block, so an exception thrown by ParseFrom itself is not routed
-		// through SetPendingException the way it is in the getters.
+		// Reached only when the argument count or types fit none of the branches above.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GodRoadResponse.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Unlike ParseFrom, argument types are not checked first; GetNetObject converts the
@@ -825,6 +833,12 @@ public class NetGodRoadResponseWrap
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GodRoadResponse.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
