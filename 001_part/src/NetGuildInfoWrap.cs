@@ -1007,6 +1007,8 @@ public class NetGuildInfoWrap
 		// the order written. ICodedInputStream is tried before Stream, and byte[] before
 		// ByteString, so reordering these branches changes which overload a value that fits
 		// several types gets.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
@@ -1078,6 +1080,12 @@ public class NetGuildInfoWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GuildInfo.ParseFrom");
 			return 0;
 		}
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
@@ -1085,6 +1093,8 @@ public class NetGuildInfoWrap
 	{
 		// Only the count is checked here. A wrong type at slot 1 or 2 is rejected inside
 		// GetNetObject.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -1107,6 +1117,12 @@ public class NetGuildInfoWrap
 		else
 		{
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GuildInfo.ParseDelimitedFrom");
+			return 0;
+		}
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
 			return 0;
 		}
 	}
