@@ -661,6 +661,8 @@ public class NetGuildLogWrap
 	{
 		// The overload is chosen by argument count and by the runtime types, which are tested in
 		// the order written. Each call must match one of these branches exactly.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// An ICodedInputStream is tested before Stream, so an object that matches both takes this
@@ -729,13 +731,16 @@ public class NetGuildLogWrap
 		}
 		else
 		{
-			// No try/catch wraps ParseFrom, unlike the property getters. A parse exception
-			// therefore goes straight through this callback instead of being stored as a pending
-			// exception.
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GuildLog.ParseFrom");
 		}
 
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
@@ -744,6 +749,8 @@ public class NetGuildLogWrap
 		// ParseDelimitedFrom accepts either a Stream alone or a Stream plus an ExtensionRegistry.
 		// The arguments are converted with GetNetObject, which enforces the expected type instead
 		// of probing for a match.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -767,6 +774,12 @@ public class NetGuildLogWrap
 		}
 
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
