@@ -823,8 +823,8 @@ public class NetGuildMemberWrap
 	{
 		// Overloads are tried in order, and a call must match both the argument count and the
 		// argument types of one branch. A call that matches none reaches the luaL_error below.
-		// This method has no try/catch, so exceptions thrown while parsing are not turned into
-		// pending exceptions the way the getters' exceptions are.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// The ICodedInputStream branch comes before the Stream branch. If a wrapped object
@@ -896,6 +896,12 @@ public class NetGuildMemberWrap
 		// the return that follows it is never the value a script sees.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GuildMember.ParseFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -904,6 +910,8 @@ public class NetGuildMemberWrap
 		// Only the number of arguments selects the overload. The types are then enforced by
 		// GetNetObject, so one argument always means a Stream, and two arguments mean a Stream
 		// plus an ExtensionRegistry.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -924,6 +932,12 @@ public class NetGuildMemberWrap
 		
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.GuildMember.ParseDelimitedFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
