@@ -659,11 +659,10 @@ public class NetLevelDataWrap
 		// Overloads are tried in declaration order against the runtime types on the stack. The
 		// first match wins, so an argument that satisfies two CheckTypes tests always takes the
 		// earlier branch. Reordering the branches changes which ParseFrom overload runs.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
-		// Unlike the property getters, the parse and builder entry points have no try/catch. A
-		// parse exception from malformed input is therefore not routed through SetPendingException
-		// and propagates out of the callback.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(global::Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			global::Google.ProtocolBuffers.ICodedInputStream arg0 = (global::Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -732,11 +731,19 @@ public class NetLevelDataWrap
 		}
 
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Only the argument count picks the overload. GetNetObject then enforces the types, so a
@@ -763,6 +770,12 @@ public class NetLevelDataWrap
 		}
 
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
