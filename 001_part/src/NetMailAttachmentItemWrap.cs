@@ -499,13 +499,13 @@ public class NetMailAttachmentItemWrap
 
 	/// <summary>
 	/// Overloads are picked by argument count first, then by the Lua-side type of each argument, in
-	/// the order written here; the first matching branch wins. Unlike the other methods, there is
-	/// no try/catch, so an exception thrown while parsing is not routed through
-	/// SetPendingException.
+	/// the order written here; the first matching branch wins.
 	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// ICodedInputStream is tested before Stream and byte[], so an object that matches more
@@ -581,6 +581,12 @@ public class NetMailAttachmentItemWrap
 		}
 
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -588,6 +594,8 @@ public class NetMailAttachmentItemWrap
 	{
 		// Here only the argument count is checked up front; GetNetObject converts each argument to
 		// the expected type itself.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -613,6 +621,12 @@ public class NetMailAttachmentItemWrap
 		}
 
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
