@@ -391,8 +391,8 @@ public class NetMailAttachmentWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
-		// ParseFrom has no try/catch, unlike the getters, so a parse failure is not turned into a
-		// pending exception here.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are tried in this order and the first type match wins, so an argument matching
@@ -464,6 +464,12 @@ public class NetMailAttachmentWrap
 		// matched; the Lua error replaces a return value.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.MailAttachment.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -471,6 +477,8 @@ public class NetMailAttachmentWrap
 	{
 		// Only the argument count selects the overload; the types are then checked by
 		// GetNetObject, which raises on a mismatch.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if(count == 1)
@@ -492,6 +500,12 @@ public class NetMailAttachmentWrap
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.MailAttachment.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
