@@ -584,9 +584,9 @@ public class NetMercenaryInfoWrap
     {
         // Overloads are chosen by the argument count and the runtime types. The branches are tried
         // in order, and the first one that matches wins.
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
-        // These parse branches have no try/catch. A failure inside ParseFrom propagates out of the
-        // callback instead of being stored as a pending exception.
         if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
         {
             Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -653,11 +653,19 @@ public class NetMercenaryInfoWrap
         // not return.
         LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.MercenaryInfo.ParseFrom");
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     static int ParseDelimitedFrom(IntPtr L)
     {
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
         // The overload is picked by count alone. GetNetObject raises an error if the first
         // argument is not a Stream.
@@ -680,6 +688,12 @@ public class NetMercenaryInfoWrap
         }
         LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.MercenaryInfo.ParseDelimitedFrom");
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
