@@ -502,6 +502,8 @@ public class NetMyMercenaryInfoWrap
 		// Overloads are chosen by argument count and then by runtime type, in the order shown, and
 		// the first match wins. Moving a branch can change which overload a value binds to when it
 		// passes more than one type check.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
@@ -568,10 +570,13 @@ public class NetMyMercenaryInfoWrap
 		}
 		else
 		{
-			// Unlike the other methods, the parse and CreateBuilder methods have no try/catch. A
-			// malformed message or a stream failure therefore raises an exception straight out of
-			// the callback and does not become a pending exception.
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.MyMercenaryInfo.ParseFrom");
+			return 0;
+		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
 			return 0;
 		}
 	}
@@ -579,6 +584,8 @@ public class NetMyMercenaryInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Only the argument count is checked here. GetNetObject then checks the types and raises
@@ -601,6 +608,12 @@ public class NetMyMercenaryInfoWrap
 		else
 		{
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.MyMercenaryInfo.ParseDelimitedFrom");
+			return 0;
+		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
 			return 0;
 		}
 	}
