@@ -4604,10 +4604,10 @@ public class NetOwnedCardInfoWrap
 		// With one argument the order is coded input stream, then Stream, then byte array, then
 		// ByteString. Reordering these checks can change which overload an ambiguous argument
 		// reaches.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
-		// These branches sit outside any try block. An exception from ParseFrom here is not routed
-		// through SetPendingException the way the other members route theirs.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -4674,6 +4674,12 @@ public class NetOwnedCardInfoWrap
 		// than two. luaL_error unwinds into Lua, so the return is never reached.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.OwnedCardInfo.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -4682,6 +4688,8 @@ public class NetOwnedCardInfoWrap
 		// The stream must start with a varint length before the message bytes, which matches what
 		// a delimited writer produces. Only the count selects the branch; GetNetObject checks the
 		// argument types.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -4701,6 +4709,12 @@ public class NetOwnedCardInfoWrap
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.OwnedCardInfo.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
