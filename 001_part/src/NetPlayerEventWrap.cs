@@ -829,6 +829,8 @@ public class NetPlayerEventWrap
 		// Overloads are chosen by argument count and then by the runtime type of argument 1. The
 		// first branch that matches wins, so the order of these checks decides which ParseFrom
 		// overload a value reaches.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		if(count==1&&LuaScriptMgr.CheckTypes(L, 1, typeof(ICodedInputStream)))
 		{
@@ -899,6 +901,12 @@ public class NetPlayerEventWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PlayerEvent.ParseFrom" );
 		}
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -906,6 +914,8 @@ public class NetPlayerEventWrap
 	{
 		// Only the count is checked here. GetNetObject then enforces that argument 1 is a Stream
 		// and argument 2 an ExtensionRegistry.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		if(count==1)
 		{
@@ -929,6 +939,12 @@ public class NetPlayerEventWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PlayerEvent.ParseDelimitedFrom" );
 		}
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
