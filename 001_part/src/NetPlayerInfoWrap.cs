@@ -1874,8 +1874,8 @@ public class NetPlayerInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
-		// This method has no try/catch. Whatever ParseFrom or the argument reads throw leaves the
-		// callback by another path than the SetPendingException route the getters use.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are matched by argument count and runtime type, in this order.
@@ -1957,6 +1957,12 @@ public class NetPlayerInfoWrap
 		}
 		// Reached only after the luaL_error above, which does not return normally.
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -1964,6 +1970,8 @@ public class NetPlayerInfoWrap
 	{
 		// Reads a length-prefixed message from the stream, so several PlayerInfo messages can be
 		// read one after another from the same stream.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Only the argument count is checked here. GetNetObject does the type check on each
@@ -1991,6 +1999,12 @@ public class NetPlayerInfoWrap
 		}
 		// As in ParseFrom, this return follows a raised Lua error.
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
