@@ -848,9 +848,8 @@ public class NetPlayerTalentInfo0Wrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
-		// ParseFrom and the builder entry points have no try/catch. Any exception thrown while
-		// parsing or converting, such as malformed bytes, is not turned into a pending exception
-		// here.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are tried in this order and the first match wins. An argument that could
@@ -921,11 +920,19 @@ public class NetPlayerTalentInfo0Wrap
 		// above, for example a Lua string instead of a byte array.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PlayerTalentInfo0.ParseFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Dispatch is by count only, with no type check. A wrong type in slot 1 or 2 is left to
@@ -949,6 +956,12 @@ public class NetPlayerTalentInfo0Wrap
 		// Covers zero arguments or more than two.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PlayerTalentInfo0.ParseDelimitedFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
