@@ -397,11 +397,10 @@ public class NetPlayerTeamResponseWrap
         // Overloads are picked by argument count, then by runtime type, in the order written.
         // Branches that take a stream are tried before the byte array and ByteString ones.
         // Anything that matches no branch falls through to the error below.
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
 
-        // Unlike most callbacks here, ParseFrom has no try/catch. A parse exception from the
-        // protobuf library is not turned into a pending exception, so it leaves this callback
-        // directly.
         if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
         {
             Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -466,11 +465,19 @@ public class NetPlayerTeamResponseWrap
         }
         LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PlayerTeamResponse.ParseFrom");
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     static int ParseDelimitedFrom(IntPtr L)
     {
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
 
         // Only the argument count is checked here. Type mismatches are left to GetNetObject,
@@ -495,6 +502,12 @@ public class NetPlayerTeamResponseWrap
         }
         LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PlayerTeamResponse.ParseDelimitedFrom");
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
