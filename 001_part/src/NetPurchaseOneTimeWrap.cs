@@ -609,12 +609,12 @@ public class NetPurchaseOneTimeWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are tried in this order and the first whose type check passes wins, so a value
-		// that would pass more than one check always takes the earlier branch. This function has
-		// no try/catch, so an exception thrown by the parse is not turned into a pending exception
-		// the way the getters and instance methods do it.
+		// that would pass more than one check always takes the earlier branch.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -680,11 +680,19 @@ public class NetPurchaseOneTimeWrap
 		// so the return after it is there to satisfy the compiler.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PurchaseOneTime.ParseFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Only the argument count picks the overload here; GetNetObject converts or rejects each
@@ -708,13 +716,19 @@ public class NetPurchaseOneTimeWrap
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.PurchaseOneTime.ParseDelimitedFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int CreateBuilder(IntPtr L)
 	{
 		// Zero arguments gives an empty builder; one argument gives a builder seeded from that
-		// message. Like ParseFrom, this has no try/catch, so a wrong argument type surfaces as an
+		// message. Unlike ParseFrom, this has no try/catch, so a wrong argument type surfaces as an
 		// exception from GetNetObject rather than as a pending exception.
 		int count = LuaDLL.lua_gettop(L);
 
