@@ -502,12 +502,13 @@ public class NetRuneStuffInfoWrap
 
 	/// <summary>
 	/// ParseFrom picks an overload by argument count and runtime type, testing candidates in order;
-	/// the first match wins. Unlike the other wrappers it has no try/catch, so a parse failure or
-	/// bad cast is not passed back as a pending exception.
+	/// the first match wins.
 	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// ICodedInputStream is tested before Stream, and a one-argument call that matches none of
@@ -579,16 +580,23 @@ public class NetRuneStuffInfoWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.RuneStuffInfo.ParseFrom");
 			return 0;
 		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	/// <summary>
 	/// Only the argument count is checked here; the stream and registry types are enforced by
-	/// GetNetObject. There is no try/catch, so errors from reading the stream are not turned into a
-	/// pending exception.
+	/// GetNetObject.
 	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -611,12 +619,18 @@ public class NetRuneStuffInfoWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.RuneStuffInfo.ParseDelimitedFrom");
 			return 0;
 		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	/// <summary>
 	/// With no arguments this returns an empty builder; with one message argument the builder
 	/// starts from that message's fields. Any other count raises a Lua error. There is no try/catch
-	/// here either.
+	/// here.
 	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int CreateBuilder(IntPtr L)
