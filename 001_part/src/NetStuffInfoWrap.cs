@@ -437,10 +437,10 @@ public class NetStuffInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
-		// This method has no try/catch, so a parse failure is not routed through
-		// SetPendingException like the getters.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -510,6 +510,12 @@ public class NetStuffInfoWrap
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.StuffInfo.ParseFrom");
 			return 0;
 		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	/// <summary>
@@ -519,6 +525,8 @@ public class NetStuffInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -539,6 +547,12 @@ public class NetStuffInfoWrap
 		else
 		{
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.StuffInfo.ParseDelimitedFrom");
+			return 0;
+		}
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
 			return 0;
 		}
 	}
