@@ -1106,6 +1106,8 @@ public class NetSyncEventContinueDay0Wrap
 	{
 		// The stack height is the count of arguments passed from Lua, and it selects the overload
 		// below.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Overloads are picked by argument count first, then by the type of the first argument, in
@@ -1178,6 +1180,12 @@ public class NetSyncEventContinueDay0Wrap
 		// an unlisted type; luaL_error raises a Lua error here instead of returning nil.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncEventContinueDay0.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -1185,6 +1193,8 @@ public class NetSyncEventContinueDay0Wrap
 	{
 		// Only the count is inspected here, not the types; a wrong argument type is left to
 		// GetNetObject to reject.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		
 		// One argument reads a single length-prefixed message from the stream; two arguments add
@@ -1207,6 +1217,12 @@ public class NetSyncEventContinueDay0Wrap
 		
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncEventContinueDay0.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
