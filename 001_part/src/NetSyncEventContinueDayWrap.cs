@@ -1040,11 +1040,10 @@ public class NetSyncEventContinueDayWrap
 		// ParseFrom chooses an overload by argument count and runtime type. The first branch whose
 		// CheckTypes matches wins, so reordering the branches can change which overload an
 		// ambiguous argument reaches.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
-		// Unlike the callbacks above, ParseFrom is not inside a try block. An exception from a
-		// malformed payload propagates out of the callback instead of becoming a pending Lua
-		// exception.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -1111,6 +1110,12 @@ public class NetSyncEventContinueDayWrap
 		// arguments or a Lua string as the single argument.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncEventContinueDay.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -1119,6 +1124,8 @@ public class NetSyncEventContinueDayWrap
 		// ParseDelimitedFrom expects a length-prefixed message on a Stream. It does not check the
 		// argument types first, so a wrong type fails inside GetNetObject instead of reaching the
 		// error below.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// This branch reads a single delimited message from the current stream position. Calling
@@ -1140,6 +1147,12 @@ public class NetSyncEventContinueDayWrap
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncEventContinueDay.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
