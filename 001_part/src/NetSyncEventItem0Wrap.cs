@@ -995,12 +995,13 @@ public class NetSyncEventItem0Wrap
 
 	/// <summary>
 	/// The overload is chosen by argument count and runtime type, trying them in this order. If an
-	/// object matched more than one type, the earlier branch would win. This method has no
-	/// try/catch, so a parse failure escapes as a raw exception rather than a pending Lua error.
+	/// object matched more than one type, the earlier branch would win.
 	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
@@ -1072,6 +1073,12 @@ public class NetSyncEventItem0Wrap
 		}
 
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	/// <summary>
@@ -1081,6 +1088,8 @@ public class NetSyncEventItem0Wrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1)
@@ -1104,6 +1113,12 @@ public class NetSyncEventItem0Wrap
 		}
 
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	/// <summary>
