@@ -973,8 +973,7 @@ public class NetSyncEventItemWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseFrom(IntPtr L)
 	{
-		// ParseFrom is an overload dispatcher with no try/catch. A malformed payload throws
-		// straight out of this callback rather than being turned into a pending exception.
+		try {
 		int count = LuaDLL.lua_gettop(L);
 
 		// The branches are tested in order and the first type match wins. ICodedInputStream is
@@ -1048,11 +1047,16 @@ public class NetSyncEventItemWrap
 		}
 
 		return 0;
+		} catch (Exception e) {
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try {
 		int count = LuaDLL.lua_gettop(L);
 
 		// Delimited parsing expects a length prefix before the message on the stream. Only the
@@ -1078,6 +1082,10 @@ public class NetSyncEventItemWrap
 		}
 
 		return 0;
+		} catch (Exception e) {
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
