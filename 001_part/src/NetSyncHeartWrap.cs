@@ -860,6 +860,8 @@ public class NetSyncHeartWrap
         // accepts. ICodedInputStream is tried before Stream, and ByteString before byte[] in the
         // two-argument group. Reordering the branches can change which ParseFrom overload a script
         // ends up calling.
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
 
         // Only the single-argument forms are handled here. A Lua argument that matches none of the
@@ -934,6 +936,12 @@ public class NetSyncHeartWrap
         }
 
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -941,6 +949,8 @@ public class NetSyncHeartWrap
     {
         // Only the argument count is tested here. A value of the wrong type is left for
         // GetNetObject to reject, rather than being sent to the generic "invalid arguments" error.
+        try
+        {
         int count = LuaDLL.lua_gettop(L);
 
         if (count == 1)
@@ -964,6 +974,12 @@ public class NetSyncHeartWrap
         }
 
         return 0;
+        }
+        catch (Exception e)
+        {
+            LuaScriptMgr.Instance.lua.SetPendingException(e);
+            return 0;
+        }
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
