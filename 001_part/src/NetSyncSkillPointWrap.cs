@@ -525,6 +525,7 @@ public class NetSyncSkillPointWrap
 		// Overloads are chosen by argument count first and then by the runtime types on the Lua
 		// stack. The first branch that matches wins, so the order of the type checks decides which
 		// ParseFrom overload runs when a value could pass more than one check.
+		try {
 		int count = LuaDLL.lua_gettop(L);
 
 		// Coded input streams are tried before plain streams, byte arrays and ByteStrings. A Lua
@@ -591,15 +592,19 @@ public class NetSyncSkillPointWrap
 			return 1;
 		}
 		// Reached only when no branch matched, for example with zero arguments, three or more, or
-		// an unsupported type. Unlike the property getters, this method has no try/catch, so an
-		// exception thrown by ParseFrom itself is not turned into a pending exception here.
+		// an unsupported type.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncSkillPoint.ParseFrom");
 		return 0;
+		} catch(Exception e) {
+		LuaScriptMgr.Instance.lua.SetPendingException(e);
+		return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try {
 		int count = LuaDLL.lua_gettop(L);
 
 		// Delimited parsing reads a length prefix and then that many bytes of message from the
@@ -621,6 +626,10 @@ public class NetSyncSkillPointWrap
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncSkillPoint.ParseDelimitedFrom");
 		return 0;
+		} catch(Exception e) {
+		LuaScriptMgr.Instance.lua.SetPendingException(e);
+		return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
