@@ -1019,12 +1019,11 @@ public class NetSyncWeekContinuePurchaseWrap
 		// ParseFrom picks an overload from the argument count and runtime types. The order of the
 		// checks matters when one Lua value passes more than one CheckTypes test: the first
 		// matching branch wins, so moving a branch can change which parser runs.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		com.norbelio.common.proto.client.SyncWeekContinuePurchase o;
 
-		// This branch sits outside any try/catch. A malformed payload makes ParseFrom throw
-		// straight out of this native callback instead of going through SetPendingException as the
-		// getters do.
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
 		{
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -1091,6 +1090,12 @@ public class NetSyncWeekContinuePurchaseWrap
 		// or three arguments or an unsupported input type.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncWeekContinuePurchase.ParseFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -1098,6 +1103,8 @@ public class NetSyncWeekContinuePurchaseWrap
 	{
 		// This dispatches on the argument count only, with no type checks. GetNetObject converts
 		// slot 1 to a Stream and slot 2 to an ExtensionRegistry.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 		com.norbelio.common.proto.client.SyncWeekContinuePurchase o;
 
@@ -1120,6 +1127,12 @@ public class NetSyncWeekContinuePurchaseWrap
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.SyncWeekContinuePurchase.ParseDelimitedFrom");
 		return 0;
+		}
+		catch (Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
