@@ -474,6 +474,8 @@ public class NetTowerWrap
 		// The overload is picked by argument count and then by type, in the order written, and the
 		// first match wins. ICodedInputStream is tried before Stream, and each single-argument
 		// form has a two-argument ExtensionRegistry counterpart.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if(count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
@@ -540,11 +542,19 @@ public class NetTowerWrap
 		// Reached only when no count/type combination above matched.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.Tower.ParseFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Only the argument count is checked here. GetNetObject then checks that slot 1 is a
@@ -569,6 +579,12 @@ public class NetTowerWrap
 		// Any count other than 1 or 2 is rejected.
 		LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.Tower.ParseDelimitedFrom");
 		return 0;
+		}
+		catch(Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
