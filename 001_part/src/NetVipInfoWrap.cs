@@ -410,6 +410,8 @@ public class NetVipInfoWrap
 	{
 		// The overload is picked by argument count and then by runtime type checks, in order. The
 		// first branch that matches wins, so ICodedInputStream is tested before Stream.
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream)))
@@ -477,17 +479,23 @@ public class NetVipInfoWrap
 		else
 		{
 			// Reached for zero arguments, more than two, or types matching none of the overloads.
-			// Unlike the try-wrapped methods, a parse failure in any branch above is not caught
-			// here.
 			LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.VipInfo.ParseFrom");
 		}
 
 		return 0;
+		}
+		catch (System.Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int ParseDelimitedFrom(IntPtr L)
 	{
+		try
+		{
 		int count = LuaDLL.lua_gettop(L);
 
 		// Expects a varint length prefix before the message bytes, the form produced by
@@ -514,6 +522,12 @@ public class NetVipInfoWrap
 		}
 
 		return 0;
+		}
+		catch (System.Exception e)
+		{
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
