@@ -555,6 +555,7 @@ public class NetWantedCardInfoWrap {
 	/// </summary>
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	static int ParseFrom(System.IntPtr L) {
+		try {
 		int count = LuaInterface.LuaDLL.lua_gettop(L);
 		if (count == 1 && LuaScriptMgr.CheckTypes(L, 1, typeof(Google.ProtocolBuffers.ICodedInputStream))) {
 			Google.ProtocolBuffers.ICodedInputStream arg0 = (Google.ProtocolBuffers.ICodedInputStream)LuaScriptMgr.GetLuaObject(L, 1);
@@ -605,6 +606,10 @@ public class NetWantedCardInfoWrap {
 		// Lua error naming the method.
 		LuaInterface.LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.WantedCardInfo.ParseFrom");
 		return 0;
+		} catch (System.Exception e) {
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	/// <summary>
 	/// Unlike ParseFrom, this branches on the argument count alone. The stream and registry are
@@ -613,6 +618,7 @@ public class NetWantedCardInfoWrap {
 	/// </summary>
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	static int ParseDelimitedFrom(System.IntPtr L) {
+		try {
 		int count = LuaInterface.LuaDLL.lua_gettop(L);
 		if (count == 1) {
 			System.IO.Stream arg0 = (System.IO.Stream)LuaScriptMgr.GetNetObject(L, 1, typeof(System.IO.Stream));
@@ -630,6 +636,10 @@ public class NetWantedCardInfoWrap {
 		}
 		LuaInterface.LuaDLL.luaL_error(L, "invalid arguments to method: com.norbelio.common.proto.client.WantedCardInfo.ParseDelimitedFrom");
 		return 0;
+		} catch (System.Exception e) {
+			LuaScriptMgr.Instance.lua.SetPendingException(e);
+			return 0;
+		}
 	}
 	/// <summary>
 	/// With no arguments this returns an empty builder. With one message argument, the builder is
