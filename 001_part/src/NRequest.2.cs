@@ -173,7 +173,7 @@ public partial class NRequest
 					}
 					pData.levelDropItem = ItemList;
 					List<StuffInfo> pStuffList = new List<StuffInfo>();
-					for (int i = 0; i < response.DropItemCount; i++)
+					for (int i = 0; i < response.OwnedStuffInfoCount; i++)
 					{
 						NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.GetOwnedStuffInfo(i));
 						pStuffList.Add(response.GetOwnedStuffInfo(i));
@@ -322,7 +322,7 @@ public partial class NRequest
 				}
 				pData.levelDropItem = ItemList;
                 List<StuffInfo> pStuffList = new List<StuffInfo>();
-				for (int i = 0; i < response.DropItemCount; i++)
+				for (int i = 0; i < response.OwnedStuffInfoCount; i++)
 				{
                     NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.GetOwnedStuffInfo(i));
                     pStuffList.Add(response.GetOwnedStuffInfo(i));
@@ -445,7 +445,7 @@ public partial class NRequest
             }
             pData.levelDropItem = ItemList;
             List<StuffInfo> pStuffList = new List<StuffInfo>();
-            for (int i = 0; i < response.DropItemCount; i++)
+            for (int i = 0; i < response.OwnedStuffInfoCount; i++)
             {
                 NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.GetOwnedStuffInfo(i));
                 pStuffList.Add(response.GetOwnedStuffInfo(i));
@@ -576,7 +576,7 @@ public partial class NRequest
             }
             pData.levelDropItem = ItemList;
             List<StuffInfo> pStuffList = new List<StuffInfo>();
-            for (int i = 0; i < response.DropItemCount; i++)
+            for (int i = 0; i < response.OwnedStuffInfoCount; i++)
             {
                 NGlobal.MGame.StuffInfoPackage.ReplaceStuffInfo(response.GetOwnedStuffInfo(i));
                 pStuffList.Add(response.GetOwnedStuffInfo(i));
