@@ -112,6 +112,21 @@ public class BattleTests : IDisposable
         RunUntil(() => NGlobal.MPhase.ActorGroup.RingList.Count == 0, 3000, false);
     }
 
+    [Fact]
+    public void UnderAutoAttackTheStartBannerStillClosesWhenTheEnemysTurnComes()
+    {
+        StartLevel();
+        FreshWorld.Reloaded(NGlobal.MGame.LevelInfoPackage);
+        FreshWorld.Click("UIPlayerControl/Auto");
+        Assert.True(NGlobal.MGame.AutoAttack);
+        Assert.True(FreshWorld.Active("UIStageType/Start"));
+
+        // The enemy's turn shows no banner under auto attack and leaves the start's to close.
+        NContainerGame.Instance.ChangeStageState(EStageState.ESS_TurnDefence);
+        Assert.False(FreshWorld.Active("UIStageType/Enemy"));
+        RunUntil(() => !FreshWorld.Active("UIStageType/Start"), 300, false);
+    }
+
     /// <summary>
     /// A fresh world up to the first turn of the player's hero.
     /// </summary>
