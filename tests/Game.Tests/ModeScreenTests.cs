@@ -271,6 +271,28 @@ public class ModeScreenTests : IDisposable
         Assert.Equal(NManagerLanguage.TextByKeyAndValue(7609), Label("UIMessageBox/Content"));
     }
 
+    /// <summary>
+    /// Heroes taken off the arena's team leave their slots empty: the knight before its model
+    /// stands, with no model left in its slot, and the archer while the list shows the Bounce tab,
+    /// which has no card of it.
+    /// </summary>
+    [Fact]
+    public void HeroesTakenOffTheTeamLeaveTheirSlotsEmpty()
+    {
+        Func<int, int> hero = slot => GameObject.Find("UISelectActor/Point" + slot).GetComponent<NEventHeroPlay>().actorid;
+        Open("UILobbyMap/OpenPVPPanel", "UIPVPPanel");
+        FreshWorld.Click("UIPVPPanel/Competitors/Rival2");
+        FreshWorld.RunUntil(() => Top("UISelectActor"));
+        FreshWorld.Click("UISelectActor/Slot0");
+        FreshWorld.RunUntil(() => hero(2) == 10003);
+        FreshWorld.Click("UISelectActor/Cards/Bounce");
+        FreshWorld.Click("UISelectActor/Slot1");
+        Assert.Equal(0, hero(0));
+        Assert.Equal(0, GameObject.Find("UISelectActor/Point0").transform.childCount);
+        Assert.Equal(0, hero(1));
+        Assert.False(FreshWorld.Active("UISelectActor/Name1"));
+    }
+
     [Fact]
     public void ArenaHistoryListsTheDuelFoughtAndItsReplayPlaysIt()
     {
