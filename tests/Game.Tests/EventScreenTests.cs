@@ -324,6 +324,12 @@ public class EventScreenTests
         other.SendMessage(hi);
         FreshWorld.RunUntil(() => Label("UILuaChat/Open/Last") == "other: hi" && Label("UILuaChat/Panel/Messages/Row1/Text") == "hi");
         Assert.Equal("other", Label("UILuaChat/Panel/Messages/Row1/Sender"));
+        // A sender without a head border still shows as the sender.
+        GotyeMessage bare = GotyeMessage.CreateTextMessage(new GotyeRoom(1), "yo");
+        bare.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a||0|||other|0|1"));
+        other.SendMessage(bare);
+        FreshWorld.RunUntil(() => Label("UILuaChat/Panel/Messages/Row2/Text") == "yo");
+        Assert.Equal("other", Label("UILuaChat/Panel/Messages/Row2/Sender"));
         other.Logout();
         server.Stop();
     }
