@@ -3,7 +3,8 @@ namespace com.norbelio.common.proto.client{
 	{
 		/// <summary>
 		/// Two spellings of the same codes are in use: NRequest.Start.cs tests ACEC_3 and ACEC_1 where
-		/// NRequest.12.cs tests NO_SATISFIED_CONDITION and NOT_MATCHED_DEVICEID for the same tips (2141, 2142).
+		/// NRequest.GoldEventsAndTower.cs tests NO_SATISFIED_CONDITION and NOT_MATCHED_DEVICEID for the
+		/// same tips (2141, 2142).
 		/// </summary>
 		SUCCESS_AC = 0,
 		ACEC_1 = 1,

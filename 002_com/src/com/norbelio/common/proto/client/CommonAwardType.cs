@@ -49,7 +49,7 @@ namespace com.norbelio.common.proto.client{
 		CommonAwardType_Honour = COMMONAWARD_TYPE_HONOR,
 		CommonAwardType_ActorCard = TeamMember,
 		// The shop currencies, each paired with the same playerInfo balance by the three shop handlers
-		// (NRequest.11, NRequest.5, NRequest.Start) and the shop view.
+		// (NRequest.ShopAndArena, NRequest.Arena, NRequest.Start) and the shop view.
 		CAT_COMPETITION_GOLD = COMPETITION_GOLD,
 		CAT_COMPETITION = COMPETITION_GOLD,
 		CLTGold = COMPETITION_GOLD,
