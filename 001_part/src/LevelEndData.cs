@@ -35,7 +35,7 @@ public class LevelEndData
     public int HeroExpAdd;
     public int Exp;
     public int Gold;
-    public int NiubiAdd;
+    public int DropCoinAdd;
     public int NewCards;
     public IList<int> CardLevelUpIds;
     public IList<LevelDropItem> drops;

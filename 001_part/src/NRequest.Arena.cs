@@ -331,7 +331,7 @@ public partial class NRequest
                     data.HeroExpAdd = msg.HeroAddExp;
                     data.Exp = msg.DropExp;
                     data.Gold = msg.DropGold;
-                    data.NiubiAdd = msg.DropCoin;
+                    data.DropCoinAdd = msg.DropCoin;
                     data.NewCards = msg.NewCards;
                     data.CardLevelUpIds = msg.BagCardLevelUpsList;
                     data.drops = msg.DropList;

@@ -52,13 +52,13 @@ public class NUIWidgetTrial : NTreeLeaf
         }
         else
         {
-            string zlcsString = NManagerLanguage.TextByKeyAndValue(421, new object[0]);
+            string triesText = NManagerLanguage.TextByKeyAndValue(421, new object[0]);
             int chapterID = (int)trailChapter;
             int maxCount = NGlobal.MGame.GetPracticeMaxCount(chapterID);
             // Remaining attempts, e.g. a maximum of 3 with 1 used shows 2 of 3.
             int leftCount = maxCount - NGlobal.MGame.GetPracticeCurrentCount(chapterID);
             string str2 = NManagerLanguage.TextByKeyAndValue(422, new object[] { leftCount, maxCount });
-            this.explainlabel.text = string.Format("[603d30]{0}  {1}", zlcsString, str2);
+            this.explainlabel.text = string.Format("[603d30]{0}  {1}", triesText, str2);
         }
         SetTrialItem(isOpen);
     }

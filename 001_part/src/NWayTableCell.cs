@@ -240,16 +240,16 @@ public class NWayTableCell : NTableCell
     {
         if (isClick && levelId > 0)
         {
-            NIntent preLucy = new NIntent();
+            NIntent intent = new NIntent();
 
-            preLucy.Push("PreLevelId", levelId);
+            intent.Push("PreLevelId", levelId);
 
-            preLucy.Push("PreLevelType", (LevelType)leveltype);
+            intent.Push("PreLevelType", (LevelType)leveltype);
 
-            preLucy.Push("PreLevelTrace", true);
-            preLucy.Push("PDirect", string.Empty);
+            intent.Push("PreLevelTrace", true);
+            intent.Push("PDirect", string.Empty);
 
-            NContainerLobby.Instance.ReplaceView("UILevelMap", preLucy);
+            NContainerLobby.Instance.ReplaceView("UILevelMap", intent);
 
             // The item id is stored so the level map can link back to this item after navigation.
             NGlobal.MGame.ComposeItemId = TreeRoot.Value<int>("_saveItemId");

@@ -90,10 +90,10 @@ public class UIOnLineSelectRoom:NViewBase
 		grid.repositionNow = true;
 		grid.Reposition ();
 		
-		bool ives = response.RoomGameInfoCount > 0? true : false;
+		bool hasRooms = response.RoomGameInfoCount > 0? true : false;
 		
-		contentGroup.SetActive (ives);
-		tipLabel.SetActive (!ives);
+		contentGroup.SetActive (hasRooms);
+		tipLabel.SetActive (!hasRooms);
 		
 		// Cancelling before invoking keeps a single poll pending, even when the user has also
 		// pressed refresh.
