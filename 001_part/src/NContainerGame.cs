@@ -846,7 +846,7 @@ public class NContainerGame : NViewContainerBase
                 sID = pIDs[pIDs.Length - 1];
                 fCharge = pHero.AngerValue;
             }
-            float fHP = pActor.OrigHP > 0 ? Mathf.Clamp01((float)pActor.HP / (float)pActor.OrigHP) : 0.0f;
+            float fHP = pActor.OrigHP > 0 ? Mathf.Clamp01(pActor.HP / pActor.OrigHP) : 0.0f;
             pText.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2};", sID, fHP, fCharge);
         }
         return pText.ToString();

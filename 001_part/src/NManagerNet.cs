@@ -486,7 +486,7 @@ public class NManagerNet
     // hears of the error. Requests without a callback (heartbeat, push finish) end quietly.
     void Finish(Call call, int error, NRpcParams results)
     {
-        if (error == 0)
+        if (error == NError.SUCCESS)
         {
             if (call.OnMessage != null || call.OnRpc != null)
             {

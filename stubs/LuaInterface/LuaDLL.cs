@@ -23,7 +23,7 @@ namespace LuaInterface
     {
         public static LuaTypes lua_type(IntPtr L, int index)
         {
-            return (LuaTypes)(int)LuaState.Native(L).Type(index);
+            return (LuaTypes)LuaState.Native(L).Type(index);
         }
 
         public static int lua_gettop(IntPtr L)

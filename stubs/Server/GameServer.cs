@@ -97,8 +97,8 @@ public partial class GameServer
     int m_level = 10;
     int m_gold = 50000;
     int m_rmb = 500;
-    // The guide steps done: 50, the opening battle, so that a login goes to the lobby.
-    string m_guide = "50,";
+    // The guide steps done: the opening battle (50), so that a login goes to the lobby.
+    string m_guide = NConstValue.DreamIntroId + ",";
     string m_teamCardIds;
     // Each team index keeps its own team (its id is the index): the card ids saved for it.
     readonly Dictionary<int, string> m_teams = new Dictionary<int, string>();

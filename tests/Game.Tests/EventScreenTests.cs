@@ -298,7 +298,7 @@ public class EventScreenTests
         // Another player in the world room the server gave.
         GotyeAPI other = new GotyeAPI();
         ChatListener listener = DispatchProxy.Create<ChatListener, Recorder>();
-        List<GotyeMessage> received = ((Recorder)(object)listener).Received;
+        List<GotyeMessage> received = ((Recorder)listener).Received;
         other.AddListener(listener);
         other.Login("20002", "");
         other.EnterRoom(new GotyeRoom(1));
