@@ -13,14 +13,13 @@ public class NButtonLongPress : MonoBehaviour
     private float m_lastPressTime;
 
     /// <summary>
-    /// The press flag is toggled without reading the pressed state, so one press and one release
-    /// must arrive in turn to stay in step. While the component is disabled, the toggle is skipped.
+    /// A press starts the repeats while the component is enabled; a release always ends them.
     /// </summary>
-    private void OnPress()
+    private void OnPress(bool isPressed)
     {
-        if ( enabled )
+        if ( enabled || !isPressed )
         {
-            if (!m_isPress)
+            if (isPressed)
             {
                 m_isPress = true;
                 m_lastPressTime = Time.realtimeSinceStartup;

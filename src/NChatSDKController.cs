@@ -393,6 +393,12 @@ public static class NChatSDKController
 
     private static void AddNewMsg(GotyeMessage msg)
     {
+        // A private message reaches Lua like any other, but no room's list keeps it.
+        if (msg.Receiver.Type != GotyeChatTargetType.GotyeChatTargetTypeRoom)
+        {
+            toLuaMsg[msg] = new GotyeMsgToLua(msg);
+            return;
+        }
         int msgType = (int)GetMsgType(msg);
         CheckAndCleanOldestMsg(msgType);
         List<GotyeMessage> msgList = GetMsgList(msgType);

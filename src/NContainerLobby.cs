@@ -1153,7 +1153,8 @@ public class NContainerLobby : NViewContainerBase {
         if(ispause == false)
         {
             int now = NGlobal.MGame.ServerTime();
-            if (now >= NGlobal.MGame.OverNightTimestamp) {
+            // A timestamp of 0 means there is no overnight reset.
+            if (NGlobal.MGame.OverNightTimestamp != 0 && now >= NGlobal.MGame.OverNightTimestamp) {
                 Invoke("OpenLoginScene", 0.1f);
             }
         }

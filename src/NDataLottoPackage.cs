@@ -48,7 +48,7 @@ public class NDataLottoPackage : NDataPackage
             {
                 if (rpctype == LottoRPCType.LOTTO_RPC_ONE_COMMON_AWARD_BY_RMB)
                 {
-                    _Lbuilder.RmbOneFreeTime++;
+                    _Lbuilder.RmbOneCommonTime++;
                 }
                 else if (rpctype == LottoRPCType.LOTTO_RPC_TEN_COMMON_AWARD_BY_RMB)
                 {
@@ -56,7 +56,7 @@ public class NDataLottoPackage : NDataPackage
                 }
                 else
                 {
-                    _Lbuilder.RmbOneCommonTime++;
+                    _Lbuilder.RmbOneFreeTime++;
                 }
                 builder.LottoAwardsList[i] = _Lbuilder.BuildPartial();
                 break;

@@ -6,20 +6,19 @@ public class NEventTriggerTip : NTreeLeaf
     public string untriggerEventKey;
     public int eventData;
     /// <summary>
-    /// Alternates on each call: the first call pushes triggerEventKey, the next pushes
-    /// untriggerEventKey, both with eventData. While disabled, calls neither push nor flip the
-    /// state.
+    /// A press pushes triggerEventKey and its release untriggerEventKey, both with eventData.
+    /// While disabled, a press pushes nothing; a release still ends the press.
     /// </summary>
-    public void OnPress()
+    public void OnPress(bool isPressed)
     {
-        if (this.enabled)
+        if (this.enabled || !isPressed)
         {
-            if (!isPress)
+            if (!isPress && isPressed)
             {
                 isPress = true;
                 this.Push(this.triggerEventKey, eventData);
             }
-            else
+            else if (isPress && !isPressed)
             {
                 isPress = false;
                 this.Push(untriggerEventKey, eventData);

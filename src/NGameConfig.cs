@@ -84,7 +84,7 @@ public class NGameConfig
     /// Kept private and hidden from Lua; only the URL properties expose it.
     /// </summary>
     [NoToLua]
-    private static string ThirdOauthLoginServer = "http://login.game.example:9050";
+    private static string ThirdOauthLoginServer = "https://login.game.example:9050";
 	
 #endregion
 	

@@ -286,6 +286,8 @@ public class NUICardInfoPackage : NUIWidgetToggle{
 					NContainerLobby.Instance.QualityOrStarStatus = false;
 					ShowStarUp(cardInfo);
 				});
+			}, delegate {
+				NContainerLobby.Instance.QualityOrStarStatus = false;
 			});
 		}
 		else

@@ -23,7 +23,14 @@ public class NUILoginGame : NViewBase
         if (!m_logined)
         {
             m_logined = true;
-            LoginImpl();
+            if (NGlobal.GuestLogin)
+            {
+                GuestLoginImpl();
+            }
+            else
+            {
+                LoginImpl();
+            }
         }
     }
 

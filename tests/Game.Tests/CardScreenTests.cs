@@ -90,6 +90,10 @@ public class CardScreenTests
         TcpListener server = FreshWorld.Lobby();
         // The knight's ten soul stones are enough for its second star, which costs 1000 gold.
         OpenCard(0);
+        // A star up given up at its price is no longer under way (the intro waits for none).
+        FreshWorld.Click("UICardInfo/StarUp");
+        FreshWorld.Click("UIMessageBox/Cancel");
+        Assert.False(NContainerLobby.Instance.QualityOrStarStatus);
         FreshWorld.Click("UICardInfo/StarUp");
         FreshWorld.Click("UIMessageBox/Enter");
         Assert.Equal("2 stars", Shown("UIStarUp/Star"));

@@ -330,6 +330,12 @@ public class EventScreenTests
         other.SendMessage(bare);
         FreshWorld.RunUntil(() => Label("UILuaChat/Panel/Messages/Row2/Text") == "yo");
         Assert.Equal("other", Label("UILuaChat/Panel/Messages/Row2/Sender"));
+        // A message to the player alone reaches the chat, but not the world room's list.
+        GotyeMessage whisper = GotyeMessage.CreateTextMessage(new GotyeUser(NChatSDKController.Username), "psst");
+        whisper.PutExtraData(Encoding.UTF8.GetBytes("20002|3|other|icon_a|frame_a|0|||other|0|2"));
+        other.SendMessage(whisper);
+        FreshWorld.RunUntil(() => Label("UILuaChat/Open/Last") == "other: psst");
+        Assert.False(FreshWorld.Active("UILuaChat/Panel/Messages/Row3"));
         other.Logout();
         server.Stop();
     }

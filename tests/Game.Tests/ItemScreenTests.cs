@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net.Sockets;
 using UnityEngine;
+using com.norbelio.common.proto.client;
 using Xunit;
 
 public class ItemScreenTests
@@ -396,6 +397,7 @@ public class ItemScreenTests
         // A single draw picks from the pool's list (Lotto_Award_Notice type 2) by chance: over the
         // draws the diamonds pay for, both the potion and the sword come to the bag.
         int held = Held(82001) + Held(80001);
+        int bought = NGlobal.MGame.LottoPackage.GetLottoAwardsByType(LottoType.Regular).RmbOneCommonTime;
         int draws = 1;
         FreshWorld.Click("UILottoGame/Single");
         FreshWorld.RunUntil(() => FreshWorld.Active("UIGetLottoAwards/Over") && Award("Once/Award") != 0);
@@ -410,6 +412,8 @@ public class ItemScreenTests
         Assert.Equal(new HashSet<int> { 82001, 80001 }, drawn);
         Assert.Equal(diamonds - 100 * draws, NGlobal.MGame.playerInfo.Rmb);
         Assert.Equal(held + draws, Held(82001) + Held(80001));
+        // Each was a bought single draw, not a free one.
+        Assert.Equal(bought + draws, NGlobal.MGame.LottoPackage.GetLottoAwardsByType(LottoType.Regular).RmbOneCommonTime);
 
         FreshWorld.Click("UIGetLottoAwards/Over/Back");
         FreshWorld.Click("UILottoGame/RmbRewards");

@@ -15,6 +15,12 @@ public class StartTests
         Assert.Equal(10001L, NGlobal.MGame.playerInfo.UserId);
         Assert.Equal("player", NGlobal.MGame.playerInfo.NickName);
         Assert.Equal("player", GameObject.Find("UILobbyPlayer").GetComponent<NTreeRoot>().Value("_playerName"));
+        // The server sets no overnight reset, so leaving the app and coming back keeps the lobby.
+        NContainerLobby.Instance.gameObject.SendMessage("OnApplicationFocus", false);
+        NContainerLobby.Instance.gameObject.SendMessage("OnApplicationFocus", true);
+        float later = Time.time + 0.5f;
+        FreshWorld.RunUntil(() => Time.time > later);
+        Assert.False(FreshWorld.Active("UIMessageBox"));
         server.Stop();
     }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
@@ -42,6 +43,41 @@ public class ViewFrameworkTests
         NForestRoot.Broadcast("_stuffUpdate");
         Assert.Equal("7", row.m_stuffs[0].m_pCount.text);
         server.Stop();
+    }
+
+    [Fact]
+    public void PressReleasedWhileDisabledStillEndsTheHeldClicksAndTheTip()
+    {
+        HeadlessPlayer.Reset();
+        GameObject go = new GameObject("Held");
+        UIButton button = go.AddComponent<UIButton>();
+        int clicks = 0;
+        button.onClick.Add(new EventDelegate(delegate { clicks++; }));
+        NButtonLongPress longPress = go.AddComponent<NButtonLongPress>();
+        longPress.button = button;
+        NTreeRoot root = go.AddComponent<NTreeRoot>();
+        List<string> tips = new List<string>();
+        root.AddListener("_tipShow", delegate { tips.Add("show"); });
+        root.AddListener("_tipHide", delegate { tips.Add("hide"); });
+        NEventTriggerTip tip = go.AddComponent<NEventTriggerTip>();
+        tip.triggerEventKey = "_tipShow";
+        tip.untriggerEventKey = "_tipHide";
+
+        // Held, the button repeats its click; released while disabled, it stops, and the tip hides.
+        go.SendMessage("OnPress", true);
+        FreshWorld.RunUntil(() => clicks >= 2);
+        longPress.enabled = false;
+        tip.enabled = false;
+        go.SendMessage("OnPress", false);
+        longPress.enabled = true;
+        tip.enabled = true;
+        int held = clicks;
+        float later = Time.realtimeSinceStartup + 1f;
+        FreshWorld.RunUntil(() => Time.realtimeSinceStartup > later);
+        Assert.Equal(held, clicks);
+        // The next press shows the tip again.
+        go.SendMessage("OnPress", true);
+        Assert.Equal(new[] { "show", "hide", "show" }, tips);
     }
 
     static NViewBase View(NViewContainerBase container, string name)
